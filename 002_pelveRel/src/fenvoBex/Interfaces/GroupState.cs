@@ -1,0 +1,12 @@
+namespace fenvoBex.Interfaces
+{
+    public enum GroupState
+    {
+        /// <summary>
+        /// Explicit values keep the numbers fixed if members are reordered.
+        /// </summary>
+        Without = 0,
+        OnlyWith = 1,
+        Everyone = 2,
+    }
+}

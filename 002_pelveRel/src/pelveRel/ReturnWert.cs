@@ -1,0 +1,11 @@
+using System.Data.OleDb;
+using System.Windows.Forms;
+using dnI18n;
+
+namespace pelveRel
+{
+    /// <summary>
+    /// Selects which field of a document type a lookup returns.
+    /// </summary>
+    public enum ReturnWert { cBelLang, cBelKurz, nBelTypId, cKurzDruck, lSernPruefen, cKurzLang, cOhneErwBen };
+}

@@ -1,0 +1,16 @@
+namespace priteTor.Enum
+{
+    using System;
+
+    public enum Kennwortfunc_Message
+    {
+        /// <summary>
+        /// Declared first, so _Eingabe_Ok is the default value (zero) of this enum.
+        /// </summary>
+        _Eingabe_Ok,
+        _None,
+        _t0181_Keine_Berechtigung_Fuer_Funktion,
+        _t0512_Benutzer_ungueltig,
+        _t0508_Kennwort_ungueltig
+    }
+}

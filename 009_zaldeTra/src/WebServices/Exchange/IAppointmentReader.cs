@@ -1,0 +1,20 @@
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace zaldeTra.WebServices.Exchange
+{
+    /// <summary>
+    /// Reads appointments that match a person, either as full items or as ids only.
+    /// </summary>
+    public interface IAppointmentReader
+    {
+        IEnumerable<ExchangeAppointment> Read(string nameSoughtPerson, string emailSoughtPerson);
+        /// <summary>
+        /// The id-only read can be cancelled and leaves property loading to a later step.
+        /// </summary>
+        Task<IEnumerable<ExchangeId>> ReadIdsAsync(string nameSoughtPerson, string emailSoughtPerson, CancellationToken cancelToken);
+        IEnumerable<ExchangeId> ReadIds(string nameSoughtPerson, string emailSoughtPerson);
+    }
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace zaldeTra.WebServices.Exchange
+{
+    /// <summary>
+    /// Reads tasks that match a person, either as full items or as ids only.
+    /// </summary>
+    public interface ITaskReader
+    {
+        IEnumerable<ExchangeTask> Read(string nameSoughtPerson, string emailSoughtPerson);
+        /// <summary>
+        /// The id-only read can be cancelled and leaves property loading to a later step.
+        /// </summary>
+        Task<IEnumerable<ExchangeId>> ReadIdsAsync(string nameSoughtPerson, string emailSoughtPerson, CancellationToken cancelToken);
+        IEnumerable<ExchangeId> ReadIds(string nameSoughtPerson, string emailSoughtPerson); 
+    }
+}

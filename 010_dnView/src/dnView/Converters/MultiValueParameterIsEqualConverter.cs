@@ -1,0 +1,23 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+
+using dnView.Extensions;
+
+namespace dnView.Converters
+{
+  [ValueConversion(typeof(object[]), typeof(bool))]
+  public class MultiValueParameterIsEqualConverter : MultiConverterMarkupExtension<MultiValueParameterIsEqualConverter>
+  {
+    #region IMultiValueConverter Members
+
+    /// <summary>
+    /// Compares references, not values, so boxed numbers or distinct equal strings count as
+    /// unequal. The second value is used only when the first is null.
+    /// </summary>
+    public override object Convert(object[] pValues, Type pTargetType, object pParameter, CultureInfo pCulture)
+      => pValues[0] == null ? pValues[1] == pParameter : pValues[0] == pParameter;
+
+    #endregion
+  }
+}

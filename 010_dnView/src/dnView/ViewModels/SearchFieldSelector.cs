@@ -1,0 +1,21 @@
+using solvaFen;
+
+namespace dnView.ViewModels
+{
+    public sealed class SearchFieldSelector : NotifyPropertyChanged
+    {
+        public string FeldNamen { get; set; }
+
+        private bool _IsSelected;
+        public bool IsSelected
+        {
+            get => _IsSelected;
+            set
+            {
+                _IsSelected = value;
+                // Raises the change notice on every set, even when the value is unchanged.
+                OnPropertyChanged("IsSelected");
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Windows;
+using drariRa.ViewModels.Charts;
+using garraTro.Mutations.Masters;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using System.Reflection.Emit;
+using drariRa.Controls;
+
+namespace drariRa.Views.Charts
+{
+    /// <summary>
+    /// Interaction logic for AnalyticView.xaml
+    /// </summary>
+    public partial class AnalyticView : BaseChartView
+    {
+        /// <summary>
+        /// Chart view that inherits DateStringFormat. InitializeComponent loads AnalyticView.xaml.
+        /// </summary>
+        public AnalyticView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace solvaFen.Enums
+{
+    /// <summary>
+    /// Gibt an ob die Elemente eines Controlgroups vertikal oder horizontal angeordnet werden.
+    /// </summary>
+    public enum AlignmentCode
+    {
+        /// <summary>
+        /// Vertical is 0 and so the default.
+        /// </summary>
+        Vertical = 0,
+        Horizontal = 1,
+    }
+}

@@ -1,0 +1,16 @@
+namespace solvaFen.Enums
+{
+    /// <summary>
+    /// Die ColorSchemes der Applikation
+    /// </summary>
+    public enum ColorSchemeCode
+    {
+        /// <summary>
+        /// Default is first, so it is the enum's zero value.
+        /// </summary>
+        Default,
+        Mention,
+        Dark,
+        Minimalistic
+    }
+}

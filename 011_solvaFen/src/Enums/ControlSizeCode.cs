@@ -1,0 +1,25 @@
+namespace solvaFen.Enums
+{
+    /// <summary>
+    /// Gibt die Controlsize an
+    /// </summary>
+    public enum ControlSizeCode
+    {
+        /// <summary>
+        /// Dynamische Erzeugung der Controlbreite
+        /// </summary>
+        Auto,
+        /// <summary>
+        /// Controlbreite = 60
+        /// </summary>
+        Small,
+        /// <summary>
+        /// Controlbreite = 120
+        /// </summary>
+        Medium,
+        /// <summary>
+        /// Controlbreite = 200
+        /// </summary>
+        Large
+    }
+}

@@ -1,0 +1,18 @@
+namespace solvaFen.Enums
+{
+    /// <summary>
+    /// Gibt den Sortiertyp der Table an
+    /// </summary>
+    public enum TableSortCode
+    {
+        /// <summary>
+        /// Standard is the zero value and so the default sort.
+        /// </summary>
+        Standard,
+        FixedColumn,
+        /// <summary>
+        /// Sortiert einen Datensatz wieder in die gewünschte Sortierung
+        /// </summary>
+        LastSorted
+    }
+}

@@ -1,0 +1,49 @@
+using LiveCharts;
+using System.Windows;
+
+namespace solvaFen.Models.AnalyticModels
+{
+    /// <summary>
+    /// Stellt die Daten für die Diagramme dar
+    /// </summary>
+    public class LiveChartModel : NotifyPropertyChanged
+    {
+        /// <summary>
+        /// Starts empty, but HasNoValue stays false until Series is assigned.
+        /// </summary>
+        private SeriesCollection _series = new SeriesCollection();
+
+        /// <summary>
+        /// SeriesCollection information and configuration of series. http://lvcharts.net/App/examples/v1/wpf/Types%20and%20Configuration
+        /// </summary>
+        public new SeriesCollection Series
+        {
+            get => _series;
+            set
+            {
+                _series = value;
+                OnPropertyChanged(nameof(Series));
+                // Sets HasNoValue only to true; assigning a non-empty collection later does not
+                // reset it. A null value throws.
+                if (value.Count < 1) HasNoValue = true;
+            }
+        }
+
+        public string[] Labels { get; set; }
+        public object Formatter { get; set; }
+
+        private bool _hasNoValue;
+        /// <summary>
+        /// Ein bool der angibt ob das Vorliegende Modell keine werte hat
+        /// </summary>
+        public bool HasNoValue
+        {
+            get => _hasNoValue;
+            set
+            {
+                _hasNoValue = value;
+                OnPropertyChanged(nameof(HasNoValue));
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace solvaFen.Models;
+/// <summary>
+/// Has no members yet; instances carry no filter data.
+/// </summary>
+public class ChartFilterModel
+{
+}

@@ -15,7 +15,7 @@ namespace CustomAction
             {
                 FormatString = $"CA START"
             };
-            session.Message(WindowsInstaller.InstallMessage.Log, record);
+            session.Message(WindowsInstaller.InstallMessage.Info, record);
 
             // only for debug, not for release
             Debugger.Launch();

@@ -1,4 +1,3 @@
-using garraTro.Components;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

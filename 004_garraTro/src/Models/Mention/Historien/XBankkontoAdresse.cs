@@ -1,4 +1,3 @@
-using garraTro.Attributes;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 

@@ -1,8 +1,8 @@
-namespace I18n
+namespace dnI18n
 {
   using System;
   using System.Collections.Generic;
-  using mellaVio.Properties;
+  using dnI18n.Properties;
 
   public class DDlistCap
   {
@@ -1819,7 +1819,7 @@ namespace I18n
           // applies to every case below.
           return new[] { Resources._tsg_1713, Resources._tsg_1236, Resources._tsg_1237, Resources._tsg_1238 };
         case LISTCAPINDEX_akdlspreis:
-          return new[] { Resources._tcbkeineangabe, Resources._tcbohne_preise, Resources._tcbmit_preisen };
+          return new[] { Resources._tcbkeineangabe, mellaVio.Properties.Resources._tcbohne_preise, Resources._tcbmit_preisen };
         case LISTCAPINDEX_aEmFormat:
           return new[]
           {
@@ -1831,7 +1831,7 @@ namespace I18n
         case LISTCAPINDEX_aWGarantie:
           return new[]
           {
-            Resources._tcbpruefen, Resources._tcbgarantie, Resources._tcbkostenpflichtig,
+            mellaVio.Properties.Resources._tcbpruefen, Resources._tcbgarantie, Resources._tcbkostenpflichtig,
             Resources._tcbkulanz, Resources._tcbkulanzanfrage
           };
         case LISTCAPINDEX_aWBSGara:
@@ -1847,7 +1847,7 @@ namespace I18n
           return new[]
           {
             "+" + Resources._tcbmitbestand, "G - " + Resources._tcbgruppe,
-            "B - " + Resources._tcbbeendengruppe, "-   " + Resources._tcbohnebestand
+            "B - " + Resources._tcbbeendengruppe, "-   " + mellaVio.Properties.Resources._tcbohnebestand
           };
         case LISTCAPINDEX_aeGruppe0:
           return new[] { " ", "G - " + Resources._tcbgruppe };
@@ -1856,12 +1856,12 @@ namespace I18n
         case LISTCAPINDEX_aePosArt:
           return new[] { "A - " + Resources._tcbartikel, "E - " + Resources._tcbersatzteile };
         case LISTCAPINDEX_aepPosArt:
-          return new[] { "A - " + Resources._tcbartikel, "E - " + Resources._tcbersatzteile, "P - " + Resources._tcbpreisliste };
+          return new[] { "A - " + Resources._tcbartikel, "E - " + Resources._tcbersatzteile, "P - " + mellaVio.Properties.Resources._tcbpreisliste };
         case LISTCAPINDEX_ahPosArt:
           return new[]
           {
             "A - " + Resources._tcbartikel, "E - " + Resources._tcbersatzteile,
-            "L - " + Resources._tcbleistungen, "K - " + Resources._tmzsdko
+            "L - " + Resources._tcbleistungen, "K - " + mellaVio.Properties.Resources._tmzsdko
           };
         case LISTCAPINDEX_avPosArt:
           return new[] { "A - " + Resources._tcbartikel, "E - " + Resources._tcbersatzteile, "L - " + Resources._tcbleistungen };
@@ -1871,13 +1871,13 @@ namespace I18n
             "A - " + Resources._tcbartikel,
             "E - " + Resources._tcbersatzteile,
             "L - " + Resources._tcbleistungen,
-            "R - " + Resources._tcbreparaturartikel,
-            "T - " + Resources._tcbreparatureingang,
+            "R - " + mellaVio.Properties.Resources._tcbreparaturartikel,
+            "T - " + mellaVio.Properties.Resources._tcbreparatureingang,
             "B - " + Resources._tcbbestandseingang,
-            "RE - " + Resources._tcbreparaturartikel + "(E)",
-            "TE - " + Resources._tcbreparatureingang + "(E)",
+            "RE - " + mellaVio.Properties.Resources._tcbreparaturartikel + "(E)",
+            "TE - " + mellaVio.Properties.Resources._tcbreparatureingang + "(E)",
             "BE - " + Resources._tcbbestandseingang + "(E)",
-            "P -" + Resources._tcbpreisliste
+            "P -" + mellaVio.Properties.Resources._tcbpreisliste
           };
         case LISTCAPINDEX_akPosArt:
           return new[] { "A - " + Resources._tcbartikel, "E - " + Resources._tcbersatzteile, "L - " + Resources._tcbleistungen };
@@ -1885,19 +1885,19 @@ namespace I18n
           return new[]
           {
             "A - " + Resources._tcbartikel, "E - " + Resources._tcbersatzteile,
-            "L - " + Resources._tcbleistungen, "P - " + Resources._tcbpreisliste
+            "L - " + Resources._tcbleistungen, "P - " + mellaVio.Properties.Resources._tcbpreisliste
           };
         case LISTCAPINDEX_avBestand:
           return new[]
           {
-            "B - " + Resources._tcbbestandseingang, "R - " + Resources._tcbreparatureingang, "O - " + Resources._tcbohnebestand
+            "B - " + Resources._tcbbestandseingang, "R - " + mellaVio.Properties.Resources._tcbreparatureingang, "O - " + mellaVio.Properties.Resources._tcbohnebestand
           };
         case LISTCAPINDEX_aZEOPs:
-          return new[] { Resources._tcbop, Resources._tcbrgoffen, Resources._tcbgutschriftenoffen, Resources._tcbvorkasseoffen };
+          return new[] { mellaVio.Properties.Resources._tcbop, mellaVio.Properties.Resources._tcbrgoffen, Resources._tcbgutschriftenoffen, Resources._tcbvorkasseoffen };
         case LISTCAPINDEX_aZEBelegart:
           return new[]
           {
-            Resources._tcbkeineangabe, Resources._tcbbar, Resources._tcbscheck, Resources._tcbueberweisung,
+            Resources._tcbkeineangabe, Resources._tcbbar, mellaVio.Properties.Resources._tcbscheck, Resources._tcbueberweisung,
             Resources._tcblastschrifteinzug1, Resources._tcbsonstiges, "\\" + Resources._tcbausgleichgutschrift,
             "\\" + Resources._tcbverrechnung, Resources._tcblastschriftabbuch1
           };
@@ -1926,7 +1926,7 @@ namespace I18n
         case LISTCAPINDEX_aZABelegart:
           return new[]
           {
-            Resources._tcbkeineangabe, Resources._tcbbar, Resources._tcbscheck,
+            Resources._tcbkeineangabe, Resources._tcbbar, mellaVio.Properties.Resources._tcbscheck,
             Resources._tcbueberweisung, Resources._tcblastschrift, Resources._tcbsonstiges
           };
         case LISTCAPINDEX_aRkreis:
@@ -1958,15 +1958,15 @@ namespace I18n
         case LISTCAPINDEX_aVorkasse:
           return new[] { Resources._tcbkeineangabe, Resources._tsg_1477, Resources._tsg_1579 };
         case LISTCAPINDEX_aRundArt:
-          return new[] { Resources._tcbrundenkein, Resources._tcbrundennetto, Resources._tcbrundenbrutto };
+          return new[] { mellaVio.Properties.Resources._tcbrundenkein, mellaVio.Properties.Resources._tcbrundennetto, mellaVio.Properties.Resources._tcbrundenbrutto };
         case LISTCAPINDEX_aRundRich:
-          return new[] { Resources._tcbrundennorm, Resources._tcbrundenauf, Resources._tcbrundenab };
+          return new[] { mellaVio.Properties.Resources._tcbrundennorm, mellaVio.Properties.Resources._tcbrundenauf, mellaVio.Properties.Resources._tcbrundenab };
         case LISTCAPINDEX_aarhinctrlh:
           return new[]
           {
-            Resources._ttxeinkaufverkauf, Resources._tcbeinkauf, Resources._tcbverkauf, Resources._tcbnurstamm,
+            Resources._ttxeinkaufverkauf, Resources._tcbeinkauf, Resources._tcbverkauf, mellaVio.Properties.Resources._tcbnurstamm,
             Resources.ResourceText253, Resources._ttxeinkaufwareneingang, Resources._ttxeinkaufweverkauf,
-            Resources._tcbnurstamm + "\\" + Resources._tsg_1819
+            mellaVio.Properties.Resources._tcbnurstamm + "\\" + Resources._tsg_1819
           };
         case LISTCAPINDEX_aUpsNNArt:
           return new[] { Resources._tcbupsfr, Resources._tcbupsnnb, Resources._tcbupsnnv };
@@ -1981,9 +1981,9 @@ namespace I18n
         case LISTCAPINDEX_awsarbkenn:
           return new[] { Resources._tcbisdnverkauf, Resources._tcbisdneinkauf };
         case LISTCAPINDEX_aprovpbart:
-          return new[] { Resources._tcbprovfir, Resources._tcbprovgru, Resources._tcbprovbea };
+          return new[] { mellaVio.Properties.Resources._tcbprovfir, mellaVio.Properties.Resources._tcbprovgru, mellaVio.Properties.Resources._tcbprovbea };
         case LISTCAPINDEX_aBonusArt:
-          return new[] { Resources._tcbpauschal, Resources._tcbprozentual };
+          return new[] { mellaVio.Properties.Resources._tcbpauschal, mellaVio.Properties.Resources._tcbprozentual };
         case LISTCAPINDEX_aVersandTyp:
           return new[]
           {
@@ -1997,7 +1997,7 @@ namespace I18n
             Resources._tcbmeldebestandmanuell, Resources._tcbmeldebestandproartikel
           };
         case LISTCAPINDEX_aNettoBrutto:
-          return new[] { Resources._tcbnettopreise, Resources._tcbbruttopreise, Resources._tcbprokunde };
+          return new[] { mellaVio.Properties.Resources._tcbnettopreise, Resources._tcbbruttopreise, mellaVio.Properties.Resources._tcbprokunde };
         case LISTCAPINDEX_aFact:
           return new[] { Resources._tcbfactsued, Resources._tcbfactheller };
         case LISTCAPINDEX_aFaxTyp:
@@ -2009,23 +2009,23 @@ namespace I18n
         case LISTCAPINDEX_aLagerort_SOS_Ref:
           return new[]
           {
-            "1 - " + Resources._ttx_1851_niedrigste_menge, "2 - " + Resources._ttx_1851_firstin_firstout,
+            "1 - " + mellaVio.Properties.Resources._ttx_1851_niedrigste_menge, "2 - " + mellaVio.Properties.Resources._ttx_1851_firstin_firstout,
             "3 - " + Resources._tsg_3771, "4 - " + Resources._tsg_4032, "5 - " + Resources._tsg_4033
           };
         case LISTCAPINDEX_aGruppenDrucken:
-          return new[] { Resources._tcbohnekomp, Resources._tcbmitkompohnepreisen, Resources._tcbmitkompmitpreisen };
+          return new[] { mellaVio.Properties.Resources._tcbohnekomp, mellaVio.Properties.Resources._tcbmitkompohnepreisen, mellaVio.Properties.Resources._tcbmitkompmitpreisen };
         case LISTCAPINDEX_aDruckEmail:
           return new[]
           {
             Resources._tcbdruckemailtxt, Resources._tcbdruckemailanhtxt, Resources._tcbdruckemailanhpdfwriter,
-            Resources._tcbdruckemailanhpdfmailer, Resources._tcbohnedateianhang
+            Resources._tcbdruckemailanhpdfmailer, mellaVio.Properties.Resources._tcbohnedateianhang
           };
         case LISTCAPINDEX_aPdfTyp:
           return new[] { "Acrobat PDFWriter", Resources._tsg_1778, "GhostScript", "maxxPDFMAILER" };
         case LISTCAPINDEX_arr_dok_exist:
           return new[] { Resources._tcbdokalle, Resources._tcbdoknichtvorhand, Resources._tcbdokvorhand };
         case LISTCAPINDEX_aHoechstBetrag_pro:
-          return new[] { Resources._tcbkeineangabe, Resources._tcbtag, Resources._tcbmonat, Resources._tcbjahr };
+          return new[] { Resources._tcbkeineangabe, Resources._tcbtag, mellaVio.Properties.Resources._tcbmonat, Resources._tcbjahr };
         case LISTCAPINDEX_aAdresseGueltig:
           return new[] { Resources._tsg_1368, Resources._tsg_1369, Resources._tsg_1370, Resources._tsg_1371 };
         case LISTCAPINDEX_aCalcTyp:
@@ -2036,11 +2036,11 @@ namespace I18n
         case LISTCAPINDEX_aSammStat:
           return new[]
           {
-            "  - " + Resources._tcbkeineangabe, "S - " + Resources._tcbsammeln,
+            "  - " + Resources._tcbkeineangabe, "S - " + mellaVio.Properties.Resources._tcbsammeln,
             "I - " + Resources._tcbinarbeit, "F - " + Resources._tcbfertig
           };
         case LISTCAPINDEX_aSammPollingErstellen:
-          return new[] { Resources._tcbohnerueckfrage, Resources._tcbnachrueckfrage, Resources._tcbnichterstellen };
+          return new[] { mellaVio.Properties.Resources._tcbohnerueckfrage, mellaVio.Properties.Resources._tcbnachrueckfrage, mellaVio.Properties.Resources._tcbnichterstellen };
         case LISTCAPINDEX_aBestellStat:
           return new[]
           {
@@ -2048,26 +2048,26 @@ namespace I18n
             "R - " + Resources._tcbabgelehnt, "D - " + Resources._tcbgeaendert
           };
         case LISTCAPINDEX_aEmailTyp:
-          return new[] { Resources._tsg_517, Resources._tsg_35, Resources._tsg_302, Resources._tcbautomatisch };
+          return new[] { mellaVio.Properties.Resources._tsg_517, Resources._tsg_35, Resources._tsg_302, Resources._tcbautomatisch };
         case LISTCAPINDEX_aGemaTyp:
-          return new[] { Resources._tcbkeineangabe, Resources._tcbinklusive, Resources._tcbpflichtig };
+          return new[] { Resources._tcbkeineangabe, Resources._tcbinklusive, mellaVio.Properties.Resources._tcbpflichtig };
         case LISTCAPINDEX_aGridBalk:
           return new[] { Resources._tcbzelle, Resources._tcbzeile1, Resources._tcbzeile2 };
         case LISTCAPINDEX_aSbGsArt:
-          return new[] { Resources._tsg_517, Resources._tsg_2116, Resources._tsg_2117, Resources._tsg_2118 };
+          return new[] { mellaVio.Properties.Resources._tsg_517, Resources._tsg_2116, Resources._tsg_2117, Resources._tsg_2118 };
         case LISTCAPINDEX_aAltern:
           return new[]
           {
             Resources._tsg_2167 + " 1", Resources._tsg_2168, Resources._tsg_2167 + " 1,2,3", Resources._tsg_2167 + " 3"
           };
         case LISTCAPINDEX_aAlternHinw:
-          return new[] { Resources._tcbkeineangabe, Resources._tcbohnebestandbestellt, Resources._tpbimmer };
+          return new[] { Resources._tcbkeineangabe, mellaVio.Properties.Resources._tcbohnebestandbestellt, Resources._tpbimmer };
         case LISTCAPINDEX_aBarCode:
           return new[] { Resources._tcbkeineangabe, "EAN13", "Code39", "Code128B", "Code128B_bcw" };
         case LISTCAPINDEX_aMandBegrenz:
-          return new[] { Resources._tgbvoreinstellungen, Resources._tsg_95 };
+          return new[] { Resources._tgbvoreinstellungen, mellaVio.Properties.Resources._tsg_95 };
         case LISTCAPINDEX_aLiefRechBelegArt:
-          return new[] { "RG - " + Resources._tcbrechnung, "GS - " + Resources._tcbguts };
+          return new[] { "RG - " + mellaVio.Properties.Resources._tcbrechnung, "GS - " + Resources._tcbguts };
         case LISTCAPINDEX_aLiefWeBelegArt:
           return new[] { "WB - " + Resources._tcbbawb, "WR - " + Resources._tcbbawrs, "ER - " + Resources._tcbbawer };
         case LISTCAPINDEX_aIncoterms:
@@ -2080,7 +2080,7 @@ namespace I18n
             "\\DAF", "\\DES", "\\DEQ", "\\DDU", "DDP", "DAP", "DAT"
           };
         case LISTCAPINDEX_aInventur:
-          return new[] { Resources._tcbstichtagsinventur, Resources._tcbpermanenteinventur, Resources._tcbabschlussinventur };
+          return new[] { Resources._tcbstichtagsinventur, mellaVio.Properties.Resources._tcbpermanenteinventur, Resources._tcbabschlussinventur };
         case LISTCAPINDEX_aWsComm:
           return new[] { Resources._tcbisdncom1, Resources._tcbisdncom2, Resources._tcbisdncom3, "COM4" };
         case LISTCAPINDEX_aUpsKdArt:
@@ -2088,16 +2088,16 @@ namespace I18n
         case LISTCAPINDEX_aVersandkosten:
           return new[]
           {
-            Resources._tcbvorein, Resources._tcbmanuell, Resources._tcbprozentual,
-            Resources._tcbpauschal, Resources._tcbautomatisch, Resources._tsg_517
+            Resources._tcbvorein, Resources._tcbmanuell, mellaVio.Properties.Resources._tcbprozentual,
+            mellaVio.Properties.Resources._tcbpauschal, Resources._tcbautomatisch, mellaVio.Properties.Resources._tsg_517
           };
         case LISTCAPINDEX_aArSerNk:
           return new[] { Resources.ResourceText2425, Resources.ResourceText2426 };
         case LISTCAPINDEX_aWStatus:
           return new[]
           {
-            Resources._tcbkeineangabe, Resources._tcbfertig, Resources._tcbbars, Resources._tcbreparaturartikel,
-            Resources.ResourceText2548, Resources._tsg_3241, Resources._tsg_3242, Resources._tcbrueckholservice,
+            Resources._tcbkeineangabe, Resources._tcbfertig, Resources._tcbbars, mellaVio.Properties.Resources._tcbreparaturartikel,
+            Resources.ResourceText2548, Resources._tsg_3241, Resources._tsg_3242, mellaVio.Properties.Resources._tcbrueckholservice,
             Resources._tcbgeraetetausch, Resources._tcbbestandb, Resources._tcbbestandr, Resources._tcbbestando,
             "Neuer Werkstattauftrag"
           };
@@ -2132,12 +2132,12 @@ namespace I18n
         case LISTCAPINDEX_aEreigPrio:
           return new[] { Resources._tcbkeineangabe, "niedrig", "normal", "hoch" };
         case LISTCAPINDEX_akdRabDruck:
-          return new[] { Resources._tcbkeineangabe, Resources._tcbnein, Resources._tcbja };
+          return new[] { Resources._tcbkeineangabe, mellaVio.Properties.Resources._tcbnein, Resources._tcbja };
         case LISTCAPINDEX_aEmTrWeg:
           return new[]
           {
             Resources._tcbememailanh, Resources._tcbememailtxt, Resources._tcbemdatei, Resources._tcbemsql,
-            "FTP", "HTTP", "MXML-Connector", Resources._tsg_542 + " PREDI"
+            "FTP", "HTTP", "MXML-Connector", mellaVio.Properties.Resources._tsg_542 + " PREDI"
           };
         case LISTCAPINDEX_aEmVkFormat:
           return new[]
@@ -2148,25 +2148,25 @@ namespace I18n
         case LISTCAPINDEX_akdversich:
           return new[]
           {
-            Resources._tcbnein, Resources._tcbantrag, Resources._tcbja, Resources._tcbabgelehnt,
-            Resources._tcbgesperrt, Resources._tcbneu, Resources._tcbgekuendigt
+            mellaVio.Properties.Resources._tcbnein, Resources._tcbantrag, Resources._tcbja, Resources._tcbabgelehnt,
+            Resources._tcbgesperrt, mellaVio.Properties.Resources._tcbneu, Resources._tcbgekuendigt
           };
         case LISTCAPINDEX_akdmahnkz:
           return new[]
           {
-            Resources._tcbkeineangabe, Resources._tcbkontoauszug, Resources._tcbnein,
-            Resources._tcblastschrift, Resources._tcbopkeinkennwort, Resources._tcbrechtabteilung
+            Resources._tcbkeineangabe, Resources._tcbkontoauszug, mellaVio.Properties.Resources._tcbnein,
+            Resources._tcblastschrift, mellaVio.Properties.Resources._tcbopkeinkennwort, mellaVio.Properties.Resources._tcbrechtabteilung
           };
         case LISTCAPINDEX_akdliefsp:
-          return new[] { Resources._tcbnein, Resources._tcbja, Resources._tcbliefspbs, Resources._tcbliefspxx };
+          return new[] { mellaVio.Properties.Resources._tcbnein, Resources._tcbja, Resources._tcbliefspbs, Resources._tcbliefspxx };
         case LISTCAPINDEX_akznn:
           return new[]
           {
-            Resources._tcbkeineangabe, Resources._tcbrechnung, Resources._tcbvscheck, Resources._tcbnachnahmebar,
+            Resources._tcbkeineangabe, mellaVio.Properties.Resources._tcbrechnung, Resources._tcbvscheck, mellaVio.Properties.Resources._tcbnachnahmebar,
             Resources._tcbvorkasse, Resources._tcblastschrift, Resources._tsg_2141
           };
         case LISTCAPINDEX_akdEigAnschr:
-          return new[] { Resources._tsg_2083, Resources._tsg_94, Resources._tsg_95 };
+          return new[] { Resources._tsg_2083, mellaVio.Properties.Resources._tsg_94, mellaVio.Properties.Resources._tsg_95 };
         case LISTCAPINDEX_aDrVkTrWeg:
           return new[]
           {
@@ -2182,21 +2182,21 @@ namespace I18n
             Resources._tsg_302, Resources._tsg_1559
           };
         case LISTCAPINDEX_apaokundums:
-          return new[] { Resources._tsg_517, Resources._tsg_1952 };
+          return new[] { mellaVio.Properties.Resources._tsg_517, Resources._tsg_1952 };
         case LISTCAPINDEX_aFunkKenn:
           return new[]
           {
             Resources._tcbkeineangabe, Resources._tcbbuchhaltung, Resources._tcbeinkauf, Resources._tcbverkauf,
-            Resources._tcbversand, Resources._tcbservice, Resources._tcbwarenannahme
+            Resources._tcbversand, mellaVio.Properties.Resources._tcbservice, Resources._tcbwarenannahme
           };
         case LISTCAPINDEX_aVArtKenn:
           return new[]
           {
-            Resources._tcbvorein, Resources._tcbmanuell, Resources._tcbprozentual,
-            Resources._tcbpauschal, Resources._tcbautomatisch, Resources._tsg_517
+            Resources._tcbvorein, Resources._tcbmanuell, mellaVio.Properties.Resources._tcbprozentual,
+            mellaVio.Properties.Resources._tcbpauschal, Resources._tcbautomatisch, mellaVio.Properties.Resources._tsg_517
           };
         case LISTCAPINDEX_aBeaArchiv:
-          return new[] { Resources._tcbja, Resources._tcbnein };
+          return new[] { Resources._tcbja, mellaVio.Properties.Resources._tcbnein };
         case LISTCAPINDEX_aLinks:
           return new[]
           {
@@ -2217,7 +2217,7 @@ namespace I18n
           return new[]
           {
             Resources._tcbkeineangabe, Resources._tcbversandups, Resources._tsg_821,
-            Resources._tsg_959, Resources._twtvstabxxx
+            mellaVio.Properties.Resources._tsg_959, Resources._twtvstabxxx
           };
         // The first caption is "" while its stored code is "   ", three spaces. Again, pair them
         // by position.
@@ -2279,11 +2279,11 @@ namespace I18n
         case LISTCAPINDEX_aWzubKowzart:
           return new[] { Resources._tcbkeineangabe, Resources.ResourceText2545, Resources.ResourceText2546 };
         case LISTCAPINDEX_aSbKosbgart:
-          return new[] { Resources._tsg_517, Resources._tsg_2116, Resources._tsg_2117, Resources._tsg_2118 };
+          return new[] { mellaVio.Properties.Resources._tsg_517, Resources._tsg_2116, Resources._tsg_2117, Resources._tsg_2118 };
         case LISTCAPINDEX_aKozalimitZlzawws:
           return new[]
           {
-            Resources._tcb_keineangabe, Resources._tcbbar, Resources._tcbscheck, Resources._tcbueberweisung,
+            Resources._tcb_keineangabe, Resources._tcbbar, mellaVio.Properties.Resources._tcbscheck, Resources._tcbueberweisung,
             Resources._tcblastschrifteinzug, Resources._tcbsonstiges, Resources._tcbausgleichgutschrift,
             Resources._tcbverrechnung, Resources._tcblastschriftabbuch, Resources._tcbimportfinanc,
             Resources._tcbzekasse, Resources._tcbgutueberweisung, Resources._tcbgutscheck
@@ -2293,7 +2293,7 @@ namespace I18n
         case LISTCAPINDEX_aKotbezKotnummer:
           return new[] { Resources._tcbbeide, Resources._tcbeinkauf, Resources._tcbverkauf };
         case LISTCAPINDEX_aZbkzinland:
-          return new[] { Resources._tcbkeineangabe, Resources._tcbrechanschrift, Resources._tcbversanschrift };
+          return new[] { Resources._tcbkeineangabe, mellaVio.Properties.Resources._tcbrechanschrift, Resources._tcbversanschrift };
         case LISTCAPINDEX_aZbKzctrl1:
           return new[]
           {
@@ -2303,11 +2303,11 @@ namespace I18n
         case LISTCAPINDEX_aZbKzvskenn:
           return new[]
           {
-            Resources._tcbvorein, Resources._tcbmanuell, Resources._tcbprozentual,
-            Resources._tcbpauschal, Resources._tcbautomatisch, Resources._tsg_517
+            Resources._tcbvorein, Resources._tcbmanuell, mellaVio.Properties.Resources._tcbprozentual,
+            mellaVio.Properties.Resources._tcbpauschal, Resources._tcbautomatisch, mellaVio.Properties.Resources._tsg_517
           };
         case LISTCAPINDEX_aZbKzgebkenn:
-          return new[] { Resources._tcbkeineangabe, Resources._tsg_44, Resources._tsg_3564 };
+          return new[] { Resources._tcbkeineangabe, mellaVio.Properties.Resources._tsg_44, Resources._tsg_3564 };
         case LISTCAPINDEX_aZbKzbeleg:
           return new[]
           {
@@ -2330,14 +2330,14 @@ namespace I18n
         case LISTCAPINDEX_aZbKzzart:
           return new[]
           {
-            Resources._tcbkeineangabe, Resources._tcbbar, Resources._tcbscheck, Resources._tcbueber,
+            Resources._tcbkeineangabe, Resources._tcbbar, mellaVio.Properties.Resources._tcbscheck, Resources._tcbueber,
             Resources._tcblastschrifteinzug1, Resources._tcbsonstiges, Resources._tcbausgleichgutschrift,
             Resources._tcbverrechnung, Resources._tcblastschriftabbuch1
           };
         case LISTCAPINDEX_aZbKznn:
           return new[]
           {
-            Resources._tcbkeineangabe, Resources._tcbrechnung, Resources._tcbvscheck, Resources._tcbnachnahmebar,
+            Resources._tcbkeineangabe, mellaVio.Properties.Resources._tcbrechnung, Resources._tcbvscheck, mellaVio.Properties.Resources._tcbnachnahmebar,
             Resources._tcbvorkasse, Resources._tcblastschrift, Resources._tsg_2141
           };
         case LISTCAPINDEX_aZbKzdrucker:
@@ -2347,7 +2347,7 @@ namespace I18n
         case LISTCAPINDEX_aSosrefLrsosid:
           return new[]
           {
-            "1 - " + Resources._ttx_1851_niedrigste_menge, "2 - " + Resources._ttx_1851_firstin_firstout,
+            "1 - " + mellaVio.Properties.Resources._ttx_1851_niedrigste_menge, "2 - " + mellaVio.Properties.Resources._ttx_1851_firstin_firstout,
             "3 - " + Resources._tsg_3771, "4 - " + Resources._tsg_4032, "5 - " + Resources._tsg_4033
           };
         case LISTCAPINDEX_aGeraetKgbeltyp:
@@ -2355,7 +2355,7 @@ namespace I18n
         case LISTCAPINDEX_aLobewaKmbestidv:
           return new[]
           {
-            Resources._tsg_517 + " " + Resources._tsg_1176, Resources._tsg_184, Resources._tcb1manbest2, Resources._tsg_837,
+            mellaVio.Properties.Resources._tsg_517 + " " + Resources._tsg_1176, Resources._tsg_184, Resources._tcb1manbest2, Resources._tsg_837,
             Resources._tsg_189, Resources._tsg_193, Resources._tcblagr, Resources._tsg_1725
           };
         case LISTCAPINDEX_aKolagpLppfunc:
@@ -2373,7 +2373,7 @@ namespace I18n
             "LF - " + Resources._tsg_133, "XX - " + Resources._tcbkeineangabe
           };
         case LISTCAPINDEX_aHdmainHdzeiteinh:
-          return new[] { " ", Resources._tsg_976, Resources._tsg_1701, Resources.ResourceText2405 };
+          return new[] { " ", mellaVio.Properties.Resources._tsg_976, Resources._tsg_1701, Resources.ResourceText2405 };
         case LISTCAPINDEX_aBelGeraet:
           return new[] { Resources._tcbkeineangabe, "RG - " + Resources._tcbbarg, "WR - " + Resources._tcbbawr };
         case LISTCAPINDEX_tofageinh:
@@ -2381,15 +2381,15 @@ namespace I18n
         case LISTCAPINDEX_aBelegtypen:
           return new[]
           {
-            "F - " + Resources._tcbrechnung, "G - " + Resources._tcbbags,
+            "F - " + mellaVio.Properties.Resources._tcbrechnung, "G - " + Resources._tcbbags,
             "M - " + Resources._tmzvknwrg, "N - " + Resources._tmzvknwg
           };
         case LISTCAPINDEX_aWertOderAnzahl:
-          return new[] { Resources._tsg_291, Resources._tsg_47 };
+          return new[] { Resources._tsg_291, mellaVio.Properties.Resources._tsg_47 };
         case LISTCAPINDEX_aUmsatzDatenBelege:
           return new[]
           {
-            "Wartung", "M - " + Resources._tsg_3615, "R - " + Resources._tsg_3614, "F - " + Resources._tcbrechnung,
+            "Wartung", "M - " + Resources._tsg_3615, "R - " + Resources._tsg_3614, "F - " + mellaVio.Properties.Resources._tcbrechnung,
             "G - " + Resources._tcbbags, "WR - " + Resources._tmzvknwrg, "N - " + Resources._tmzvknwg
           };
         case LISTCAPINDEX_aAngebotBelege:
@@ -2403,20 +2403,20 @@ namespace I18n
         case LISTCAPINDEX_aWerkstattBelege:
           return new[] { "KVA - " + Resources._tsg_146, "WA - " + Resources._tsg_147 };
         case LISTCAPINDEX_aKategorienArtikelUndArtikel:
-          return new[] { Resources._tsg_544, Resources._tsg_134 };
+          return new[] { mellaVio.Properties.Resources._tsg_544, Resources._tsg_134 };
         case LISTCAPINDEX_aProtTyp:
           return new[]
           {
             Resources._tcbkeineangabe,
             Resources._tsg_131,
             Resources._tsg_133,
-            Resources._tsg_847,
+            mellaVio.Properties.Resources._tsg_847,
             Resources._tsg_4204 + Resources._tsg_131,
             Resources._tsg_4204 + Resources._tsg_133,
-            Resources._tsg_4204 + Resources._tsg_847,
+            Resources._tsg_4204 + mellaVio.Properties.Resources._tsg_847,
             Resources._tsg_4208 + " " + Resources._tsg_131,
             Resources._tsg_4208 + " " + Resources._tsg_133,
-            Resources._tsg_4208 + " " + Resources._tsg_847
+            Resources._tsg_4208 + " " + mellaVio.Properties.Resources._tsg_847
           };
         case LISTCAPINDEX_aBestHistGruppierung:
           return new[] { Resources._tcbkeineangabe, Resources._tsg_37 };
@@ -2425,7 +2425,7 @@ namespace I18n
         case LISTCAPINDEX_InekgsrpBelTyp:
           return new[] { Resources._tcbkeineangabe, Resources._tcbbars, Resources._tcbbagr };
         case LISTCAPINDEX_Aelkon_Axstatus:
-          return new[] { Resources._tsg_955, Resources._tsg_954 };
+          return new[] { mellaVio.Properties.Resources._tsg_955, mellaVio.Properties.Resources._tsg_954 };
         case LISTCAPINDEX_Aelkon_Axsts:
           return new[]
           {
@@ -2435,13 +2435,13 @@ namespace I18n
         case LISTCAPINDEX_Aelkon_Axversand:
           return new[] { Resources._tsg_111, Resources._tsg_112, Resources._tsg_113, Resources._tsg_2791, Resources._tsg_2792 };
         case LISTCAPINDEX_Kokdarting_Krttyp:
-          return new[] { Resources._tcbkeineangabe, Resources._tsg_57, Resources._tsg_269, Resources._tsg_269 + " 2" };
+          return new[] { Resources._tcbkeineangabe, mellaVio.Properties.Resources._tsg_57, Resources._tsg_269, Resources._tsg_269 + " 2" };
         case LISTCAPINDEX_InwartSortierung:
           return new[] { Resources._tsg_40, Resources._tsg_167, Resources._tsg_4, Resources._tsg_312 };
         case LISTCAPINDEX_UmsbeaSortierung:
           return new[] { Resources._tsg_40, Resources._tsg_131, Resources._tsg_1512, Resources._tsg_1515 };
         case LISTCAPINDEX_Kdkatkon_Axstatus:
-          return new[] { Resources._tsg_954, Resources._tsg_955 };
+          return new[] { mellaVio.Properties.Resources._tsg_954, mellaVio.Properties.Resources._tsg_955 };
         case LISTCAPINDEX_Vekundpoid:
           return new[]
           {
@@ -2490,7 +2490,7 @@ namespace I18n
             "ER - " + Resources._tcbbawer,
             "BA - " + Resources._tcbbawba,
             "AN - " + Resources._tcbbaea,
-            "RG - " + Resources._tcbrggs,
+            "RG - " + mellaVio.Properties.Resources._tcbrggs,
             "2R - " + Resources._tsg_2151,
             "VE - " + Resources.ResourceText2524,
             "WV - " + Resources.ResourceText2526
@@ -2557,7 +2557,7 @@ namespace I18n
             "PR - " + Resources._tcbbapr,
             "AX - " + Resources._tcbbaag + " - " + Resources._tsg_3630,
             "AY - " + Resources._tcbbaag + " - " + Resources._tsg_3631,
-            "AZ - " + Resources._tcbbaag + " - " + Resources._tcbpreisliste
+            "AZ - " + Resources._tcbbaag + " - " + mellaVio.Properties.Resources._tcbpreisliste
           };
         case LISTCAPINDEX_avUrBelegArt:
           return new[]
@@ -2575,21 +2575,21 @@ namespace I18n
           return new[]
           {
             Resources._tcb_keineangabe, Resources._tcbvorfakturiert, Resources._tcbaufloesbar,
-            Resources._tcbnuraufloesbarebelege, Resources._tcbbelegeohnevorbestellt, Resources._tcbteilaufloesbar,
-            Resources._tcbnurinabw, Resources._tcbinabwauflinfiliale
+            mellaVio.Properties.Resources._tcbnuraufloesbarebelege, Resources._tcbbelegeohnevorbestellt, Resources._tcbteilaufloesbar,
+            mellaVio.Properties.Resources._tcbnurinabw, Resources._tcbinabwauflinfiliale
           };
         case LISTCAPINDEX_ProvktabArt:
-          return new[] { Resources._tcbprovfir, Resources._tcbprovgru2, Resources._tcbprovbea, Resources._tcbprovpm };
+          return new[] { mellaVio.Properties.Resources._tcbprovfir, mellaVio.Properties.Resources._tcbprovgru2, mellaVio.Properties.Resources._tcbprovbea, mellaVio.Properties.Resources._tcbprovpm };
         case LISTCAPINDEX_VekontMenuArt:
           return new[]
           {
-            "KD - " + Resources._tsg_167, "VK - " + Resources._tsg_954, "AR - " + Resources._tsg_134,
+            "KD - " + Resources._tsg_167, "VK - " + mellaVio.Properties.Resources._tsg_954, "AR - " + Resources._tsg_134,
             "XX - " + Resources._tcbkeineangabe, "LF - " + Resources._tsg_168
           };
         case LISTCAPINDEX_VefavorArt:
           return new[]
           {
-            "KD - " + Resources._tsg_167, "VK - " + Resources._tsg_954,
+            "KD - " + Resources._tsg_167, "VK - " + mellaVio.Properties.Resources._tsg_954,
             "AR - " + Resources._tsg_134, "XX - " + Resources._tcbkeineangabe
           };
         case LISTCAPINDEX_VefavorAlin:
@@ -2604,14 +2604,14 @@ namespace I18n
           return new[]
           {
             Resources._tsg_131, Resources._tsg_132, Resources._tsg_133, Resources._tsg_134 + "/" + Resources._tsg_135,
-            Resources._tsg_136, Resources._tsg_840, Resources._tsg_1359, Resources._tsg_847, Resources._tmzsdko
+            Resources._tsg_136, Resources._tsg_840, Resources._tsg_1359, mellaVio.Properties.Resources._tsg_847, mellaVio.Properties.Resources._tmzsdko
           };
         case LISTCAPINDEX_VecheckDsFina:
-          return new[] { Resources._tsg_1066, Resources._tsg_1067, Resources._tsg_1068, Resources._tsg_1870, Resources._tsg_847 };
+          return new[] { Resources._tsg_1066, Resources._tsg_1067, Resources._tsg_1068, Resources._tsg_1870, mellaVio.Properties.Resources._tsg_847 };
         case LISTCAPINDEX_KategorienMitLieferanten:
           return new[]
           {
-            Resources._tsg_544 + " " + Resources._tsg_1749, Resources._tsg_544 + " " + Resources._tsg_1750,
+            mellaVio.Properties.Resources._tsg_544 + " " + Resources._tsg_1749, mellaVio.Properties.Resources._tsg_544 + " " + Resources._tsg_1750,
             Resources._tsg_134 + " " + Resources._tsg_1749, Resources._tsg_134 + " " + Resources._tsg_1750
           };
         default:

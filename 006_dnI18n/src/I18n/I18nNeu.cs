@@ -1,4 +1,4 @@
-namespace I18n
+namespace dnI18n
 {
     /// <summary>
     /// Central store of the fixed German interface texts. Most entries are const, so their values

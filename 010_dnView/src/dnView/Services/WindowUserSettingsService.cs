@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using dnView.Properties;
 
 namespace dnView.Services
 {   

@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Windows.Data;
 using dnI18n;
 
-namespace drariRa.Converters
+namespace dnView.Converters
 {
     [Serializable]
     [ValueConversion(typeof(int), typeof(string))]

@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Windows.Data;
 
-namespace drariRa.Converters
+namespace dnView.Converters
 {
     [ValueConversion(typeof(string), typeof(string))]
     public class BelegToBelegBezConverter : IValueConverter

@@ -3,9 +3,9 @@ using System.Globalization;
 using System.IO;
 using System.Windows.Data;
 using System.Windows.Media.Imaging;
-using drariRa.Extensions;
+using dnView.Extensions;
 
-namespace drariRa.Converters
+namespace dnView.Converters
 {
     /// <summary>
     /// Builds an image from a file path, an http or https address, or Base64 text; null and empty

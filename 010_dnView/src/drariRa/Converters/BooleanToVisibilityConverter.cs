@@ -1,9 +1,9 @@
 using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
-using drariRa.Extensions;
+using dnView.Extensions;
 
-namespace drariRa.Converters
+namespace dnView.Converters
 {
     [ValueConversion(typeof(bool), typeof(Visibility))]
     public class BooleanToVisibilityConverter : ConverterMarkupExtension<BooleanToVisibilityConverter>

@@ -2,9 +2,9 @@ using System;
 using System.Reflection;
 using System.Windows.Data;
 using System.Windows.Media;
-using drariRa.Extensions;
+using dnView.Extensions;
 
-namespace drariRa.Converters
+namespace dnView.Converters
 {
     [ValueConversion(typeof(Brush), typeof(string))]
     internal class BrushToBrushStringNameConverter : ConverterMarkupExtension<BrushToBrushStringNameConverter>

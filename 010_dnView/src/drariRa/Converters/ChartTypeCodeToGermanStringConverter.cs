@@ -3,10 +3,10 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Data;
 using dnI18n;
-using drariRa.Extensions;
+using dnView.Extensions;
 using solvaFen.Enums;
 
-namespace drariRa.Converters
+namespace dnView.Converters
 {
     [ValueConversion(typeof(ChartTypeCode), typeof(string))]
     public class ChartTypeCodeToGermanStringConverter : ConverterMarkupExtension<ChartTypeCodeToGermanStringConverter>

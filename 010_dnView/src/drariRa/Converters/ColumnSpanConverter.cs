@@ -1,9 +1,9 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using drariRa.Extensions;
+using dnView.Extensions;
 
-namespace drariRa.Converters
+namespace dnView.Converters
 {
     [ValueConversion(typeof(bool), typeof(int))]
     public class ColumnSpanConverter : ConverterMarkupExtension<ColumnSpanConverter>

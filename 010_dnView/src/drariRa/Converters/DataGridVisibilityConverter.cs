@@ -3,7 +3,7 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 
-namespace drariRa.Converters
+namespace dnView.Converters
 {
     public class DataGridVisibilityConverter : IValueConverter
     {

@@ -1,11 +1,11 @@
 using dnI18n;
-using drariRa.Controls;
-using drariRa.Extensions;
-using drariRa.Factories;
-using drariRa.Services;
-using drariRa.Views;
-using drariRa.Views.UserControls;
-using drariRa.ViewModels.Suforms;
+using dnView.Controls;
+using dnView.Extensions;
+using dnView.Factories;
+using dnView.Services;
+using dnView.Views;
+using dnView.Views.UserControls;
+using dnView.ViewModels.Suforms;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -16,7 +16,7 @@ using System.Windows.Data;
 using solvaFen.Enums;
 using solvaFen.Models;
 
-namespace drariRa.Converters
+namespace dnView.Converters
 {
     public class DataRowToControlConverter : IMultiValueConverter
     {
@@ -198,16 +198,16 @@ namespace drariRa.Converters
             switch (controlModel.ControlType)
             {
                 case ControlTypeCode.Panel:
-                    controlObject = drariRa.Factories.ControlFactory.CreatePanel(controlModel);
+                    controlObject = dnView.Factories.ControlFactory.CreatePanel(controlModel);
                     break;
                 case ControlTypeCode.Button:
-                    controlObject = drariRa.Factories.ControlFactory.CreateButton(controlModel);
+                    controlObject = dnView.Factories.ControlFactory.CreateButton(controlModel);
                     break;
                 case ControlTypeCode.Link:
-                    controlObject = drariRa.Factories.ControlFactory.CreateLink(controlModel);
+                    controlObject = dnView.Factories.ControlFactory.CreateLink(controlModel);
                     break;
                 case ControlTypeCode.Placeholder:
-                    controlObject = drariRa.Factories.ControlFactory.CreatePlaceholder();
+                    controlObject = dnView.Factories.ControlFactory.CreatePlaceholder();
                     break;
                 case ControlTypeCode.CaptionSeparator:
                     controlObject = new CaptionSeparatorView() { Caption = controlModel.Name };
@@ -216,7 +216,7 @@ namespace drariRa.Converters
                     // A model without a name produces a placeholder and is never bound to a
                     // column.
                     if (string.IsNullOrWhiteSpace(controlModel.Name))
-                        controlObject = drariRa.Factories.ControlFactory.CreatePlaceholder();
+                        controlObject = dnView.Factories.ControlFactory.CreatePlaceholder();
                     else
                     {
                         if (!dataColumns.Contains(controlModel.Name))
@@ -361,7 +361,7 @@ namespace drariRa.Converters
                         {
                             case TypeCode.Boolean:
                                 ExeStart.AppZeitmessung.Start(componentName, "DataRowToControlConverter." + controlModel.Name + ".CreateControl.SetDefaultBinding.CreateControl");
-                                controlObject = drariRa.Factories.ControlFactory.CreateCheckBox(column, isEnabled);
+                                controlObject = dnView.Factories.ControlFactory.CreateCheckBox(column, isEnabled);
                                 ExeStart.AppZeitmessung.Stop(componentName, "DataRowToControlConverter." + controlModel.Name + ".CreateControl.SetDefaultBinding.CreateControl");
                                 controlObject.SetBinding(CaptionCheckBoxView.IsCheckedProperty, binding);
                                 break;
@@ -379,13 +379,13 @@ namespace drariRa.Converters
                                         break;
                                     case ControlTypeCode.TimeSpan:
                                         ExeStart.AppZeitmessung.Start(componentName, "DataRowToControlConverter." + controlModel.Name + ".CreateControl.SetDefaultBinding.CreateControl");
-                                        controlObject = drariRa.Factories.ControlFactory.CreateAelTextBox(column, isEnabled);
+                                        controlObject = dnView.Factories.ControlFactory.CreateAelTextBox(column, isEnabled);
                                         ExeStart.AppZeitmessung.Stop(componentName, "DataRowToControlConverter." + controlModel.Name + ".CreateControl.SetDefaultBinding.CreateControl");
                                         binding.UpdateSourceTrigger = UpdateSourceTrigger.LostFocus;
                                         break;
                                     case ControlTypeCode.Boolean:
                                         ExeStart.AppZeitmessung.Start(componentName, "DataRowToControlConverter." + controlModel.Name + ".CreateControl.SetDefaultBinding.CreateControl");
-                                        controlObject = drariRa.Factories.ControlFactory.CreateCheckBox(column, isEnabled);
+                                        controlObject = dnView.Factories.ControlFactory.CreateCheckBox(column, isEnabled);
                                         ExeStart.AppZeitmessung.Stop(componentName, "DataRowToControlConverter." + controlModel.Name + ".CreateControl.SetDefaultBinding.CreateControl");
                                         // Byte and Int32 columns get a number-to-boolean converter
                                         // unless one is already set; Int16 and Int64 get none.
@@ -400,7 +400,7 @@ namespace drariRa.Converters
                                         break;
                                     case ControlTypeCode.Selectionlist:
                                         ExeStart.AppZeitmessung.Start(componentName, "DataRowToControlConverter." + controlModel.Name + ".CreateControl.SetDefaultBinding.CreateControl");
-                                        controlObject = drariRa.Factories.ControlFactory.CreateComboBox(column, false);
+                                        controlObject = dnView.Factories.ControlFactory.CreateComboBox(column, false);
                                         ExeStart.AppZeitmessung.Stop(componentName, "DataRowToControlConverter." + controlModel.Name + ".CreateControl.SetDefaultBinding.CreateControl");
                                         if (binding.Converter is BaseListConverter && controlModel.ListValues == null)
                                             controlModel.ListValues = (controlModel.ValueConverter as BaseListConverter).ListValues;
@@ -419,13 +419,13 @@ namespace drariRa.Converters
                                         break;
                                     default:
                                         ExeStart.AppZeitmessung.Start(componentName, "DataRowToControlConverter." + controlModel.Name + ".CreateControl.SetDefaultBinding.CreateControl");
-                                        controlObject = drariRa.Factories.ControlFactory.CreateTextBox(column, controlTypeCode, isEnabled);
+                                        controlObject = dnView.Factories.ControlFactory.CreateTextBox(column, controlTypeCode, isEnabled);
                                         ExeStart.AppZeitmessung.Stop(componentName, "DataRowToControlConverter." + controlModel.Name + ".CreateControl.SetDefaultBinding.CreateControl");
                                         break;
                                 }
                                 break;
                             case TypeCode.DateTime:
-                                controlObject = drariRa.Factories.ControlFactory.CreateTextBox(column, controlTypeCode, isEnabled);
+                                controlObject = dnView.Factories.ControlFactory.CreateTextBox(column, controlTypeCode, isEnabled);
                                 switch (controlTypeCode)
                                 {
                                     case ControlTypeCode.Date:
@@ -445,7 +445,7 @@ namespace drariRa.Converters
                                 switch (controlTypeCode)
                                 {
                                     case ControlTypeCode.StringSelectionlist:
-                                        controlObject = drariRa.Factories.ControlFactory.CreateComboBox(column, isEnabled);
+                                        controlObject = dnView.Factories.ControlFactory.CreateComboBox(column, isEnabled);
                                         // A list-string converter with a parameter takes its items
                                         // from the caption list named by that parameter instead of
                                         // the model's values.
@@ -459,7 +459,7 @@ namespace drariRa.Converters
                                         controlObject.Size = controlModel.ControlSize;
                                         break;
                                     case ControlTypeCode.Selectionlist:
-                                        controlObject = drariRa.Factories.ControlFactory.CreateComboBox(column, isEnabled);
+                                        controlObject = dnView.Factories.ControlFactory.CreateComboBox(column, isEnabled);
                                         if (binding.Converter is BaseListConverter && controlModel.ListValues == null)
                                             controlModel.ListValues = (controlModel.ValueConverter as BaseListConverter).ListValues;
                                         if (controlModel.ListValues != null)
@@ -468,7 +468,7 @@ namespace drariRa.Converters
                                         controlObject.Size = controlModel.ControlSize;
                                         break;
                                     case ControlTypeCode.Stock when controlModel is StockControlModel stockControlModel:
-                                        controlObject = drariRa.Factories.ControlFactory.CreateStockComboBox(column, stockControlModel);
+                                        controlObject = dnView.Factories.ControlFactory.CreateStockComboBox(column, stockControlModel);
                                         controlObject.SetBinding(StockCaptionComboBoxView.SelectedDesignationProperty, binding);
                                         controlObject.ShowWithEmptyStock = stockControlModel.ShowEmptyField;
                                         controlObject.SetLagerValues();
@@ -478,7 +478,7 @@ namespace drariRa.Converters
                                         controlObject.SetBinding(CaptionImageView.SourceProperty, binding);
                                         break;
                                     default:
-                                        controlObject = drariRa.Factories.ControlFactory.CreateTextBox(column, controlTypeCode, isEnabled);
+                                        controlObject = dnView.Factories.ControlFactory.CreateTextBox(column, controlTypeCode, isEnabled);
                                         break;
                                 }
                                 if (controlObject is BaseCaptionControlView)
@@ -598,7 +598,7 @@ namespace drariRa.Converters
                     controlModel.Row = new GridService().CalculateGridRowIndex(gridRowCountPerGridColumn, controlModel.Column, controlModel.ColumnSpan, controlModel.RowSpan);
 
                 if (GridService.IsRowIndexSet(controlModel.Row))
-                    drariRa.Services.ControlService.SetGridProperties(element, controlModel);
+                    dnView.Services.ControlService.SetGridProperties(element, controlModel);
                 ExeStart.AppZeitmessung.Stop(componentName, "DataRowToControlConverter." + controlModel.Name + ".SetGridProperties");
             }
 

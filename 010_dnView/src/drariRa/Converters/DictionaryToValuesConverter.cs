@@ -1,9 +1,9 @@
 using System;
 using System.Collections;
 using System.Globalization;
-using drariRa.Extensions;
+using dnView.Extensions;
 
-namespace drariRa.Converters
+namespace dnView.Converters
 {
     internal sealed class DictionaryToValuesConverter : ConverterMarkupExtension<DictionaryToValuesConverter>
     {

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Data;
 
-namespace drariRa.Converters
+namespace dnView.Converters
 {
     [Serializable]
     [ValueConversion(typeof(int), typeof(string))]

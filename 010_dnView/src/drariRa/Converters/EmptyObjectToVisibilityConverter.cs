@@ -1,8 +1,8 @@
 using System.Globalization;
 using System.Windows;
-using drariRa.Extensions;
+using dnView.Extensions;
 
-namespace drariRa.Converters
+namespace dnView.Converters
 {
     public class EmptyObjectToVisibilityConverter : ConverterMarkupExtension<EmptyObjectToVisibilityConverter>
     {

@@ -7,7 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Point = System.Drawing.Point;
 
-namespace drariRa.Services
+namespace dnView.Services
 {
     /// <summary>
     /// Places, frees and compacts child elements of a WPF Grid. Positions are Points with X as the

@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Documents;
 using System.Windows.Media;
 
-namespace drariRa.Services
+namespace dnView.Services
 {
     /// <summary>
     /// Splits a text into Runs and paints the parts that match the search text with HighlightBrush.

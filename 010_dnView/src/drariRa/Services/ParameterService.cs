@@ -5,7 +5,7 @@ using System.Linq;
 using solvaFen.Models;
 using pelveRel;
 
-namespace drariRa.Services
+namespace dnView.Services
 {
     /// <summary>
     /// Reads and builds view parameters. Parameter numbers start at 1.

@@ -1,11 +1,11 @@
-using drariRa.Services;
+using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace drariRa.Views
+namespace dnView.Views
 {
     /// <summary>
     /// Base for the captioned views. Caption, description, their styles and a caption click action

@@ -1,5 +1,5 @@
-using drariRa.Adorners;
-using drariRa.Services;
+using dnView.Adorners;
+using dnView.Services;
 using solvaFen.Models;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -10,7 +10,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 
-namespace drariRa.Views
+namespace dnView.Views
 {
     /// <summary>
     /// Interaction logic for CaptionAssignmentView.xaml

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows;
 
-namespace drariRa.Views
+namespace dnView.Views
 {
     /// <summary>
     /// Interaction logic for CaptionCardsView.xaml

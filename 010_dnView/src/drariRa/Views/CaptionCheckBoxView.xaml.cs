@@ -1,7 +1,7 @@
-using drariRa.Controls;
+using dnView.Controls;
 using System.Windows;
 
-namespace drariRa.Views
+namespace dnView.Views
 {
     /// <summary>
     /// Interaction logic for CaptionCheckBoxView.xaml

@@ -1,13 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using drariRa.Services;
+using dnView.Services;
 using System.Collections;
 using System;
-using drariRa.Controls;
+using dnView.Controls;
 using System.Collections.Generic;
 
-namespace drariRa.Views
+namespace dnView.Views
 {
     public partial class CaptionComboBoxView : BaseCaptionControlView
     {

@@ -1,7 +1,7 @@
-using drariRa.Adorners;
-using drariRa.Controls;
-using drariRa.Factories;
-using drariRa.Services;
+using dnView.Adorners;
+using dnView.Controls;
+using dnView.Factories;
+using dnView.Services;
 using solvaFen.Extensions;
 using solvaFen.Models;
 using System.Collections.Generic;
@@ -12,11 +12,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
-using View = drariRa.Services.ControlService;
+using View = dnView.Services.ControlService;
 using Image = zaldeTra.Image;
 using System;
 
-namespace drariRa.Views
+namespace dnView.Views
 {
     public partial class CaptionDetailView : BaseCaptionContentView
     {

@@ -1,10 +1,10 @@
-using drariRa.Views.UserControls;
+using dnView.Views.UserControls;
 using solvaFen;
 using solvaFen.Models;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace drariRa.Views
+namespace dnView.Views
 {
     public partial class WindowHeaderView : UserControl
     {

@@ -2,7 +2,6 @@ using dnView.Views.Dialogs;
 using solvaFen;
 using solvaFen.Enums;
 using solvaFen.Models;
-using Microsoft.Xaml.Behaviors.Core;
 
 namespace dnView.ViewModels.Dialogs
 {

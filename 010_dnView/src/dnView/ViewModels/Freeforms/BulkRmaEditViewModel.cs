@@ -18,7 +18,6 @@ using solvaFen.Enums;
 using solvaFen.Models;
 using solvaFen.Utils;
 
-using Microsoft.Xaml.Behaviors.Core;
 
 using static dnI18n.Properties.Resources;
 

@@ -1,3 +1,4 @@
+using Properties = dnI18n.Properties;
 using pelveRel;
 using dnI18n;
 using dnView.Services;

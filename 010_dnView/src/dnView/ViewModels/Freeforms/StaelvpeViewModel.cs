@@ -1,3 +1,4 @@
+using Properties = dnI18n.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -24,7 +24,6 @@ using solvaFen.Extensions;
 using solvaFen.Models;
 using solvaFen.Utils;
 
-using Microsoft.Xaml.Behaviors.Core;
 
 using WPFFolderBrowser;
 

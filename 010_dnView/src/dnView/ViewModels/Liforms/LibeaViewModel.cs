@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using solvaFen.Enums;
 using solvaFen.Models;
-using dnView.Properties;
 using pelveRel;
 using static pelveRel.ViewFuncLi;
 using dnI18n.Properties;

@@ -14,7 +14,6 @@ using solvaFen.Models;
 using solvaFen.Enums;
 using solvaFen.ViewModels;
 using dnI18n.Properties;
-using dnView.Properties;
 using dnView.Services;
 
 namespace dnView.ViewModels.Liforms

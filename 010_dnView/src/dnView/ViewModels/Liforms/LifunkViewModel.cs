@@ -5,7 +5,6 @@ using System.Windows.Controls;//for searching in visualtree
 using System.Windows.Data;//for converter
 using System.Windows.Media;//for searching in visualtree
 using pelveRel;
-using dnView.Properties;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;

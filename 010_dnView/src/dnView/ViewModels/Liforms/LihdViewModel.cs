@@ -5,7 +5,6 @@ using System.Windows.Threading;
 using solvaFen.Models;
 using dnI18n.Properties;
 using dnView.Services;
-using dnView.Properties;
 using pelveRel;
 using static pelveRel.Extensions;
 using solvaFen.Enums;

@@ -8,7 +8,6 @@ using dnI18n.Properties;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
-using dnView.Properties;
 using solvaFen.ViewModels;
 using static pelveRel.ExeFuncViewBase;
 using static pelveRel.ViewFuncLi;

@@ -12,7 +12,6 @@ using pelveRel;
 using solvaFen.Models;
 using dnStart;
 using dnI18n.Properties;
-using dnView.Properties;
 using dnView.Services;
 using solvaFen.Enums;
 using static pelveRel.Extensions;

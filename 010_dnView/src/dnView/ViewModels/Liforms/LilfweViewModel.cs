@@ -6,7 +6,6 @@ using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
 using dnStart;
-using dnView.Properties;
 using static pelveRel.Extensions;
 
 namespace dnView.ViewModels.Liforms

@@ -7,7 +7,7 @@ using solvaFen.Enums;
 using solvaFen.Models;
 
 using dnView.Converters;
-using dnView.Properties;
+using dnI18n.Properties;
 
 namespace dnView.ViewModels.Tables
 {

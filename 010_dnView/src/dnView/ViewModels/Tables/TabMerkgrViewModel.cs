@@ -6,7 +6,7 @@ using garraTro;
 using solvaFen.Enums;
 using solvaFen.Models;
 
-using dnView.Properties;
+using dnI18n.Properties;
 
 namespace dnView.ViewModels.Tables
 {

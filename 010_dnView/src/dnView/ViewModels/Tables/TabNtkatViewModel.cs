@@ -1,3 +1,4 @@
+using Properties = dnI18n.Properties;
 using dnI18n;
 using dnView.Factories;
 using solvaFen.Enums;

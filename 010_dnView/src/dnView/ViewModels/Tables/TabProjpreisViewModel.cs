@@ -1,3 +1,4 @@
+using Properties = dnI18n.Properties;
 using pelveRel;
 using pelveRel.DDFactory;
 using dnI18n;

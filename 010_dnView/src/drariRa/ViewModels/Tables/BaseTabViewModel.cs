@@ -1,13 +1,13 @@
 using dnData.DDTableFactory.DDDetailView;
 using dnStart;
 using zaldeTra;
-using drariRa.EventArguments;
-using drariRa.Extensions;
-using drariRa.I18n;
-using drariRa.Interaction;
-using drariRa.Services;
-using drariRa.ViewModels.Liforms;
-using drariRa.Views.Dialogs;
+using dnView.EventArguments;
+using dnView.Extensions;
+using dnView.I18n;
+using dnView.Interaction;
+using dnView.Services;
+using dnView.ViewModels.Liforms;
+using dnView.Views.Dialogs;
 using solvaFen;
 using solvaFen.DTO;
 using solvaFen.DTOMapping;
@@ -21,7 +21,7 @@ using System.Linq;
 using System.Windows;
 using Resources = dnI18n.Properties.Resources;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Base view model for table maintenance screens. The grid shows Table.DataView, and the detail

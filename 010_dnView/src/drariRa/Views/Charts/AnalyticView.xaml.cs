@@ -1,12 +1,12 @@
 using System.Windows;
-using drariRa.ViewModels.Charts;
+using dnView.ViewModels.Charts;
 using garraTro.Mutations.Masters;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Reflection.Emit;
-using drariRa.Controls;
+using dnView.Controls;
 
-namespace drariRa.Views.Charts
+namespace dnView.Views.Charts
 {
     /// <summary>
     /// Interaction logic for AnalyticView.xaml

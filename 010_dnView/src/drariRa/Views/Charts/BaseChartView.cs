@@ -1,9 +1,9 @@
 using solvaFen.Models.Charts;
-using drariRa.Controls;
+using dnView.Controls;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace drariRa.Views.Charts
+namespace dnView.Views.Charts
 {
     /// <summary>
     /// Base class for all charting controlls.

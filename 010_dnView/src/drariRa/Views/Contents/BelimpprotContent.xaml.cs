@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 
-namespace drariRa.Views.Contents
+namespace dnView.Views.Contents
 {
     /// <summary>
     /// Interaction logic for BelimpprotContent.xaml

@@ -1,12 +1,12 @@
-using drariRa.Controls;
-using drariRa.ViewModels.Freeforms;
+using dnView.Controls;
+using dnView.ViewModels.Freeforms;
 using solvaFen;
 using solvaFen.Models;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace drariRa.Views.Contents
+namespace dnView.Views.Contents
 {
     /// <summary>
     /// Interaction logic for Vekundpoid.xaml

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Button = System.Windows.Controls.Button;
 
-namespace drariRa.Views.UserControls
+namespace dnView.Views.UserControls
 {
     /// <summary>
     /// Shared base for Button, HorizontalWrapPanel and Link, with no visual tree of its own. The

@@ -1,6 +1,6 @@
 using System.Windows;
 
-namespace drariRa.Views.UserControls
+namespace dnView.Views.UserControls
 {
     /// <summary>
     /// Interaction logic for Button.xaml

@@ -1,4 +1,4 @@
-namespace drariRa.Views.UserControls
+namespace dnView.Views.UserControls
 {
     /// <summary>
     /// Interaction logic for HorizontalWrapPanel.xaml

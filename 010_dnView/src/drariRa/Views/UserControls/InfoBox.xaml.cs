@@ -2,7 +2,7 @@ using solvaFen.Models;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace drariRa.Views.UserControls
+namespace dnView.Views.UserControls
 {
     /// <summary>
     /// Interaction logic for InfoBox.xaml

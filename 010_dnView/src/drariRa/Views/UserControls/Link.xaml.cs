@@ -3,7 +3,7 @@ using System.Windows.Media;
 using TextBlock = System.Windows.Controls.TextBlock;
 using Hyperlink = System.Windows.Documents.Hyperlink;
 
-namespace drariRa.Views.UserControls
+namespace dnView.Views.UserControls
 {
     /// <summary>
     /// Interaction logic for Link.xaml

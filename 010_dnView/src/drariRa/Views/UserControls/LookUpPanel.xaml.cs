@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace drariRa.Views.UserControls
+namespace dnView.Views.UserControls
 {
     /// <summary>
     /// Interaction logic for LookUpPanel.xaml

@@ -1,4 +1,4 @@
-using drariRa.Views.Charts;
+using dnView.Views.Charts;
 using solvaFen.Models.SuformModels;
 using solvaFen.Models;
 using System.Collections.Generic;
@@ -6,15 +6,15 @@ using dnVfp;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using drariRa.Controls;
+using dnView.Controls;
 using solvaFen;
 using System.Data;
 using solvaFen.Settings;
 using System.Windows.Media.Animation;
 using System.Windows.Controls.Primitives;
-using drariRa.Controls.Bases;
+using dnView.Controls.Bases;
 
-namespace drariRa.Views.UserControls
+namespace dnView.Views.UserControls
 {
     /// <summary>
     /// Interaction logic for SearchPanel.xaml

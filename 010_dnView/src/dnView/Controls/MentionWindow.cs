@@ -26,7 +26,7 @@ namespace dnView.Controls
     /// maximize-button hit testing so that Windows 11 shows its snap layouts.
     /// </summary>
     [TemplatePart(Name = "PART_TitleBar", Type = typeof(Grid))]
-    [TemplatePart(Name = "PART_Icon", Type = typeof(Image))]
+    [TemplatePart(Name = "PART_Icon", Type = typeof(System.Windows.Controls.Image))]
     [TemplatePart(Name = "PART_Title", Type = typeof(TextBlock))]
     [TemplatePart(Name = "PART_Content", Type = typeof(Grid))]
     [TemplatePart(Name = "PART_Maximize", Type = typeof(Button))]

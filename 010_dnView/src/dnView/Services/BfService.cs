@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using fenvoBex.Models;
-using fenvoBex.Models.EvaluationDataModel;
 using garraTro.Models.Mention;
-using dnStart;
 using zaldeTra.Mail;
 using zaldeTra.Services;
 using dnView.ViewModels.Dialogs.Forms;
 using solvaFen.Enums;
-using solvaFen.Services;
 using dnViewFactory;
 using static dnI18n.Properties.Resources;
 

@@ -1,11 +1,7 @@
-using fenvoBex.Model.DataModel.Mapping;
-using dnView.DevHelper;
-using dnView.EntityModel.RechnungGroup.Model;
 using solvaFen;
 using solvaFen.Enums;
 using solvaFen.Models;
 using dnViewFactory;
-using dnViewFactory.ModelFactory;
 using System;
 using System.Collections.Generic;
 using System.Data;

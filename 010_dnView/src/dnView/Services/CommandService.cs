@@ -6,7 +6,6 @@ using dnView.ViewModels;
 using dnView.ViewModels.Tables;
 using solvaFen;
 using solvaFen.Enums;
-using solvaFen.Views;
 
 namespace dnView.Services
 {

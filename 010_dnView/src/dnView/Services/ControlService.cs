@@ -1,12 +1,10 @@
 using dnViewFactory;
-using dnView.SelectClasses;
 using dnView.ViewModels.Dialogs;
 using dnView.ViewModels.Dialogs.Forms;
 using dnView.Views;
 using dnView.Views.UserControls;
 using solvaFen.Enums;
 using solvaFen.Models;
-using dnViewFactory.BaseViewContainer;
 
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using dnView.Properties;
 
 namespace dnView.Services
 {   

@@ -20,7 +20,6 @@ using dnView.ViewModels;
 using dnView.ViewModels.Dialogs;
 using dnView.ViewModels.Informs;
 using dnView.ViewModels.Liforms;
-using dnView.ViewModels.Lookups;
 
 namespace dnView.ViewModels
 {

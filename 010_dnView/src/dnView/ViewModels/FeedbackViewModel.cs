@@ -5,7 +5,6 @@ using zaldeTra;
 using zaldeTra.Mail;
 using dnView.Services;
 using dnView.Views;
-using solvaFen.Base;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;

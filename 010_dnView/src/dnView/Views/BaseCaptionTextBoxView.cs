@@ -8,7 +8,6 @@ using System.Windows.Data;
 using zaldeTra;
 using pelveRel.DDFactory;
 using dnView.Services;
-using dnData.DataFactory;
 using System.Windows.Controls.Primitives;
 
 namespace dnView.Views

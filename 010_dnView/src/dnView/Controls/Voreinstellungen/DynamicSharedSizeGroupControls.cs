@@ -1,6 +1,5 @@
 namespace dnView.Controls.Voreinstellungen
 {
-    using dnView.PanelCreator;
     using solvaFen.Models;
     using System.Collections;
     using System.Collections.Generic;

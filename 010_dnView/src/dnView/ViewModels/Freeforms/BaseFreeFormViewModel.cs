@@ -1,17 +1,13 @@
 using pelveRel;
 using pelveRel.DDFactory;
 using dnI18n.Properties;
-using dnStart;
 using zaldeTra;
-using dnView.Models;
 using dnView.Services;
-using dnView.Services.Factories;
 using dnView.ViewModels.Informs;
 using dnView.ViewModels.Liforms;
 using solvaFen.Enums;
 using solvaFen.Interfaces;
 using solvaFen.Models;
-using solvaFen.Services.Factories;
 using System;
 using System.Collections.Generic;
 using System.Data;

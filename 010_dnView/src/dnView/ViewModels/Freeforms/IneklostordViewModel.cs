@@ -1,4 +1,3 @@
-using Properties = dnI18n.Properties;
 using pelveRel;
 using dnI18n;
 using dnView.Services;
@@ -18,7 +17,7 @@ namespace dnView.ViewModels.Freeforms
 
         public override void Init(object parameter)
         {
-            Window = new WindowModel("ineklostord", Properties.Resources._twtineklostord);
+            Window = new WindowModel("ineklostord", dnI18n.Properties.Resources._twtineklostord);
             Window.IsRightContentVisible = false;
             // bzidnr selects the article for both the title suffix and the row query.
             int bzidnr = ParameterService.GetFirstValueFromParamAsInt(parameter);
@@ -29,7 +28,7 @@ namespace dnView.ViewModels.Freeforms
 
             LookupControls = new List<ControlModel>()
             {
-                new ControlModel("lAlle", ControlTypeCode.CheckBox, Properties.Resources._tcballe)
+                new ControlModel("lAlle", ControlTypeCode.CheckBox, dnI18n.Properties.Resources._tcballe)
             };
 
             Table = new TableModel(Window.Id);
@@ -39,7 +38,7 @@ namespace dnView.ViewModels.Freeforms
                 new TableColumnModel("adname2"     , "" ),
                 new TableColumnModel("xArtypAranummer"      , "" ),
                 new TableColumnModel("arben"       , "" ),
-                new TableColumnModel("bzbemerk"    , "", ControlTypeCode.TextBox, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", oRow=> oRow.IsFieldEmpty( "bzbestand0" ) ? oRow.GetString("bzbemerk") : Properties.Resources._tcbkeinbestand.Replace(@"\<",String.Empty) ),
+                new TableColumnModel("bzbemerk"    , "", ControlTypeCode.TextBox, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", oRow=> oRow.IsFieldEmpty( "bzbestand0" ) ? oRow.GetString("bzbemerk") : dnI18n.Properties.Resources._tcbkeinbestand.Replace(@"\<",String.Empty) ),
                 new TableColumnModel("bzpreis"     , "", ControlTypeCode.TextBox, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", oRow=> pelveRel.FuncString.RowNtocG(oRow,"bzpreis","arvkdez",false,true,false) ),
                 new TableColumnModel("bzstueck"    , "", ControlTypeCode.TextBox, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", oRow=> pelveRel.FuncString.RowNtocG(oRow,"bzstueck","ardez") ),
                 new TableColumnModel("bzdatum"     , "" ),
@@ -60,7 +59,7 @@ namespace dnView.ViewModels.Freeforms
 
             Window.FooterControls = new List<ControlModel>()
             {
-                new ControlModel("bDelete", ControlTypeCode.Button, Properties.Resources._tcbloeschen, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, "DELETE" )
+                new ControlModel("bDelete", ControlTypeCode.Button, dnI18n.Properties.Resources._tcbloeschen, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, "DELETE" )
             };
         }
 
@@ -92,7 +91,7 @@ namespace dnView.ViewModels.Freeforms
                     {
                         // Assigning the question appears to show the dialog, so DialogResult is
                         // read right after it; a null or false answer deletes nothing.
-                        Dialog.Question = Properties.Resources._t0559_alle_markierte_eintraege_loeschen;
+                        Dialog.Question = dnI18n.Properties.Resources._t0559_alle_markierte_eintraege_loeschen;
                         if (DialogResult != null && (bool)DialogResult)
                         {
                             pelveRel.DDretBool oDdRet = FreeSelect.fDelete(sFilter, oTbl);

@@ -1,4 +1,3 @@
-using Properties = dnI18n.Properties;
 using pelveRel;
 using dnI18n;
 using dnView.Services;
@@ -19,7 +18,7 @@ namespace dnView.ViewModels.Freeforms
         public override void Init(object parameter)
         {
             Window.Id = "inekrmaantr";
-            Window.Title = Properties.Resources._twtinekrmaantr;
+            Window.Title = dnI18n.Properties.Resources._twtinekrmaantr;
             Window.TableAlignment = AlignmentCode.Bottom;
 
             Table = new TableModel(Window.Id);
@@ -55,9 +54,9 @@ namespace dnView.ViewModels.Freeforms
 
             Window.FooterControls = new List<ControlModel>()
             {
-                new ControlModel("RMANR", ControlTypeCode.Button, Properties.Resources._tsg_972, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, "RMANR"),
-                new ControlModel("RMAANTR", ControlTypeCode.Button, Properties.Resources._tsg_2149, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, "RMAANTR"),
-                new ControlModel("DETAIL", ControlTypeCode.Button, Properties.Resources._tpbdetail, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, "#DETAIL#")
+                new ControlModel("RMANR", ControlTypeCode.Button, dnI18n.Properties.Resources._tsg_972, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, "RMANR"),
+                new ControlModel("RMAANTR", ControlTypeCode.Button, dnI18n.Properties.Resources._tsg_2149, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, "RMAANTR"),
+                new ControlModel("DETAIL", ControlTypeCode.Button, dnI18n.Properties.Resources._tpbdetail, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, "#DETAIL#")
             };
 
         }
@@ -78,7 +77,7 @@ namespace dnView.ViewModels.Freeforms
                         Table.DataView = oDdRet2.fGetDefaultView();
                         if( DialogService.ShowInputDialog( null, new List<ControlModel>()
                         {
-                            new ControlModel("rmanr" , ControlTypeCode.TextBox, Properties.Resources._tsg_972 )
+                            new ControlModel("rmanr" , ControlTypeCode.TextBox, dnI18n.Properties.Resources._tsg_972 )
                         } , out oRow ) )
                         {
                             // The entered return number is stored for every row of the reloaded

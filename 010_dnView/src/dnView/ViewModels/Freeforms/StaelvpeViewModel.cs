@@ -1,4 +1,3 @@
-using Properties = dnI18n.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,7 +40,7 @@ namespace dnView.ViewModels.Freeforms
 
       string user = ParameterService.GetValueFromParamByNumberAsString(parameter, 6);
 
-      Window = new WindowModel("staelvpe", Properties.Resources._twtstaelvpe);
+      Window = new WindowModel("staelvpe", dnI18n.Properties.Resources._twtstaelvpe);
       FreeSelect = DDFactory.DDFactoryFree.Create(Window.Id);
 
       Table = new TableModel(Window.Id)
@@ -397,7 +396,7 @@ namespace dnView.ViewModels.Freeforms
           if (Table.DataView.Table.AsEnumerable().Where(x => x.Field<string>("avpkz").Trim().ToUpper() ==
           CurrentRow.Field<string>("avpkz").Trim().ToUpper()).Count() > 0)
           {
-            Dialog.Warning = Properties.Resources._t0029_eintrag_bereits_vorhanden + "\r\n" +
+            Dialog.Warning = dnI18n.Properties.Resources._t0029_eintrag_bereits_vorhanden + "\r\n" +
                                  User.Settings.DetailControls.Single(x => x.Name == "avpkz").Caption;
             ret.elOk = false;
           }
@@ -411,7 +410,7 @@ namespace dnView.ViewModels.Freeforms
               if (Table.DataView.Table.AsEnumerable().Where(x => x.Field<string>("avpkz").Trim().ToUpper() ==
               CurrentRow.Field<string>("avpkz").Trim().ToUpper()).Count() > 0)
               {
-                Dialog.Warning = Properties.Resources._t0029_eintrag_bereits_vorhanden + "\r\n" +
+                Dialog.Warning = dnI18n.Properties.Resources._t0029_eintrag_bereits_vorhanden + "\r\n" +
                                      User.Settings.DetailControls.Single(x => x.Name == "avpkz").Caption;
                 ret.elOk = false;
               }
@@ -433,7 +432,7 @@ namespace dnView.ViewModels.Freeforms
 
           if (ekDataRows != null && ekDataRows.Count() > 0)
           {
-            Dialog.Warning = Properties.Resources._t0029_eintrag_bereits_vorhanden + "\r\n" + Properties.Resources._tsg_2949;
+            Dialog.Warning = dnI18n.Properties.Resources._t0029_eintrag_bereits_vorhanden + "\r\n" + dnI18n.Properties.Resources._tsg_2949;
             ret.elOk = false;
           }
 
@@ -451,7 +450,7 @@ namespace dnView.ViewModels.Freeforms
           {
             if (ekDataRows != null && ekDataRows.Count() > 0)
             {
-              Dialog.Warning = Properties.Resources._t0029_eintrag_bereits_vorhanden + "\r\n" + Properties.Resources._tsg_2950;
+              Dialog.Warning = dnI18n.Properties.Resources._t0029_eintrag_bereits_vorhanden + "\r\n" + dnI18n.Properties.Resources._tsg_2950;
 
               ret.elOk = false;
             }
@@ -465,7 +464,7 @@ namespace dnView.ViewModels.Freeforms
 
     protected override void DeleteCommand_Execute(object parameter)
     {
-      Dialog.Question = Properties.Resources._t0030_eintrag_loeschen;
+      Dialog.Question = dnI18n.Properties.Resources._t0030_eintrag_loeschen;
 
       // Setting Dialog.Question shows the prompt; DialogResult holds the answer, and only an
       // explicit yes deletes.
@@ -613,12 +612,12 @@ namespace dnView.ViewModels.Freeforms
         if (!CurrentRow?.RowState.Equals(DataRowState.Unchanged) == true)
         {
 
-          Dialog.Question = Properties.Resources._t0007_aenderungen_verwerfen;
+          Dialog.Question = dnI18n.Properties.Resources._t0007_aenderungen_verwerfen;
           if (DialogResult.HasValue && DialogResult.GetValueOrDefault())
           {
             CurrentRow = _selectedRowView?.Row;
             //ausblenden des Neu Hinweis beim fokusierten Tab
-            Window.RightContentAdditionalCaption = Window.RightContentAdditionalCaption == Properties.Resources._tsg_104 ? string.Empty : Window.RightContentAdditionalCaption;
+            Window.RightContentAdditionalCaption = Window.RightContentAdditionalCaption == dnI18n.Properties.Resources._tsg_104 ? string.Empty : Window.RightContentAdditionalCaption;
             ReadMode();
           }
         }
@@ -626,7 +625,7 @@ namespace dnView.ViewModels.Freeforms
         {
           CurrentRow = _selectedRowView?.Row;
           //ausblenden des Neu Hinweis beim fokusierten Tab
-          Window.RightContentAdditionalCaption = Window.RightContentAdditionalCaption == Properties.Resources._tsg_104 ? string.Empty : Window.RightContentAdditionalCaption;
+          Window.RightContentAdditionalCaption = Window.RightContentAdditionalCaption == dnI18n.Properties.Resources._tsg_104 ? string.Empty : Window.RightContentAdditionalCaption;
           ReadMode();
         }
       }
@@ -664,7 +663,7 @@ namespace dnView.ViewModels.Freeforms
 
         RaiseCurrentRowPropertyChangedEvent();
 
-        Window.RightContentAdditionalCaption = Properties.Resources._tsg_104;
+        Window.RightContentAdditionalCaption = dnI18n.Properties.Resources._tsg_104;
 
         IsFirstControlFocused = true;
         _isNew = true;

@@ -1,4 +1,3 @@
-using Properties = dnI18n.Properties;
 using dnI18n;
 using dnView.Extensions;
 using solvaFen.Enums;
@@ -18,10 +17,10 @@ namespace dnView.ViewModels.Informs
 		/// The label is compared by text with the caption of the chosen grouping entry. It must
 		/// match that caption exactly, or no column set gets switched.
 		/// </summary>
-		private readonly string katMitLief = Properties.Resources._tsg_544 + " " + Properties.Resources._tsg_1749;
-		private readonly string katOhneLief = Properties.Resources._tsg_544 + " " + Properties.Resources._tsg_1750;
-		private readonly string artMitLief = Properties.Resources._tsg_134 + " " + Properties.Resources._tsg_1749;
-		private readonly string artOhneLief = Properties.Resources._tsg_134 + " " + Properties.Resources._tsg_1750;
+		private readonly string katMitLief = dnI18n.Properties.Resources._tsg_544 + " " + dnI18n.Properties.Resources._tsg_1749;
+		private readonly string katOhneLief = dnI18n.Properties.Resources._tsg_544 + " " + dnI18n.Properties.Resources._tsg_1750;
+		private readonly string artMitLief = dnI18n.Properties.Resources._tsg_134 + " " + dnI18n.Properties.Resources._tsg_1749;
+		private readonly string artOhneLief = dnI18n.Properties.Resources._tsg_134 + " " + dnI18n.Properties.Resources._tsg_1750;
 
 		/// <summary>
 		/// These codes match the column-set keys "1" to "4" used below.
@@ -34,19 +33,19 @@ namespace dnView.ViewModels.Informs
 		public override void Init(object parameter)
 		{
 			Window.Id = "ekaufschl";
-			Window.Title = Properties.Resources._twtekaufschl;
+			Window.Title = dnI18n.Properties.Resources._twtekaufschl;
 			Window.TableAlignment = AlignmentCode.Grid1fr;
 
 			CanDirectlyLookUp = false;
 
 			LookupControls = new List<ControlModel> {
-				new("prodManager", ControlTypeCode.MultiLookupBeas, Properties.Resources._tsg_1815, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "tabbea", false, null, true, "", null, null, true),
+				new("prodManager", ControlTypeCode.MultiLookupBeas, dnI18n.Properties.Resources._tsg_1815, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "tabbea", false, null, true, "", null, null, true),
 				new("DatumVonBis", ControlTypeCode.WrapPanel,                                       null, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, new() {
-					new("DatumVon", ControlTypeCode.CalendarUliuDown, Properties.Resources._tsg_275, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, default, true, false, 0, DateTime.Now.AddDays(-1000)),
-					new("DatumBis",   ControlTypeCode.CalendarUliuDown, Properties.Resources._tsg_276, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, default, true, false, 0, null),
+					new("DatumVon", ControlTypeCode.CalendarUliuDown, dnI18n.Properties.Resources._tsg_275, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, default, true, false, 0, DateTime.Now.AddDays(-1000)),
+					new("DatumBis",   ControlTypeCode.CalendarUliuDown, dnI18n.Properties.Resources._tsg_276, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, default, true, false, 0, null),
 				}, true),
-				new("grp",            ControlTypeCode.CheckBoxList,     Properties.Resources._tsg_1544, "", null, false, null, null, DDlistCap.GetListCap("_kategorienMitLieferanten"), 2, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, 0),
-				new("sumz",           ControlTypeCode.CheckBox,         Properties.Resources._tcbnursummen, "", null, false, null, null, null, 3, 1, 1, 1, false, true, false, false, false, true),
+				new("grp",            ControlTypeCode.CheckBoxList,     dnI18n.Properties.Resources._tsg_1544, "", null, false, null, null, DDlistCap.GetListCap("_kategorienMitLieferanten"), 2, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, 0),
+				new("sumz",           ControlTypeCode.CheckBox,         dnI18n.Properties.Resources._tcbnursummen, "", null, false, null, null, null, 3, 1, 1, 1, false, true, false, false, false, true),
 			};
 
 			// The keys "1" to "4" must match the ids set in AfterLookupCommandExecuted. Key 1 is
@@ -110,12 +109,12 @@ namespace dnView.ViewModels.Informs
 			if (key == "1" || key == "2")
 			{
 				// The header for xKey depends on whether the key shows categories or articles.
-				columns.Add(new("xKey", Properties.Resources._tsg_37));
+				columns.Add(new("xKey", dnI18n.Properties.Resources._tsg_37));
 				columns.Add(new("xKaText", ""));
 			}
 			else
 			{
-				columns.Add(new("xKey", Properties.Resources._tsg_67));
+				columns.Add(new("xKey", dnI18n.Properties.Resources._tsg_67));
 				columns.Add(new("arben", ""));
 			}
 			if (key == "1" || key == "3")

@@ -1,4 +1,3 @@
-using Properties = dnI18n.Properties;
 using pelveRel;
 using dnI18n;
 using dnView.Extensions;
@@ -15,7 +14,7 @@ namespace dnView.ViewModels.Informs
 		public override void Init(object parameter)
 		{
 			Window.Id = "ekkouebers";
-			Window.Title = Properties.Resources._twtekkouebers;
+			Window.Title = dnI18n.Properties.Resources._twtekkouebers;
 
 			LookupControls = new List<ControlModel> {
 				new("LookUpWrapPanel", solvaFen.Enums.ControlTypeCode.WrapPanel, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "",
@@ -23,11 +22,11 @@ namespace dnView.ViewModels.Informs
 					new() {
 						new("Lager", solvaFen.Enums.ControlTypeCode.CheckBox, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", 
 							false, null, true, "", null, null, false, false, 0, true),
-						new StockControlModel("Standort", solvaFen.Enums.StockTypeCode.Desktop, false, DDws._wslager, 0, 1, Properties.Resources._tsg_1437, false),
-						new("Hersteller",     solvaFen.Enums.ControlTypeCode.LookupReadParNam, Properties.Resources._tsg_429,    "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "koherst", false, null, true, "", null, null, true),
-						new("Einkäufer",      solvaFen.Enums.ControlTypeCode.MultiLookupBeas, Properties.Resources._tsg_1816,    "", null, false, null, null, null, 2, 1, 1, 1, false, true, false, false, false, true, 0, "kobea",  false, null, true, "", null, null, true),
-						new("KategorieTyp",   solvaFen.Enums.ControlTypeCode.ComboBoxAlternate,Properties.Resources._tsg_489,     "", null, false, null, null, DDlistCap.GetListCap("_aePosArt"), 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0,  DDlistCap.GetListCapByIndex("_aePosArt", 0)),
-						new("Kategorie",      solvaFen.Enums.ControlTypeCode.LookupReadParNam, Properties.Resources._tsg_37,     "", null, false, null, null, null, 3, 1, 1, 1, false, true, false, false, false, true, 0, "katar",   false, null, true, "", null, null, true),
+						new StockControlModel("Standort", solvaFen.Enums.StockTypeCode.Desktop, false, DDws._wslager, 0, 1, dnI18n.Properties.Resources._tsg_1437, false),
+						new("Hersteller",     solvaFen.Enums.ControlTypeCode.LookupReadParNam, dnI18n.Properties.Resources._tsg_429,    "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "koherst", false, null, true, "", null, null, true),
+						new("Einkäufer",      solvaFen.Enums.ControlTypeCode.MultiLookupBeas, dnI18n.Properties.Resources._tsg_1816,    "", null, false, null, null, null, 2, 1, 1, 1, false, true, false, false, false, true, 0, "kobea",  false, null, true, "", null, null, true),
+						new("KategorieTyp",   solvaFen.Enums.ControlTypeCode.ComboBoxAlternate,dnI18n.Properties.Resources._tsg_489,     "", null, false, null, null, DDlistCap.GetListCap("_aePosArt"), 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0,  DDlistCap.GetListCapByIndex("_aePosArt", 0)),
+						new("Kategorie",      solvaFen.Enums.ControlTypeCode.LookupReadParNam, dnI18n.Properties.Resources._tsg_37,     "", null, false, null, null, null, 3, 1, 1, 1, false, true, false, false, false, true, 0, "katar",   false, null, true, "", null, null, true),
 					}, true),
 			};
 			Table = new TableModel(Window.Id)
@@ -45,7 +44,7 @@ namespace dnView.ViewModels.Informs
 						new("sumbestand", "", default, System.Windows.HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", oRow => FuncString.RowNtocG(oRow, "sumbestand", "ardez", false, false, false)),
 						new("lfnummer", lockTime: true),
 						new("adname2"),
-						new("zollfracht", Properties.Resources._tsg_274 + " " + DDve._ve006Waehrungskuerzel, lockTime: true),
+						new("zollfracht", dnI18n.Properties.Resources._tsg_274 + " " + DDve._ve006Waehrungskuerzel, lockTime: true),
 						new("zollfrproz", lockTime: true),
 						new("sumzollfr", lockTime: true),
 					}

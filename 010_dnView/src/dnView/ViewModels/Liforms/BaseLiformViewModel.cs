@@ -4,23 +4,18 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using pelveRel.DDFactory;
-using dnData.Interfaces.DbObjects;
 using dnI18n.Properties;
-using dnStart.Properties;
 using dnView.Factories;
 using dnView.Services;
 using solvaFen;
 using solvaFen.Enums;
 using solvaFen.Interfaces;
 using solvaFen.Models;
-using solvaFen.Models.Status;
-using solvaFen.Models.UserSettings;
 using solvaFen.ViewModels;
 using System.Windows.Input;
 using dnView.ViewModels.Freeforms;
 using dnView.ViewModels.Informs;
 using dnView.ViewModels.Tables;
-using dnView.User;
 
 namespace dnView.ViewModels.Liforms
 {

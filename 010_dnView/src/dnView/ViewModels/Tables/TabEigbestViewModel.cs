@@ -1,4 +1,3 @@
-using Properties = dnI18n.Properties;
 using pelveRel;
 using pelveRel.DDFactory;
 using dnData.Enums;
@@ -28,20 +27,20 @@ namespace dnView.ViewModels.Tables
         public override void Init(object parameter)
         {
             SetClassFile(@"C:\Users\developer\Source\Repos\dnView\dnView\ViewModels\Tables\TabEigbestViewModel.cs");
-            this.Window = new WindowModel("tabeigbest", Properties.Resources._tmzeigbest,"","","" ,true, true, true, "", "");
+            this.Window = new WindowModel("tabeigbest", dnI18n.Properties.Resources._tmzeigbest,"","","" ,true, true, true, "", "");
             this.CanDirectlyLookUp = true;
 
             this.LookupControls = new System.Collections.Generic.List<ControlModel>
             {
                      new ControlModel("Datum_Lager_Nummer", ControlTypeCode.Group, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, new System.Collections.Generic.List<ControlModel>
                                 {
-                                    new ControlModel("tebidnr", ControlTypeCode.Search, Properties.Resources._tcbprnr, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "ael", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
-                                    new ControlModel("tebdatum", ControlTypeCode.Date, Properties.Resources._tsg_41, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
-                                    new ControlModel("tebkst", ControlTypeCode.Number, Properties.Resources._tsg_400, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
-                                    new ControlModel("tebort", ControlTypeCode.Empty, Properties.Resources._tsg_7, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
-                                    new ControlModel("tebliefnr", ControlTypeCode.Number, Properties.Resources._tsg_168, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
-                                    new ControlModel("tebinvnr", ControlTypeCode.Empty, Properties.Resources._tsg_1356, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
-                                    new ControlModel("tebseriennr", ControlTypeCode.Empty, ExeStart.DDve._ve996ChargenNummern ? Properties.Resources._tsg_2449 : Properties.Resources._tsg_72, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
+                                    new ControlModel("tebidnr", ControlTypeCode.Search, dnI18n.Properties.Resources._tcbprnr, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "ael", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
+                                    new ControlModel("tebdatum", ControlTypeCode.Date, dnI18n.Properties.Resources._tsg_41, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
+                                    new ControlModel("tebkst", ControlTypeCode.Number, dnI18n.Properties.Resources._tsg_400, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
+                                    new ControlModel("tebort", ControlTypeCode.Empty, dnI18n.Properties.Resources._tsg_7, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
+                                    new ControlModel("tebliefnr", ControlTypeCode.Number, dnI18n.Properties.Resources._tsg_168, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
+                                    new ControlModel("tebinvnr", ControlTypeCode.Empty, dnI18n.Properties.Resources._tsg_1356, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
+                                    new ControlModel("tebseriennr", ControlTypeCode.Empty, ExeStart.DDve._ve996ChargenNummern ? dnI18n.Properties.Resources._tsg_2449 : dnI18n.Properties.Resources._tsg_72, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
                                 }, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0)
             };
             string c_ELIEBTXT_ebidnr = "";
@@ -90,7 +89,7 @@ namespace dnView.ViewModels.Tables
                             new TableColumnModel("arben", "", ControlTypeCode.Empty, System.Windows.HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true,false, false, false, false,"", null, null),
                             new TableColumnModel("ebmenge", "", ControlTypeCode.Empty, System.Windows.HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true,false, false, false, false,"", null, null),
                             new TableColumnModel("ebekpreis", "", ControlTypeCode.Empty, System.Windows.HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true,false, false, false, false,"", row => row.GetDec("ebekpreis").ntocG(2),null),
-                            new TableColumnModel("xxgesamt", Properties.Resources._tsg_288, ControlTypeCode.Empty, System.Windows.HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true,false, false, false, false, "",row => row.GetDec("xxgesamt").ntocG(2),null),
+                            new TableColumnModel("xxgesamt", dnI18n.Properties.Resources._tsg_288, ControlTypeCode.Empty, System.Windows.HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true,false, false, false, false, "",row => row.GetDec("xxgesamt").ntocG(2),null),
                             new TableColumnModel("ebbeakz", "", ControlTypeCode.Empty, System.Windows.HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true,false, false, false, false,"", null, null),
                             new TableColumnModel("ebkst", "", ControlTypeCode.Empty, System.Windows.HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true,false, false, false, false,"", null, null),
                             new TableColumnModel("ebort", "", ControlTypeCode.Empty, System.Windows.HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true,false, false, false, false,"", null, null),
@@ -120,17 +119,17 @@ namespace dnView.ViewModels.Tables
                 new ControlModel("arben", ControlTypeCode.Empty, null, "", null, true, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
                 new ControlModel("kolago1", ControlTypeCode.Empty, null, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, (ExeStart.DDve._ve1030BestaendeJeLagerortbuchen && !ExeStart.DDve._ve1031EingabeLagerortpruefen) ? "" : "kolago", false, null, ExeStart.DDve._ve1030BestaendeJeLagerortbuchen, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
                 new ControlModel("ebinvnr", ControlTypeCode.Empty, null, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, true, false, "", ControlSizeCode.Default, 0),
-                new ControlModel("ebseriennr", ControlTypeCode.Empty, ExeStart.DDve._ve996ChargenNummern ? Properties.Resources._tsg_2449 : Properties.Resources._tsg_72, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, true, false, "", ControlSizeCode.Default, 0),
+                new ControlModel("ebseriennr", ControlTypeCode.Empty, ExeStart.DDve._ve996ChargenNummern ? dnI18n.Properties.Resources._tsg_2449 : dnI18n.Properties.Resources._tsg_72, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, true, false, "", ControlSizeCode.Default, 0),
                 new ControlModel("ebnotizen", ControlTypeCode.Empty, null, "", null, false, null, null, null, 1, 1, 5, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0),
 
                 new ControlModel("btnSuchen", ControlTypeCode.Button, "Position suchen", "", null, false, null, null, null, 1, 1, 1, 1, false, true, true, false, false, true, 0, "", false, null, true, "", null, "Position suchen", true, false, 0, null, null, false, false, "", ControlSizeCode.Default, 0)
             };
             // Rows whose "arben" equals the totals label are treated as the totals row: locked and
             // shown highlighted in the name, quantity and total columns.
-            this.Table.SetStyle(ContentStyleCode.CellUntouchable, oRow => oRow.Field<string>("arben") == Properties.Resources._tsg_272);
-            this.Table.SetStyle(ContentStyleCode.CellOpenLook, oRow => oRow.Field<string>("arben") == Properties.Resources._tsg_272, TableElementCode.Row, "arben");
-            this.Table.SetStyle(ContentStyleCode.CellOpenLook, oRow => oRow.Field<string>("arben") == Properties.Resources._tsg_272, TableElementCode.Row, "ebmenge");
-            this.Table.SetStyle(ContentStyleCode.CellOpenLook, oRow => oRow.Field<string>("arben") == Properties.Resources._tsg_272, TableElementCode.Row, "xxgesamt");
+            this.Table.SetStyle(ContentStyleCode.CellUntouchable, oRow => oRow.Field<string>("arben") == dnI18n.Properties.Resources._tsg_272);
+            this.Table.SetStyle(ContentStyleCode.CellOpenLook, oRow => oRow.Field<string>("arben") == dnI18n.Properties.Resources._tsg_272, TableElementCode.Row, "arben");
+            this.Table.SetStyle(ContentStyleCode.CellOpenLook, oRow => oRow.Field<string>("arben") == dnI18n.Properties.Resources._tsg_272, TableElementCode.Row, "ebmenge");
+            this.Table.SetStyle(ContentStyleCode.CellOpenLook, oRow => oRow.Field<string>("arben") == dnI18n.Properties.Resources._tsg_272, TableElementCode.Row, "xxgesamt");
 
             /*******BeforeDeleteCommandIsExecuted*****************/
             this.BeforeDeleteCommandIsExecuted =  dt =>
@@ -148,7 +147,7 @@ namespace dnView.ViewModels.Tables
                 // cancelled dialog counts as no.
                 if (lSammelabwicklung && CurrentRow["artyp"].ToString() != "L")
                 {
-                    bool? lDialogReturnValue = DialogService.Show(null, Properties.Resources._t1371_sammelauftrag_speichern, DialogTypeCode.ConfirmationDialog);
+                    bool? lDialogReturnValue = DialogService.Show(null, dnI18n.Properties.Resources._t1371_sammelauftrag_speichern, DialogTypeCode.ConfirmationDialog);
                     if (lDialogReturnValue.HasValue && lDialogReturnValue.Value)
                     {
                         lMeldungFrage = true;
@@ -176,7 +175,7 @@ namespace dnView.ViewModels.Tables
                     // only a warning is set.
                     if (this.CurrentRow.Field<int>("ebkst") != 0 && ExeStart.DDfimand.FMVONMAN != 0 && string.IsNullOrWhiteSpace(x_Fis))
                     {
-                        this.Dialog.Warning = Properties.Resources._t0010_eingabe_ungueltig + " " + Properties.Resources._tsg_400;
+                        this.Dialog.Warning = dnI18n.Properties.Resources._t0010_eingabe_ungueltig + " " + dnI18n.Properties.Resources._tsg_400;
                     }
                 }
             };
@@ -236,7 +235,7 @@ namespace dnView.ViewModels.Tables
                 // from showing as a real posting.
                 this.CurrentRow["ebdatum"] = DateTime.MinValue;
                 this.CurrentRow["ebbeakz"] = 0;
-                this.CurrentRow["arben"] = Properties.Resources._tsg_272;
+                this.CurrentRow["arben"] = dnI18n.Properties.Resources._tsg_272;
                 Table.DataView.Table.Rows.Add(this.CurrentRow);
                 // After the totals row is added, the current row is moved back to the first row of
                 // the underlying table, which is the first loaded posting when any exist and the
@@ -400,7 +399,7 @@ namespace dnView.ViewModels.Tables
                 }
                 if (lrns0)
                 {
-                    this.Dialog.Message = new System.Exception(Properties.Resources._t0003_zu_diesem_suchbegriff_sind_keine_daten_vorhanden);
+                    this.Dialog.Message = new System.Exception(dnI18n.Properties.Resources._t0003_zu_diesem_suchbegriff_sind_keine_daten_vorhanden);
                 }
             }
         }

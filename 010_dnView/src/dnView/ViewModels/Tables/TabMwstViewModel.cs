@@ -1,4 +1,3 @@
-using Properties = dnI18n.Properties;
 using dnI18n;
 using dnView.Factories;
 using solvaFen.Enums;
@@ -17,7 +16,7 @@ namespace dnView.ViewModels.Tables
         {
             // The two empty strings are left unset. The three trailing flags are the same for
             // every table screen here.
-            Window = new WindowModel("tabmwst", Properties.Resources._twtkomwst, "", Properties.Resources._tsg_67, "", true, true, true);
+            Window = new WindowModel("tabmwst", dnI18n.Properties.Resources._twtkomwst, "", dnI18n.Properties.Resources._tsg_67, "", true, true, true);
 
             // Only this screen among these tables turns on the changed-data notice.
             IsChangedDataNoticeEnabled = true;

@@ -1,4 +1,3 @@
-using Properties = dnI18n.Properties;
 using dnI18n;
 using dnView.Factories;
 using solvaFen.Enums;
@@ -15,7 +14,7 @@ namespace dnView.ViewModels.Tables
     {
         public override void Init(object parameter)
         {
-            Window = new WindowModel("tabntkat", Properties.Resources._twttabntkat, "", Properties.Resources._tsg_37, "", true, true, true);
+            Window = new WindowModel("tabntkat", dnI18n.Properties.Resources._twttabntkat, "", dnI18n.Properties.Resources._tsg_37, "", true, true, true);
 
 
             // Table "kontkat" has a single column, ntkat, which is both shown in the list and

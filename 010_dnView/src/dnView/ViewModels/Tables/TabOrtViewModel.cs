@@ -1,4 +1,3 @@
-using Properties = dnI18n.Properties;
 using dnI18n;
 using dnView.Factories;
 using solvaFen.Enums;
@@ -17,7 +16,7 @@ namespace dnView.ViewModels.Tables
         {
             // Unlike the other screens, this window passes an empty string where the others pass a
             // resource text.
-            Window = new WindowModel("tabort", Properties.Resources._twttabort, "", "", "", true, true, true);
+            Window = new WindowModel("tabort", dnI18n.Properties.Resources._twttabort, "", "", "", true, true, true);
 
 
             // The list shows location, description and the number, in the same order as the edit

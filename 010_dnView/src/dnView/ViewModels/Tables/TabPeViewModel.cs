@@ -1,4 +1,3 @@
-using Properties = dnI18n.Properties;
 using dnI18n;
 using dnView.Factories;
 using solvaFen.Enums;
@@ -16,7 +15,7 @@ namespace dnView.ViewModels.Tables
     {
         public override void Init(object parameter)
         {
-            Window = new WindowModel("TABPE", Properties.Resources._tsg_546, "", Properties.Resources._tsg_203, "", true, true, true);
+            Window = new WindowModel("TABPE", dnI18n.Properties.Resources._tsg_546, "", dnI18n.Properties.Resources._tsg_203, "", true, true, true);
 
 
             // The table and its key column are both named "KOPE", so the table name and the column

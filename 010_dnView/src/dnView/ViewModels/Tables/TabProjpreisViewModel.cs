@@ -1,4 +1,3 @@
-using Properties = dnI18n.Properties;
 using pelveRel;
 using pelveRel.DDFactory;
 using dnI18n;
@@ -27,7 +26,7 @@ namespace dnView.ViewModels.Tables
             if (isForParameterSelectItem) { DorteRex.elBerechtigungView = false; DorteRex.elBerEditVorhanden = false; }
 
             // Both modes start from the same window id; picker mode appends a suffix to it below.
-            Window = new WindowModel("TABPROJPREIS", Properties.Resources._twtprojpr, "", "", "", true, true, true);
+            Window = new WindowModel("TABPROJPREIS", dnI18n.Properties.Resources._twtprojpr, "", "", "", true, true, true);
 
 
             Table = new TableModel("koprojyy");
@@ -98,7 +97,7 @@ namespace dnView.ViewModels.Tables
                 {
                     // Example: if xRestMenge is 12, the caption reads "<max caption> ( <label>: 12
                     // ) ". An empty value leaves nothing after the colon.
-                    ChangeColumnCaption(DDCap.fTsg("PYMAXMENGE", false) + " ( " + Properties.Resources._tsg_243 + ": " + CurrentRow.GetString("xRestMenge") + " ) ", "pymaxmenge", "", false);
+                    ChangeColumnCaption(DDCap.fTsg("PYMAXMENGE", false) + " ( " + dnI18n.Properties.Resources._tsg_243 + ": " + CurrentRow.GetString("xRestMenge") + " ) ", "pymaxmenge", "", false);
                 };
             }
         }

@@ -2,9 +2,7 @@
 
 
 using pelveRel;
-using dnStart.Base;
 using dnView.Services;
-using dnView.Views.Contents.Abstract;
 using solvaFen;
 using solvaFen.Enums;
 using solvaFen.Models;
@@ -18,7 +16,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using dnVfp;
 using ListBox = System.Windows.Controls.ListBox;
 using UserControl = System.Windows.Controls.UserControl;
 

@@ -1,16 +1,10 @@
-using dnData.DDTableFactory.DDDetailView;
-using dnStart;
 using zaldeTra;
 using dnView.EventArguments;
 using dnView.Extensions;
-using dnView.I18n;
-using dnView.Interaction;
 using dnView.Services;
 using dnView.ViewModels.Liforms;
 using dnView.Views.Dialogs;
 using solvaFen;
-using solvaFen.DTO;
-using solvaFen.DTOMapping;
 using solvaFen.Enums;
 using solvaFen.Interfaces;
 using solvaFen.Models;

@@ -1,6 +1,4 @@
 using System.Windows;
-using dnView.ViewModels.Charts;
-using garraTro.Mutations.Masters;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Reflection.Emit;

@@ -1,4 +1,3 @@
-using solvaFen.Models.Charts;
 using dnView.Controls;
 using System.Windows;
 using System.Windows.Controls;

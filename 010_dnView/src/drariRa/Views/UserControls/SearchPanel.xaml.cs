@@ -2,17 +2,14 @@ using dnView.Views.Charts;
 using solvaFen.Models.SuformModels;
 using solvaFen.Models;
 using System.Collections.Generic;
-using dnVfp;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using dnView.Controls;
 using solvaFen;
 using System.Data;
-using solvaFen.Settings;
 using System.Windows.Media.Animation;
 using System.Windows.Controls.Primitives;
-using dnView.Controls.Bases;
 
 namespace dnView.Views.UserControls
 {

@@ -1,5 +1,4 @@
 using pelveRel.DDFactory;
-using dnStart;
 using zaldeTra;
 using dnView.Services;
 using dnView.Views;

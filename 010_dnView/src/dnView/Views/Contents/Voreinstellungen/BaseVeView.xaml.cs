@@ -1,14 +1,9 @@
 #region Using Directives
 
 
-using dnStart.Base;
 using dnView.Commands;
-using dnView.Enums;
-using dnView.Models;
 using dnView.Services;
-using dnView.Views.Contents.Abstract;
 using dnView.Views.Dialogs;
-using dnVfp;
 using System;
 using System.ComponentModel;
 using System.Windows;

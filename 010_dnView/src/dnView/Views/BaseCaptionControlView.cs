@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace dnView.Views
+{
+    public class BaseCaptionControlView : BaseCaptionView
+    {
+    }
+}

@@ -272,7 +272,7 @@ namespace dnView.Services
 			};
 		}
 
-		internal static IEnumerable<ControlModel> IterateControlModels(IEnumerable<ControlModel> models)
+		internal static IEnumerable<ControlModel> IterateControlModels(this IEnumerable<ControlModel> models)
 		{
 			foreach (var veModel in models)
 			{

@@ -69,7 +69,7 @@ namespace dnView.Services
         /// nearest match at the shallowest level below obj wins. Returns null for a null obj or
         /// when nothing matches.
         /// </summary>
-        public static T FindDescendant<T>(DependencyObject obj) where T : DependencyObject
+        public static T FindDescendant<T>(this DependencyObject obj) where T : DependencyObject
         {
             if(obj != null)
             {
@@ -105,7 +105,7 @@ namespace dnView.Services
         /// Closing an open ToolTip first keeps it from lingering on screen after the property is
         /// cleared.
         /// </summary>
-        internal static void RemoveToolTipFromElement(FrameworkElement element)
+        internal static void RemoveToolTipFromElement(this FrameworkElement element)
         {
             if(element.ToolTip != null)
             {
@@ -150,7 +150,7 @@ namespace dnView.Services
         /// with a 200-high container, a control at Y = -15 gives -5 and is outside, while Y = 185
         /// gives 195 and is inside. Horizontal position is ignored.
         /// </summary>
-        internal static bool IsControlInContainerArea(Control container, Control control)
+        internal static bool IsControlInContainerArea(this Control container, Control control)
         {
             var originalPosition = control.TranslatePoint(new Point(0, 0), container);
 
@@ -171,7 +171,7 @@ namespace dnView.Services
         /// Depth-first search returning the first T found. A match on an earlier child's subtree
         /// beats a later direct child. Returns default (null) when none is found.
         /// </summary>
-        internal static T GetVisualChild<T>(Visual parent) where T : Visual
+        internal static T GetVisualChild<T>(this Visual parent) where T : Visual
         {
             T child = default(T);
 
@@ -195,7 +195,7 @@ namespace dnView.Services
             return child;
         }
 
-        public static T FindParent<T>(DependencyObject element) where T : DependencyObject
+        public static T FindParent<T>(this DependencyObject element) where T : DependencyObject
         {
             for(var parent = GetParent(element); parent != null; parent = GetParent(parent))
             {

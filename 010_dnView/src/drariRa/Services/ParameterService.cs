@@ -196,7 +196,7 @@ namespace dnView.Services
         /// column. For example, "x?id={Nr}" with column nr = 5 gives "x?id=5". A placeholder
         /// without a column becomes its bare name.
         /// </summary>
-        internal static string GetPreparedLink(string linkParameter, DataRow dataRow)
+        internal static string GetPreparedLink(this string linkParameter, DataRow dataRow)
         {
             string[] parameterNames = ExtractLinkParameters(linkParameter);
 

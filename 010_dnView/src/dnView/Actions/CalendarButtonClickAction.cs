@@ -21,8 +21,8 @@ namespace dnView.Actions
         {
           HasPeriodSelection = Target is BaseCaptionTextBoxView
         };
-        // The return value is ignored; the model's flags decide what was selected.
-        _ = DialogService.ShowCalendar(Parent, model);
+        // The model's flags decide what was selected.
+        DialogService.ShowCalendar(Parent, model);
         if (model.PeriodIsSelected)
         {
           // A selected period with no range clears both boxes.

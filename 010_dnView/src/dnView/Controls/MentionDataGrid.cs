@@ -1065,7 +1065,7 @@ namespace dnView.Controls
                 _exactMatchingDuringSearch = (bool)outputData[1];
                 // Exact matching switches the highlighter to exact comparison, so that
                 // highlighting follows the same rule as the row search.
-                _inlineService.InlineServiceComparisonOption = _exactMatchingDuringSearch ? InlineServiceComparisonOption.CaseSensitiveAndExact : InlineServiceComparisonOption.CaseSensitive;
+                _inlineService.InlineServiceComparisonOption = _exactMatchingDuringSearch ? InlineServiceComparisonOption.Exact : InlineServiceComparisonOption.CaseSensitive;
 
                 // Highlights from the previous term are cleared before the new term is used.
                 RemoveHighlights(_displayedDataGridRows, _currentlySearchDataGridColumn);

@@ -189,7 +189,7 @@ namespace dnView.Controls
             if (d is MentionWindow mentionWindow && e.NewValue is string question)
             {
                 // The dialog blocks, so the result has been stored before the trigger is reset.
-                mentionWindow.SetValue(MessageDialogResultProperty, DialogService.Show(mentionWindow, question, DialogTypeCode.YesNo, resizeMode: false));
+                mentionWindow.SetValue(MessageDialogResultProperty, DialogService.Show(mentionWindow, question, DialogTypeCode.YesNo));
                 mentionWindow.SetValue(QuestionProperty, null);
             }
         }
@@ -205,7 +205,7 @@ namespace dnView.Controls
         {
             if (d is MentionWindow mentionWindow && e.NewValue is string warning)
             {
-                mentionWindow.SetValue(MessageDialogResultProperty, DialogService.Show(mentionWindow, warning, DialogTypeCode.OkCancel, resizeMode: false));
+                mentionWindow.SetValue(MessageDialogResultProperty, DialogService.Show(mentionWindow, warning, DialogTypeCode.OkCancel));
                 mentionWindow.SetValue(WarningProperty, null);
             }
         }

@@ -37,7 +37,7 @@ namespace dnView.Services
             }
             return controls;
         }
-        internal static void SetControlsCaptions(IEnumerable<ControlModel> controls, String tableName)
+        internal static void SetControlsCaptions(IEnumerable<ControlModel> controls, String tableName = "")
         {
             if (controls != null)
             {
@@ -65,7 +65,7 @@ namespace dnView.Services
             }
         }
         private static String GetFeldCaptionMarkedAsUndefined(String feldName) => $"[{feldName}]";
-        internal static String GetCaptionByColumnName(String columnName, String tableName)
+        internal static String GetCaptionByColumnName(String columnName, String tableName = "")
         {
             String caption = dnI18n.DDCap.fTsgInSprache(tableName, columnName);
             // An empty or null translation yields "[column]".

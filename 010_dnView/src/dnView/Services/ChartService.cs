@@ -30,8 +30,8 @@ public static class ChartService
         foreach (var item in chartModel.ChartSeries)
         {
             // The element type comes from the value's runtime type, so a null Value throws here.
-            var chartValues = CreateChartValuesClass(item.Value.GetType());
-            var chartValue = item.Value;
+            dynamic chartValues = CreateChartValuesClass(item.Value.GetType());
+            dynamic chartValue = item.Value;
 
             // A negative value gets a leading zero point, so that series holds two points, 0 then
             // the value.

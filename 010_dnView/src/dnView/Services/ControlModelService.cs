@@ -272,7 +272,7 @@ namespace dnView.Services
 			};
 		}
 
-		internal static IEnumerable<ControlModel> IterateControlModels(this IEnumerable<ControlModel> models)
+		internal static IEnumerable<VEControlModel> IterateControlModels(this IEnumerable<ControlModel> models)
 		{
 			foreach (var veModel in models)
 			{
@@ -287,7 +287,7 @@ namespace dnView.Services
 				}
 				else
 				{
-					yield return veModel;
+					yield return (VEControlModel)veModel;
 				}
 			}
 		}

@@ -45,7 +45,7 @@ namespace dnView.Services
             }
         }
 
-        internal static void SetFocusOnChildTextBox(CaptionTextBoxView captionTextBox) => SetFocus(captionTextBox?.TextBox);
+        internal static void SetFocusOnChildTextBox(BaseCaptionTextBoxView captionTextBox) => SetFocus(captionTextBox?.FindName("TextBox") as TextBox);
 
         internal static bool MoveFocusToNextControl() => MoveFocus(FocusNavigationDirection.Next);
 

@@ -14,5 +14,11 @@ namespace dnView.ViewModels
         protected virtual void ExportCommand_ExecuteAsync(object parameter) { }
         protected virtual void LinkCommand_Execute(object parameter) { }
         protected virtual void NavigateCommand_Execute(object parameter) { }
+
+        /// <summary>
+        /// Saves the current row without the user pressing save, e.g. after a command changed it;
+        /// a form that saves this way overrides it.
+        /// </summary>
+        internal virtual void SaveCurrentRow() { }
     }
 }

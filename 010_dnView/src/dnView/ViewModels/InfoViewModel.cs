@@ -9,11 +9,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Text;
-using Properties = dnI18n.Properties.Resources;
 
 
 namespace dnView.ViewModels
 {
+    using Properties = dnI18n.Properties.Resources;
     /// <summary>
     /// View model for the about dialog: shows library versions and install folder, and mails them
     /// or opens the changelog on request.

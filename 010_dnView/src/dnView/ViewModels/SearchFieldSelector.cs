@@ -4,7 +4,8 @@ namespace dnView.ViewModels
 {
     public sealed class SearchFieldSelector : NotifyPropertyChanged
     {
-        public string FeldNamen { get; set; }
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
 
         private bool _IsSelected;
         public bool IsSelected

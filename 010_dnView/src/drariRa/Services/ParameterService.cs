@@ -167,7 +167,7 @@ namespace dnView.Services
             return parameter.ToString().Split(splitChars);
         }
 
-        internal static object[] GetEntriesFromDataRow(string[] parameters, System.Data.DataRow dataRow)
+        internal static object[] GetEntriesFromDataRow(this string[] parameters, System.Data.DataRow dataRow)
         {
             List<object> entries = new List<object>();
 

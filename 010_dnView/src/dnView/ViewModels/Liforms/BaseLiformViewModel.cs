@@ -62,7 +62,7 @@ namespace dnView.ViewModels.Liforms
     /// A double-click on a row is routed through RowDoubleClickCommand_Execute, which selects in
     /// dialogs and edits otherwise.
     /// </summary>
-    protected BaseLiformViewModel() => this.RowDoubleClickCommand = (ICommand) new DelegateCommand(new Action<object>(this.RowDoubleClickCommand_Execute));
+    protected BaseLiformViewModel() => this.RowDoubleClickCommand = new DelegateCommand(new Action<object>(this.RowDoubleClickCommand_Execute));
 
     protected void RowDoubleClickCommand_Execute(object parameter)
     {

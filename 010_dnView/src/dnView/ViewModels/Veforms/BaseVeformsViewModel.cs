@@ -152,7 +152,7 @@ namespace dnView.ViewModels.Veforms
         /// </summary>
         public void LoadTable(bool userSettingsIgnore = false)
         {
-            if (Voreinstellung == null) Voreinstellung = DDFactoryVe.CreateVe(VoreinstellungGruppe.Public, true);
+            if (Voreinstellung == null) Voreinstellung = DDFactoryVe.CreateVe(VoreinstellungGruppe.Voreinstellung, true);
             _mainThreadDispatcher = System.Windows.Threading.Dispatcher.CurrentDispatcher;
             var exclusiveState = DialogService.AskReadModeOnExclusivViewOpen(Window.Title);
 
@@ -248,7 +248,7 @@ namespace dnView.ViewModels.Veforms
                     
                     // ist keine Eingabemaske gesetzt, eine Default-Maske erzeugen.
                     if (string.IsNullOrWhiteSpace(veModel.InputMask))
-                        _ = ControlModelService.GenerateControlModelInputMask(veModel);
+                        ControlModelService.GenerateControlModelInputMask(veModel);
                     // Presets are marked as new only when the count of marked versions is
                     // positive.
                     if (DDve._ve831LetzteVeMarkieren > 0)

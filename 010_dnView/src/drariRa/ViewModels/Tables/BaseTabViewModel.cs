@@ -1015,7 +1015,7 @@ namespace dnView.ViewModels.Tables
 
                 //falls die Datenreihe durch Filter weggeschalten wurde, nochmals filtern
                 TableFilterCommand_ExecuteAsync(TableFilterCode.Refresh);
-                TableDataService.ShowStatusTextShortly(Window, isDeleted ? UserInfoMessage.DataDeleted : UserInfoMessage.DataLoaded, 3000);
+                TableDataService.ShowStatusTextShortly(Window, isDeleted ? UserInfoMessage.Deleted : UserInfoMessage.Refreshed, 3000);
             }
 
             else

@@ -7,7 +7,7 @@ namespace ExeStart
     /// Per-tenant numeric keys read from the tenant text in AppGlob.VfpDotNetXml_Man. Each int
     /// property has a string twin that reads the same element.
     /// </summary>
-    public class DDman
+    public partial class DDman
 	{
         #region Man
 

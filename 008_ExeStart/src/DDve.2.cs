@@ -1,6 +1,4 @@
 using System;
-using dnI18n;
-using DbAccess;
 
 namespace ExeStart
 {

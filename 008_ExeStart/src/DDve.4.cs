@@ -1,4 +1,3 @@
-using dnVFP;
 
 namespace ExeStart
 {

@@ -1,5 +1,3 @@
-using dnI18n;
-using dnVfp;
 using System;
 using System.Diagnostics.CodeAnalysis;
 

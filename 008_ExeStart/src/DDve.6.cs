@@ -2,14 +2,6 @@ namespace ExeStart
 {
 
     //      ABKÜRZUNG: VE
-    using static dnTypes.Utils;
-    using static dnVfp.Conversion;
-    using static dnVfp.DateTimeHandling;
-    using static dnVfp.MemoryVariables;
-    using static ExeStart.DD;
-    using static ExeStart.DDconst;
-    using static shcl.FileOperations;
-    using static static1.Utils;
 
     /// <summary>
     /// Datendefinitionen der Einstellungsvariablen

@@ -26,7 +26,7 @@ namespace zaldeTra
     public class TableDataTransformer
     {
         private static readonly string _i18nYes = dnI18n.Properties.Resources._tcbja;
-        private static readonly string _i18nNo = dnI18n.Properties.Resources._tcbnein;
+        private static readonly string _i18nNo = mellaVio.Properties.Resources._tcbnein;
         private static readonly string _i18nTypeNotSupported = "Element-Typ wird nicht unterstützt: ";
         private const char _spaceReplaceChar = '_';
 

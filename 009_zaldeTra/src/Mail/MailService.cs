@@ -414,7 +414,7 @@ namespace zaldeTra.Mail
 					}
 					catch (Exception e)
 					{
-						FrageMeldung = dnI18n.Properties.Resources._t0389_1_email_senden_nicht_moeglich + "\r\n" + e.Message;
+						FrageMeldung = mellaVio.Properties.Resources._t0389_1_email_senden_nicht_moeglich + "\r\n" + e.Message;
 					}
 				}
 				else
@@ -424,7 +424,7 @@ namespace zaldeTra.Mail
 			}
 			catch (Exception e)
 			{
-				ErrorMessage = dnI18n.Properties.Resources._t0389_1_email_senden_nicht_moeglich + "\r\n" + e.Message;
+				ErrorMessage = mellaVio.Properties.Resources._t0389_1_email_senden_nicht_moeglich + "\r\n" + e.Message;
 			}
 		}
 

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Threading;
 using MailKit;
 using MailKit.Net.Imap;
-using zaldeTra.MailUtilities.Enums;
 using zaldeTra.MailUtilities.Imap;
 using zaldeTra.MailUtilities.Imap.Models;
 using zaldeTra.MailUtilities.Imap.Enums;

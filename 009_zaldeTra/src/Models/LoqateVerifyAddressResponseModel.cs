@@ -1,5 +1,4 @@
 using System;
-using zaldeTra.Helpers;
 using Newtonsoft.Json;
 
 namespace zaldeTra.Models 

@@ -34,7 +34,7 @@ namespace zaldeTra.Services
             return objType == typeof(decimal);
         }
 
-        public static string ConvertBase64StringToUtf8(string value)
+        public static string ConvertBase64StringToUtf8(this string value)
         {
             // Throws FormatException for input that is not valid Base64.
             return Encoding.UTF8.GetString(Convert.FromBase64String(value));

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using Microsoft.Exchange.WebServices.Data;
 
 namespace zaldeTra.WebServices.Exchange
 { 

@@ -10,7 +10,7 @@ namespace zaldeTra.WebServices.Exchange
     /// It encapsules methods from the <see href="https://msdn.microsoft.com/en-us/library/microsoft.exchange.webservices.data.exchangeservice_methods.aspx">ExchangeService class</see>
     /// provided by Microsoft to operate an Exchange service.
     /// </summary>
-    public class ExchangeServiceProxy : ExchangeServiceProxyBase
+    public partial class ExchangeServiceProxy : ExchangeServiceProxyBase
     {
         /// <summary>
         /// Constructor.
@@ -699,7 +699,7 @@ namespace zaldeTra.WebServices.Exchange
                     PercentComplete = task.PercentComplete,
                     StartDate = task.StartDate,
                     StatusDescription = task.StatusDescription,
-                    Status = task.Status,
+                    Status = (ExchangeTaskStatus)task.Status,
                     TotalWork = task.TotalWork,
                 };
                 wrappedTasks.Add(exchangeTask);
@@ -1027,7 +1027,7 @@ namespace zaldeTra.WebServices.Exchange
             // Each wrapper records which address kind it came from.
             return new ExchangePhysicalAddress
             {
-                AddressType = physicalAddressKey,
+                AddressType = (ExchangePhysicalAddressType)physicalAddressKey,
                 City = contact.PhysicalAddresses[physicalAddressKey].City,
                 CountryOrRegion = contact.PhysicalAddresses[physicalAddressKey].CountryOrRegion,
                 PostalCode = contact.PhysicalAddresses[physicalAddressKey].PostalCode,
@@ -1300,7 +1300,7 @@ namespace zaldeTra.WebServices.Exchange
                 // mailbox, so this call must come before the delete.
                 this.ImpersonateUser(groupedItem.Key);
                 ServiceResponseCollection<ServiceResponse> deletionResponses = this.ExchangeService.DeleteItems(groupedItem.Value,
-                    DeleteMode.MoveToDeletedItems, sendCancellationsMode, affectedTaskOccurrence);
+                    DeleteMode.MoveToDeletedItems, (SendCancellationsMode)sendCancellationsMode, (AffectedTaskOccurrence)affectedTaskOccurrence);
                 var deletionResultsWrapped = this.CreateItemDeletionResponseWrappers(deletionResponses, groupedItem.Value);
                 deletionResults.AddRange(deletionResultsWrapped);
             }
@@ -1351,7 +1351,7 @@ namespace zaldeTra.WebServices.Exchange
                 // group's mailbox stays impersonated after the method returns.
                 this.ImpersonateUser(groupedItem.Key);
                 ServiceResponseCollection<ServiceResponse> deletionResponses = this.ExchangeService.DeleteItems(groupedItem.Value,
-                    DeleteMode.MoveToDeletedItems, sendCancellationsMode, affectedTaskOccurrences);
+                    DeleteMode.MoveToDeletedItems, (SendCancellationsMode)sendCancellationsMode, (AffectedTaskOccurrence)affectedTaskOccurrences);
                 IEnumerable<ExchangeItemDeletionResponse> deletionResultsWrapped = this.CreateItemDeletionResponseWrappers(deletionResponses, groupedItem.Value);
                 deletionResults.AddRange(deletionResultsWrapped);
             }
@@ -1401,7 +1401,7 @@ namespace zaldeTra.WebServices.Exchange
                 var response = deletionResponses[index];
                 var wrappedResponse = new ExchangeItemDeletionResponse
                 {
-                    DeletionResult = response.Result,
+                    DeletionResult = (ExchangeItemDeletionResult)response.Result,
                     ErrorType = response.ErrorCode.ToString(),
                     ErrorMessage = response.ErrorMessage,
                     ItemId = itemIdList[index].UniqueId

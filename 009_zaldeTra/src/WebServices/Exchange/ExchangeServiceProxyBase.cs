@@ -8,7 +8,7 @@ namespace zaldeTra.WebServices.Exchange
     /// <summary>
     /// ExchangeServiceProxyBase, welche von ExchangeServiceProxy abgeleitet wird.
     /// </summary>
-    public abstract class ExchangeServiceProxyBase
+    public abstract partial class ExchangeServiceProxyBase
     {
         /// <summary>
         /// Initialisiert eine neue Instanz der <see cref="ExchangeServiceProxyBase"/> Klasse.

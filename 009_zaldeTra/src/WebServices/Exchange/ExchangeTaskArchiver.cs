@@ -96,7 +96,7 @@ namespace zaldeTra.WebServices.Exchange
                     PercentComplete = taskToArchive.PercentComplete,
                     StartDate = taskToArchive.StartDate,
                     StatusDescription = taskToArchive.StatusDescription,
-                    Status = taskToArchive.Status,
+                    Status = (ExchangeTaskStatus)taskToArchive.Status,
                     TotalWork = taskToArchive.TotalWork,
                 };
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using zaldeTra.MailUtilities.Enums;
 using zaldeTra.MailUtilities.Imap.Services;
 using zaldeTra.MailUtilities.Imap.Wrappers;
 using System;

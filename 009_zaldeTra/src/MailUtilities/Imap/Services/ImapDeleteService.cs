@@ -7,7 +7,6 @@ using MailKit;
 using zaldeTra.MailUtilities.Imap.Enums;
 using zaldeTra.MailUtilities.Imap.Response;
 using zaldeTra.MailUtilities.Imap.Wrappers;
-using zaldeTra.Extensions;
 
 //-- ImapDelete As Sync Method --//
 

@@ -35,7 +35,7 @@ namespace zaldeTra.MailUtilities.Imap.Services
             // SearchFromYear.
             get { return SearchQuery.FromContains(_searchFilter.EmailToSearch).
                                 Or(SearchQuery.ToContains(_searchFilter.EmailToSearch)).
-                                And(SearchQuery.SentAfter(_searchFilter.SearchFromYear)).
+                                And(SearchQuery.SentSince(_searchFilter.SearchFromYear)).
                                 And(SearchQuery.DeliveredAfter(_searchFilter.SearchFromYear)); }
         }
         private ImapClient      imapServer { get; set; }

@@ -1,0 +1,32 @@
+namespace zaldeTra.WebServices.Exchange
+{
+    using System;
+    using System.Linq;
+    using System.Text.RegularExpressions;
+
+    /// <summary>
+    /// Zerlegt einen Anzeigenamen in seine Namensteile. Zusätze in Klammern, etwa
+    /// "Max Muster (Vertrieb)" oder "Max Muster &lt;max@firma.de&gt;", gehören nicht zum Namen.
+    /// </summary>
+    public class DisplayNameTokenizer
+    {
+        public DisplayNameTokenizer(string displayName)
+        {
+            var withoutAdditions = Regex.Replace(displayName ?? string.Empty, @"\([^)]*\)|<[^>]*>|\[[^\]]*\]", " ");
+            Tokens = withoutAdditions.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        /// <summary>
+        /// Gets the name parts in the order they stand.
+        /// </summary>
+        public string[] Tokens { get; }
+
+        /// <summary>
+        /// Der Name ohne Zusätze, die Teile durch je ein Leerzeichen getrennt.
+        /// </summary>
+        public string GetMainDisplayName()
+        {
+            return string.Join(" ", Tokens);
+        }
+    }
+}

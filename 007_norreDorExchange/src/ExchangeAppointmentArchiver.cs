@@ -1,4 +1,4 @@
-using zaldeTra.ZipArchiver;
+using zaldeTra;
 using Microsoft.Exchange.WebServices.Data;
 using System.Collections.Generic;
 using System.IO;
@@ -52,7 +52,7 @@ namespace norreDor.Exchange
             // MimeContent string becomes one ics entry, and an empty collection passes an empty
             // sequence through.
             IEnumerable<string> archiveDataStrings = appointments.Select(appointment => appointment.MimeContent);
-            zipArchiver.CreateArchive(archiveDataStrings, ArchiveEntryFormat.ics, archiveOutputPath, archiveName);
+            zipArchiver.CreateArchive(archiveDataStrings, ArchiveEntryFormat.Ics, archiveOutputPath, archiveName);
         }
         /// <summary>
         /// Creates an archive of zips containing the contents of the supplied exchange appointments by their object ids.
@@ -93,12 +93,12 @@ namespace norreDor.Exchange
             // appended to it rather than replacing it.
             if (File.Exists(archiveFilePath))
             {
-                zipArchiver.AddEntrysToZipArchive(exchangeContact.MimeContent.ToString(), ArchiveEntryFormat.ics, archiveFilePath);
+                zipArchiver.AddEntrysToZipArchive(exchangeContact.MimeContent.ToString(), ArchiveEntryFormat.Ics, archiveFilePath);
             }
             else
             {
                 List<string> archiveDataStrings = new List<string> { exchangeContact.MimeContent.ToString() };
-                zipArchiver.CreateArchive(archiveDataStrings.AsEnumerable(), ArchiveEntryFormat.ics, archiveOutputPath, archiveName);
+                zipArchiver.CreateArchive(archiveDataStrings.AsEnumerable(), ArchiveEntryFormat.Ics, archiveOutputPath, archiveName);
             }
         }
     }

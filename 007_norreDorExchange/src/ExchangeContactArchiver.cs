@@ -1,4 +1,4 @@
-using zaldeTra.ZipArchiver;
+using zaldeTra;
 using Microsoft.Exchange.WebServices.Data;
 using System.Collections.Generic;
 using System.IO;
@@ -48,7 +48,7 @@ namespace norreDor.Exchange
             // Each contact's MimeContent becomes one vcf entry; the selection is lazy and only
             // runs when the archiver enumerates it.
             IEnumerable<string> archiveDataStrings = contacts.Select(contact => contact.MimeContent);
-            zipArchiver.CreateArchive(archiveDataStrings, ArchiveEntryFormat.vcf, archiveOutputPath, archiveName);
+            zipArchiver.CreateArchive(archiveDataStrings, ArchiveEntryFormat.Vcf, archiveOutputPath, archiveName);
         }
         /// <summary>
         /// Creates an archive of zips containing the contents of the supplied exchange contacts by their object ids.
@@ -82,12 +82,12 @@ namespace norreDor.Exchange
             string archiveFilePath = Path.Combine(archiveOutputPath, archiveName) + ".zip.zip";
             if (File.Exists(archiveFilePath))
             {
-                zipArchiver.AddEntrysToZipArchive(exchangeContact.MimeContent.ToString(), ArchiveEntryFormat.vcf, archiveFilePath);
+                zipArchiver.AddEntrysToZipArchive(exchangeContact.MimeContent.ToString(), ArchiveEntryFormat.Vcf, archiveFilePath);
             }
             else
             {
                 List<string> archiveDataStrings = new List<string> { exchangeContact.MimeContent.ToString() };
-                zipArchiver.CreateArchive(archiveDataStrings.AsEnumerable(), ArchiveEntryFormat.vcf, archiveOutputPath, archiveName);
+                zipArchiver.CreateArchive(archiveDataStrings.AsEnumerable(), ArchiveEntryFormat.Vcf, archiveOutputPath, archiveName);
             }
         }
     }

@@ -21,13 +21,13 @@ namespace norreDor.Exchange
             // entries.
             ExchangePropertyAdder = new ExchangePropertyAdder(exchangeServiceProxy);
             impersonationUser = impersonationUserEmailAddress;
-            ZipArchiver = new zaldeTra.ZipArchiver.ZipArchiver();
+            ZipArchiver = new zaldeTra.ZipArchiver();
         }
 
         /// <summary>
         /// Provides a type that inherits the IArchiver interface, which can be used for processing archives.
         /// </summary>
-        private zaldeTra.ZipArchiver.IArchiver ZipArchiver { get; }
+        private zaldeTra.IArchiver ZipArchiver { get; }
         /// <summary>
         /// Provides a type that inherits the IPropertyAdder interface, which can be used for adding properties to ms exchange objects.
         /// </summary>
@@ -48,7 +48,7 @@ namespace norreDor.Exchange
             // One eml entry per email, built from its MimeContent; the selection is lazy and runs
             // when the archiver enumerates it.
             IEnumerable<string> archiveDataStrings = emails.Select(email => email.MimeContent);
-            ZipArchiver.CreateArchive(archiveDataStrings, zaldeTra.ZipArchiver.ArchiveEntryFormat.eml, archiveOutputPath, archiveName);
+            ZipArchiver.CreateArchive(archiveDataStrings, zaldeTra.ArchiveEntryFormat.Eml, archiveOutputPath, archiveName);
         }
         /// <summary>
         /// Creates an archive of zips containing the contents of the supplied exchange emails by their object ids.
@@ -82,12 +82,12 @@ namespace norreDor.Exchange
             string archiveFilePath = Path.Combine(archiveOutputPath, archiveName) + ".zip.zip";
             if (File.Exists(archiveFilePath))
             {
-                ZipArchiver.AddEntrysToZipArchive(exchangeContact.MimeContent.ToString(), zaldeTra.ZipArchiver.ArchiveEntryFormat.eml, archiveFilePath);
+                ZipArchiver.AddEntrysToZipArchive(exchangeContact.MimeContent.ToString(), zaldeTra.ArchiveEntryFormat.Eml, archiveFilePath);
             }
             else
             {
                 List<string> archiveDataStrings = new List<string> { exchangeContact.MimeContent.ToString() };
-                ZipArchiver.CreateArchive(archiveDataStrings.AsEnumerable(), zaldeTra.ZipArchiver.ArchiveEntryFormat.eml, archiveOutputPath, archiveName);
+                ZipArchiver.CreateArchive(archiveDataStrings.AsEnumerable(), zaldeTra.ArchiveEntryFormat.Eml, archiveOutputPath, archiveName);
             }
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Exchange.WebServices.Autodiscover;
 using Microsoft.Exchange.WebServices.Data;
 using static Microsoft.Exchange.WebServices.Data.SearchFilter;
 
@@ -690,7 +689,7 @@ namespace norreDor.Exchange
                     PercentComplete = task.PercentComplete,
                     StartDate = task.StartDate,
                     StatusDescription = task.StatusDescription,
-                    Status = task.Status,
+                    Status = (ExchangeTaskStatus)task.Status,
                     TotalWork = task.TotalWork
                 };
 
@@ -1005,7 +1004,7 @@ namespace norreDor.Exchange
         {
             var physicalAddressWrapper = new ExchangePhysicalAddress
             {
-                AddressType = physicalAddressKey,
+                AddressType = (ExchangePhysicalAddressType)physicalAddressKey,
                 City = contact.PhysicalAddresses[physicalAddressKey].City,
                 CountryOrRegion = contact.PhysicalAddresses[physicalAddressKey].CountryOrRegion,
                 PostalCode = contact.PhysicalAddresses[physicalAddressKey].PostalCode,
@@ -1251,7 +1250,7 @@ namespace norreDor.Exchange
                 // Items. The impersonation set above applies to this call, so every id in the
                 // group must belong to the mailbox in nxt.Key.
                 var deletionResponses = ExchangeService.DeleteItems(nxt.Value, DeleteMode.HardDelete,
-                    sendCancellationsMode, affectedTaskOccurrence);
+                    (SendCancellationsMode)sendCancellationsMode, (AffectedTaskOccurrence)affectedTaskOccurrence);
                 var deletionResponseWrappers = CreateItemDeletionResponseWrappers(deletionResponses, nxt.Value);
                 responses.AddRange(deletionResponseWrappers);
             }
@@ -1299,7 +1298,7 @@ namespace norreDor.Exchange
             {
                 ImpersonateUser(nxt.Key);
                 var deletionResponses = ExchangeService.DeleteItems(nxt.Value, DeleteMode.HardDelete,
-                    sendCancellationsMode, affectedTaskOccurrences);
+                    (SendCancellationsMode)sendCancellationsMode, (AffectedTaskOccurrence)affectedTaskOccurrences);
                 var deletionResponseWrappers = CreateItemDeletionResponseWrappers(deletionResponses, nxt.Value);
                 responses.AddRange(deletionResponseWrappers);
             }
@@ -1351,7 +1350,7 @@ namespace norreDor.Exchange
                 var dResponse = deletionResponses[i];
                 var wrapper = new ExchangeItemDeletionResponse
                 {
-                    DeletionResult = dResponse.Result,
+                    DeletionResult = (ExchangeItemDeletionResult)dResponse.Result,
                     ErrorType = dResponse.ErrorCode.ToString(),
                     ErrorMessage = dResponse.ErrorMessage,
                     ItemId = itemIdLs[i].UniqueId

@@ -1,4 +1,4 @@
-using zaldeTra.ZipArchiver;
+using zaldeTra;
 using Microsoft.Exchange.WebServices.Data;
 using System.Collections.Generic;
 using System.IO;
@@ -94,14 +94,14 @@ namespace norreDor.Exchange
 
             if (File.Exists(archivePath))
             {
-                zipArchiver.AddEntrysToZipArchive(stringifiedTask, ArchiveEntryFormat.TEXT, archivePath);
+                zipArchiver.AddEntrysToZipArchive(stringifiedTask, ArchiveEntryFormat.KeyValuePair, archivePath);
             }
             else
             {
                 List<string> contentList = new List<string>() { stringifiedTask };
                 // The archive is created with a single entry; later tasks are added through the
                 // append branch.
-                zipArchiver.CreateArchive(contentList.AsEnumerable(), ArchiveEntryFormat.TEXT, archiveOutputPath, archiveName);
+                zipArchiver.CreateArchive(contentList.AsEnumerable(), ArchiveEntryFormat.KeyValuePair, archiveOutputPath, archiveName);
             }
         }
 
@@ -113,7 +113,7 @@ namespace norreDor.Exchange
         {
             var keyValuePairedTasks = tasks.Select(task => this.ObjectToDictionaryConverter.Convert(task));
             var stringifiedExchangeTasks = keyValuePairedTasks.Select(keyValuePair => ConvertDictionaryToString(keyValuePair));
-            zipArchiver.CreateArchive(stringifiedExchangeTasks, ArchiveEntryFormat.TEXT, archiveOutputPath, archiveName);
+            zipArchiver.CreateArchive(stringifiedExchangeTasks, ArchiveEntryFormat.KeyValuePair, archiveOutputPath, archiveName);
         }
 
         private string ConvertDictionaryToString(IDictionary<string, string> dictionaryToConvert)

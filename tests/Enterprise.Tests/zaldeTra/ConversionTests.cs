@@ -1,0 +1,110 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using zaldeTra;
+using zaldeTra.Models;
+using zaldeTra.Services;
+using Xunit;
+
+namespace Enterprise.Tests.zaldeTra
+{
+    public class ConversionTests
+    {
+        [Fact]
+        public void QrCodeIsAPngInBase64ThatGrowsWithTheText()
+        {
+            var shortCode = Convert.FromBase64String(QRCodeService.GenerateQRCodeAsBase64("A1"));
+            var longCode = Convert.FromBase64String(QRCodeService.GenerateQRCodeAsBase64(new string('x', 300)));
+
+            Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, shortCode.Take(4));
+            Assert.True(longCode.Length > shortCode.Length);
+        }
+
+        [Theory]
+        [InlineData("24.12.2023", "24.12.2023")]
+        [InlineData("1.2.2024", "01.02.2024")]
+        [InlineData("29 2 2024", "29.02.2024")]
+        [InlineData("29.2.2023", null)]
+        [InlineData("32.1.2024", null)]
+        [InlineData("1.13.2024", null)]
+        [InlineData("abc", null)]
+        public void DateInputBecomesADateOrIsRefused(string input, string expected)
+        {
+            if (expected == null)
+            {
+                Assert.Throws<ArgumentException>(() => StringToDate.ToDateString(input));
+            }
+            else
+            {
+                Assert.Equal(expected, StringToDate.ToDateString(input));
+            }
+        }
+
+        [Theory]
+        [InlineData("12", "12,0")]
+        [InlineData("-007,50", "-7,5")]
+        [InlineData("--3", "3,0")]
+        [InlineData("1,2,3", null)]
+        [InlineData("12a", null)]
+        public void DecimalInputIsNormalisedOrRefused(string input, string expected)
+        {
+            InGermanCulture(() => Assert.Equal(expected, new StringToDecimal().Parse(input)));
+        }
+
+        [Theory]
+        [InlineData("930", "09:30")]
+        [InlineData("23:59", "23:59")]
+        [InlineData("7", "07:00")]
+        [InlineData("2400", null)]
+        [InlineData("12:60", null)]
+        [InlineData("ab", null)]
+        public void TimeInputIsNormalisedOrRefused(string input, string expected)
+        {
+            InGermanCulture(() => Assert.Equal(expected, new StringToTime().Parse(input)));
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task XlsxExportOfATableReadsBack()
+        {
+            var table = new DataTable();
+            table.Columns.Add("Name", typeof(string));
+            table.Columns.Add("Menge", typeof(int));
+            table.Columns.Add("Preis", typeof(decimal));
+            table.Rows.Add("Schraube", 12, 0.5m);
+            table.Rows.Add("Mutter", 3, 1.25m);
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            var transformer = new TableDataTransformer(new TableDataExportModel { Path = path, Title = "Artikel", DataView = table.DefaultView });
+
+            try
+            {
+                Assert.True(await transformer.ConvertAsync(CancellationToken.None));
+                var readBack = FileService.GetTableFromExternData(path);
+
+                Assert.Equal(new[] { "Schraube", "12", "0.5" }, readBack.Rows[0].ItemArray);
+                Assert.Equal(new[] { "Mutter", "3", "1.25" }, readBack.Rows[1].ItemArray);
+                Assert.Equal(2, readBack.Rows.Count);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        private static void InGermanCulture(Action action)
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+    }
+}

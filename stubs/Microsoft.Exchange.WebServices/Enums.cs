@@ -1,7 +1,7 @@
 // Stand-in for the Exchange Web Services client: the enums that zaldeTra and norreDor.Exchange name.
 namespace Microsoft.Exchange.WebServices.Data
 {
-    public enum WellKnownFolderName { Root, MsgFolderRoot, Inbox, Contacts, Calendar, Tasks, DeletedItems }
+    public enum WellKnownFolderName { Root, MsgFolderRoot, Inbox, Contacts, Calendar, Tasks }
 
     public enum ConnectingIdType { PrincipalName, SmtpAddress }
 
@@ -21,7 +21,7 @@ namespace Microsoft.Exchange.WebServices.Data
 
     public enum ServiceResult { Success, Warning, Error }
 
-    public enum ServiceError { NoError, ErrorItemNotFound, ErrorAccessDenied }
+    public enum ServiceError { NoError, ErrorItemNotFound }
 
     public enum TaskStatus { NotStarted, InProgress, Completed, WaitingOnOthers, Deferred }
 

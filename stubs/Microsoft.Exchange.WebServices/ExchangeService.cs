@@ -177,7 +177,6 @@ namespace Microsoft.Exchange.WebServices.Data
             if (item != null)
             {
                 item.Service = this;
-                item.FilePath = file;
                 item.Id = new ItemId(ToId(file));
                 item.Values[ItemSchema.ParentFolderId] = new FolderId(ToId(Path.GetDirectoryName(file)));
             }
@@ -229,8 +228,6 @@ namespace Microsoft.Exchange.WebServices.Data
                 case WellKnownFolderName.Root:
                 case WellKnownFolderName.MsgFolderRoot:
                     return string.Empty;
-                case WellKnownFolderName.DeletedItems:
-                    return DeletedItemsFolderName;
                 default:
                     return folderName.ToString();
             }

@@ -37,8 +37,6 @@ namespace Microsoft.Exchange.WebServices.Data
         public Mailbox Mailbox { get; }
 
         public static implicit operator FolderId(string uniqueId) => new FolderId(uniqueId);
-
-        public static implicit operator FolderId(WellKnownFolderName folderName) => new FolderId(folderName);
     }
 
     public class Mailbox

@@ -9,7 +9,6 @@ namespace Microsoft.Exchange.WebServices.Data
     public class Item
     {
         internal ExchangeService Service { get; set; }
-        internal string FilePath { get; set; }
         internal Dictionary<PropertyDefinition, object> Values { get; set; } = new Dictionary<PropertyDefinition, object>();
         private readonly HashSet<PropertyDefinition> loaded = new HashSet<PropertyDefinition>();
 

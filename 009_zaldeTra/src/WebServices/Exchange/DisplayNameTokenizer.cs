@@ -1,7 +1,6 @@
 namespace zaldeTra.WebServices.Exchange
 {
     using System;
-    using System.Linq;
     using System.Text.RegularExpressions;
 
     /// <summary>
@@ -13,20 +12,17 @@ namespace zaldeTra.WebServices.Exchange
         public DisplayNameTokenizer(string displayName)
         {
             var withoutAdditions = Regex.Replace(displayName ?? string.Empty, @"\([^)]*\)|<[^>]*>|\[[^\]]*\]", " ");
-            Tokens = withoutAdditions.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            tokens = withoutAdditions.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
-        /// <summary>
-        /// Gets the name parts in the order they stand.
-        /// </summary>
-        public string[] Tokens { get; }
+        private readonly string[] tokens;
 
         /// <summary>
         /// Der Name ohne Zusätze, die Teile durch je ein Leerzeichen getrennt.
         /// </summary>
         public string GetMainDisplayName()
         {
-            return string.Join(" ", Tokens);
+            return string.Join(" ", tokens);
         }
     }
 }

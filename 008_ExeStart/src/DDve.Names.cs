@@ -40,6 +40,7 @@ namespace ExeStart
         public const string _vallagadr = "vallagadr";
         public const string _vallagvart = "vallagvart";
         public const string _vallfdnr = "vallfdnr";
+        public const string _vemandlagadr = "vemandlagadr";
         public const string _xartyparanummer = "xartyparanummer";
     }
 }

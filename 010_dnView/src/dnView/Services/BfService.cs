@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using fenvoBex.Models;
+using static fenvoBex.Models.EvaluationDataModel;
 using garraTro.Models.Mention;
 using zaldeTra.Mail;
 using zaldeTra.Services;

@@ -4,7 +4,7 @@ namespace solvaFen.Models;
 /// e.g. for DataTable and Report columns
 /// </summary>
 [Serializable]
-public abstract class BaseDataColumnModel : NotifyPropertyChanged
+public abstract partial class BaseDataColumnModel : NotifyPropertyChanged
 {
 	/// <summary>
 	/// real (language independent) column name in the data source

@@ -59,7 +59,7 @@ namespace solvaFen.Models
         public object ConverterParemeter { get; set; }
 
         [XmlIgnore]
-        [TwoWayBindable(isDefaultPropertyName: true, targetName: "ItemsSource")]
+        [TwoWayBindable(true, "ItemsSource")]
         public IEnumerable ListValues
         {
             get => _listValues;
@@ -192,7 +192,7 @@ namespace solvaFen.Models
         /// XmlSerializer cannot serialize delegates, so this must stay XmlIgnore.
         /// </summary>
         [XmlIgnore]
-        [TwoWayBindable(isDefaultPropertyName: true, targetName: "CaptionClickAction")]
+        [TwoWayBindable(true, "CaptionClickAction")]
         public Action CaptionClickAction { get; set; }
 
         [XmlIgnore]
@@ -228,7 +228,7 @@ namespace solvaFen.Models
         public int TabIndex { get; set; } = -1;
 
         [XmlIgnore]
-        [TwoWayBindable(isDefaultPropertyName: true, targetName: "AdditionalText")]
+        [TwoWayBindable(true, "AdditionalText")]
         public string AdditionalText
         {
             get => _additionalText;

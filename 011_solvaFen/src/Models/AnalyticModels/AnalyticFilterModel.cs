@@ -1,6 +1,5 @@
 using solvaFen.Enums;
 using LiveCharts;
-using LiveCharts.Defaults;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,0 +1,9 @@
+global using System;
+global using System.Collections.Generic;
+global using System.Collections.ObjectModel;
+global using System.Windows.Input;
+global using System.Windows.Media;
+global using System.Xml.Serialization;
+global using solvaFen.Attributes;
+global using solvaFen.Enums;
+global using solvaFen.Interfaces;

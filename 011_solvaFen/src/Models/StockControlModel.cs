@@ -23,13 +23,13 @@ public partial class StockControlModel : ControlModel
     /// and an empty field shown.
     /// </summary>
     public StockControlModel() :
-        this(null, StockTypeCode.AllStocks, true, null, 0, 1, null, false)
+        this(StockTypeCode.AllStocks, true)
     {
     }
     /// <summary>
     /// Fixes the control type to Stock.
     /// </summary>
-    public StockControlModel(StockTypeCode stockType, bool showEmptyField) : base(controlType: ControlTypeCode.Stock)
+    public StockControlModel(StockTypeCode stockType, bool showEmptyField) : base(null, controlType: ControlTypeCode.Stock)
     {
         StockType = stockType;
         ShowEmptyField = showEmptyField;

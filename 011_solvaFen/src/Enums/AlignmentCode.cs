@@ -10,5 +10,7 @@ namespace solvaFen.Enums
         /// </summary>
         Vertical = 0,
         Horizontal = 1,
+        // The names dnView's callers write for these values; XML keeps the names above.
+        [XmlIgnore] Left = Horizontal,
     }
 }

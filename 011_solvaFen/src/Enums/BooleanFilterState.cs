@@ -1,6 +1,6 @@
 namespace solvaFen.Enums
 {
-    internal enum BooleanFilterState
+    public enum BooleanFilterState
     {
         /// <summary>
         /// Zero is the default, so no statement is the initial state.
@@ -9,6 +9,9 @@ namespace solvaFen.Enums
         Yes = 1,
         No = 2,
         Auto = 3,
+        // The names dnView's callers write for these values; XML keeps the names above.
+        [XmlIgnore] Undefined = NoStatement,
+        [XmlIgnore] Enable = Auto,
     }
 
 }

@@ -13,6 +13,12 @@ namespace solvaFen.Enums
         Subtitle = 2,
         Description = 3,
         Description2 = 4,
-        Image = 5
+        Image = 5,
+        // The names dnView's callers write for these values; XML keeps the names above.
+        [XmlIgnore] DictCard_Titel = Caption,
+        [XmlIgnore] DictCard_Subtitle = Subtitle,
+        [XmlIgnore] DictCard_Description = Description,
+        [XmlIgnore] DictCard_Description2 = Description2,
+        [XmlIgnore] DictCard_Image = Image,
     }
 }

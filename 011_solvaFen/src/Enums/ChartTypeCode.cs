@@ -21,5 +21,7 @@ namespace solvaFen.Enums
         /// Zeigt ein DonutChart an
         /// </summary>
         Doughnut,
+        // The names dnView's callers write for these values; XML keeps the names above.
+        [XmlIgnore] Line = Doughnut,
     }
 }

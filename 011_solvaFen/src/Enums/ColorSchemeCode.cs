@@ -11,6 +11,8 @@ namespace solvaFen.Enums
         Default,
         Mention,
         Dark,
-        Minimalistic
+        Minimalistic,
+        // The names dnView's callers write for these values; XML keeps the names above.
+        [XmlIgnore] Minimal = Minimalistic,
     }
 }

@@ -20,6 +20,12 @@ namespace solvaFen.Enums
         /// <summary>
         /// Controlbreite = 200
         /// </summary>
-        Large
+        Large,
+        // The names dnView's callers write for these values; XML keeps the names above.
+        [XmlIgnore] NONE = Auto,
+        [XmlIgnore] None = Auto,
+        [XmlIgnore] SMALL = Small,
+        [XmlIgnore] MEDIUM = Medium,
+        [XmlIgnore] BIG = Large,
     }
 }

@@ -13,5 +13,20 @@ namespace solvaFen.Enums
         Alert = 2,
         Error = 3,
         LimitQuestion = 4,
+        // The names dnView's callers write for these values; XML keeps the names above.
+        MessageBoxWithGivenCaption,
+        [XmlIgnore] Hinweis = Info,
+        [XmlIgnore] Information = Info,
+        [XmlIgnore] Notify = Info,
+        [XmlIgnore] Ok = Info,
+        [XmlIgnore] Message = Info,
+        [XmlIgnore] None = Info,
+        [XmlIgnore] DenyConfirm = Question,
+        [XmlIgnore] YesNo = Question,
+        [XmlIgnore] AskYesNo = Question,
+        [XmlIgnore] QuestionNo = Question,
+        [XmlIgnore] OkCancel = Question,
+        [XmlIgnore] Warning = Alert,
+        [XmlIgnore] EingabeL = LimitQuestion,
     }
 }

@@ -10,6 +10,16 @@ namespace solvaFen.Enums
         /// </summary>
         AllStocks,
         AllUserStocks,
-        AllActiveClientStocks
+        AllActiveClientStocks,
+        // The names dnView's callers write for these values; XML keeps the names above.
+        [XmlIgnore] ALL = AllStocks,
+        [XmlIgnore] AllStock = AllStocks,
+        [XmlIgnore] None = AllStocks,
+        [XmlIgnore] ALLUSER = AllUserStocks,
+        [XmlIgnore] UserStock = AllUserStocks,
+        [XmlIgnore] User = AllUserStocks,
+        [XmlIgnore] WITHID = AllActiveClientStocks,
+        [XmlIgnore] AktMandant = AllActiveClientStocks,
+        [XmlIgnore] BranchOffice = AllActiveClientStocks,
     }
 }

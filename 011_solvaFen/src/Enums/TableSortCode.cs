@@ -13,6 +13,12 @@ namespace solvaFen.Enums
         /// <summary>
         /// Sortiert einen Datensatz wieder in die gewünschte Sortierung
         /// </summary>
-        LastSorted
+        LastSorted,
+        // The names dnView's callers write for these values; XML keeps the names above.
+        [XmlIgnore] None = Standard,
+        [XmlIgnore] User = Standard,
+        [XmlIgnore] Fixed = FixedColumn,
+        [XmlIgnore] Last = LastSorted,
+        [XmlIgnore] Volatile = LastSorted,
     }
 }

@@ -246,12 +246,13 @@ namespace solvaFen.Models
         #region Constructors
         public ControlModel() {}
         /// <summary>
-        /// Optional arguments cover most members. Row, IsNew, IsMandatoryInput, AliasName,
-        /// InputMask and CaptionClickAction have no parameter and keep their initial values.
+        /// Optional arguments cover most members. IsNew, AliasName, InputMask and
+        /// CaptionClickAction have no parameter and keep their initial values; Row and
+        /// IsMandatoryInput are set only through the names the forms use for them.
         /// Assigning the notifying properties here already raises PropertyChanged.
         /// </summary>
         public ControlModel(
-            string name,
+            string name = null,
             ControlTypeCode controlType = ControlTypeCode.Text,
             string caption = null,
             string bindablePropertyName = "",
@@ -280,45 +281,239 @@ namespace solvaFen.Models
             bool isDisabledInEditMode = false,
             string additionalText = "",
             ControlSizeCode controlSize = ControlSizeCode.Auto,
-            int selectedValueParameterIndex = 0
+            int selectedValueParameterIndex = 0,
+            // The names the forms of dnView use for the same values (or for values this model does
+            // not keep), as they call the constructor.
+            ControlTypeCode? type = null, int? cellColumn = null, IValueConverter converter = null,
+            object getsHistoryStatus = null, bool? isReadOnly = null, bool? isEnabled = null,
+            string field = null, object isInsertable = null, bool? isRequired = null,
+            object dataType = null, bool? enabled = null, ControlTypeCode? typeCode = null,
+            string dbMapsTo = null, object readMethod = null, object stringFormat = null,
+            object sibling = null, ControlSizeCode? controlSizeCode = null, object iTabFocusOrder = null,
+            int? x = null, IEnumerable itemSource = null, int? gridColumn = null,
+            object isTabStop = null, object isReadOnlyByRight = null, object readOnlyReason = null,
+            object contextCode = null, object iControlCardCollapseOrder = null, object isJustCaptionWhenInTextbox = null,
+            object isColumnHidden = null, object readOnlyReasonByRight = null, object conditionalConversionList = null,
+            object isSearchable = null, object markEmptyControlSign = null, object detectUserInput = null,
+            object captionBackupText = null, bool? enabledWhileEditing = null, object isKey = null,
+            string Unit = null, object isKeyboard = null, IValueConverter sourceConverter = null,
+            object labelWidth = null, ControlSizeCode? widthSize = null, IEnumerable itemsSource = null,
+            object readOnlyInCreate = null, bool? required = null, object enableControlIfIsDialog = null,
+            object size = null, List<ControlModel> subControls = null, object inlineEdit = null,
+            object wErlaubt = null, bool? readOnly = null, List<ControlModel> items = null,
+            int? colspan = null, List<ControlModel> childControls = null, int? spanRows = null,
+            string helpText = null, object tableKind = null, List<ControlModel> childs = null,
+            object isPrimaryKey = null, object setValue = null, object key = null,
+            object tableName = null, List<ControlModel> children = null, int? row = null,
+            object value = null, object dto = null, List<ControlModel> panelChildren = null,
+            List<ControlModel> groupElements = null, int? cellRowSpan = null, object execute = null,
+            object tag = null, object method = null, object orderId = null,
+            object isSummary = null, object buttonCommand = null, object visibleOnlyOnHover = null,
+            object isPanelInView = null, object isWithButton = null, bool? IsVisible = null,
+            int? Taborder = null, bool? IsEnabled = null, object visibility = null,
+            object addbedforminsert = null, object alternativeSearchMentionKey = null, object content = null,
+            object maxCount = null, object isUpperCase = null, object lastOnRow = null,
+            object CommandParameter = null, int? cellColumnSpan = null, object allowFocus = null,
+            object textPropertiesName = null, object lookupName = null, object cbChecked = null,
+            bool? showLabel = null, object isVisibilityInGrid = null, object dependingPropertyName = null,
+            object initialValue = null, object Command = null, string Label = null,
+            object sender = null, string labelText = null, object iSDenyHorizonzalMaxSizeBinding = null,
+            object convertParameter = null, string advisedUnit = null, object ButtonCommandSave = null,
+            object ButtonCommandParameter = null, bool? isenabled = null, object filterValue = null,
+            object isKeyField = null, object isStretched = null, string Name = null,
+            bool? visibleState = null, object isEditable = null, object parentValues = null,
+            object reloadParentValuesOnIdChanged = null, int? colSpan = null, object parameter = null,
+            object dependentOn = null, object dependingOrder = null, object lookupTable = null,
+            string labelContent = null, object linkedControlName = null, object tabIndexBis = null,
+            object commandParam = null, object dataBase = null, object blnIsGrand = null,
+            bool? nonEditable = null, ControlTypeCode? controlTypeCode = null, ControlTypeCode? ControlType = null,
+            ControlSizeCode? ControlSize = null, bool? isFocus = null, object isLineFeed = null,
+            object bindingControlName = null, object dateRangePart = null, bool? isOnlyRead = null,
+            bool? IsRequired = null, object nrow = null, object expandable = null,
+            object ListName = null, string CorrespondingControlName = null, object labelIsSeperated = null,
+            object branchIndex = null, object isBold = null, object isNotVisibledWhenDates = null,
+            bool? IsFocused = null, object isFilter = null, object dataEnabledInEdit = null,
+            object DefaultValue = null, object labelPosition = null, object TaborderNext = null,
+            object w = null, int? rows = null, object command = null,
+            bool? showCaption = null, int? cellRow = null, ControlSizeCode? cellSize = null,
+            object editable = null, object commandID = null, object htmlClasses = null,
+            object dbfValue = null, string Caption = null, int? columnIndex = null,
+            object commandValue = null, object typ = null, bool? wReadOnly = null,
+            List<ControlModel> controlModels = null, ControlSizeCode? controlSizeGrid = null, object showFieldDescription = null,
+            object userSettingsList = null, object linkTo = null, object isMinimized = null,
+            object controlValueFormat = null, object listEntries = null, List<ControlModel> containedControls = null,
+            object isGridSplitter = null, object dataValue = null, object beldetail = null,
+            int? gridColumnSpan = null, string title = null, IEnumerable listCap = null,
+            Func<object[]> getValuesForPreset = null, object isHiddenByFilter = null, object strIconTool = null,
+            object blnIsSimple = null, object intLabelColumnSpan = null, int? intColumnSpan = null,
+            int? intRowSpan = null, object blnIsLandscape = null, object blnGroupWithinKeyboard = null,
+            object blnLostFocusOnUper = null, object intCaretIndex = null, string strToolTip = null,
+            bool? blnIsEnabled = null, List<ControlModel> colCommandItems = null, object strCommandParameter = null,
+            object lookupTableTag = null, object functionFormCommand = null, object disableOnNew = null,
+            bool? disabled = null, object kategorie = null, object valueIndex = null,
+            List<ControlModel> viewControls = null, object vType = null, List<ControlModel> contentControl = null,
+            bool? IsFocus = null, List<ControlModel> ControlModels = null, IEnumerable list = null,
+            object columnWidth = null, object Content = null, IValueConverter Converter = null,
+            List<ControlModel> ControlsInPanel = null, object isPanelContent = null, int? RowSpan = null,
+            bool? setFocus = null, object receivingValue = null, object memoryVariable = null,
+            string controlTitle = null, object dataBinding = null, object inSourceName = null,
+            object listSource = null, bool? isHidden = null, object lookUpTableType = null,
+            bool? mandatoryDate = null, ControlSizeCode? controlSizeVariant = null, object infoText = null,
+            ControlTypeCode? ctrlTypeCode = null, int? rowspan = null, object ControlId = null,
+            IValueConverter ValueConverter = null, object layoutData = null, object detailControlsGrouped = null,
+            List<ControlModel> detailControls = null, object viewIndicatorName = null, object isDataSource = null,
+            object inputmask = null, object datacontext = null, IValueConverter controlFormatConverter = null,
+            object depending = null, object eventName = null, object text = null,
+            object selectOnEntry = null, int? lineSpan = null, object hasCommand = null,
+            string toolTipContent = null, object hasNewLine = null, object validate = null,
+            object initialOnLoad = null, object buttonCommandParameter = null, object fontBold = null,
+            object userExecutable = null, object useCoversionWhenEdit = null, object listTableName = null,
+            object iscompound = null, object isSilent = null, object productive = null,
+            object columnOutputEasyEdit = null, object isIsEnabledUpdateable = null, object searchingResultDisplayMember = null,
+            bool? isOnlyReadonly = null, object id = null, object buttonPreset = null
             )
         {
-            Name = name;
+            this.Name = name;
             BindablePropertyName = bindablePropertyName;
             Description = description;
             IsAdditionalContentCaption = isAdditionalContentCaption;
-            ControlType = controlType;
-            ValueConverter = valueConverter;
+            this.ControlType = controlType;
+            this.ValueConverter = valueConverter;
             ConverterParemeter = converterParameter;
             ListValues = listValues;
             Column = column;
             ColumnSpan = columnSpan;
-            RowSpan = rowSpan;
+            this.RowSpan = rowSpan;
             PreviewRows = previewRows;
             IsIndented = isIndented;
             IsPreview = isPreview;
             IsEnabledInPreview = isEnabledInPreview;
-            IsFocused = isFocused;
+            this.IsFocused = isFocused;
             IsFocusedOnEdit = isFocusedOnEdit;
             IsDraggable = isDraggable;
             TabIndex = tabIndex;
             ReferenceTableName = referenceTableName;
             HideZeroValue = hideZeroValue;
             Controls = controls;
-            IsVisible = isVisible;
+            this.IsVisible = isVisible;
             TargetName = targetName;
             Bindings = bindings;
-            CommandParameter = commandParameter;
-            Caption = caption;
+            this.CommandParameter = commandParameter;
+            this.Caption = caption;
             IsCaptionVisible = isCaptionVisible;
             IsDisabled = isDisabled;
             RangePosition = rangePosition;
-            DefaultValue = defaultValue;
+            this.DefaultValue = defaultValue;
             DialogAction = dialogAction;
             Lookupable = lookupable;
             IsDisabledInEditMode = isDisabledInEditMode;
             AdditionalText = additionalText;
-            ControlSize = controlSize;
+            this.ControlSize = controlSize;
+            if (type.HasValue) this.ControlType = type.Value;
+            if (cellColumn.HasValue) this.Column = cellColumn.Value;
+            if (converter != null) this.ValueConverter = converter;
+            if (isReadOnly.HasValue) this.IsDisabled = isReadOnly.Value;
+            if (isEnabled.HasValue) this.IsDisabled = !isEnabled.Value;
+            if (field != null) this.Name = field;
+            if (isRequired.HasValue) this.IsMandatoryInput = isRequired.Value;
+            if (enabled.HasValue) this.IsDisabled = !enabled.Value;
+            if (typeCode.HasValue) this.ControlType = typeCode.Value;
+            if (dbMapsTo != null) this.Name = dbMapsTo;
+            if (controlSizeCode.HasValue) this.ControlSize = controlSizeCode.Value;
+            if (x.HasValue) this.Column = x.Value;
+            if (itemSource != null) this.ListValues = itemSource;
+            if (gridColumn.HasValue) this.Column = gridColumn.Value;
+            if (enabledWhileEditing.HasValue) this.IsDisabledInEditMode = !enabledWhileEditing.Value;
+            if (Unit != null) this.AdditionalText = Unit;
+            if (sourceConverter != null) this.ValueConverter = sourceConverter;
+            if (widthSize.HasValue) this.ControlSize = widthSize.Value;
+            if (itemsSource != null) this.ListValues = itemsSource;
+            if (required.HasValue) this.IsMandatoryInput = required.Value;
+            if (subControls != null) this.Controls = subControls;
+            if (readOnly.HasValue) this.IsDisabled = readOnly.Value;
+            if (items != null) this.Controls = items;
+            if (colspan.HasValue) this.ColumnSpan = colspan.Value;
+            if (childControls != null) this.Controls = childControls;
+            if (spanRows.HasValue) this.RowSpan = spanRows.Value;
+            if (!string.IsNullOrEmpty(helpText)) this.Description = helpText;
+            if (childs != null) this.Controls = childs;
+            if (setValue != null) this.DefaultValue = setValue;
+            if (children != null) this.Controls = children;
+            if (row.HasValue) this.Row = row.Value;
+            if (panelChildren != null) this.Controls = panelChildren;
+            if (groupElements != null) this.Controls = groupElements;
+            if (cellRowSpan.HasValue) this.RowSpan = cellRowSpan.Value;
+            if (IsVisible.HasValue) this.IsVisible = IsVisible.Value;
+            if (Taborder.HasValue) this.TabIndex = Taborder.Value;
+            if (IsEnabled.HasValue) this.IsDisabled = !IsEnabled.Value;
+            if (CommandParameter != null) this.CommandParameter = CommandParameter;
+            if (cellColumnSpan.HasValue) this.ColumnSpan = cellColumnSpan.Value;
+            if (showLabel.HasValue) this.IsCaptionVisible = showLabel.Value;
+            if (initialValue != null) this.DefaultValue = initialValue;
+            if (!string.IsNullOrEmpty(Label)) this.Caption = Label;
+            if (!string.IsNullOrEmpty(labelText)) this.Caption = labelText;
+            if (convertParameter != null) this.ConverterParemeter = convertParameter;
+            if (advisedUnit != null) this.AdditionalText = advisedUnit;
+            if (ButtonCommandParameter != null) this.CommandParameter = ButtonCommandParameter;
+            if (isenabled.HasValue) this.IsDisabled = !isenabled.Value;
+            if (Name != null) this.Name = Name;
+            if (visibleState.HasValue) this.IsVisible = visibleState.Value;
+            if (colSpan.HasValue) this.ColumnSpan = colSpan.Value;
+            if (!string.IsNullOrEmpty(labelContent)) this.Caption = labelContent;
+            if (commandParam != null) this.CommandParameter = commandParam;
+            if (nonEditable.HasValue) this.IsDisabled = nonEditable.Value;
+            if (controlTypeCode.HasValue) this.ControlType = controlTypeCode.Value;
+            if (ControlType.HasValue) this.ControlType = ControlType.Value;
+            if (ControlSize.HasValue) this.ControlSize = ControlSize.Value;
+            if (isFocus.HasValue) this.IsFocused = isFocus.Value;
+            if (isOnlyRead.HasValue) this.IsDisabled = isOnlyRead.Value;
+            if (IsRequired.HasValue) this.IsMandatoryInput = IsRequired.Value;
+            if (CorrespondingControlName != null) this.TargetName = CorrespondingControlName;
+            if (IsFocused.HasValue) this.IsFocused = IsFocused.Value;
+            if (DefaultValue != null) this.DefaultValue = DefaultValue;
+            if (rows.HasValue) this.RowSpan = rows.Value;
+            if (showCaption.HasValue) this.IsCaptionVisible = showCaption.Value;
+            if (cellRow.HasValue) this.Row = cellRow.Value;
+            if (cellSize.HasValue) this.ControlSize = cellSize.Value;
+            if (!string.IsNullOrEmpty(Caption)) this.Caption = Caption;
+            if (columnIndex.HasValue) this.Column = columnIndex.Value;
+            if (commandValue != null) this.CommandParameter = commandValue;
+            if (wReadOnly.HasValue) this.IsDisabled = wReadOnly.Value;
+            if (controlModels != null) this.Controls = controlModels;
+            if (controlSizeGrid.HasValue) this.ControlSize = controlSizeGrid.Value;
+            if (containedControls != null) this.Controls = containedControls;
+            if (gridColumnSpan.HasValue) this.ColumnSpan = gridColumnSpan.Value;
+            if (!string.IsNullOrEmpty(title)) this.Caption = title;
+            if (listCap != null) this.ListValues = listCap;
+            if (intColumnSpan.HasValue) this.ColumnSpan = intColumnSpan.Value;
+            if (intRowSpan.HasValue) this.RowSpan = intRowSpan.Value;
+            if (!string.IsNullOrEmpty(strToolTip)) this.Description = strToolTip;
+            if (blnIsEnabled.HasValue) this.IsDisabled = !blnIsEnabled.Value;
+            if (colCommandItems != null) this.Controls = colCommandItems;
+            if (strCommandParameter != null) this.CommandParameter = strCommandParameter;
+            if (disabled.HasValue) this.IsDisabled = disabled.Value;
+            if (viewControls != null) this.Controls = viewControls;
+            if (contentControl != null) this.Controls = contentControl;
+            if (IsFocus.HasValue) this.IsFocused = IsFocus.Value;
+            if (ControlModels != null) this.Controls = ControlModels;
+            if (list != null) this.ListValues = list;
+            if (Converter != null) this.ValueConverter = Converter;
+            if (ControlsInPanel != null) this.Controls = ControlsInPanel;
+            if (RowSpan.HasValue) this.RowSpan = RowSpan.Value;
+            if (setFocus.HasValue) this.IsFocused = setFocus.Value;
+            if (!string.IsNullOrEmpty(controlTitle)) this.Caption = controlTitle;
+            if (isHidden.HasValue) this.IsVisible = !isHidden.Value;
+            if (mandatoryDate.HasValue) this.IsMandatoryInput = mandatoryDate.Value;
+            if (controlSizeVariant.HasValue) this.ControlSize = controlSizeVariant.Value;
+            if (ctrlTypeCode.HasValue) this.ControlType = ctrlTypeCode.Value;
+            if (rowspan.HasValue) this.RowSpan = rowspan.Value;
+            if (ValueConverter != null) this.ValueConverter = ValueConverter;
+            if (detailControls != null) this.Controls = detailControls;
+            if (controlFormatConverter != null) this.ValueConverter = controlFormatConverter;
+            if (lineSpan.HasValue) this.RowSpan = lineSpan.Value;
+            if (!string.IsNullOrEmpty(toolTipContent)) this.Description = toolTipContent;
+            if (buttonCommandParameter != null) this.CommandParameter = buttonCommandParameter;
+            if (isOnlyReadonly.HasValue) this.IsDisabled = isOnlyReadonly.Value;
             SelectedValueParameterIndex = selectedValueParameterIndex;
         }
 

@@ -215,10 +215,42 @@ namespace solvaFen.Models
         public TableColumnModel()
         {}
 
-        public TableColumnModel(string name, string caption = "", ControlTypeCode columnType = ControlTypeCode.Text, HorizontalAlignment alignment = HorizontalAlignment.Stretch, bool isDefaultValueVisible = true, string valueConverterName = "", string valueConverterParameter = "", bool canSort = true, string vfps = "", string exportExpression = "", bool isVirtual = false, bool isVisible = true, bool isEnabled = true, bool isEditable = false, bool ignoreEditDialog = false, bool showEditIcon = false, bool hideZeroValue = false, string virtualFilterColumns = "", Func<DataRow, object> formatter = null, Predicate<DataRow> editWhen = null, CardContentTypeCode cardContentType = CardContentTypeCode.None, string inputMask = "")
+        public TableColumnModel(string name = null, string caption = "", ControlTypeCode columnType = ControlTypeCode.Text, HorizontalAlignment alignment = HorizontalAlignment.Stretch, bool isDefaultValueVisible = true, string valueConverterName = "", string valueConverterParameter = "", bool canSort = true, string vfps = "", string exportExpression = "", bool isVirtual = false, bool isVisible = true, bool isEnabled = true, bool isEditable = false, bool ignoreEditDialog = false, bool showEditIcon = false, bool hideZeroValue = false, string virtualFilterColumns = "", Func<DataRow, object> formatter = null, Predicate<DataRow> editWhen = null, CardContentTypeCode cardContentType = CardContentTypeCode.None, string inputMask = "",
+            // The names the forms of dnView use for the same values (or for values this model does
+            // not keep), as they call the constructor.
+            string Name = null, Func<DataRow, object> getter = null, object alwaysVisibleOutOfCard = null,
+            object captionCanChange = null, string format = null, object readOnlyReason = null,
+            ControlTypeCode? controlTypeCode = null, HorizontalAlignment? horizontalContentAlignment = null, object isPrimaryKey = null,
+            object dbMapsTo = null, object allowEditCaption = null, object minWidthXaml = null,
+            bool? isColumnHidden = null, object canBeFilteredInGrid = null, bool? isVisibleInGrid = null,
+            Func<DataRow, object> valueFunc = null, Func<DataRow, object> getValueFromDataRow = null, Func<DataRow, object> converter = null,
+            bool? autoSort = null, bool? visibility = null, object isReadOnly = null,
+            ControlTypeCode? controlType = null, HorizontalAlignment? haAlignment = null, Func<DataRow, object> calcFunc = null,
+            Func<DataRow, object> fAnzeigeDatenumwandlung = null, Func<DataRow, object> getValueFunc = null, Func<DataRow, object> getCellContent = null,
+            bool? isEdit = null, Func<DataRow, object> xformatter = null, object isCellselectable = null,
+            object fmGrp = null, string columnName = null, string converterParameter = null,
+            object MandatoryField = null, Func<DataRow, object> value = null, object xorderExpression = null,
+            object canFilter = null, object isCellReadOnly = null, object isHeaderVisible = null,
+            Func<DataRow, object> getValue = null, Func<DataRow, object> Converter = null, bool? defaultVisible = null,
+            Func<DataRow, object> rowValueFunc = null, string TitleConverter = null, string converterString = null,
+            Func<DataRow, object> dataBinding = null, ControlTypeCode? type = null, Func<DataRow, object> generateCalucatedColumn = null,
+            object isNumber = null, object supressTranslationAndBackup = null, Func<DataRow, object> refresh = null,
+            object shouldShowOnWindowOpeningForFilledColumns = null, object isDistinctFilterColumn = null, Func<DataRow, object> elementFunc = null,
+            string numberFormat = null, object IsReadOnly = null, string listname = null,
+            string TitleConverterParameter = null, bool? showInTable = null, Func<DataRow, object> filterFunc = null,
+            Func<DataRow, object> customField = null, string param = null, string label = null,
+            Func<DataRow, object> func = null, bool? showColumn = null, string description = null,
+            HorizontalAlignment? horizontalAlignment = null, bool? canEdit = null, object modelClass = null,
+            object modelFunction = null, object useTranslation = null, object width = null,
+            object valueMemberName = null, bool? hideColumn = null, object autoComplete = null,
+            object filtered = null, object autoAdd = null, object hasDisabledItems = null,
+            object accumulated = null, object listValues = null, object modeFunction = null,
+            string controlFormatConverter = null, string controlFormatParameter = null, object isDelEditDisabled = null,
+            object isMultiText = null, Func<DataRow, bool> locked = null, object visibleIsLink = null,
+            Func<DataRow, bool> isVisble = null, object isSortAscending = null, object isEnableColumnVirtualization = null)
         {
-            // Lower-casing here is repeated by the Name setter; a null name throws.
-            this.Name = name.ToLowerInvariant();
+            // A null name stays null; the forms may give it under another name below.
+            this.Name = name?.ToLowerInvariant();
             this.Caption = caption;            
             this.ColumnType = columnType;
             this.Alignment = alignment;
@@ -245,6 +277,56 @@ namespace solvaFen.Models
                 this.EditWhen = editWhen;
             else if (isEditable == true)
                 this.EditWhen = (row) => true;
+            if (Name != null) this.Name = Name.ToLowerInvariant();
+            if (getter != null) this.Formatter = getter;
+            if (!string.IsNullOrEmpty(format)) this.InputMask = format;
+            if (controlTypeCode.HasValue) this.ColumnType = controlTypeCode.Value;
+            if (horizontalContentAlignment.HasValue) this.Alignment = horizontalContentAlignment.Value;
+            if (isColumnHidden.HasValue) this.IsVisible = !isColumnHidden.Value;
+            if (isVisibleInGrid.HasValue) this.IsVisible = isVisibleInGrid.Value;
+            if (valueFunc != null) this.Formatter = valueFunc;
+            if (getValueFromDataRow != null) this.Formatter = getValueFromDataRow;
+            if (converter != null) this.Formatter = converter;
+            if (autoSort.HasValue) this.CanSort = autoSort.Value;
+            if (visibility.HasValue) this.IsVisible = visibility.Value;
+            if (controlType.HasValue) this.ColumnType = controlType.Value;
+            if (haAlignment.HasValue) this.Alignment = haAlignment.Value;
+            if (calcFunc != null) this.Formatter = calcFunc;
+            if (fAnzeigeDatenumwandlung != null) this.Formatter = fAnzeigeDatenumwandlung;
+            if (getValueFunc != null) this.Formatter = getValueFunc;
+            if (getCellContent != null) this.Formatter = getCellContent;
+            if (isEdit == true && this.EditWhen == null) this.EditWhen = (row) => true;
+            if (xformatter != null) this.Formatter = xformatter;
+            if (columnName != null) this.Name = columnName.ToLowerInvariant();
+            if (converterParameter != null) this.ValueConverterParameter = converterParameter;
+            if (value != null) this.Formatter = value;
+            if (getValue != null) this.Formatter = getValue;
+            if (Converter != null) this.Formatter = Converter;
+            if (defaultVisible.HasValue) this.IsVisible = defaultVisible.Value;
+            if (rowValueFunc != null) this.Formatter = rowValueFunc;
+            if (TitleConverter != null) this.ValueConverterName = TitleConverter;
+            if (converterString != null) this.ValueConverterName = converterString;
+            if (dataBinding != null) this.Formatter = dataBinding;
+            if (type.HasValue) this.ColumnType = type.Value;
+            if (generateCalucatedColumn != null) this.Formatter = generateCalucatedColumn;
+            if (refresh != null) this.Formatter = refresh;
+            if (elementFunc != null) this.Formatter = elementFunc;
+            if (!string.IsNullOrEmpty(numberFormat)) this.InputMask = numberFormat;
+            if (listname != null) this.ValueConverterParameter = listname;
+            if (TitleConverterParameter != null) this.ValueConverterParameter = TitleConverterParameter;
+            if (showInTable.HasValue) this.IsVisible = showInTable.Value;
+            if (filterFunc != null) this.Formatter = filterFunc;
+            if (customField != null) this.Formatter = customField;
+            if (param != null) this.ValueConverterParameter = param;
+            if (!string.IsNullOrEmpty(label)) this.Caption = label;
+            if (func != null) this.Formatter = func;
+            if (showColumn.HasValue) this.IsVisible = showColumn.Value;
+            if (!string.IsNullOrEmpty(description)) this.Caption = description;
+            if (horizontalAlignment.HasValue) this.Alignment = horizontalAlignment.Value;
+            if (canEdit == true && this.EditWhen == null) this.EditWhen = (row) => true;
+            if (hideColumn.HasValue) this.IsVisible = !hideColumn.Value;
+            if (controlFormatConverter != null) this.ValueConverterName = controlFormatConverter;
+            if (controlFormatParameter != null) this.ValueConverterParameter = controlFormatParameter;
         }
 
         #endregion

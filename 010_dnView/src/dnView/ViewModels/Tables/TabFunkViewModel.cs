@@ -29,7 +29,7 @@ namespace dnView.ViewModels.Tables
             Table = new TableModel("kofunk") { Columns = new List<TableColumnModel>
             {
             new TableColumnModel("kofunk"),
-            new TableColumnModel("kofkenn", "", default(ControlTypeCode), HorizontalAlignment.Left, converter: "BaseListCountDownConverter", converterParameter: "_aFunkKenn"),
+            new TableColumnModel("kofkenn", "", default(ControlTypeCode), HorizontalAlignment.Left, valueConverterName: "BaseListCountDownConverter", converterParameter: "_aFunkKenn"),
             new TableColumnModel("kopflicht", Resources._tcb_pflicht_ap_kunden?.Replace("_", string.Empty))
             } };
 

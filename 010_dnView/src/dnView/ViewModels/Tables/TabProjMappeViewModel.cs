@@ -22,7 +22,7 @@ namespace dnView.ViewModels.Tables
                 {
                     new TableColumnModel("pjmkz"),
                     new TableColumnModel("pjmbez"),
-                    new TableColumnModel("pjmziel", converter: "BaseListZeroIndexConverter", listname: "_koprojmappePjmziel")
+                    new TableColumnModel("pjmziel", valueConverterName: "BaseListZeroIndexConverter", listname: "_koprojmappePjmziel")
                 }
             };
             ViewControls = new List<ControlModel>

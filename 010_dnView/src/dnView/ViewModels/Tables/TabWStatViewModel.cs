@@ -18,7 +18,7 @@ public sealed class TabWStatViewModel : BaseTabViewModel {
       Columns = new List<TableColumnModel> {
         new TableColumnModel("awtast"),
         new TableColumnModel("awtext"),
-        new TableColumnModel("awfertig", converter: "BaseListZeroIndexConverter", param: "_aWStatus")
+        new TableColumnModel("awfertig", valueConverterName: "BaseListZeroIndexConverter", param: "_aWStatus")
       }
     };
 

@@ -1,14 +1,10 @@
-using dnData.DDLocFunc;
-using dnData.DDLocRes;
 using pelveRel.DorteRex;
 using fenvoBex;
-using dnStart;
 using zaldeTra;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using static pelveRel.DDLocDim.DDLoc_ConstsLoc;
 
 namespace pelveRel
 {

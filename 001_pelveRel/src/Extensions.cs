@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace pelveRel
 {
-    public static class Extensions
+    public static partial class Extensions
 	{
         /// <summary>
         /// Turns every item into its trimmed text and joins the results with the given separator,
@@ -57,15 +57,6 @@ namespace pelveRel
 		public static List<string> fGetColumnNames(this DataTable oTable)
         {
 			return oTable.fGetColumns().Select(oCol => oCol.ColumnName).ToList();
-        }
-
-
-		/// <summary>
-		/// Counts rows only. The result is not limited by any filter or row state.
-		/// </summary>
-		public static int Count(this  DataTable oTable)
-        {
-			return oTable.Rows.Count;
         }
 
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using fenvoBex;
 using garraTro.Models.Mention;
-using static fenvoBex.Kerl;
 
 namespace pelveRel
 {

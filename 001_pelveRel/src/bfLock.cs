@@ -1,6 +1,5 @@
 namespace pelveRel
 {
-    using BfsApp.DDTables;
     using dnI18n.Properties;
     using zaldeTra;
     using System;

@@ -1,8 +1,5 @@
 namespace pelveRel
 {
-    using DataInterfaces.Configure;
-    using DataInterfaces.View;
-    using dnDataBlock;
     using dnI18n;
     using dnI18n.Properties;
     using zaldeTra;
@@ -13,8 +10,6 @@ namespace pelveRel
     using System.Reflection;
     using System.Threading;
     using static System.Convert;
-    using static dnVfp.Help;
-    using static dnVfp.VFPlib;
 
     internal class bfSql
     {

@@ -8,9 +8,7 @@ using System.Text;
 using pelveRel;
 using pelveRel.Linq;
 using dnI18n;
-using dnStart;
 using garraTro;
-using dnVfp;
 using zaldeTra;
 
 namespace pelveRel

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using fenvoBex.Models.EvaluationDataModel;
+using static fenvoBex.Models.EvaluationDataModel;
 
 namespace pelveRel.DDFactory
 {

@@ -1,4 +1,4 @@
-using static priteTor.Enum;
+using priteTor.Enum;
 
 namespace pelveRel.DDFactory
 {

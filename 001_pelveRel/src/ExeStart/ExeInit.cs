@@ -6,7 +6,6 @@ using pelveRel;
 using pelveRel.DorteRex;
 using pelveRel.Linq;
 using fenvoBex;
-using fenvoBex.Berechtigungen;
 using fenvoBex.Models;
 using I18nProp = dnI18n.Properties.Resources;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RENLAVO = dnData.DDconst;
 
 namespace pelveRel
 {
@@ -96,33 +95,55 @@ namespace pelveRel
         public DDfeldDef(string cTyp, int nLen = 0, int nDez = 0, int nIntMin = 0, int nIntMax = 0, string cPruefKz = "", bool lPruefInsertDeaukt = false, int nPkId = 0, int nManKey = -1,
             bool lIdent = false, bool lDefault = false, bool lDefaultInsert = false, bool lDefaultUpdate = false, string cRefTabName = "", bool lOhneCaption = false,
             bool lFremd = false, string cInputMask = "", string cDecPlacesField = "", int nDefaultDecPlaces = -1,
-            bool lIsMulti = false)
+            bool lIsMulti = false,
+            // The names other table definitions pass for the same settings: check code, key order, client key, identity, reference table, mask
+            string cLgKey = null, string elOutputFormat = null, int? reihenfg = null, int? elOrderIndex = null, int? keyVal = null, int? manKeyWert = null, int? nManWert = null,
+            int nAutoInc = 0, string keycode = null, string valedit = null,
+            // Passed by table definitions, with no setting of their own here
+            int nLenWert = 0, bool bNogr = false, bool isSysFeld = false, bool elPrimKey = false, bool primkey = false, bool lPrimKey = false, bool zeigtext = false,
+            string caption = "", bool readOnly = false, int topicid = -1, bool manKeyFeld = false, bool lManKey = false, bool lBerEdit = false, bool pEindeutig = false)
         {
             ecTyp = cTyp;
             enLen = nLen;
             enDez = nDez;
             enIntMin = nIntMin;
             enIntMax = nIntMax;
-            ePruefKz = cPruefKz;
+            ePruefKz = cLgKey ?? elOutputFormat ?? cPruefKz;
             elPruefInsertDeaukt = lPruefInsertDeaukt;
-            enPkId = nPkId;
+            enPkId = reihenfg ?? elOrderIndex ?? nPkId;
             // The default of -1 keeps the field visible. The parameterless constructor leaves
             // enManKey at 0, which makes fIsVisible return false.
-            enManKey = nManKey;
-            elIdent = lIdent;
+            enManKey = keyVal ?? manKeyWert ?? nManWert ?? nManKey;
+            elIdent = lIdent || nAutoInc > 0;
             elDefault = lDefault;
             elDefaultInsert = lDefaultInsert;
             elDefaultUpdate = lDefaultUpdate;
-            ecRefTabName = cRefTabName;
+            ecRefTabName = keycode ?? cRefTabName;
             elIsMulti = lIsMulti;
             elOhneCaption = lOhneCaption;
             elFremd = lFremd;
-            ecInputMask = cInputMask;
+            ecInputMask = valedit ?? cInputMask;
             // cDecPlacesField must not be null, because ToLower is called on it. The stored name
             // is always lowercase.
             ecDecPlacesField = cDecPlacesField.ToLower();
             enDefaultDecPlaces = nDefaultDecPlaces;
         }
+
+        /// <summary>
+        /// The positional form with the names some table definitions give the flags.
+        /// </summary>
+        public DDfeldDef(string cTyp, int nLen, int nDez, int nIntMin, int nIntMax, string cPruefKz, bool? bFixeLaenge, int nPkId, int nManKey, bool? bOhneExport, bool? bOhneImport,
+            bool? bOhneReport, bool? bOhneSuche, string cRefTabName, bool? bDateiRelevant, bool? bvalReqD, string cInputMask, string cDecPlacesField, int nDefaultDecPlaces, bool? bIdentFeld21)
+            : this(cTyp, nLen, nDez, nIntMin, nIntMax, cPruefKz, bFixeLaenge == true, nPkId, nManKey, bOhneExport == true, bOhneImport == true, bOhneReport == true, bOhneSuche == true,
+                  cRefTabName, bDateiRelevant == true, bvalReqD == true, cInputMask, cDecPlacesField, nDefaultDecPlaces, bIdentFeld21 == true) { }
+
+        /// <summary>
+        /// The form by field type: a character field gives its length in enAnzDezi, a numeric field its digits in enAnzGanze and its decimals in enAnzDezi.
+        /// </summary>
+        public DDfeldDef(char eFeldtype, int enAnzGanze = 0, int enAnzDezi = 0, string eSAnzeige = "", int enPrimaerKeyKz = 0, string ecFeldDBname = "", int enManKeyVeto = -1,
+            bool ebNotInsert = false, bool ebNotUpdate = false, bool ebPflicht = false, bool ebPflichtDb = false, bool ebVorbelegen = false, bool elEmptyIsNull = false)
+            : this(eFeldtype.ToString(), eFeldtype == 'N' ? enAnzGanze : enAnzDezi, eFeldtype == 'N' ? enAnzDezi : 0, cPruefKz: eSAnzeige, nPkId: enPrimaerKeyKz,
+                  nManKey: enManKeyVeto, lDefaultInsert: ebNotInsert, lDefaultUpdate: ebNotUpdate, cRefTabName: ecFeldDBname) { }
 
         public bool fIsVisible()
         {

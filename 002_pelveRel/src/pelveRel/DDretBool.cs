@@ -1,5 +1,4 @@
 using dnI18n;
-using dnStart;
 using zaldeTra;
 using System;
 

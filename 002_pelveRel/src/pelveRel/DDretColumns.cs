@@ -1,5 +1,4 @@
 using dnI18n;
-using dnVfp;
 using System;
 using System.Collections.Generic;
 using System.Data;

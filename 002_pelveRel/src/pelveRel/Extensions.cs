@@ -8,7 +8,7 @@ using System.Text;
 
 namespace pelveRel
 {
-    public static class Extensions
+    public static partial class Extensions
     {
         #region IEnumerable
         public static bool In<T>(this T value, params T[] items)
@@ -119,12 +119,12 @@ namespace pelveRel
         /// <summary>
         /// Null and any date on or before 1 January 1900 count as invalid.
         /// </summary>
-        public static bool IsInvalidDateTime(DateTime? dateTime) => !dateTime.HasValue || dateTime.Value <= new DateTime(1900, 1, 1);
+        public static bool IsInvalidDateTime(this DateTime? dateTime) => !dateTime.HasValue || dateTime.Value <= new DateTime(1900, 1, 1);
 
         /// <summary>
         /// Gibt die aktuell vergangene Zeit seit einem beliebigen DateTime Wert an
         /// </summary>
-        public static TimeSpan GetPassedTimeSpan(DateTime begin) => DateTime.Now.Subtract(begin);
+        public static TimeSpan GetPassedTimeSpan(this DateTime begin) => DateTime.Now.Subtract(begin);
         #endregion
 
         #region DateTime
@@ -138,7 +138,7 @@ namespace pelveRel
             return time;
         }
 
-        public static string AddColonToTime(string time)
+        public static string AddColonToTime(this string time)
         {
             return time.Length == 4
                       ? $"{time.Substring(0, 2)}:{time.Substring(2)}"
@@ -347,7 +347,7 @@ namespace pelveRel
         #endregion
 
         #region Decimal
-        public static int BitSet(int expression, int position)
+        public static int BitSet(this int expression, int position)
         {
             // The byte cast keeps only the low 8 bits of the shifted mask, so positions 8 and
             // above set nothing; position 7 sets 128, position 8 leaves the value unchanged.
@@ -509,7 +509,7 @@ namespace pelveRel
         /// asterisks. Example: 1234.5 with totalLength 6 and 2 decimals gives "1,234.50" (8 chars),
         /// then "1,234.5" (7), then "1,235" (5), padded to " 1,235" when decimalPlaces is 0.
         /// </summary>
-        public static string FormatNumberToString<T>(T value, int totalLength = 0, int decimalPlaces = 0) where T : IFormattable
+        public static string FormatNumberToString<T>(this T value, int totalLength = 0, int decimalPlaces = 0) where T : IFormattable
         {
             var formattedString = string.Empty;
 
@@ -679,7 +679,7 @@ namespace pelveRel
         /// <param name="searchChars"></param>
         /// <param name="replaceWith"></param>
         /// <returns></returns>
-        public static string FindAndReplaceChars(string str, string searchChars, string replaceWith)
+        public static string FindAndReplaceChars(this string str, string searchChars, string replaceWith)
         {
             for (int i = 0; i < searchChars.Length; i++)
             {
@@ -731,7 +731,7 @@ namespace pelveRel
         /// <param name="str">String, the word is retrieved from.</param>
         /// <param name="index">Zero-Based index of a word.</param>
         /// <returns>Word string given by its index.</returns>
-        public static string GetWordByIndex(string str, int index)
+        public static string GetWordByIndex(this string str, int index)
         {
             string[] words = str.Split(' ');
 

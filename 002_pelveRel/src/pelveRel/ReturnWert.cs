@@ -1,5 +1,4 @@
 using System.Data.OleDb;
-using System.Windows.Forms;
 using dnI18n;
 
 namespace pelveRel

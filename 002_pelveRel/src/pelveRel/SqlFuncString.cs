@@ -22,7 +22,7 @@ namespace pelveRel
         /// <exception cref="System.NotImplementedException">
         /// Die Funktion hat einen Wert eines unbekannten Datentyps erhalten.
         /// </exception>
-        public static string CharExp(object oWert)
+        public static string CharExp(this object oWert)
         {
             string cString = "";
             if ((oWert is Int32 || oWert is byte)) {
@@ -46,7 +46,7 @@ namespace pelveRel
         /// <summary>
         /// Konvertiert eine ‹Int32›-Wert in seine ‹CharExp›-Repräsentation.
         /// </summary>
-        public static string CharExp(int nWert)
+        public static string CharExp(this int nWert)
         {
             string cString = Convert.ToString(nWert);
             return cString;
@@ -55,7 +55,7 @@ namespace pelveRel
         /// <summary>
         /// Konvertiert eine ‹Decimal›-Wert in seine ‹CharExp›-Repräsentation.
         /// </summary>
-        public static string CharExp(decimal nWert)
+        public static string CharExp(this decimal nWert)
         {
             string cString = (Convert.ToString(nWert)).Replace(',', '.');
             return cString;
@@ -67,7 +67,7 @@ namespace pelveRel
         /// <param name="cWert">Der zu konvertierende String-Wert</param>
         /// <param name="lBinary">Binär-Konvertierung anwenden, also HEX-Präfix! Konvertiert nur ASCII-Zeichen und ignoriert highchar</param>
         /// <returns>Die Zeichenkette, die das übergebene Argument darstellt</returns>
-        public static string CharExp(string cWert, bool lBinary = false)
+        public static string CharExp(this string cWert, bool lBinary = false)
         {
             string cResult = cWert?.TrimEnd() ?? string.Empty;
             if (lBinary) {
@@ -87,7 +87,7 @@ namespace pelveRel
         /// <summary>
         /// Konvertiert einen ‹char›-Wert in seine ‹CharExp›-Repräsentation. Redundant zu ‹CharExp(string)›.
         /// </summary>
-        public static string CharExp(char wert) => "'" + wert.ToString() + "'";
+        public static string CharExp(this char wert) => "'" + wert.ToString() + "'";
 
         /// <summary>
         /// Konvertiert ein ‹Array› in seine der Datenbank entsprechende Repräsentation.
@@ -97,7 +97,7 @@ namespace pelveRel
         /// <remarks>
         /// Consider using ‹ByteArrayExp()›!
         /// </remarks>
-        public static string CharExp(byte[] abWert)
+        public static string CharExp(this byte[] abWert)
         {
             string cResult = "0x" + zaldeTra.Cryptography.ByteArrayToHexString(abWert);
             return cResult;
@@ -107,7 +107,7 @@ namespace pelveRel
         /// Konvertiert einen ‹DateTime?›-Wert in seine ‹CharExp›-Repräsentation.
         /// </summary>
         /// <param name="lTime">Gibt an, ob der Wert als ‹DateTime› oder als ‹Date› behandelt wird.</param>
-        public static string CharExp(DateTime? dWert, bool lTime = false)
+        public static string CharExp(this DateTime? dWert, bool lTime = false)
         {
             string cResult = Convert.ToString(dWert);
             DateTime dFrom = new DateTime(1900, 1, 1);
@@ -134,7 +134,7 @@ namespace pelveRel
         /// <summary>
         /// Konvertiert einen ‹bool›-Wert in seine ‹CharExp›-Repräsentation.
         /// </summary>
-        public static string CharExp(bool lWert)
+        public static string CharExp(this bool lWert)
         {
             string cResult = lWert ? "1" : "0";
             return cResult;
@@ -183,7 +183,7 @@ namespace pelveRel
         /// <param name="lGleichVerwenden">istgleich</param>
         /// <param name="lMemoFeld">Feld ist ein Memofeld</param>
         /// <param name="lStattLeerReturn00">falls der Suchstring einen zwar einen Inhalt hat, dieser jedoch nicht gültig ist, bspw '**', dann wird return auf ' AND 0=0' gesetzt anstelle von ''</param>
-        public static string SqlWhere(string cSuchValue = "", string cFieldName = "", bool lGleichVerwenden = false, bool lStattLeerReturn00 = false, bool lVe1400Ignorieren = false, bool lMemoFeld = false, bool lWithoutAndOperator = false)
+        public static string SqlWhere(this string cSuchValue, string cFieldName = "", bool lGleichVerwenden = false, bool lStattLeerReturn00 = false, bool lVe1400Ignorieren = false, bool lMemoFeld = false, bool lctrim = false)
         {
             string cReturn = "";
             bool lverwendeescapezeichen = false;
@@ -276,7 +276,7 @@ namespace pelveRel
                 cReturn = " AND 0=0";
             }
 
-            if (lWithoutAndOperator && cReturn.StartsWith(" AND ")) {
+            if (lctrim && cReturn.StartsWith(" AND ")) {
                 cReturn = cReturn.Remove(0, 5);
             }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using dnI18n.Properties;
-using dnStart;
 using zaldeTra.Services;
 
 namespace pelveRel

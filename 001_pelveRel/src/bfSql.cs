@@ -9,6 +9,7 @@ namespace pelveRel
     using System.IO;
     using System.Reflection;
     using System.Threading;
+    using VFPlib;
     using static System.Convert;
 
     internal class bfSql
@@ -92,13 +93,13 @@ namespace pelveRel
             string cUser, cKennwort;
             if (ExeStart.DDdspath.DSP_AZURE == "1" || ExeStart.DDdspath._gnAuthentMention == "1" || ExeStart.DDdspath._dWorkStation == "")
             {
-                cUser = pelveRel.ExeStart.DDdspath._SA_USER;
-                cKennwort = pelveRel.ExeStart.DDdspath._SA_KENNWORT;
+                cUser = ExeStart.DDdspath._SA_USER;
+                cKennwort = ExeStart.DDdspath._SA_KENNWORT;
             }
             else
             {
-                cUser = pelveRel.ExeStart.DDdspath._dWorkStation;
-                cKennwort = pelveRel.ExeStart.DDdspath._Kennwort;
+                cUser = ExeStart.DDdspath._dWorkStation;
+                cKennwort = ExeStart.DDdspath._Kennwort;
             }
 
             cUser = cUser.Trim();
@@ -122,7 +123,7 @@ namespace pelveRel
         internal string bGetConnStringSystemAdmin()
         {
             string cUser = ExeStart.DDdspath._SA_USER.Trim();
-            string cKennwort = pelveRel.ExeStart.DDdspath._SA_KENNWORT.Trim();
+            string cKennwort = ExeStart.DDdspath._SA_KENNWORT.Trim();
             string cSchablone = bGetConnStringSchablone();
             cSchablone = cSchablone.Replace("#UID#", cUser);
             cSchablone = cSchablone.Replace("#PWD#", cKennwort);

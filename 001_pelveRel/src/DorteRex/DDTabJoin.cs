@@ -1,5 +1,5 @@
 using System.Data.SqlTypes;
-using static pelveRel.ExeStart;
+using ExeStart;
 
 namespace pelveRel.DorteRex
 {

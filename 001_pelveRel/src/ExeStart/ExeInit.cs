@@ -8,6 +8,7 @@ using pelveRel.Linq;
 using fenvoBex;
 using fenvoBex.Models;
 using I18nProp = dnI18n.Properties.Resources;
+using Wvorlage = fenvoBex.Models.Wvorlage;
 
 namespace ExeStart
 {

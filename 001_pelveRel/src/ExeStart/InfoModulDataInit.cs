@@ -30,7 +30,7 @@ namespace ExeStart
             var resRes = new DDretBool(true, "", "", 0);
             try
             {
-                using (var db = new MentionDbContext.Db(false))
+                using (var db = new pelveRel.MentionDbContext.Db(false))
                 {
                     // With this setting only evaluations linked through a type 3 detail to the
                     // current workstation's name are loaded.

@@ -131,6 +131,8 @@ namespace pelveRel
             return cResult;
         }
 
+        public static string CharExp(this DateTime dWert, bool lTime = false) => CharExp((DateTime?)dWert, lTime);
+
         /// <summary>
         /// Konvertiert einen ‹bool›-Wert in seine ‹CharExp›-Repräsentation.
         /// </summary>

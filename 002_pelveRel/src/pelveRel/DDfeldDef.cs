@@ -138,12 +138,14 @@ namespace pelveRel
                   cRefTabName, bDateiRelevant == true, bvalReqD == true, cInputMask, cDecPlacesField, nDefaultDecPlaces, bIdentFeld21 == true) { }
 
         /// <summary>
-        /// The form by field type: a character field gives its length in enAnzDezi, a numeric field its digits in enAnzGanze and its decimals in enAnzDezi.
+        /// The form by field type, in the order of the positional form: a character field gives its length in enAnzDezi, a numeric
+        /// field its digits in enAnzGanze and its decimals in enAnzDezi.
         /// </summary>
-        public DDfeldDef(char eFeldtype, int enAnzGanze = 0, int enAnzDezi = 0, string eSAnzeige = "", int enPrimaerKeyKz = 0, string ecFeldDBname = "", int enManKeyVeto = -1,
-            bool ebNotInsert = false, bool ebNotUpdate = false, bool ebPflicht = false, bool ebPflichtDb = false, bool ebVorbelegen = false, bool elEmptyIsNull = false)
-            : this(eFeldtype.ToString(), eFeldtype == 'N' ? enAnzGanze : enAnzDezi, eFeldtype == 'N' ? enAnzDezi : 0, cPruefKz: eSAnzeige, nPkId: enPrimaerKeyKz,
-                  nManKey: enManKeyVeto, lDefaultInsert: ebNotInsert, lDefaultUpdate: ebNotUpdate, cRefTabName: ecFeldDBname) { }
+        public DDfeldDef(char eFeldtype, int enAnzGanze = 0, int enAnzDezi = 0, int nIntMin = 0, int nIntMax = 0, string eSAnzeige = "", bool lPruefInsertDeaukt = false,
+            int enPrimaerKeyKz = 0, int enManKeyVeto = -1, bool lIdent = false, bool lDefault = false, bool ebNotInsert = false, bool ebNotUpdate = false, string ecFeldDBname = "",
+            bool lOhneCaption = false, bool lFremd = false, string cInputMask = "", bool ebPflicht = false, bool ebPflichtDb = false, bool ebVorbelegen = false, bool elEmptyIsNull = false)
+            : this(eFeldtype.ToString(), eFeldtype == 'N' ? enAnzGanze : enAnzDezi, eFeldtype == 'N' ? enAnzDezi : 0, nIntMin, nIntMax, eSAnzeige, lPruefInsertDeaukt,
+                  enPrimaerKeyKz, enManKeyVeto, lIdent, lDefault, ebNotInsert, ebNotUpdate, ecFeldDBname, lOhneCaption, lFremd, cInputMask) { }
 
         public bool fIsVisible()
         {

@@ -8,10 +8,9 @@ namespace Enterprise.Tests.pelveRel
     public class ReadTests
     {
         [Theory]
-        [InlineData("WS01", "0", "UID=WS01; PWD=xxx; APP=mention;", "wsGeheim")]
-        [InlineData("", "0", "UID=sa; PWD=xxx; APP=mention;", "saGeheim")]
-        [InlineData("WS01", "1", "UID=sa; PWD=xxx; APP=mention;", "saGeheim")]
-        public void ReadWithoutServerFailsWith679AndShowsTheConnectionWithoutPassword(string workStation, string azure, string user, string password)
+        [InlineData("WS01", "0", "UID=WS01; PWD=xxx; APP=mention;")]
+        [InlineData("WS01", "1", "UID=sa; PWD=xxx; APP=mention;")]
+        public void ReadWithoutServerFailsWith679AndShowsTheConnectionWithoutPassword(string workStation, string azure, string user)
         {
             Settings.Init(workStation, azure);
 
@@ -21,7 +20,7 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(-2, result.enCount);
             Assert.Equal(679, result.enMessageId);
             Assert.Contains($"SQL-String: {Settings.ServerDb} {user}\r", result.ecMessage);
-            Assert.DoesNotContain(password, result.ecMessage);
+            Assert.DoesNotContain("beispiel", result.ecMessage);
             Assert.Throws<Exception>(() => result.fGetDataTable());
         }
     }

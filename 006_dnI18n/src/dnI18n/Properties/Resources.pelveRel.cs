@@ -1,6 +1,12 @@
-// Keys that pelveRel's data layer reads and no first-commit Resources file declares; their texts are the keys, as for every other entry.
+// Keys that pelveRel's data layer (and DDfeldPruefen) reads from this class and no first-commit file of it declares; their texts are the keys, as for every other entry.
 namespace dnI18n.Properties {
     public partial class Resources {
+        
+        public static string _t0503_datei_nicht_vorhanden {
+            get {
+                return ResourceManager.GetString("_t0503_datei_nicht_vorhanden", resourceCulture);
+            }
+        }
         
         public static string _t0551_1_schwerer_fehler {
             get {

@@ -723,8 +723,8 @@ namespace zaldeTra.Mail
 						string email = string.Empty;
 						try
 						{
-							var assembly = System.Reflection.Assembly.Load("fenvoBex");
-							var type = assembly.GetType("dnData.DDretDataTable");
+							var assembly = System.Reflection.Assembly.Load("pelveRel");
+							var type = assembly.GetType("pelveRel.DDRFreeSelect");
 							if (type != null)
 							{
 								var method = type.GetMethod("bSuchToDataTable",

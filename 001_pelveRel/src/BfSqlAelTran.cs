@@ -1,14 +1,10 @@
-using dnData.DDLocFunc;
-using dnData.DDLocRes;
 using pelveRel.DorteRex;
 using fenvoBex;
-using dnStart;
 using zaldeTra;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using static pelveRel.DDLocDim.DDLoc_ConstsLoc;
 
 namespace pelveRel
 {
@@ -1096,8 +1092,8 @@ AND aemankey = {ExeStart.DDve._ve1046EKAusEk2FremdMandant.CharExp()}";
  " + "EK2".CharExp(false) + @",
  " + belegNr.GetBelTyp().CharExp(false) + @",
  " + belegNr.GetBelNr().CharExp() + @",
- " + fenvoBex.DDsql.fSysDateC(false) + @",
- " + fenvoBex.DDsql.fSysTimeC(false) + @",
+ " + DDsql.fSysDateC(false) + @",
+ " + DDsql.fSysTimeC(false) + @",
  " + ExeStart.DDdspath._dWorkStation.CharExp(false) + @",
  " + 0.CharExp() + @",
  " + 0.CharExp() + @",

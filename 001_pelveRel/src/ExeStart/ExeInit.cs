@@ -6,9 +6,9 @@ using pelveRel;
 using pelveRel.DorteRex;
 using pelveRel.Linq;
 using fenvoBex;
-using fenvoBex.Berechtigungen;
 using fenvoBex.Models;
 using I18nProp = dnI18n.Properties.Resources;
+using Wvorlage = fenvoBex.Models.Wvorlage;
 
 namespace ExeStart
 {

@@ -141,12 +141,6 @@ namespace dnI18n.Properties {
             }
         }
         
-        public static string _t0503_datei_nicht_vorhanden {
-            get {
-                return ResourceManager.GetString("_t0503_datei_nicht_vorhanden", resourceCulture);
-            }
-        }
-        
         public static string _t0508_kennwort_ungueltig {
             get {
                 return ResourceManager.GetString("_t0508_kennwort_ungueltig", resourceCulture);
@@ -186,12 +180,6 @@ namespace dnI18n.Properties {
         public static string _t0535_3_bis_dahin_gelten_die_bisherigen_ve {
             get {
                 return ResourceManager.GetString("_t0535_3_bis_dahin_gelten_die_bisherigen_ve", resourceCulture);
-            }
-        }
-        
-        public static string _t0551_1_schwerer_fehler {
-            get {
-                return ResourceManager.GetString("_t0551_1_schwerer_fehler", resourceCulture);
             }
         }
         
@@ -543,33 +531,9 @@ namespace dnI18n.Properties {
             }
         }
         
-        public static string _tsg_2495 {
-            get {
-                return ResourceManager.GetString("_tsg_2495", resourceCulture);
-            }
-        }
-        
         public static string _tsg_252 {
             get {
                 return ResourceManager.GetString("_tsg_252", resourceCulture);
-            }
-        }
-        
-        public static string _tsg_2524 {
-            get {
-                return ResourceManager.GetString("_tsg_2524", resourceCulture);
-            }
-        }
-        
-        public static string _tsg_2526 {
-            get {
-                return ResourceManager.GetString("_tsg_2526", resourceCulture);
-            }
-        }
-        
-        public static string _tsg_253 {
-            get {
-                return ResourceManager.GetString("_tsg_253", resourceCulture);
             }
         }
         
@@ -825,18 +789,6 @@ namespace dnI18n.Properties {
             }
         }
         
-        public static string _tsg_53 {
-            get {
-                return ResourceManager.GetString("_tsg_53", resourceCulture);
-            }
-        }
-        
-        public static string _tsg_531 {
-            get {
-                return ResourceManager.GetString("_tsg_531", resourceCulture);
-            }
-        }
-        
         public static string _tsg_535 {
             get {
                 return ResourceManager.GetString("_tsg_535", resourceCulture);
@@ -918,12 +870,6 @@ namespace dnI18n.Properties {
         public static string _tsg_607 {
             get {
                 return ResourceManager.GetString("_tsg_607", resourceCulture);
-            }
-        }
-        
-        public static string _tsg_847 {
-            get {
-                return ResourceManager.GetString("_tsg_847", resourceCulture);
             }
         }
         
@@ -1293,18 +1239,6 @@ namespace dnI18n.Properties {
             }
         }
         
-        public static string _twtekgsbp {
-            get {
-                return ResourceManager.GetString("_twtekgsbp", resourceCulture);
-            }
-        }
-        
-        public static string _twtekgsrp {
-            get {
-                return ResourceManager.GetString("_twtekgsrp", resourceCulture);
-            }
-        }
-        
         public static string _twtekkouebers {
             get {
                 return ResourceManager.GetString("_twtekkouebers", resourceCulture);
@@ -1524,12 +1458,6 @@ namespace dnI18n.Properties {
         public static string _twtwelager {
             get {
                 return ResourceManager.GetString("_twtwelager", resourceCulture);
-            }
-        }
-        
-        public static string _twtwvor {
-            get {
-                return ResourceManager.GetString("_twtwvor", resourceCulture);
             }
         }
         

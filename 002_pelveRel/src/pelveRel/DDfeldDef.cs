@@ -8,7 +8,7 @@ namespace pelveRel
     /// Describes one database field: its type, length, limits, list choices and mask. The f...
     /// methods derive display, edit, mandatory and mask behavior from these values.
     /// </summary>
-    public class DDfeldDef
+    public partial class DDfeldDef
     {
         public int enIntMin { get; set; } = 0;
         public int enIntMax { get; set; } = 0;

@@ -6,7 +6,7 @@ namespace solvaFen.Attributes
     /// Can only be placed on properties.
     /// </summary>
     [AttributeUsage(AttributeTargets.Property)]
-    sealed class DefaultValueAttribute : Attribute
+    public sealed class DefaultValueAttribute : Attribute
     {
         /// <summary>
         /// False by default.

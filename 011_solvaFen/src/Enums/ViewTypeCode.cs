@@ -11,6 +11,16 @@ namespace solvaFen.Enums
         Table,
         Cards,
         Tree,
-        Content
+        Content,
+        // The names dnView's callers write for these values; XML keeps the names above.
+        Analytics,
+        Dialog,
+        Form,
+        PopupView,
+        PresetJson,
+        Rechteck,
+        Settings,
+        [XmlIgnore] View = Table,
+        [XmlIgnore] Default = Table,
     }
 }

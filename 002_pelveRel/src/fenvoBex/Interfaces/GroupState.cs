@@ -8,5 +8,9 @@ namespace fenvoBex.Interfaces
         Without = 0,
         OnlyWith = 1,
         Everyone = 2,
+        // The names dnView's callers write for these values: a group marker, the total, a single row.
+        Gruppe = OnlyWith,
+        Gesamt = Everyone,
+        Single = Without,
     }
 }

@@ -34,6 +34,11 @@ namespace zaldeTra
         }
 
         /// <summary>
+        /// The picture format the leading bytes show, e.g. "PNG"; empty when they match none.
+        /// </summary>
+        public static string GetImageTypeFromBytes(byte[] bytes) => GetFileExtensionFromBytes(bytes).TrimStart('.').ToUpperInvariant();
+
+        /// <summary>
         /// A path in the temp folder for a file with that extension: a new name each time when
         /// unique, else always the same name, so the next image replaces the last.
         /// </summary>

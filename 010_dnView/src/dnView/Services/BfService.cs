@@ -360,7 +360,7 @@ namespace dnView.Services
                 {
                     // A non-empty return value is the error text. Empty means the address was
                     // opened.
-                    var mitFehlern = FileService.AdresseOpen(ret.ecString, false, "", "");
+                    var mitFehlern = zaldeTra.Services.FileService.AdresseOpen(ret.ecString, false, "", "");
 
                     if (!string.IsNullOrWhiteSpace(mitFehlern))
                     {

@@ -1,4 +1,5 @@
 using dnI18n;
+using zaldeTra;
 using zaldeTra.Mail;
 using dnView.Services;
 using dnView.Views;

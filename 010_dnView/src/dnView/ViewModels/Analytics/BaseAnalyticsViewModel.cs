@@ -156,8 +156,8 @@ namespace dnView.ViewModels.Analytics
                 {
                     if (ddRetResult.elOk)
                     {
-                        // Relies on the implicit conversion from DDretDataTable to DataTable.
-                        DataTable dataTable = ddRetResult;
+                        // DDretDataTable converts to the DataTable it holds.
+                        DataTable dataTable = (DataTable)ddRetResult;
                         _tableInformations.Add(dataTable.TableName, dataTable);
                     }
                     else // Error Handling

@@ -991,8 +991,8 @@ namespace dnView.ViewModels.Suforms
             {
                 if (System.IO.File.Exists(openFileDialog.FileName))
                 {
-                    DataTable xmlTable = FileService.GetTableFromExternData(openFileDialog.FileName);
-                    List<string> data = FileService.GetExternDataList(xmlTable);
+                    DataTable xmlTable = zaldeTra.Services.FileService.GetTableFromExternData(openFileDialog.FileName);
+                    List<string> data = zaldeTra.Services.FileService.GetExternDataList(xmlTable);
 
                     if (data.Any())
                     {

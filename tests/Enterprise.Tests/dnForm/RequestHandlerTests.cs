@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using dnForm;
 using solvaFen;
+using solvaFen.Models;
 using Xunit;
 
 namespace Enterprise.Tests.dnForm
@@ -13,8 +14,6 @@ namespace Enterprise.Tests.dnForm
         private const string OneParameter = "<dnparams><param name=\"kdnr\" nr=\"1\">4711</param></dnparams>";
 
         private readonly RequestHandler _handler = new RequestHandler();
-
-        public RequestHandlerTests() => DnViewStandIn.Install();
 
         [Fact]
         public void Init_then_GetQRCode_returns_a_png_in_base64()
@@ -62,12 +61,15 @@ namespace Enterprise.Tests.dnForm
             Assert.Contains($"'dnView.ViewModels.{typeSought}ViewModel'", exception.Message);
         }
 
+        // dnView.dll lies beside the tests now, so the probe no longer stands in for it: the
+        // selection of a probe view model initialized as GetSelectedValue initializes a form is read
+        // back as GetSelectedValue reads it.
         [Theory]
         [InlineData(true, "4711")]
         [InlineData(false, "")]
-        public void A_ko_name_finds_the_tab_view_model_which_returns_its_single_parameter_to_a_dialog(bool isDialog, string expected)
+        public void A_tab_view_model_returns_its_single_parameter_to_a_dialog(bool isDialog, string expected)
         {
-            Assert.Equal(expected, _handler.GetSelectedValue("KOzzprobe", isDialog, OneParameter));
+            Assert.Equal(expected, SelectionOfProbe(OneParameter, isDialog));
         }
 
         [Fact]
@@ -75,7 +77,7 @@ namespace Enterprise.Tests.dnForm
         {
             string parameters = "<dnparams><param name=\"kdnr\" nr=\"1\">4711</param><param name=\"text\" nr=\"2\">a &lt; b</param></dnparams>";
 
-            XElement returned = XElement.Parse(_handler.GetSelectedValue("zzprobe", true, parameters));
+            XElement returned = XElement.Parse(SelectionOfProbe(parameters, true));
 
             Assert.Equal("dnparams", returned.Name.LocalName);
             Assert.Equal(new[] { "kdnr|1|4711", "text|2|a < b" }, returned.Elements("param").Select(p => $"{p.Attribute("name").Value}|{p.Attribute("nr").Value}|{p.Value}"));
@@ -91,6 +93,18 @@ namespace Enterprise.Tests.dnForm
             Assert.All(FormNameMapper.FormByName.Keys.Concat(FormNameMapper.FactoryByName.Keys), name => Assert.Equal(name.ToLowerInvariant(), name));
             Assert.Empty(FormNameMapper.FormByName.Keys.Intersect(FormNameMapper.FactoryByName.Keys));
         }
+
+        private string SelectionOfProbe(string parameterXml, bool isDialog)
+        {
+            var parameters = (ParameterModel[])Invoke("GetParameters", parameterXml);
+            var probe = new ProbeTabViewModel { IsDialog = isDialog };
+            probe.Init(parameters.Length == 1 ? (object)parameters[0].Value : parameters);
+            return (string)Invoke("GetSelectedValue", probe);
+        }
+
+        private object Invoke(string privateMethod, object argument) =>
+            typeof(RequestHandler).GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Single(m => m.Name == privateMethod && m.GetParameters().Length == 1).Invoke(_handler, new[] { argument });
 
         /// <summary>
         /// example/settings.xml, found from the test assembly's folder upwards.

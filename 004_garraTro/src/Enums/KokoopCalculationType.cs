@@ -23,6 +23,12 @@ namespace garraTro.Enums
         /// <summary>
         /// Rabatt der Lieferantenzahlungsbedingung (gilt indirekt auf den EK-Preis) und Rohertragsaufschlag
         /// </summary>
-        ReimbursementForPurchaseAndSellingPriceTradingMargin
+        ReimbursementForPurchaseAndSellingPriceTradingMargin,
+
+        // The names dnView's callers write for these values: the surcharge put on the price, the
+        // rebate with the surcharge, and the gross-margin surcharge.
+        Addition = SurchargeForPurchaseAndSellingPrice,
+        Volumenbonus = ReimbursementForPurchaseAndSellingPrice,
+        MachtPreisgruppe = ReimbursementForPurchaseAndSellingPriceTradingMargin
     }
 }

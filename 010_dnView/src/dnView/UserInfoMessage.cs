@@ -11,6 +11,8 @@ namespace dnView
         EditModeError,
         ModificationSaved,
         NoDataAvailable,
-        DataAdded
+        DataAdded,
+        SaveBefore,
+        Readonly
     }
 }

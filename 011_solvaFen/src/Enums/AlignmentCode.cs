@@ -12,5 +12,6 @@ namespace solvaFen.Enums
         Horizontal = 1,
         // The names dnView's callers write for these values; XML keeps the names above.
         [XmlIgnore] Left = Horizontal,
+        [XmlIgnore] Top = Vertical,
     }
 }

@@ -12,6 +12,10 @@ namespace solvaFen.Enums
         // The names dnView's callers write for these values; XML keeps the names above.
         [XmlIgnore] Undefined = NoStatement,
         [XmlIgnore] Enable = Auto,
+        [XmlIgnore] All = NoStatement,
+        [XmlIgnore] True = Yes,
+        [XmlIgnore] FilterTrue = Yes,
+        [XmlIgnore] OnlyEqualsTrue = Yes,
     }
 
 }

@@ -20,5 +20,11 @@ namespace solvaFen.Enums
         [XmlIgnore] DictCard_Description = Description,
         [XmlIgnore] DictCard_Description2 = Description2,
         [XmlIgnore] DictCard_Image = Image,
+        [XmlIgnore] Title = Caption,
+        [XmlIgnore] ContentTitle = Subtitle,
+        [XmlIgnore] ContentSubtitle = Description,
+        [XmlIgnore] ContentLink = Description2,
+        [XmlIgnore] ContentImage = Image,
+        [XmlIgnore] Text = Description,
     }
 }

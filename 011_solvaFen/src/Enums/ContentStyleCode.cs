@@ -18,6 +18,11 @@ namespace solvaFen.Enums
         Observation = 32,
         Availability = 64,
         Error = 128,
-        NoContent = 256
+        NoContent = 256,
+        // The names dnView's callers write for these values; XML keeps the names above.
+        [XmlIgnore] NotOK = Error,
+        [XmlIgnore] TextSecondary = Italic,
+        [XmlIgnore] CellUntouchable = Total,
+        [XmlIgnore] CellOpenLook = Summation,
     }
 }

@@ -27,5 +27,13 @@ namespace solvaFen.Enums
         [XmlIgnore] SMALL = Small,
         [XmlIgnore] MEDIUM = Medium,
         [XmlIgnore] BIG = Large,
+        [XmlIgnore] Default = Auto,
+        [XmlIgnore] MinWidth100 = Medium,
+        [XmlIgnore] FixedW120 = Medium,
+        [XmlIgnore] short_0182 = Small,
+        [XmlIgnore] Normal = Medium,
+        [XmlIgnore] M = Medium,
+        [XmlIgnore] ComboBox = Medium,
+        [XmlIgnore] Wide = Large,
     }
 }

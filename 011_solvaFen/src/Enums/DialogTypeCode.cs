@@ -28,5 +28,6 @@ namespace solvaFen.Enums
         [XmlIgnore] OkCancel = Question,
         [XmlIgnore] Warning = Alert,
         [XmlIgnore] EingabeL = LimitQuestion,
+        [XmlIgnore] ConfirmationDialog = Question,
     }
 }

@@ -21,5 +21,9 @@ namespace solvaFen.Enums
         [XmlIgnore] WITHID = AllActiveClientStocks,
         [XmlIgnore] AktMandant = AllActiveClientStocks,
         [XmlIgnore] BranchOffice = AllActiveClientStocks,
+        [XmlIgnore] AelLager = AllStocks,
+        [XmlIgnore] InAndOut = AllStocks,
+        [XmlIgnore] FieldWithInput = AllStocks,
+        [XmlIgnore] Undefined = AllStocks,
     }
 }

@@ -22,5 +22,6 @@ namespace solvaFen.Enums
         Settings,
         [XmlIgnore] View = Table,
         [XmlIgnore] Default = Table,
+        [XmlIgnore] SearchTable = Table,
     }
 }

@@ -370,7 +370,8 @@ namespace solvaFen.Models
             object userExecutable = null, object useCoversionWhenEdit = null, object listTableName = null,
             object iscompound = null, object isSilent = null, object productive = null,
             object columnOutputEasyEdit = null, object isIsEnabledUpdateable = null, object searchingResultDisplayMember = null,
-            bool? isOnlyReadonly = null, object id = null, object buttonPreset = null
+            bool? isOnlyReadonly = null, object id = null, object buttonPreset = null,
+            object _isKey = null, IValueConverter _valueConverter = null, object _alwaysEditable = null, object dictKey = null
             )
         {
             this.Name = name;
@@ -515,6 +516,8 @@ namespace solvaFen.Models
             if (buttonCommandParameter != null) this.CommandParameter = buttonCommandParameter;
             if (isOnlyReadonly.HasValue) this.IsDisabled = isOnlyReadonly.Value;
             SelectedValueParameterIndex = selectedValueParameterIndex;
+            if (_valueConverter != null) this.ValueConverter = _valueConverter;
+            if (this.Name == null && key is string keyName) this.Name = keyName;
         }
 
         /// <summary>
@@ -542,6 +545,46 @@ namespace solvaFen.Models
         private bool _isNew;
         private string _referenceTableName;
         private bool _isFocused;
+        #endregion
+
+        #region The names the forms of dnView set values under (the first map to the members above)
+        [XmlIgnore] public List<ControlModel> Children { get => Controls; set => Controls = value; }
+        [XmlIgnore] public List<ControlModel> InnerControls { get => Controls; set => Controls = value; }
+        [XmlIgnore] public List<ControlModel> DisplayControls { get => Controls; set => Controls = value; }
+        [XmlIgnore] public IValueConverter Converter { get => ValueConverter; set => ValueConverter = value; }
+        [XmlIgnore] public object ValueConverterParameter { get => ConverterParemeter; set => ConverterParemeter = value; }
+        [XmlIgnore] public object Command { get => CommandParameter; set => CommandParameter = value; }
+        [XmlIgnore] public string Header { get => Caption; set => Caption = value; }
+        [XmlIgnore] public int Width { get => ColumnSpan; set => ColumnSpan = value; }
+        [XmlIgnore] public int Height { get => RowSpan; set => RowSpan = value; }
+        [XmlIgnore] public ControlSizeCode Size { get => ControlSize; set => ControlSize = value; }
+        [XmlIgnore] public ControlTypeCode Type { get => ControlType; set => ControlType = value; }
+        [XmlIgnore] public bool IsPanel { get => ControlType == ControlTypeCode.Panel; set => ControlType = value ? ControlTypeCode.Panel : ControlType; }
+        [XmlIgnore] public bool IsEnabled { get => !IsDisabled; set => IsDisabled = !value; }
+        [XmlIgnore] public bool IsReadOnly { get => IsDisabled; set => IsDisabled = value; }
+        [XmlIgnore] public bool IsValueReadOnly { get => IsDisabledInEditMode; set => IsDisabledInEditMode = value; }
+        [XmlIgnore] public bool IsHidden { get => !IsVisible; set => IsVisible = !value; }
+        [XmlIgnore] public bool Visible { get => IsVisible; set => IsVisible = value; }
+        [XmlIgnore] public bool IsFirstFocus { get => IsFocused; set => IsFocused = value; }
+        [XmlIgnore] public bool IsRequired { get => IsMandatoryInput; set => IsMandatoryInput = value; }
+        [XmlIgnore] public bool IsMandatory { get => IsMandatoryInput; set => IsMandatoryInput = value; }
+        [XmlIgnore] public string Unit { get => AdditionalText; set => AdditionalText = value; }
+        [XmlIgnore] public string SuffixCode { get => AdditionalText; set => AdditionalText = value; }
+        [XmlIgnore] public object Value { get => DefaultValue; set => DefaultValue = value; }
+        [XmlIgnore] public object FocusValue { get => DefaultValue; set => DefaultValue = value; }
+        [XmlIgnore] public string CheckBoxFalseTrueHexString { get; set; }
+        [XmlIgnore] public bool EnableTabStop { get; set; }
+        [XmlIgnore] public bool IsCopyIgnore { get; set; }
+        [XmlIgnore] public bool IsQueryControl { get; set; }
+        [XmlIgnore] public bool LimitedToCommaTexts { get; set; }
+        [XmlIgnore] public string PairName { get; set; }
+        [XmlIgnore] public int PairNumber { get; set; }
+        [XmlIgnore] public string SearchControlDialogViewName { get; set; }
+        [XmlIgnore] public object SelectedValue { get; set; }
+        [XmlIgnore] public object ValueIfNull { get; set; }
+        [XmlIgnore] public string XFieldName { get; set; }
+        [XmlIgnore] public string Watermark { get; set; }
+        [XmlIgnore] public bool IsImageShown { get; set; }
         #endregion
     }
 }

@@ -345,5 +345,30 @@ namespace solvaFen.Models
         }
 
         #endregion
+
+        #region The names the forms of dnView set values under (the first map to the members above)
+        [XmlIgnore] public string FieldName { get => Name; set => Name = value; }
+        [XmlIgnore] public ControlTypeCode ControlType { get => ColumnType; set => ColumnType = value; }
+        [XmlIgnore] public HorizontalAlignment HtAlignment { get => Alignment; set => Alignment = value; }
+        [XmlIgnore] public HorizontalAlignment HorizontalContentAlignment { get => Alignment; set => Alignment = value; }
+        [XmlIgnore] public bool IsReadOnly { get => !IsEditable; set => EditWhen = value ? null : EditWhen ?? (row => true); }
+        [XmlIgnore] public bool IsEditEnabled { get => IsEditable; set => EditWhen = value ? EditWhen ?? (row => true) : null; }
+        [XmlIgnore] public bool EnableSort { get => CanSort; set => CanSort = value; }
+        [XmlIgnore] public bool IsSortEnabled { get => CanSort; set => CanSort = value; }
+        [XmlIgnore] public bool IsHidden { get => !IsVisible; set => IsVisible = !value; }
+        [XmlIgnore] public string ConverterName { get => ValueConverterName; set => ValueConverterName = value; }
+        [XmlIgnore] public string ConverterParameter { get => ValueConverterParameter; set => ValueConverterParameter = value; }
+        [XmlIgnore] public string FormatPictureTemplate { get => InputMask; set => InputMask = value; }
+        [XmlIgnore] public Func<DataRow, object> ValueSelector { get => Formatter; set => Formatter = value; }
+        [XmlIgnore] public Func<DataRow, object> ValueHandler { get => Formatter; set => Formatter = value; }
+        [XmlIgnore] public bool IsSearchColumn { get; set; }
+        [XmlIgnore] public bool IsFilterEnabled { get; set; }
+        [XmlIgnore] public bool IsValueHidden { get; set; }
+        [XmlIgnore] public bool IsCopyEnabled { get; set; }
+        [XmlIgnore] public bool IsDefaultSummaryFunctionCount { get; set; }
+        [XmlIgnore] public string StringFormat { get; set; }
+        [XmlIgnore] public string Watermark { get; set; }
+        [XmlIgnore] public object RowFilter { get; set; }
+        #endregion
     }
 }

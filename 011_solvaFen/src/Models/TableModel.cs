@@ -93,14 +93,29 @@ namespace solvaFen.Models
 
         public TableModel() { }
 
-        public TableModel(string id, string name = "", IList<TableColumnModel> columns = null, IList<TableColumnModel> defaultColumns = null, string filterValue = "", string filterValue2 = "")
+        public TableModel(string id = null, string name = "", IList<TableColumnModel> columns = null, IList<TableColumnModel> defaultColumns = null, string filterValue = "", string filterValue2 = "",
+            // The names the forms of dnView give the same values (or values this model does not
+            // keep), as they call the constructor: the table, and the values its read gets.
+            string tabelle = null, string tableName = null, string BaseTableName = null, IList<TableColumnModel> Columns = null,
+            string strAdditionalInfo = null, string filter = null, string key = null, string arg = null,
+            string Parameter0 = null, string Parameter1 = null, object order = null, object foreignFields = null,
+            object alphaTabPar = null, object originalName = null, object functionName = null, object translateList = null,
+            object afterLoadTableFunction = null, object forceQueryResultOrderBy = null, object orderByField = null, object filterExpression = null,
+            object Guid = null, object ValueConverters = null, object columnMappings = null, object readOnlyReason = null,
+            object rightContentCaption = null)
         {
+            id ??= tabelle ?? tableName ?? BaseTableName;
             Id = id;
             Name = string.IsNullOrEmpty(name) ? id : name;
-            Columns = columns ?? new List<TableColumnModel>();
+            this.Columns = columns ?? Columns ?? new List<TableColumnModel>();
             DefaultColumns = defaultColumns;
             FilterValue = filterValue;
             FilterValue2 = filterValue2;
+            // The values the read gets, in its order; a filter given beside the additional info is
+            // the read's second value.
+            FilterValue = strAdditionalInfo ?? filter ?? key ?? arg ?? Parameter0 ?? FilterValue;
+            if (strAdditionalInfo != null) FilterValue2 = filter ?? FilterValue2;
+            FilterValue2 = Parameter1 ?? FilterValue2;
         }
 
         #endregion

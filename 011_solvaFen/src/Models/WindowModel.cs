@@ -164,7 +164,7 @@ namespace solvaFen.Models
         /// their initializers, including the layout size and colour scheme taken from
         /// ExeStart.AppGlob.
         /// </summary>
-        public WindowModel(string id,
+        public WindowModel(string id = null,
                            string title = "",
                            string leftContentCaption = "",
                            string rightContentCaption = "",
@@ -173,10 +173,24 @@ namespace solvaFen.Models
                            bool isFooterVisible = true,
                            bool isStatusBarVisible = true,
                            string footerText = "",
-                           string statusText = "")
+                           string statusText = "",
+                           // The names the forms of dnView give the same values (or values this
+                           // model does not keep), as they call the constructor.
+                           string WindowName = null, string formName = null, string viewModelName = null, string tableName = null,
+                           string Title = null, string name = null, string caption = null, string sCaption = null,
+                           string Info = null, string message = null, string windowCaption = null, string footerCaption = null,
+                           string helpText2 = null, string sEbene = null, string helpKey = null, bool? resizeMode = null,
+                           object Icon = null, object InfoIcon = null, object IsMaximizeButton = null, object IsNormalButton = null,
+                           object IsMinimizeButton = null, object WindowFilterConfig = null, object WindowFilterMenuConfig = null,
+                           object cursorState = null, object tsgMessage = null, object panelIsVisible = null, object controlIsVisible = null,
+                           object showIcon = null, object xamlPath = null, object backgroundPicture = null, object helpHeadlineTitle = null,
+                           object allowCloudControlPanel = null, object allowSqlCmdPanel = null, object allowPrintTableButton = null,
+                           object moduleName = null, object printVersion = null, object description = null, object tooltip = null,
+                           object footerTooltip = null, object havePreviewKey = null, object haveUpdateKey = null, object showInTabView = null,
+                           object displayFilter = null, object sortFilter = null)
         {
             Id = id;
-            Title = title;
+            this.Title = title;
             LeftContentCaption = leftContentCaption;
             RightContentCaption = rightContentCaption;
             RightContentAdditionalCaption = rightContentAdditionalCaption;
@@ -185,6 +199,10 @@ namespace solvaFen.Models
             IsStatusBarVisible = isStatusBarVisible;
             FooterText = footerText;
             StatusText = statusText;
+            Id = WindowName ?? formName ?? viewModelName ?? tableName ?? Id;
+            this.Title = Title ?? name ?? caption ?? sCaption ?? this.Title;
+            RightContentCaption = Info ?? message ?? windowCaption ?? footerCaption ?? helpText2 ?? sEbene ?? helpKey ?? RightContentCaption;
+            if (resizeMode.HasValue) IsResizable = resizeMode.Value;
         }
         #endregion
 
@@ -210,6 +228,18 @@ namespace solvaFen.Models
         private AlignmentCode _tableAlignment = AlignmentCode.Vertical;
         private ViewTypeCode _viewType;
         private bool _canRefresh = true;
+        #endregion
+
+        #region The names the forms of dnView set values under (the first map to the members above)
+        public string Name { get => Id; set => Id = value; }
+        public string BackgroundImage { get; set; }
+        public string HelpFilename { get; set; }
+        public string SubTitle { get; set; }
+        public bool CanSurf { get; set; }
+        public bool CanSearch { get; set; }
+        public bool CanHelp { get; set; }
+        public string UserParameter { get; set; }
+        public string DDVersion { get; set; }
         #endregion
     }
 }

@@ -1472,5 +1472,29 @@ namespace dnI18n.Properties {
                 return ResourceManager.GetString("t0968_eingangsbeleg_etikett_drucken", resourceCulture);
             }
         }
+        
+        public static string _aKozalimitZlzawws {
+            get {
+                return ResourceManager.GetString("_aKozalimitZlzawws", resourceCulture);
+            }
+        }
+        
+        public static string _aWzubKowzart {
+            get {
+                return ResourceManager.GetString("_aWzubKowzart", resourceCulture);
+            }
+        }
+        
+        public static string _twtdoker {
+            get {
+                return ResourceManager.GetString("_twtdoker", resourceCulture);
+            }
+        }
+        
+        public static string _twtzalimit {
+            get {
+                return ResourceManager.GetString("_twtzalimit", resourceCulture);
+            }
+        }
     }
 }

@@ -47,5 +47,9 @@ namespace zaldeTra
 
         private static bool StartsWith(byte[] bytes, params byte[] signature) =>
             bytes != null && bytes.Length >= signature.Length && bytes.Take(signature.Length).SequenceEqual(signature);
+        /// <summary>
+        /// The file's bytes as Base64 text, as the picture columns store them.
+        /// </summary>
+        public static string GetBase64StringFromFilePath(string path) => Convert.ToBase64String(File.ReadAllBytes(path));
     }
 }

@@ -772,6 +772,8 @@ namespace dnView.Services
                 UserInfoMessage.ModificationSaved => "Änderungen gespeichert!",
                 UserInfoMessage.NoDataAvailable => Resources._tf1689_2_keine_daten_vorhanden,
                 UserInfoMessage.DataAdded => "Datensatz erfolgreich hinzugefügt",
+                UserInfoMessage.SaveBefore => "Bitte zuerst speichern",
+                UserInfoMessage.Readonly => "Nur Lesezugriff",
                 _ => throw new ArgumentOutOfRangeException(nameof(messageType)),
             };
 

@@ -1,5 +1,3 @@
-using fenvoBex.Include;
-using garraTro.Extensions;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;

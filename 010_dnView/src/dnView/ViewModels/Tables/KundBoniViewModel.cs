@@ -6,7 +6,6 @@ using dnView.Factories;
 using dnI18n.Properties;
 using dnView.Services;
 using System.Windows;
-using dnViewFactory.Models;
 
 namespace dnView.ViewModels.Tables
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using fenvoBex.Services;
 using dnI18n.Properties;
 using dnView.Factories;
 using dnView.Services;

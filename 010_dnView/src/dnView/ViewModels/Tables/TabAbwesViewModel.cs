@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using dnI18n.Properties;
-using dnStart;
 using zaldeTra;
 using dnView.Services;
 using solvaFen.Enums;

@@ -1,12 +1,9 @@
 using pelveRel.DDFactory;
-using garraTro.Extensions;
 using dnI18n.Properties;
-using dnView.Adapter;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System.Collections.Generic;
-using dnStart;
 
 namespace dnView.ViewModels.Tables
 {

@@ -117,8 +117,7 @@ namespace dnView.ViewModels.Tables
             IsDialog = iKonto != 0 | bImportMode;
 
             // Properties, die Abhängigkeiten zu Laufzeit-Properties besitzen
-            AfterCurrentRowIsChanged = () => ChangeColumnDescription(Resources._tcbinternersts + $@" ""{CurrentRow["axsts"].ToString()}""", "axsts",
-                                                                                cancelEditing: false);
+            AfterCurrentRowIsChanged = () => ChangeColumnDescription(Resources._tcbinternersts + $@" ""{CurrentRow["axsts"].ToString()}""", "axsts");
 
             // Keeps the caption of the axsts column in step with the edited value, not only with
             // row changes.
@@ -126,7 +125,7 @@ namespace dnView.ViewModels.Tables
             {
                 if (e.Column.ColumnName == "axsts")
                 {
-                    ChangeColumnDescription(Resources._tcbinternersts + $@" ""{e.Row[e.Column].ToString()}""", "axsts", cancelEditing: false);
+                    ChangeColumnDescription(Resources._tcbinternersts + $@" ""{e.Row[e.Column].ToString()}""", "axsts");
                 }
             };
         }

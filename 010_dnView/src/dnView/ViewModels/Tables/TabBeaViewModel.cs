@@ -1,9 +1,7 @@
 using pelveRel;
 using pelveRel.DDFactory;
-using pelveRel.DDFactory.Tables;
 using zaldeTra;
 using dnView.Converters;
-using dnView.Models;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;

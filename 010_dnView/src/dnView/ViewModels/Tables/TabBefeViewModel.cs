@@ -2,13 +2,8 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows;
 using dnView.Services;
-using solvaFen.Classes;
-using solvaFen.EventArguments;
-using solvaFen.Messages;
 using solvaFen.Models;
-using dnViewFactory.Service;
 using static dnI18n.Properties.Resources;
-using static zaldeTra.Classes.CommonUtil;
 
 namespace dnView.ViewModels.Tables
 {

@@ -3,7 +3,6 @@ using dnView.Converters;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System.Windows;
-using static solvaFen.ValueConverters;
 
 namespace dnView.ViewModels.Tables
 {

@@ -2,7 +2,6 @@ using pelveRel;
 using dnI18n.Properties;
 using dnView.Factories;
 using dnView.Services;
-using solvaFen.Controls.Menus;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;

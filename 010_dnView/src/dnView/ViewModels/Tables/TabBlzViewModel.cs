@@ -1,6 +1,5 @@
 using static dnI18n.Properties.Resources;
 using zaldeTra;
-using dnVfp.Entity;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System.Collections.Generic;

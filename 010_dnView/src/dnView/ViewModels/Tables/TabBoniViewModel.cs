@@ -3,7 +3,6 @@ using System.Data;
 using dnI18n.Properties;
 using dnView.Factories;
 using dnView.Services;
-using solvaFen.Controls.Menus;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System.Windows;

@@ -1,4 +1,3 @@
-using solvaFen.Core;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System.Windows;

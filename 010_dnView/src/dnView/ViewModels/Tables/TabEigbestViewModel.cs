@@ -1,11 +1,8 @@
 using pelveRel;
 using pelveRel.DDFactory;
-using dnData.Enums;
-using dnData.Models;
 using zaldeTra;
 using zaldeTra.Services;
 using dnView.Services;
-using dnView.ViewModels.Masks;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;

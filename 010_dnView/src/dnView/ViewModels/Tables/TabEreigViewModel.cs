@@ -3,7 +3,6 @@ using pelveRel.DDFactory;
 using pelveRel.Linq;
 using dnI18n;
 using dnI18n.Properties;
-using dnStart.Abstractions;
 using zaldeTra;
 using dnView.Converters;
 using dnView.Services;
@@ -14,7 +13,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows;
-using static solvaFen.ValueConverters;
 
 namespace dnView.ViewModels.Tables
 {

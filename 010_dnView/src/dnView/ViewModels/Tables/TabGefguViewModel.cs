@@ -1,5 +1,4 @@
 using dnI18n.Properties;
-using dnStart.ViewModels.Windows;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;

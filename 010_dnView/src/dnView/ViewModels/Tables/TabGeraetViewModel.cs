@@ -3,7 +3,6 @@ using dnView.Converters;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
-using dnViewFactory.Factories;
 using System;
 using System.Collections.Generic;
 using System.Windows;

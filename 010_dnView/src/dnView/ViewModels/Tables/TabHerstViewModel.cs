@@ -2,7 +2,6 @@ using pelveRel;
 using zaldeTra;
 using solvaFen.Enums;
 using solvaFen.Models;
-using dnViewFactory.ViewModels;
 using System.Data;
 using System.Linq;
 using System.Windows;

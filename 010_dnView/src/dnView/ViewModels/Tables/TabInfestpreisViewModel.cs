@@ -1,7 +1,6 @@
 using pelveRel;
 using pelveRel.DDFactory;
 using dnI18n.Properties;
-using dnStart.ViewModels.Windows;
 using dnView.Factories;
 using dnView.Services;
 using solvaFen.Enums;

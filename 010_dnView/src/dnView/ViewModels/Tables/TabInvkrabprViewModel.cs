@@ -1,8 +1,6 @@
 using pelveRel;
 using pelveRel.DDFactory;
 using dnI18n.Properties;
-using dnStart.Services.Applications;
-using dnStart.ViewModels.Windows;
 using dnView.Factories;
 using dnView.Services;
 using solvaFen.Enums;

@@ -1,7 +1,5 @@
 using pelveRel.DDFactory;
 using pelveRel;
-using dnData.Extensions;
-using fenvoBex.Include;
 using dnI18n.Properties;
 using dnView.Factories;
 using dnView.Services;

@@ -2,7 +2,6 @@ using dnI18n.Properties;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
-using dnViewFactory.Factories;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -1,5 +1,3 @@
-using zaldeTra.Helpers;
-using dnView.Views.Tables;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System.Collections.Generic;

@@ -1,7 +1,4 @@
-using dnIfacev;
-using dnView.Common;
 using dnView.Factories;
-using dnView.Helpers;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;

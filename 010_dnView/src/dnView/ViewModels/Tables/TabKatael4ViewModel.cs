@@ -1,4 +1,3 @@
-using dnStart.ViewModels.Windows;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using solvaFen.Enums;
 using solvaFen.Models;
-using dnViewFactory.ViewModels;
 
 namespace dnView.ViewModels.Tables
 {

@@ -1,12 +1,10 @@
 using dnView.Services;
 using solvaFen.Enums;
-using solvaFen.Helpers;
 using solvaFen.Models;
 using System.Collections.Generic;
 using System.Windows;
 using dnView.Converters;
 using dnI18n;
-using dnView.Helpers;
 
 namespace dnView.ViewModels.Tables
 {

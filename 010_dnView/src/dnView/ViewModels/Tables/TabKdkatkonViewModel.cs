@@ -1,18 +1,13 @@
 using dnView.Services;
 using dnView.Converters;
-using dnView.Helpers;
 using solvaFen.Models;
 using solvaFen.Enums;
-using dnGlob;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows;
 using pelveRel;
-using solvaFen.Helpers;
-using dnView.Interfaces;
-using static dnView.Enums.EnumEvenKdF13Code;
 using dnI18n;
 
 namespace dnView.ViewModels.Tables

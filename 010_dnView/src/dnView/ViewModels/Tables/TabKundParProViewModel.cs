@@ -1,6 +1,5 @@
 using pelveRel.DDFactory;
 using dnI18n.Properties;
-using dnStart;
 using dnView.Factories;
 using dnView.Services;
 using solvaFen.Enums;

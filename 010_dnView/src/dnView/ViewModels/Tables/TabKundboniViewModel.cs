@@ -1,6 +1,4 @@
 using pelveRel.DDFactory;
-using fenvoBex.Services;
-using garraTro.Extensions;
 using dnI18n.Properties;
 using dnView.Factories;
 using dnView.Services;

@@ -1,8 +1,6 @@
 using dnI18n.Properties;
 using dnView.Converters;
-using dnView.Enums;
 using dnView.Services;
-using solvaFen.CellFormatter;
 using solvaFen.Enums;
 using solvaFen.Models;
 using solvaFen.ViewModels;

@@ -1,11 +1,7 @@
 using static dnI18n.Properties.Resources;
-using dnStart;
-using dnStart.TableColumn;
 using zaldeTra;
-using dnView.Modules;
 using dnView.Services;
 using solvaFen.Enums;
-using solvaFen.Helpers;
 using solvaFen.Models;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using pelveRel.DDFactory;
 using dnI18n.Properties;
 using dnView.Converters;
 using dnView.Services;
-using solvaFen.CellFormatter;
 using solvaFen.Enums;
 using solvaFen.Models;
 using solvaFen.ViewModels;
@@ -52,7 +51,7 @@ namespace dnView.ViewModels.Tables
                     new TableColumnModel("kolvsType"),
                     new TableColumnModel("lppdesc"),
                     new TableColumnModel("lppfunc"),
-                    new TableColumnModel("koloprop", "BaseListZeroIndexConverter", "_aLagoKoloprop"),
+                    new TableColumnModel("koloprop", valueConverterName: "BaseListZeroIndexConverter", valueConverterParameter: "_aLagoKoloprop"),
                     new TableColumnModel("slppkomm"),
                     new TableColumnModel("lppprio")
                 },

@@ -1,6 +1,5 @@
 using pelveRel.DDFactory;
 using dnI18n.Properties;
-using dnView.Enums;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;

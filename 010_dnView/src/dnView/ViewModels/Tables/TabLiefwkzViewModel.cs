@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows;
 
 using pelveRel.DDFactory;
-using dnData.DDRetClass;
 
 using fenvoBex;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 
 using pelveRel.DDFactory;
-using dnData.DDRetClass;
 
 using garraTro;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using pelveRel.DDFactory;
-using dnData.DDRetClass;
 
 using garraTro;
 

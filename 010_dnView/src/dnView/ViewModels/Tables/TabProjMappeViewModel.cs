@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using dnI18n;
-using dnView.Base.ViewModels;
 using dnView.Converters;
 using dnView.Factories;
 using solvaFen.Enums;

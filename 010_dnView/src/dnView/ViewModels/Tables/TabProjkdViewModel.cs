@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using pelveRel.DDFactory;
 using dnI18n.Properties;
-using dnView.Base.ViewModels;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;

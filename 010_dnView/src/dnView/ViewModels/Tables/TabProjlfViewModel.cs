@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using pelveRel.DDFactory;
-using dnView.Base.ViewModels;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;

@@ -97,7 +97,7 @@ namespace dnView.ViewModels.Tables
                 {
                     // Example: if xRestMenge is 12, the caption reads "<max caption> ( <label>: 12
                     // ) ". An empty value leaves nothing after the colon.
-                    ChangeColumnCaption(DDCap.fTsg("PYMAXMENGE", false) + " ( " + dnI18n.Properties.Resources._tsg_243 + ": " + CurrentRow.GetString("xRestMenge") + " ) ", "pymaxmenge", "", false);
+                    ChangeColumnCaption(DDCap.fTsgInSprache("PYMAXMENGE", false) + " ( " + dnI18n.Properties.Resources._tsg_243 + ": " + CurrentRow.GetString("xRestMenge") + " ) ", "pymaxmenge", "", false);
                 };
             }
         }

@@ -1,12 +1,7 @@
 using pelveRel;
-using priteTor.Helpers;
-using dnI18n.Helpers;
 using dnView.Converters;
 using solvaFen.Enums;
 using solvaFen.Models;
-using dnViewFactory.Dialogs;
-using dnViewFactory.ViewModels;
-using dnViewFactory.ViewModels.Tables;
 using log4net;
 using System;
 using System.Collections.Generic;
@@ -208,23 +203,23 @@ namespace dnView.ViewModels.Tables
                     {
                         // A company-wide rule has its number field disabled. GBereich instead
                         // swaps in xpbnummer.
-                        SetDisablingState(true, "pbnummer", parentControlName: "PanelKobea");
-                        SetVisibleState(true, "pbnummer", parentControlName: "PanelKobea");
-                        SetVisibleState(false, "xpbnummer", parentControlName: "PanelKobea");
+                        SetDisablingState(true, "pbnummer", panelName: "PanelKobea");
+                        SetVisibleState(true, "pbnummer", panelName: "PanelKobea");
+                        SetVisibleState(false, "xpbnummer", panelName: "PanelKobea");
                     }
                     else
                     {
-                        SetVisibleState(false, "pbnummer", parentControlName: "PanelKobea");
-                        SetVisibleState(true, "xpbnummer", parentControlName: "PanelKobea");
+                        SetVisibleState(false, "pbnummer", panelName: "PanelKobea");
+                        SetVisibleState(true, "xpbnummer", panelName: "PanelKobea");
 
                     }
                     SetDisablingState(false, "pbben");
                     break;
                 case ProvisionArt.Bearbeiter:
                 case ProvisionArt.Produkte:
-                    SetDisablingState(false, "pbnummer", parentControlName: "PanelKobea");
-                    SetVisibleState(true, "pbnummer", parentControlName: "PanelKobea");
-                    SetVisibleState(false, "xpbnummer", parentControlName: "PanelKobea");
+                    SetDisablingState(false, "pbnummer", panelName: "PanelKobea");
+                    SetVisibleState(true, "pbnummer", panelName: "PanelKobea");
+                    SetVisibleState(false, "xpbnummer", panelName: "PanelKobea");
 
                     SetDisablingState(true, "pbben");
                     break;

@@ -3,9 +3,9 @@ using System.Windows;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
-using I18n = dnI18n.Properties.Resources;
 
 namespace dnView.ViewModels.Tables {
+    using I18n = dnI18n.Properties.Resources;
     /// <summary>
     /// Maintenance screen for the provstab commission table, keyed by number or by manufacturer,
     /// group and clerk over a date range.

@@ -53,7 +53,7 @@ namespace dnView.ViewModels.Tables
             Table.Columns.Add(new TableColumnModel("aqbez"));
             Table.Columns.Add(new TableColumnModel("aqvon"));
             Table.Columns.Add(new TableColumnModel("aqsort"));
-            Table.Columns.Add(new TableColumnModel("aqtyp", TitleConverter: "BaseListStringToStringConverter", TitleConverterParameter: nameof(dnI18n.DDlistCap._aQualitAqtyp)));
+            Table.Columns.Add(new TableColumnModel("aqtyp", TitleConverter: "BaseListStringToStringConverter", TitleConverterParameter: dnI18n.DDlistCap.LISTCAPINDEX_aQualitAqtyp));
             Table.Columns.Add(new TableColumnModel("aqpflicht"));
 
             // The article field is hidden when unfiltered and otherwise shows the looked-up name
@@ -62,7 +62,7 @@ namespace dnView.ViewModels.Tables
                 {
                     new ControlModel("aqidnr", Content: artikelBezeichnung, IsVisible: parameterAridn_r != 0),
                     new ControlModel("aqbez", IsRequired: true),
-                    new ControlModel("aqtyp", Converter: new ListStringToStringComboboxConverter(nameof(dnI18n.DDlistCap._aQualitAqtyp))),
+                    new ControlModel("aqtyp", Converter: new ListStringToStringComboboxConverter(dnI18n.DDlistCap.LISTCAPINDEX_aQualitAqtyp)),
                     new ControlModel("PanelWertVonBis", ControlTypeCode.Panel, ControlsInPanel: new List<ControlModel> 
                     { 
                         new ControlModel("aqvon", Taborder: 1),
@@ -79,7 +79,7 @@ namespace dnView.ViewModels.Tables
             {
                 if (CurrentRow != null && string.IsNullOrWhiteSpace(CurrentRow.Field<string>("aqtyp")))
                 {
-                    CurrentRow["aqtyp"] = dnI18n.DDlistCap.ListStringKeysForListCaption[nameof(dnI18n.DDlistCap._aQualitAqtyp)][0];
+                    CurrentRow["aqtyp"] = dnI18n.DDlistCap.ListStringKeysForListCaption[dnI18n.DDlistCap.LISTCAPINDEX_aQualitAqtyp][0];
                 }
             };
         }

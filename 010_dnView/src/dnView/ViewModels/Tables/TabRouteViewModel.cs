@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows;
-using garraTro.Dto;
 using dnI18n.Properties;
 using solvaFen.Enums;
 using solvaFen.Models;

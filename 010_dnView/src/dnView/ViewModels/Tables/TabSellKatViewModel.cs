@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using solvaFen.Enums;
 using solvaFen.Models;
-using I18n = dnI18n.Properties.Resources;
 
 namespace dnView.ViewModels.Tables {
+    using I18n = dnI18n.Properties.Resources;
     /// <summary>
     /// Sell-out category table with the single field soukz.
     /// </summary>

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using pelveRel.DDFactory;
-using fenvoBex.Global;
+using static fenvoBex.Global;
 using dnI18n.Properties;
 using dnView.Services;
 using solvaFen.Models;

@@ -3,7 +3,6 @@ using solvaFen.Enums;
 using System.Linq;
 using System.Data;
 using System;
-using dnStart;
 using dnI18n;
 using dnI18n.Properties;
 using pelveRel;
@@ -188,17 +187,17 @@ namespace dnView.ViewModels.Tables
 
             controls.Add(new ControlModel(name: "komingew")
             {
-                Caption = $"{DDCap.fTsg(Table.Name, "komingew")} kg"
+                Caption = $"{DDCap.fTsgInSprache(Table.Name, "komingew")} kg"
             });
 
             controls.Add(new ControlModel(name: "kogewicht")
             {
-                Caption = $"{DDCap.fTsg(Table.Name, "kogewicht")} kg"
+                Caption = $"{DDCap.fTsgInSprache(Table.Name, "kogewicht")} kg"
             });
 
             controls.Add(new ControlModel(name: "komaxwwert")
             {
-                Caption = $"{DDCap.fTsg(Table.Name, "komaxwwert")} ({ExeStart.DDve._ve006Waehrungskuerzel})"
+                Caption = $"{DDCap.fTsgInSprache(Table.Name, "komaxwwert")} ({ExeStart.DDve._ve006Waehrungskuerzel})"
             });
 
             // This checkbox converts between false and true through the hex string setting named
@@ -397,7 +396,7 @@ namespace dnView.ViewModels.Tables
                 // control in the user's detail settings; otherwise it throws.
                 var control = User.Settings.DetailControls.Single(x => x.Name.ToLower() == "panelpolling").Controls.Single(x => x.Name.ToLower() == "xpolling");
 
-                control.ValueConverter = new ListZeroIndexConverter(parameter: String.Empty)
+                control.ValueConverter = new ListZeroIndexConverter(String.Empty)
                 {
                     ListValues = pollings
                 };
@@ -407,7 +406,7 @@ namespace dnView.ViewModels.Tables
             {
                 // The products button stays disabled while "xpolling" is below 1. Entry 0
                 // therefore means no carrier whose products can be chosen.
-                SetDisablingState(disable: Convert.ToInt32(CurrentRow["xpolling"]) < 1, "linkProducts", "panelPolling", isDetailPanel: false);
+                SetDisablingState(isDisabled: Convert.ToInt32(CurrentRow["xpolling"]) < 1, "linkProducts", "panelPolling");
 
                 // Edit mode re-evaluates all three charge panels, so the amount fields and their
                 // captions match the row being edited.
@@ -430,7 +429,7 @@ namespace dnView.ViewModels.Tables
                     // Only rows already in the Modified state change the button state here. Edit
                     // mode sets it for other rows through AfterEditCommandIsExecuted.
                     if (e.Row.RowState == DataRowState.Modified)
-                        SetDisablingState(disable: (int)e.ProposedValue < 1, "linkProducts", "panelPolling", isDetailPanel: false);
+                        SetDisablingState(isDisabled: (int)e.ProposedValue < 1, "linkProducts", "panelPolling");
 
                     // A product code belongs to the carrier it was chosen for, so switching
                     // carriers always clears it and the user must pick products again.
@@ -555,28 +554,28 @@ namespace dnView.ViewModels.Tables
 
             // setze den DisabledStatus des Controls anhand der Kennung
             if (changeDisableState)
-                SetDisablingState(disable: kennValue.In(0, 4, 5), controlName: betrag, panelName: panel);
+                SetDisablingState(isDisabled: kennValue.In(0, 4, 5), name: betrag, panelName: panel);
 
             // Setzt den Kontext des Labels nach dem ErrechnungsCode. `Sonstige` bekommt die Waehrung als Zusatz. `Inklusiv` das Prozentzeichen.
-            string betragCaption = DDCap.fTsg(Table.Name, betrag);
+            string betragCaption = DDCap.fTsgInSprache(Table.Name, betrag);
 
             // Codes 1 and 3 treat the amount as money. For example, with the currency setting
             // "EUR" the caption becomes "<caption> (EUR)".
             if (kennValue.In(1, 3))
             {
-                ChangeColumnCaption($"{betragCaption} ({ExeStart.DDve._ve065VersandBetragWaehrung})", controlName: betrag, panelName: panel);
+                ChangeColumnCaption($"{betragCaption} ({ExeStart.DDve._ve065VersandBetragWaehrung})", name: betrag, panelName: panel);
             }
             else if (kennValue == 2)
             {
                 // Code 2 treats the amount as a percentage, so the caption becomes "<caption>
                 // (%)".
-                ChangeColumnCaption($"{betragCaption} (%)", controlName: betrag, panelName: panel);
+                ChangeColumnCaption($"{betragCaption} (%)", name: betrag, panelName: panel);
             }
             else
             {
                 // Every other code resets the plain caption, so no unit from a previous row is
                 // left behind.
-                ChangeColumnCaption(betragCaption, controlName: betrag, panelName: panel);
+                ChangeColumnCaption(betragCaption, name: betrag, panelName: panel);
             }
 
         }

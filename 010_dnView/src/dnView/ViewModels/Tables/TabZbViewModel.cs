@@ -1,11 +1,7 @@
 namespace dnView.ViewModels.Tables
 {
   using pelveRel;
-  using dnData.Factories;
   using dnView.Converters;
-  using dnView.Enums;
-  using dnView.Models;
-  using dnView.ViewModels.Controls;
   using dnView.Services;
   using solvaFen.Enums;
   using solvaFen.Models;
@@ -55,20 +51,20 @@ namespace dnView.ViewModels.Tables
       ViewControls = new List<ControlModel>
       {
         new ControlModel("kzzb", default(ControlTypeCode), null, "", null, true),
-        new ControlModel("kzbeleg",  sourceConverter: new ListCountDownConverter(staticResourceKey: "_aZbKzbeleg"), column:1),
-        new ControlModel("kzfactor", sourceConverter: new ListZeroIndexConverter(staticResourceKey: "_aZbKzfactor"), column:2),
+        new ControlModel("kzbeleg",  sourceConverter: new ListCountDownConverter("_aZbKzbeleg"), column:1),
+        new ControlModel("kzfactor", sourceConverter: new ListZeroIndexConverter("_aZbKzfactor"), column:2),
         new ControlModel("kzfactzb" ),
-        new ControlModel("kzrkreis", sourceConverter: new ListCountDownConverter(staticResourceKey: "_aZbKzrkreis"), column:1),
+        new ControlModel("kzrkreis", sourceConverter: new ListCountDownConverter("_aZbKzrkreis"), column:1),
         new ControlModel("kznolimit", column:2),
         new ControlModel("kztext1", size:3),
         new ControlModel("kztext2", size:3),
         new ControlModel("kztexta1", size:3),
         new ControlModel("kztexta2", size:3),
         new ControlModel("kzbem", size:2),
-        new ControlModel("kzzart",  sourceConverter: new ListCountDownConverter(staticResourceKey: "_aZbKzzart"), column:2),
+        new ControlModel("kzzart",  sourceConverter: new ListCountDownConverter("_aZbKzzart"), column:2),
         new ControlModel("kzonltext", size:2),
-        new ControlModel("kznn",    sourceConverter: new ListCountDownConverter(staticResourceKey: "_aZbKznn"), column:2),
-        new ControlModel("kzinland",sourceConverter: new ListZeroIndexConverter(staticResourceKey: "_aZbkzinland")),
+        new ControlModel("kznn",    sourceConverter: new ListCountDownConverter("_aZbKznn"), column:2),
+        new ControlModel("kzinland",sourceConverter: new ListZeroIndexConverter("_aZbkzinland")),
         new ControlModel(name: "PanelPlaceHolder", controlType: ControlTypeCode.Placeholder, column: 1),
         new ControlModel("kzkennwort", column: 2),
         new ControlModel("kzsperr"),
@@ -80,32 +76,32 @@ namespace dnView.ViewModels.Tables
         new ControlModel("kzrabtyp"),
         new ControlModel("kzvart", column: 1),
         new ControlModel("kzvorkasse", column: 2),
-        new ControlModel("kzctrl1",  sourceConverter: new ListCountDownConverter(staticResourceKey: "_aZbkzctrl1")),
+        new ControlModel("kzctrl1",  sourceConverter: new ListCountDownConverter("_aZbkzctrl1")),
         new ControlModel("kzzugvart", controlType: ControlTypeCode.BooleanDropdownList, column: 1, viewIndicatorName: "lizugvart"),
         new ControlModel("kznomahn", column: 2),
         new ControlModel("kztgreal"),
         new ControlModel(name:"panelVersand", controlType: ControlTypeCode.Panel, column: 1,
           panelChildren: new List<ControlModel> {
-            new ControlModel("kzvskenn", controlSize: ControlSizeCode.short_0182, sourceConverter: new ListZeroIndexConverter(staticResourceKey: "_aZbKzvskenn")),
+            new ControlModel("kzvskenn", controlSize: ControlSizeCode.short_0182, sourceConverter: new ListZeroIndexConverter("_aZbKzvskenn")),
             new ControlModel("kzversand"),
         }),
         new ControlModel("kzzfrei", column: 2),
         new ControlModel("kztgintern"),
         new ControlModel(name:"panelVerpackung", controlType: ControlTypeCode.Panel, column: 1,
           panelChildren: new List<ControlModel> {
-            new ControlModel("kzvpkenn",  controlSize: ControlSizeCode.short_0182, sourceConverter: new ListZeroIndexConverter(staticResourceKey: "_aZbKzvskenn")),
+            new ControlModel("kzvpkenn",  controlSize: ControlSizeCode.short_0182, sourceConverter: new ListZeroIndexConverter("_aZbKzvskenn")),
             new ControlModel("kzverpack")
         }),
-        new ControlModel("kzdrucker",sourceConverter: new ListZeroIndexConverter(staticResourceKey: "_aZbKzdrucker"), column: 2),
+        new ControlModel("kzdrucker",sourceConverter: new ListZeroIndexConverter("_aZbKzdrucker"), column: 2),
         new ControlModel("kztgstop"),
         new ControlModel(name:"panelVersicherung", controlType: ControlTypeCode.Panel, column: 1,
           panelChildren: new List<ControlModel> {
-            new ControlModel("kzvikenn",  controlSize: ControlSizeCode.short_0182, sourceConverter: new ListZeroIndexConverter(staticResourceKey: "_aZbKzvskenn")),
+            new ControlModel("kzvikenn",  controlSize: ControlSizeCode.short_0182, sourceConverter: new ListZeroIndexConverter("_aZbKzvskenn")),
             new ControlModel("kzversich")
         }),
         new ControlModel(name:"panelGebuehrenZahlung", controlType: ControlTypeCode.Panel, column: 1,
           panelChildren: new List<ControlModel> {
-            new ControlModel("kzgebkenn", controlSize: ControlSizeCode.short_0182, sourceConverter: new ListZeroIndexConverter(staticResourceKey: "_aZbKzgebkenn")),
+            new ControlModel("kzgebkenn", controlSize: ControlSizeCode.short_0182, sourceConverter: new ListZeroIndexConverter("_aZbKzgebkenn")),
             new ControlModel("kzgebzahl")
         }),
         new ControlModel(name:"panelSkonto", controlType: ControlTypeCode.Panel,

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using dnI18n.Properties;
-using dnView.Base.ViewModels;
 using solvaFen.Enums;
 using solvaFen.Models;
 

@@ -22,7 +22,7 @@ namespace dnView.ViewModels.Tables
     /// view edits CurrentRow, which during new, edit, copy and lookup is a row in a cloned table.
     /// The main table changes only through save, cancel, delete or reload.
     /// </summary>
-    public abstract class BaseTabViewModel : BaseLiformViewModel, ITabViewModel
+    public abstract partial class BaseTabViewModel : BaseLiformViewModel, ITabViewModel
     {
         /// <summary>
         /// True while CurrentRow is a record still to be inserted, after New or Copy. Save uses it

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows;
 using Resources = dnI18n.Properties.Resources;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Maintenance screen for table koapspez, which has a single column apspez shown in both the

@@ -1,12 +1,12 @@
-using drariRa.ViewModels.Tables;
+using dnView.ViewModels.Tables;
 using solvaFen.Enums;
 using solvaFen.Models;
-using drariRa.Factories;
+using dnView.Factories;
 using dnI18n.Properties;
 using System.Collections.Generic;
 using System.Windows;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Holiday table screen, with entries keyed by country and an optional postal-code range.

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Windows;
 
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Branch screen for table KOFIL, covering the branch key, its name and its stock locations.

@@ -1,11 +1,11 @@
-using drariRa.ViewModels.Tables;
+using dnView.ViewModels.Tables;
 using solvaFen.Enums;
 using solvaFen.Models;
 using dnI18n.Properties;
 using System.Collections.Generic;
 using System.Windows;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Screen for the computers assigned to each branch, stored in table KOFILPC.

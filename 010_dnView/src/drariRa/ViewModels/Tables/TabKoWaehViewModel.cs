@@ -3,7 +3,7 @@ using solvaFen.Models;
 using System.Collections.Generic;
 using System.Windows;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// This is a plain key/text table with no computed fields and no event handlers. The grid

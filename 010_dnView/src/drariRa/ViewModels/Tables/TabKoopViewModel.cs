@@ -9,7 +9,7 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     public sealed class TabKoopViewModel : BaseTabViewModel
     {

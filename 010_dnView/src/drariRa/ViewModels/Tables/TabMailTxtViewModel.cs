@@ -7,7 +7,7 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     public sealed class TabMailTxtViewModel : BaseTabViewModel
     {
@@ -45,7 +45,7 @@ namespace drariRa.ViewModels.Tables
             // The language filter needs the mtsprach column to be in the user's column settings.
             // Single throws if it is missing.
             AfterTableIsLoaded = () =>
-                drariRa.Services.TableFilterService.ActivateFieldFitler(User.Settings
+                dnView.Services.TableFilterService.ActivateFieldFitler(User.Settings
                     .TableColumns.Single(x => x.Name == "mtsprach"));
 
             // Before saving, the placeholder is swapped out for the empty stored value. After

@@ -1,10 +1,8 @@
 using pelveRel.DDFactory;
 using garraTro;
 using dnI18n.Properties;
-using drariRa.Models;
 using solvaFen.Enums;
 using solvaFen.Models;
-using solvaFen.Services;
 using solvaFen.ViewModels;
 using log4net;
 using System;
@@ -14,7 +12,7 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Threading;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Auftragsraten/Ratenbuchungen (TABRATEN)

@@ -4,7 +4,7 @@ using solvaFen.Models;
 using System.Collections.Generic;
 using System.Windows;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Zahlungskonditionen

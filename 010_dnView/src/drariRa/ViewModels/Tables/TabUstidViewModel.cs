@@ -1,8 +1,7 @@
 using pelveRel.DDFactory;
 using garraTro;
 using dnI18n.Properties;
-using drariRa.Models;
-using drariRa.Services;
+using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System.Collections.Generic;
@@ -10,7 +9,7 @@ using System.Data;
 using System.Windows;
 
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Umsatzsteuer-ID

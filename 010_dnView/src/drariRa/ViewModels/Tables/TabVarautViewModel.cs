@@ -1,13 +1,12 @@
 using pelveRel.DDFactory;
 using dnI18n.Properties;
-using drariRa.Models;
-using drariRa.Services;
+using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System.Collections.Generic;
 using System.Windows;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Varianten

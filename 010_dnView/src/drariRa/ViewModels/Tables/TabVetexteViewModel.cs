@@ -1,9 +1,9 @@
 using pelveRel;
 using pelveRel.DDFactory;
 using fenvoBex.Interfaces;
-using drariRa.Converters;
-using drariRa.ViewModels.Dialogs;
-using drariRa.Views.Dialogs;
+using dnView.Converters;
+using dnView.ViewModels.Dialogs;
+using dnView.Views.Dialogs;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;
@@ -12,7 +12,7 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Screen for the reusable texts table; on open it inserts any missing standard keys, then
@@ -231,7 +231,7 @@ namespace drariRa.ViewModels.Tables
             // The cast throws InvalidCastException if the writer for this table does not implement
             // IListValueInit<string>.
             IListValueInit<string> control = (IListValueInit<string>)DDFactoryWrite.CreateWrite(Table.Name);
-            var result = control.GetList("", typeWithKeyOrTitle: string.Empty).fGetList();
+            var result = control.GetList("", string.Empty).fGetList();
 
             ControlModel ctrSprachWin = GetControl("vesprach", "panel");
 

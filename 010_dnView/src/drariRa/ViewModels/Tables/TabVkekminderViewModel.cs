@@ -3,9 +3,9 @@ using System.Windows;
 using System.Windows.Controls;
 using solvaFen.Enums;
 using solvaFen.Models;
-using drariRa.Converters;
+using dnView.Converters;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Screen for manufacturer conditions that reduce sales and purchase prices.

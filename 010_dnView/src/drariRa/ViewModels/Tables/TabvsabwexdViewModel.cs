@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows;
 using dnI18n.Properties;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Editing screen for the vsupsexd rate table: one weight column and seven zone price columns.

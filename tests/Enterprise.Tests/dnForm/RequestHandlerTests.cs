@@ -53,7 +53,7 @@ namespace Enterprise.Tests.dnForm
         [InlineData("dohdsuch", "Liforms.dohdsuch")]
         [InlineData("liefrech", "Freeforms.liefrech")]
         [InlineData("kassbon", "Veforms.kassbon")]
-        [InlineData("liefwkz", "Tables.tabtabliefwkz")]
+        [InlineData("tabzzunknown", "Tables.tabtabzzunknown")]
         public void GetSelectedValue_with_a_name_no_view_model_answers_names_the_type_sought_last(string formName, string typeSought)
         {
             TypeLoadException exception = Assert.Throws<TypeLoadException>(() => _handler.GetSelectedValue(formName, true, OneParameter));

@@ -1,6 +1,6 @@
 using fenvoBex;
 using fenvoBex.Models;
-using fenvoBex.Models.EvaluationDataModel;
+using static fenvoBex.Models.EvaluationDataModel;
 using garraTro.Models.Mention;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using pelveRel.Linq;
 using fenvoBex.Models;
 using garraTro.Models.Mention;
 using dnI18n.Properties;
-using zaldeTra.Extensions;
 using zaldeTra.Models;
 using zaldeTra.Services;
 using System;
@@ -170,7 +169,7 @@ namespace pelveRel
                         break;
 
                     case "txt":
-                        dt = CSVService.GetDataTableFromCSVFile(datei);
+                        dt = CSVService.GetDataTableFromCSVFile(datei, ',');
                         break;
 
                     case "xml":

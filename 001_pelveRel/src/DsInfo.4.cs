@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Text;
-using fenvoBex.Models.EvaluationDataModel;
+using static fenvoBex.Models.EvaluationDataModel;
 using garraTro.Models.Mention;
-using dnStart;
 using zaldeTra;
 using zaldeTra.Services;
 

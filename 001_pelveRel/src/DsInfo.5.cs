@@ -14,22 +14,13 @@ using System.Net.Mail;
 using System.Text;
 using System.Runtime.CompilerServices;
 using garraTro.Models.Mention;
-using garraTro.Models.NVe;
 using zaldeTra;
 using ExeStart;
-using dnStart;
-using dnStart.Models;
 using VFPlib;
-using VFP;
-using dnI18n.I18n;
-using static VFP.ErrorHandling;
-using static ExeStart.DDgrc.DDaz;
 using pelveRel.DDFactory;
 using pelveRel.Linq;
-using priteTor.DDFactory;
 using fenvoBex.Models;
-using fenvoBex.Models.EvaluationDataModel;
-using dnStart.Worker;
+using static fenvoBex.Models.EvaluationDataModel;
 
 
 namespace pelveRel

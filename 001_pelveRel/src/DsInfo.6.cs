@@ -2,7 +2,7 @@ using pelveRel.DDFactory;
 using pelveRel.Linq;
 using pelveRel.MentionDbContext;
 using fenvoBex;
-using fenvoBex.Models.EvaluationDataModel;
+using static fenvoBex.Models.EvaluationDataModel;
 using garraTro.Models.Mention;
 using dnI18n.Properties;
 using System;
@@ -512,7 +512,7 @@ VALUES(
         }
         internal sealed class InitItab : IDDCreateItab
         {
-            public (List<InfoTable> itab, List<InfoTableRelation> itabrela, DDretBool ddRet) Create()
+            public (List<InfoTable>, List<InfoTableRelation>, DDretBool) Create()
             {
                 // These codes are passed to Befe in place of the named module values.
                 var befeLieferant2 = "LK";// Lieferant2;

@@ -1,23 +1,20 @@
 using pelveRel.Linq;
 using fenvoBex;
-using fenvoBex.Models.EvaluationDataModel;
+using static fenvoBex.Models.EvaluationDataModel;
 using garraTro;
 using garraTro.Models;
 using garraTro.Models.Mention;
 using dnI18n.Properties;
 using zaldeTra;
-using MethodArguments;
-using dnVfp.ddData;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using static pelveRel.DDFactory;
+using pelveRel.DDFactory;
 using ExeStart;
 using M = ExeStart.DDman;
-using S = ExeStart.DDsys;
 using V = ExeStart.DDvbkenn;
 using W = ExeStart.DDve;
 
@@ -240,7 +237,7 @@ namespace pelveRel
                         var rela = ((IEnumerable<InfoTable>)Itab).AsEnumerable().Where(x => x.ID == relation.Rid).FirstOrDefault();
                         if (rela == null)
                         {
-                            return new DDretBool(false, $"{Resources._t1044_verknuepfung_in_itabrela_nicht_gefunden}\r\n{Resources._tsg_681} ID {relation.Rid} {Resources._t0537_2_nicht_gefunden}\r\n", "", code: 0);
+                            return new DDretBool(false, $"{Resources._t1044_verknuepfung_in_itabrela_nicht_gefunden}\r\n{Resources._tsg_681} ID {relation.Rid} {Resources._t0537_2_nicht_gefunden}\r\n", "", nMessageId: 0);
                         }
 
                         string dbf_alias;

@@ -5,17 +5,12 @@ using fenvoBex.Models;
 using System.Data.Entity;
 using System.Linq;
 using System.Threading;
-using dnBASE;
 using pelveRel.MentionDbContext;
-using fenvoBex.Models.basis;
-using fenvoBex.Models.EvaluationDataModel;
-using fenvoBex.Models.Srv;
+using static fenvoBex.Models.EvaluationDataModel;
 using garraTro.Models.Mention;
 using static garraTro.Models.Mention.InfoModulAuswertung;
 using Modus = fenvoBex.Models.EvaluationDataModel.Modus;
 using fenvoBex.Models;
-using fenvoBex.Models.basis;
-using dnStart;
 
 namespace pelveRel;
 
@@ -581,7 +576,7 @@ internal static partial class DsInfo
         }
         catch (System.Data.Entity.Core.EntityCommandExecutionException e)
         {
-            return e.HandleExecutionException(query, "ef_table_" + tableName);
+            return DbExtensions.HandleExecutionException(e, query, "ef_table_" + tableName);
         }
 
         return null;

@@ -17,7 +17,6 @@ namespace pelveRel.DDFactory
         DDretDataTable fSelectRows(params string[] cSuchBegriffe);
         DDretDataTable fSelectRows(Dictionary<string, dynamic> parameterDic);
         DDretDataTable fGetVirtualTable(string[] cSuchBegriffe);
-        DDretString GetSelection(DataRowCollection dataRows);
         /// <summary>
         /// preselectedValue is dynamic, so type mismatches only appear at run time.
         /// </summary>

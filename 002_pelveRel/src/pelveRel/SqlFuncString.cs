@@ -368,5 +368,10 @@ EXISTS
             hashTagWhere = string.Join(" AND ", tagWheres);
             return !string.IsNullOrWhiteSpace(hashTagWhere);
         }
+
+        /// <summary>
+        /// The statement on one line: line breaks and tabs become blanks.
+        /// </summary>
+        public static string DoBlank(string sql) => sql.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ').Replace('\t', ' ');
     }
 }

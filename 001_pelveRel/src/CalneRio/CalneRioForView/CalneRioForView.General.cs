@@ -1,18 +1,14 @@
-using pelveRel.AdditionalFunctions;
 using pelveRel.DorteRex;
-using pelveRel.GlobalCode;
 using fenvoBex;
 using garraTro;
 using dnI18n;
-using dnStart;
 using zaldeTra;
-using zaldeTra.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using static pelveRel.DorteRex.DDRFreeSelect;
+using static pelveRel.DDRFreeSelect;
 using static pelveRel.Linq.Extensions;
 
 namespace pelveRel.CalneRio.CalneRioForView

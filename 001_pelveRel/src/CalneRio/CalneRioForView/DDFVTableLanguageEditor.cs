@@ -153,7 +153,7 @@ namespace pelveRel.CalneRio.CalneRioForView
                         // Pivot: each source column becomes one row, and each language becomes one
                         // column.
                         var newTableRow = tableNew.NewRow();
-                        newTableRow.SetField("FIELD", column.ColumnName.fTsg());
+                        newTableRow.SetField("FIELD", DDCap.fTsg(column.ColumnName));
                         newTableRow.SetField("XORGFIELDX", column.ColumnName);
                         foreach (var row in data.AsEnumerable())
                         {

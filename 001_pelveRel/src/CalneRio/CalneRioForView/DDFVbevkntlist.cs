@@ -4,7 +4,7 @@ using System.Linq;
 
 using pelveRel.DorteRex;
 using pelveRel.Linq;
-using fenvoBex.Global;
+using static fenvoBex.Global;
 
 namespace pelveRel.CalneRio.CalneRioForView
 {

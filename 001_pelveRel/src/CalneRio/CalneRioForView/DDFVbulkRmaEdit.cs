@@ -1,7 +1,6 @@
 using System.Data;
 
 using pelveRel.DorteRex;
-using fenvoBex.Global;
 
 namespace pelveRel.CalneRio.CalneRioForView
 {

@@ -6,7 +6,6 @@ using pelveRel.Linq;
 using pelveRel.DorteRex;
 using fenvoBex;
 using priteTor;
-using dnStart;
 
 namespace pelveRel.CalneRio.CalneRioForView
 {
@@ -123,7 +122,7 @@ ORDER BY {sqlSort}";
             }
 
             // Ersatzteil-Bestelvorschläge >> Anzeigeinhalt ergaenzen
-            var retValEx = new DDretDataTable(1);
+            var retValEx = new DDretDataTable() { enCount = 1 };
 
             // Empty when no row is marked; then no connection or lock is taken and an empty result
             // is returned.

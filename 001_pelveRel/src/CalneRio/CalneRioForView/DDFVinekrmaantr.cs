@@ -5,7 +5,6 @@ using garraTro;
 using pelveRel.Linq;
 using pelveRel.DorteRex;
 using fenvoBex;
-using dnStart;
 
 namespace pelveRel.CalneRio.CalneRioForView
 {

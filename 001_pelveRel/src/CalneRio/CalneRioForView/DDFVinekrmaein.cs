@@ -6,7 +6,6 @@ using pelveRel.Linq;
 using pelveRel.DorteRex;
 using fenvoBex;
 using priteTor;
-using dnStart;
 
 namespace pelveRel.CalneRio.CalneRioForView
 {

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Bf = BfGlobal.Sql;
 
 namespace pelveRel.CalneRio.CalneRioForView
 {

@@ -1,4 +1,3 @@
-using BfGlobal;
 using pelveRel.DorteRex;
 using pelveRel.Linq;
 using zaldeTra.Services;

@@ -1,4 +1,3 @@
-using pelveRel.CalneRio.CalneRioForLogic.Nachnahme;
 using pelveRel.DorteRex;
 using pelveRel.Linq;
 using zaldeTra.Services;

@@ -1,4 +1,5 @@
 using System.Linq;
+using pelveRel.DorteRex;
 
 namespace pelveRel.CalneRio.CalneRioForView
 {
@@ -56,7 +57,7 @@ INNER JOIN ael WITH(NOLOCK) ON aridnr = avpidnr and armankey = {ExeStart.DDman.n
             return dataset;
         }
 
-        public override fenvoBex.Results.DDretBool fSpeichern(string key, System.Data.DataRow oRow)
+        public override DDretBool fSpeichern(string key, System.Data.DataRow oRow)
 	        => pelveRel.DDFactory.DDFactoryWrite.CreateWrite("aelvpe", "", "").fRowPruefen(oRow);
     }
 }

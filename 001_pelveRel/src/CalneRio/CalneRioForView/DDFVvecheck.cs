@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using pelveRel.Linq;
-using fenvoBex.Assistenzklassen;
-using fenvoBex.Entity.Relation;
 using dnI18n.Properties;
 
 namespace pelveRel.CalneRio.CalneRioForView

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using fenvoBex.Assistenzklassen;
 using fenvoBex.Interfaces;
 using dnI18n.Properties;
 

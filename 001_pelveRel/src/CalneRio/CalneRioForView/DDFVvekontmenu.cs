@@ -3,16 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using pelveRel;
-using pelveRel.CalneRio.CalneRioFactory.DDrfSelects;
-using pelveRel.CalneRio.CalneRioFactory.DDrfViewFunc;
-using dnData.CalneRioLib.CalneRioFactory;
-using dnData.CalneRioLib.CalneRioViews;
-using dnData.CalneRioLib.Exceptions;
-using fenvoBex.Erweiterungen;
 using fenvoBex.Interfaces;
-using garraTro.DBClasses;
-using garraTro.DBClasses.Enitetys;
-using garraTro.DBClasses.Interface;
 using dnI18n.Properties;
 using zaldeTra;
 

@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using pelveRel.CalneRio.CalneRioFactory.DDrfSelects;
-using pelveRel.CalneRio.CalneRioFactory.DDrfViewFunc;
 
-using priteTor.CalneRioLib.CalneRioFactory;
 
-using garraTro.DBClasses.Enitetys;
 
 using zaldeTra;
 

@@ -1,6 +1,5 @@
 using pelveRel.DDFactory;
 using fenvoBex.Interfaces;
-using garraTro.Abteilung.Verkauf.Eingabefelder.LookupFelder;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,24 +2,17 @@ namespace pelveRel.CalneRio.CalneRioForView
 {
 	#region using
 
-	using pelveRel.CalneRio.Components;
 	using dnI18n;
 	using System;
 	using System.Collections.Generic;
 	using System.Data;
 	using System.Data.Entity.Core;
 	using System.Linq;
-	using static pelveRel.CalneRio.Components.VariableClass;
-	using static pelveRel.CalneRio.DDRFree000;
-	using static pelveRel.CalneRio.DDRFreeSelect;
-	using dnBase;
-	using dnData.DDR.Free;
+	using static pelveRel.DDRFreeSelect;
 	using fenvoBex;
 	using priteTor;
 	using garraTro;
-	using dnStart;
 	using zaldeTra;
-	using dnVfp;
 	using System.ComponentModel.Design;
 	#endregion
 

@@ -1,19 +1,12 @@
 using System.Linq;
 using System.Data;
-using pelveRel.CalneRio.Components;
 using VFPlib;
-using static pelveRel.CalneRio.Components.VariableClass;
-using static pelveRel.CalneRio.DDRFree000;
-using static pelveRel.CalneRio.DDRFreeSelect;
-using dnBase;
-using dnData.DDR.Free;
+using static pelveRel.DDRFreeSelect;
 using fenvoBex;
 using priteTor;
 using garraTro;
 using dnI18n;
-using dnStart;
 using zaldeTra;
-using dnVfp;
 
 namespace pelveRel.CalneRio.CalneRioForView
 {

@@ -5,20 +5,13 @@ namespace pelveRel.CalneRio.CalneRioForView
 	using System.Data;
 	using System.Linq;
 	using VFPlib;
-	using pelveRel.CalneRio.Components;
 	using pelveRel.Linq;
-	using dnBase;
-	using dnData.DDR.Free;
 	using fenvoBex;
 	using priteTor;
 	using garraTro;
 	using dnI18n;
-	using dnStart;
 	using zaldeTra;
-	using dnVfp;
-	using static global::pelveRel.CalneRio.Components.VariableClass;
-	using static global::pelveRel.CalneRio.DDRFree000;
-	using static global::pelveRel.CalneRio.DDRFreeSelect;
+	using static pelveRel.DDRFreeSelect;
 
 	/// <summary>
 	/// Eigene Artikelpreise je Katalogartikel.

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using fenvoBex.Interfaces;
-using priteTor.DDRetData;
-using dnVfp;
 using pelveRel.Linq;
-using static ExeStart;
-using static DDsql;
+using ExeStart;
+using static pelveRel.DDsql;
 using static fenvoBex.Global;
-using static dnVfp.VFPToolkit;
-using static priteTor.DDRFree.DDRFreeSelect;
+using static pelveRel.DDRFreeSelect;
 
 namespace pelveRel.CalneRio.CalneRioForView
 {

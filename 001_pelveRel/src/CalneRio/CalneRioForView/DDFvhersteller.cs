@@ -1,6 +1,4 @@
 using fenvoBex;
-using priteTor.DbSql;
-using dnStart.DDRFree;
 using System.Data;
 using System.Linq;
 

@@ -275,6 +275,25 @@ namespace pelveRel.DorteRex.DDRForView {
             }
             return default(T);
         }
+
+        /// <summary>
+        /// Reads the lookup field <paramref name="name"/> (case does not matter) from
+        /// ParameterDictionary as <typeparamref name="T"/>. False, with default(T), when the field
+        /// is missing, empty (null, DBNull, default, blank text) or not convertible.
+        /// </summary>
+        protected internal bool fGetLookUpValueIfValid<T>(string name, out T value) {
+            value = default(T);
+            object lookUpValue = ParameterDictionary?.FirstOrDefault(entry => string.Equals(entry.Key, name, StringComparison.OrdinalIgnoreCase)).Value;
+            if (lookUpValue == null || lookUpValue is DBNull)
+                return false;
+            try {
+                value = lookUpValue is T typedValue ? typedValue : (T)Convert.ChangeType(lookUpValue, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T));
+            } catch (Exception exception) when (exception is FormatException || exception is InvalidCastException || exception is OverflowException) {
+                return false;
+            }
+            return !IsNullOrDefault(value);
+        }
+
         private bool IsNullOrDefault<T>(T value) {
             // If the value is null, return true
             if (value is null)

@@ -1219,7 +1219,7 @@ namespace pelveRel.DorteRex.DDRForView
         {
             foreach (DataRow oRow in dt.Where(row => !string.IsNullOrWhiteSpace(row.GetStringEndTrimmed("bswaehrung")) && !row.GetStringEndTrimmed("bswaehrung").EqualsUpperTrimmed(ExeStart.DDve._ve006Waehrungskuerzel)))
             {
-                oRow["xbetrag"] = dnStart.DDBBUtils.bfBelInfo.RowBetragToMandWaeh(oRow, "xbetrag", "bswaehrung", "bsdatum", "bsukurs", "bsueinh");
+                oRow["xbetrag"] = bfBelInfo.RowBetragToMandWaeh(oRow, "xbetrag", "bswaehrung", "bsdatum", "bsukurs", "bsueinh");
             }
         }
 

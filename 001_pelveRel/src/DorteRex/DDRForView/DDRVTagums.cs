@@ -483,7 +483,7 @@ namespace pelveRel.DorteRex.DDRForView
 
         private string GetEditorTypeFromXml(string xml)
         {
-            string editorType = FuncString.XmlImp(FuncString.XmlGetElem(xml, "BeaTYP", XmlArea.EditoryType).Result, "N").ToString();
+            string editorType = FuncString.XmlImp(FuncString.XmlGetElem(xml, "BeaTYP", XmlArea.Element).Result, "N").ToString();
             // A missing or empty BeaTYP counts as type 1.
             return !string.IsNullOrWhiteSpace(editorType) ? editorType : "1";
         }
@@ -497,7 +497,7 @@ namespace pelveRel.DorteRex.DDRForView
 
         private string GetEditorListFromXml(string xml)
         {
-            string sEditorListe = FuncString.XmlImp(FuncString.XmlGetElem(xml, "BeaListe", XmlArea.EditoryType).Result, "C");
+            string sEditorListe = FuncString.XmlImp(FuncString.XmlGetElem(xml, "BeaListe", XmlArea.Element).Result, "C");
             return !string.IsNullOrWhiteSpace(sEditorListe) ? sEditorListe : string.Empty;
         }
 

@@ -1,5 +1,5 @@
-using dnJoin = pelveRel.DorteRex.DDRSu.DDTabJoin;
-using dnIsnull = pelveRel.DorteRex.DDRSu.DDTabIsnull;
+using dnJoin = pelveRel.DorteRex.DDTabJoin;
+using dnIsnull = pelveRel.DorteRex.DDTabIsnull;
 
 namespace pelveRel.DorteRex.DDRForView
 {

@@ -1,7 +1,5 @@
 using pelveRel.Linq;
 using priteTor;
-using dnStart;
-using dnVfp84;
 using System;
 using System.Data;
 using System.Data.Common;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using garraTro;
-using dnStart;
 
 namespace pelveRel.DorteRex.DDRForView
 {

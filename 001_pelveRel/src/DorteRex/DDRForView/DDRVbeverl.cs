@@ -1,6 +1,4 @@
 using priteTor;
-using dnStart;
-using dnVfp84;
 
 namespace pelveRel.DorteRex.DDRForView
 {

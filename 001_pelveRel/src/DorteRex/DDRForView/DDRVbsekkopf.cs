@@ -813,7 +813,7 @@ SELECT DISTINCT {top}
             if (bret.elOk)
             {
                fGetLookUpValueIfValid("lbbelid", out int belegid);
-               bret = bfSql.bLock(tabelle: "bestlk", where: $"lbbelid = {belegid}");
+               bret = bfSql.bLock(cTabName: "bestlk", cWhere: $"lbbelid = {belegid}");
             }
          }
 

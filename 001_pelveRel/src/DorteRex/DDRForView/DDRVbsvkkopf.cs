@@ -2,13 +2,11 @@ namespace pelveRel.DorteRex.DDRForView
 {
     using fenvoBex;
     using dnI18n;
-    using FuncStringN;
     using System;
     using System.Collections.Generic;
     using System.Data;
     using System.Linq;
     using System.Text;
-    using VfpFunc;
     using VFPToolkit;
     using pelveRel.Linq;
     using System.ComponentModel.DataAnnotations;

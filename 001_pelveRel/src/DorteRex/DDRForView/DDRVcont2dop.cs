@@ -1,7 +1,3 @@
-using dnBase.Reg;
-using dnData.Misc;
-using dnRegelwerk;
-using TorraRen.Ddlib;
 
 namespace pelveRel.DorteRex.DDRForView
 {

@@ -87,7 +87,7 @@ namespace pelveRel.DorteRex.DDRForView
       // dsvnotiz is returned as a 245-character blank placeholder and dsvkatBez as a 40-character
       // blank, giving both columns a width; the real text comes from dsvnotiz1 and the label from
       // the resources in fTableKalkulieren.
-      string str = "\r\nSELECT dsvwsname, dsvbea, dsvdate, dsvkat, CAST('' as char(40)) AS dsvkatBez, dsvlfdnr,\r\ndsvnotiz AS dsvnotiz1, CAST(' ' AS char(245)) AS dsvnotiz, dsvkz, dsvnum, dsvdecrypt,\r\nupdtime, dsvadnum, dsvmankey\r\nFROM protdsgvo WITH(NOLOCK)\r\nWHERE " + Extensions.JoinToAnd((IEnumerable<string>) stringList, false);
+      string str = "\r\nSELECT dsvwsname, dsvbea, dsvdate, dsvkat, CAST('' as char(40)) AS dsvkatBez, dsvlfdnr,\r\ndsvnotiz AS dsvnotiz1, CAST(' ' AS char(245)) AS dsvnotiz, dsvkz, dsvnum, dsvdecrypt,\r\nupdtime, dsvadnum, dsvmankey\r\nFROM protdsgvo WITH(NOLOCK)\r\nWHERE " + pelveRel.Extensions.JoinToAnd((IEnumerable<string>) stringList, false);
       return str;
     }
 
@@ -96,7 +96,7 @@ namespace pelveRel.DorteRex.DDRForView
       if (oTable.Rows.Count <= 0)
         return;
       // Copies the note into the placeholder column, truncated to 254 characters.
-      Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvnotiz"] = (object) Extensions.Truncate(oRow.GetString("dsvnotiz1"), 254)));
+      Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvnotiz"] = (object) pelveRel.Extensions.Truncate(oRow.GetString("dsvnotiz1"), 254)));
       // Every row gets the same label because the query filtered on one kind; at most one of the
       // following conditions holds, and with no kind filter the label stays blank.
       Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvkatBez"] = (object) Resources._tsg_131), oRowF => this._dsvkz == "K" && !this._lWithDecrypt);

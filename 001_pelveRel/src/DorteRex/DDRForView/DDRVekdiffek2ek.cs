@@ -2,7 +2,6 @@ using pelveRel.Linq;
 using System;
 using System.Linq;
 using System.Data;
-using dnData.Properties;
 
 namespace pelveRel.DorteRex.DDRForView
 {

@@ -1,7 +1,4 @@
 using pelveRel.Linq;
-using priteTor.DDDatei;
-using garraTro.ModelEntity;
-using dnStart;
 using zaldeTra;
 using System;
 using System.Collections.Generic;
@@ -126,7 +123,7 @@ WHERE " + queryString.JoinToAnd();
                                                         + x.Field<decimal>("mlinabwick")
                                                         + x.Field<decimal>("mlResBest")) })
 
-                    .Select(c => new { c,
+                    .Select(c => new { c = c.c, c.sumbestand,
                         ekkost = (c.c.lastRow.Field<string>("alwaehrung").In(ExeStart.DDve._ve006Waehrungskuerzel, "    ") ? c.c.lastRow.Field<decimal>("alekpreis")
                                 : Bf.BetragKurslesenUmrechnen(c.c.lastRow.Field<decimal>("alekpreis"), c.c.lastRow.Field<string>("alwaehrung"), ExeStart.DDve._ve006Waehrungskuerzel, 2))
                                 * (1 + (c.c.lastRow.Field<decimal>("alzollproz") + c.c.lastRow.Field<decimal>("alfrachtpr")) * 0.01M) })

@@ -5,7 +5,6 @@ using System.Linq;
 using pelveRel.Linq;
 using zaldeTra;
 using zaldeTra.Services;
-using ExeData;
 using ExeStart;
 
 namespace pelveRel.DorteRex.DDRForView

@@ -5,7 +5,6 @@ using System.Linq;
 using pelveRel.Linq;
 using dnI18n;
 using zaldeTra;
-using ExeData;
 using ExeStart;
 
 namespace pelveRel.DorteRex.DDRForView
@@ -117,7 +116,7 @@ AND bemankey = {DDman.nAktiverMandant}
 GROUP by kkkat, beidnr, belager
 ORDER BY aranummer";
 
-			var resultTable = DDRFreeSelect.bSuchToDataTable(sqlStr, tableName: "tmpPrbestResult");
+			var resultTable = DDRFreeSelect.bSuchToDataTable(sqlStr, cIntoName: "tmpPrbestResult");
 
 			//Leere Zeilen entfernen (ohne 0-Sätze wegen Protokollierung)
 			if ((int)resultTable >= 0)

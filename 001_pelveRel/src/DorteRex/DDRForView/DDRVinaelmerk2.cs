@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using pelveRel.Linq;
 using zaldeTra;
-using ExeData;
 using ExeStart;
 
 namespace pelveRel.DorteRex.DDRForView
@@ -59,7 +58,7 @@ ORDER BY kmgorder, kmgkz, kmmorder, kmmkz";
 			}
 
 			// mit diesem SQL-Statement werden die Felder zunächst in eine DataTable geholt
-			var resultTable = DDRFreeSelect.bSuchToDataTable(sqlStr, tableName: "resultTable");
+			var resultTable = DDRFreeSelect.bSuchToDataTable(sqlStr, cIntoName: "resultTable");
 
 			if (resultTable.elOk && (int)resultTable > 0)
 			{
@@ -68,7 +67,7 @@ SELECT *
 FROM aelmerk WITH(NOLOCK)
 WHERE ammidnr IN ({idListSql})
 ORDER BY ammidnr, ammkz";
-				var aelMerkResult = DDRFreeSelect.bSuchToDataTable(sqlStr, tableName: "tmpAelMerk");
+				var aelMerkResult = DDRFreeSelect.bSuchToDataTable(sqlStr, cIntoName: "tmpAelMerk");
 
 				if (aelMerkResult.elOk && (int)aelMerkResult > 0)
 				{

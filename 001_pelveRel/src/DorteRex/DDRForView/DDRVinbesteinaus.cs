@@ -144,7 +144,7 @@ ORDER BY bekey
             {
                 oTable = oTable.GroupBySimple("xart, xsort", new string[] { "SUM(xein) as xein", "SUM(xaus) as xaus", "SUM(bemenge) as xgesamt" }).ToDataTable();
                 // Appends one total row with sort key 999 so it sorts after every category.
-                oTable.InsertIntoDataTable(oTable.GroupBySimple("", new string[] { "SUM(xein) as xein",
+                Linq.Extensions.InsertIntoDataTable(oTable.GroupBySimple("", new string[] { "SUM(xein) as xein",
                 "SUM(xaus) as xaus ",
                 "999 as xsort",
                 "'" + Resources._tsg_312 + "' as xart ",

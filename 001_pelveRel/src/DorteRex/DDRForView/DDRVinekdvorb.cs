@@ -53,15 +53,15 @@ SELECT bpbelid, bpbeltyp, bpbelnr, bpposnr, bpidnr, bpstueck
     and armankey = {ExeStart.DDman.cAel}),
     space(20)) as xArtNr
 FROM bestkp WITH(NOLOCK)
-{DDTabJoin.eInnerJoin_Bestkp_Bestkk}
-{DDTabJoin.eLeftJoin_Bestkp_Ael}
-{DDTabJoin.eLeftJoin_Ael_Aelsprach}
-{DDTabJoin.eLeftJoin_Bestkk_Kunden}
-{DDTabJoin.eLeftJoin_Kunden_Adressen}
+{DDTabJoin.InnerJoin_Bestkp_Bestkk}
+{DDTabJoin.LeftJoin_Bestkp_Ael}
+{DDTabJoin.LeftJoin_Ael_Aelsprach}
+{DDTabJoin.LeftJoin_Bestkk_Kunden}
+{DDTabJoin.LeftJoin_Kunden_Adressen}
 WHERE bpbeltyp in('B', 'L')
 and bpmankey = {ExeStart.DDman.cAktiverMandant}
 and (bpbestnr != '' or ardummy != 0 and arohnebed = 0)
-{DDTabIsnull.eWhere_Bestkk_BelSperrenKeinBedarf}
+{DDTabIsnull.Where_Bestkk_BelSperrenKeinBedarf}
 ORDER BY bptermin, bpbelnr, artyp, aranummer
 ";
 

@@ -1,4 +1,3 @@
-using pelveRel.DorteRex.DDRForLookup;
 using pelveRel.Linq;
 using System;
 using System.Data;
@@ -87,8 +86,8 @@ SELECT aridnr, isnull(koheink, 0) as koheink, isnull(kohprodm, 0) as kohprodm, i
 arlagware, arkzselekt, isnull(mlbestand, 0.00) as mlbestand, isnull(mlKundBest, 0.00) as mlKundBest, isnull(mlVorfakt, 0.00) as mlVorfakt, 
 isnull(mlinabwick, 0.00) as mlinabwick, isnull(mlResBest, 0.00) as mlResBest, isnull(mlbestellt, 0.00) as mlbestellt 
 FROM ael WITH(NOLOCK) 
-{DDTabJoin.eLeftJoin_Ael_Koherst} 
-{DDTabJoin.eLeftJoin_Ael_Aellager} AND mllager = '{cLagerOrt?.Replace("'", "''")}' 
+{DDTabJoin.LeftJoin_Ael_Koherst} 
+{DDTabJoin.LeftJoin_Ael_Aellager} AND mllager = '{cLagerOrt?.Replace("'", "''")}' 
 {cJoinAdd} 
 WHERE armankey = {ExeStart.DDman.nAel} 
 {cWhereArt} 
@@ -133,9 +132,9 @@ ORDER BY aridnr";
                 aAll = $@"
 SELECT bpidnr, bsdatum, bpstueck, bpbeltyp 
 FROM ael WITH(NOLOCK)
-{DDTabJoin.eInnerJoin_Ael_Rechkp} 
-{DDTabJoin.eInnerJoin_Ael_Rechkk} 
-{DDTabJoin.eLeftJoin_Ael_Koherst} 
+{DDTabJoin.InnerJoin_Ael_Rechkp} 
+{DDTabJoin.InnerJoin_Ael_Rechkk} 
+{DDTabJoin.LeftJoin_Ael_Koherst} 
 {cJoinAdd} 
 WHERE armankey = {ExeStart.DDman.nAel} 
 {cWhereArt} 
@@ -207,7 +206,7 @@ ORDER BY bpidnr";
                         // are written with that row's sums.
                         DataTable aAllPImpl = jg_aBestand.AsEnumerable().ToDataTable();
 
-                        foreach (DataRow aBepo in aAllPImpl.fWhere(x => x.Field<int>("aridnr") == nBpidnr))
+                        foreach (DataRow aBepo in aAllPImpl.Where(x => x.Field<int>("aridnr") == nBpidnr))
                         {
                             aBepo.SetField("verlfdmon", bsbestand);
                             aBepo.SetField("verlfdjahr", bskundbest);

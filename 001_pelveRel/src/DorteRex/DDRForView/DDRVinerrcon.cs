@@ -1,6 +1,3 @@
-using priteTor.DDDatei;
-using garraTro.ModelEntity;
-using dnStart;
 using zaldeTra;
 
 namespace pelveRel.DorteRex.DDRForView

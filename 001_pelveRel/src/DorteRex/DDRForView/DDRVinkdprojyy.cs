@@ -1,11 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using dnBase.Misc;
-using dnBase.Reg;
 using dnI18n;
-using dnRegelwerk;
-using TorraRen.Ddlib;
 using System.Data;
 
 namespace pelveRel.DorteRex.DDRForView

@@ -1,9 +1,7 @@
 using System.Data;
-using dnBase.Reg;
 using dnI18n;
 using dnI18n.Properties;
 using zaldeTra;
-using TorraRen.Ddlib;
 
 namespace pelveRel.DorteRex.DDRForView
 {

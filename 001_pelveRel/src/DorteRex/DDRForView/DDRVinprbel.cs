@@ -1,9 +1,6 @@
 using System.Data;
 using System.Linq;
-using dnBase.Reg;
 using pelveRel.Linq;
-using dnData.Misc;
-using TorraRen.Ddlib;
 
 namespace pelveRel.DorteRex.DDRForView
 {

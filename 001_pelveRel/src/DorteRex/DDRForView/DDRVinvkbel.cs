@@ -1,4 +1,3 @@
-using pelveRel.DorteRex.DDRForSelect;
 using pelveRel.DorteRex.DDRForView;
 using garraTro.Models.Mention;
 using mellaVio.Properties;

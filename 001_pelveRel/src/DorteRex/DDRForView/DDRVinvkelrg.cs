@@ -1,5 +1,3 @@
-using dnData.DDConf;
-using dnStart;
 using System.Data;
 
 namespace pelveRel.DorteRex.DDRForView

@@ -1,6 +1,4 @@
 using pelveRel.DDFactory;
-using pelveRel.DorteRex.DDRForSelect;
-using pelveRel.DDSsql;
 using mellaVio.Properties;
 using System;
 using System.Data;

@@ -1,5 +1,4 @@
 using pelveRel.DDFactory;
-using pelveRel.DorteRex.DDRForSelect;
 using pelveRel.DorteRex.DDRForView;
 using pelveRel.Linq;
 using mellaVio.Properties;

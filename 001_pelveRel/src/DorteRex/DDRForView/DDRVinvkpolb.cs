@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using dnI18n.Properties;
 using pelveRel.DorteRex.DDRForView;
-using dnData.ActionTransfer;
 using ExeStart;
 using zaldeTra;
 

@@ -1,5 +1,4 @@
 using pelveRel.Linq;
-using dnVfp;
 
 namespace pelveRel.DorteRex.DDRForView
 {

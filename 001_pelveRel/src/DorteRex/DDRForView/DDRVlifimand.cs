@@ -4,11 +4,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using dnData.ActionTransfer;
 using pelveRel.DorteRex.DDRForView;
 using pelveRel.Linq;
 using zaldeTra;
-using zaldeTra.TraceLib;
 using ExeStart;
 
 

@@ -1,6 +1,5 @@
 #region using directives
 
-using dnData.ActionTransfer;
 using pelveRel.DorteRex.DDRForView;
 using dnI18n.Properties;
 using zaldeTra;

@@ -38,7 +38,7 @@ namespace pelveRel.DorteRex.DDRForView {
             }
 
             // With several conditions, all of them must hold.
-            string whereClause = whereClauses.JoinToAnd(addBracketsWhenMultiple: false);
+            string whereClause = whereClauses.JoinToAnd();
 
             var cSqlSelect =  $@"
 SELECT 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using zaldeTra.Extensions;
 using zaldeTra;
 using pelveRel.Linq;
 using pelveRel.Logistik;

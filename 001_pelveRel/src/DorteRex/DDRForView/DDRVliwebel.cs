@@ -1,10 +1,8 @@
 using pelveRel.Linq;
-using dnVfp;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using static fenvoBex.UpdateDataBase;
 
 namespace pelveRel.DorteRex.DDRForView
 {
@@ -53,8 +51,8 @@ namespace pelveRel.DorteRex.DDRForView
                                 && rows.Field<int>("lbstbear") == 0
                                 && rows.Field<string>("lpgrund").In(" ", "+")
                            group rows by rows.Field<Int32>("lbbelid") into grpId
-                           select new be<Int32, decimal>(grpId.Key,
-                               grpId.Sum(x => Math.Round(x.GetDec("xStueckNeu") * x.GetDec("xLfPreisNeu"), 2, MidpointRounding.AwayFromZero)));
+                           select new { lbbelid = grpId.Key, xSumm =
+                               grpId.Sum(x => Math.Round(x.GetDec("xStueckNeu") * x.GetDec("xLfPreisNeu"), 2, MidpointRounding.AwayFromZero)) };
                 int counted = cons.Count();
                 r = new DDretDataTable(counted, cons.ToDataTable());
                 // Every row is reset to zero first, so receipts without any qualifying position

@@ -62,13 +62,13 @@ order by aaorder
             //vykenn1 == Workstation
             theResults.DataTable.Update(row =>
             {
-                row.SetField<string>("vykenn1_Dec", row.Field<byte[]>("vykenn1").DsDecryptFromByteArray(""));
-                row.SetField<string>("vykenn3_Dec", row.Field<byte[]>("vykenn3").DsDecryptFromByteArray(""));
+                row.SetField<string>("vykenn1_Dec", Cryptography.DsDecryptFromByteArray(row.Field<byte[]>("vykenn1"), ""));
+                row.SetField<string>("vykenn3_Dec", Cryptography.DsDecryptFromByteArray(row.Field<byte[]>("vykenn3"), ""));
             });
             //vvkenn1 ist Domäne/Mitarbeiter
             dupgru.DataTable.Update(row =>
             {
-                row.SetField<string>("vvkenn1_Dec", row.Field<byte[]>("vvkenn1").DsDecryptFromByteArray(""));
+                row.SetField<string>("vvkenn1_Dec", Cryptography.DsDecryptFromByteArray(row.Field<byte[]>("vvkenn1"), ""));
             });
             List<string> gruppen = new(); //liste von Mitarbeitergruppen die gefunden werden
             // The workstation name itself counts as a group, so groups can be assigned to the

@@ -2,20 +2,13 @@ using pelveRel.Linq;
 using fenvoBex;
 using fenvoBex.Interfaces;
 using fenvoBex.Models;
-using priteTor.SqlStatement;
-using dnStart;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
 using pelveRel.DDFactory;
-using static zaldeTra.StringManipulation.Split;
-using static fenvoBex.ConfigManager;
-using static pelveRel.Voreinstellungen.SearchPreset;
-using zaldeTra.StringManipulation;
 using pelveRel.Voreinstellungen;
-using fenvoBex.Extensions;
 using pelveRel.DorteRex.DDRTab;
 
 namespace pelveRel.DorteRex.DDRSu
@@ -507,7 +500,7 @@ WHERE {fieldName} {SqlFuncString.CharExpIn(values)}
 
         public string GetDefaultTableName() => this.DefaultQueryInfo.TableName;
 
-        public IEnumerable<(bool IsClientDependent, string Label)> GetUserTags()
+        public IEnumerable<(bool, string)> GetUserTags()
         {
             IEnumerable<(bool IsClientDependent, string Label)> result = null;
             if (!string.IsNullOrWhiteSpace(this.ShortName))

@@ -1,6 +1,6 @@
 using fenvoBex.Models;
-using dnIsnull = pelveRel.DorteRex.DDRSu.DDTabIsnull;
-using dnJoin = pelveRel.DorteRex.DDRSu.DDTabJoin;
+using dnIsnull = pelveRel.DorteRex.DDTabIsnull;
+using dnJoin = pelveRel.DorteRex.DDTabJoin;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -91,15 +91,15 @@ namespace pelveRel.DorteRex.DDRSu
                 {"adname1",     new SearchRecordDefinition("adressen") },
                 {"adname2",     new SearchRecordDefinition("adressen") },
                 {"adname3",     new SearchRecordDefinition("adressen") },
-                {"adstrasse",   new SearchRecordDefinition("adressen", selectOrderByColumns: "adstrasse") },
-                {"adlandkz", new SearchRecordDefinition("adressen", selectOrderByColumns: "adplz, " + DefaultOrderBy) },
-                {"adplz",    new SearchRecordDefinition("adressen", selectOrderByColumns: "adplz, " + DefaultOrderBy) },
-                {"adort",    new SearchRecordDefinition("adressen", selectOrderByColumns: "adplz, " + DefaultOrderBy) },
-                {"paname1",     new SearchRecordDefinition("adresspa", selectOrderByColumns: "paname1") },
-                {"paname2",     new SearchRecordDefinition("adresspa", selectOrderByColumns: "paname2") },
-                {"paname3",     new SearchRecordDefinition("adresspa", selectOrderByColumns: "paname3") },
-                {"pafaxint",    new SearchRecordDefinition("adresspa", selectOrderByColumns: "pafaxint") },
-                {"patelint1",   new SearchRecordDefinition("adresspa", getWhere: GetTelWhere) },
+                {"adstrasse",   new SearchRecordDefinition("adressen", orderBy: "adstrasse") },
+                {"adlandkz", new SearchRecordDefinition("adressen", orderBy: "adplz, " + DefaultOrderBy) },
+                {"adplz",    new SearchRecordDefinition("adressen", orderBy: "adplz, " + DefaultOrderBy) },
+                {"adort",    new SearchRecordDefinition("adressen", orderBy: "adplz, " + DefaultOrderBy) },
+                {"paname1",     new SearchRecordDefinition("adresspa", orderBy: "paname1") },
+                {"paname2",     new SearchRecordDefinition("adresspa", orderBy: "paname2") },
+                {"paname3",     new SearchRecordDefinition("adresspa", orderBy: "paname3") },
+                {"pafaxint",    new SearchRecordDefinition("adresspa", orderBy: "pafaxint") },
+                {"patelint1",   new SearchRecordDefinition("adresspa", whereQuery: GetTelWhere) },
                 {"paemail",     new SearchRecordDefinition("adresspa") },
                 {"kkkat",       new SearchRecordDefinition("interka") }
             };
@@ -169,8 +169,8 @@ namespace pelveRel.DorteRex.DDRSu
                 {"kdkoopnr",    new SearchRecordDefinition("kunden") },
                 {"kdfactornr",  new SearchRecordDefinition("kunden") },
                 {"kdgebiet",    new SearchRecordDefinition("kunden") },
-                {"xmitanschriften", new SearchRecordDefinition("kunden", allowUnion: true) },
-                {"xnuraktuelle",    new SearchRecordDefinition("kunden", getWhere: GetOnlyUpToDateCustomerFilter) },
+                {"xmitanschriften", new SearchRecordDefinition("kunden", withoutLogic: true) },
+                {"xnuraktuelle",    new SearchRecordDefinition("kunden", whereQuery: GetOnlyUpToDateCustomerFilter) },
                 {"xnichtaktiv", new SearchRecordDefinition("kunden", "kdarchiv") },
                 {"adname1",     new SearchRecordDefinition("adressen") },
                 {"adname2",     new SearchRecordDefinition("adressen") },
@@ -302,9 +302,9 @@ WHERE kdnummer = {1} AND kdmankey = {2}", DDTabJoin.InnerJoin_Kunden_Adressen,
             TableSelector = tableSelector;
 
             RecordDefinitions = new Dictionary<string, SearchRecordDefinition>() {
-                {"aranummer",   new SearchRecordDefinition("ael", selectOrderByColumns: "ael.aranummer") },
-                {"arben",       new SearchRecordDefinition("ael", getWhere: (row) => SqlFuncString.SqlWhere(row.Field<string>("arben"), !string.IsNullOrWhiteSpace(ExeStart.DDws._wsdateninsprache) ? "aspben" : "arben")) },
-                {"kkkat",       new SearchRecordDefinition("ael", getWhere: (row) => SqlFuncString.SqlWhere(row.Field<string>("kkkat"), "aelka.kkkat") + " AND aelka.kklfdnr = 0") },
+                {"aranummer",   new SearchRecordDefinition("ael", orderBy: "ael.aranummer") },
+                {"arben",       new SearchRecordDefinition("ael", whereQuery: (row) => SqlFuncString.SqlWhere(row.Field<string>("arben"), !string.IsNullOrWhiteSpace(ExeStart.DDws._wsdateninsprache) ? "aspben" : "arben")) },
+                {"kkkat",       new SearchRecordDefinition("ael", whereQuery: (row) => SqlFuncString.SqlWhere(row.Field<string>("kkkat"), "aelka.kkkat") + " AND aelka.kklfdnr = 0") },
                 {"kkkat2",      new SearchRecordDefinition("ael") },
                 {"kkkat3",      new SearchRecordDefinition("ael") },
                 {"argesber",    new SearchRecordDefinition("ael") },
@@ -360,15 +360,15 @@ WHERE kdnummer = {1} AND kdmankey = {2}", DDTabJoin.InnerJoin_Kunden_Adressen,
                 {"adname1",     new SearchRecordDefinition("adressen") },
                 {"adname2",     new SearchRecordDefinition("adressen") },
                 {"adname3",     new SearchRecordDefinition("adressen") },
-                {"adstrasse",   new SearchRecordDefinition("adressen", selectOrderByColumns: "adstrasse") },
-                {"adlandkz",    new SearchRecordDefinition("adressen", selectOrderByColumns: "adplz, " + DefaultOrderBy) },
-                {"adplz",       new SearchRecordDefinition("adressen", selectOrderByColumns: "adplz, " + DefaultOrderBy) },
-                {"adort",       new SearchRecordDefinition("adressen", selectOrderByColumns: "adplz, " + DefaultOrderBy) },
-                {"paname1",     new SearchRecordDefinition("adresspa", selectOrderByColumns: "paname1") },
-                {"paname2",     new SearchRecordDefinition("adresspa", selectOrderByColumns: "paname2") },
-                {"paname3",     new SearchRecordDefinition("adresspa", selectOrderByColumns: "paname3") },
-                {"pafaxint",    new SearchRecordDefinition("adresspa", selectOrderByColumns: "pafaxint") },
-                {"patelint1",   new SearchRecordDefinition("adresspa", getWhere: GetTelWhere, selectOrderByColumns: "patelint1") },
+                {"adstrasse",   new SearchRecordDefinition("adressen", orderBy: "adstrasse") },
+                {"adlandkz",    new SearchRecordDefinition("adressen", orderBy: "adplz, " + DefaultOrderBy) },
+                {"adplz",       new SearchRecordDefinition("adressen", orderBy: "adplz, " + DefaultOrderBy) },
+                {"adort",       new SearchRecordDefinition("adressen", orderBy: "adplz, " + DefaultOrderBy) },
+                {"paname1",     new SearchRecordDefinition("adresspa", orderBy: "paname1") },
+                {"paname2",     new SearchRecordDefinition("adresspa", orderBy: "paname2") },
+                {"paname3",     new SearchRecordDefinition("adresspa", orderBy: "paname3") },
+                {"pafaxint",    new SearchRecordDefinition("adresspa", orderBy: "pafaxint") },
+                {"patelint1",   new SearchRecordDefinition("adresspa", whereQuery: GetTelWhere, orderBy: "patelint1") },
                 {"paemail",     new SearchRecordDefinition("adresspa") },
                 {"kkkat",       new SearchRecordDefinition("liefka") }
             };
@@ -435,7 +435,7 @@ WHERE lfnummer = {1} AND lfmankey = {2}", DDTabJoin.InnerJoin_Lief_Adressen,
                 {"abiban",    new SearchRecordDefinition("adressb") },
                 {"abkonto",   new SearchRecordDefinition("adressb") },
                 {"abswift",   new SearchRecordDefinition("adressb") },
-                {"abbank",    new SearchRecordDefinition("adressb", selectOrderByColumns: "abbank") },
+                {"abbank",    new SearchRecordDefinition("adressb", orderBy: "abbank") },
                 {"abzweck",    new SearchRecordDefinition("adressb") }
             };
         }
@@ -476,14 +476,14 @@ WHERE lfnummer = {1} AND lfmankey = {2}", DDTabJoin.InnerJoin_Lief_Adressen,
             DefaultOrderBy = "prben";
 
             RecordDefinitions = new Dictionary<string, SearchRecordDefinition>() {
-                {"prherstnr",   new SearchRecordDefinition("prl", selectOrderByColumns: "prherstnr") },
+                {"prherstnr",   new SearchRecordDefinition("prl", orderBy: "prherstnr") },
                 {"prben",       new SearchRecordDefinition("prl") },
                 {"prbestnr",    new SearchRecordDefinition("prl") },
                 {"preancode",   new SearchRecordDefinition("prl") },
                 {"prdistrib",   new SearchRecordDefinition("prl") },
                 {"prkatalnr",   new SearchRecordDefinition("prl") },
                 {"prherst",     new SearchRecordDefinition("prl") },
-                {"prkat1",      new SearchRecordDefinition("prl", getWhere: GetKategorieWhere) }
+                {"prkat1",      new SearchRecordDefinition("prl", whereQuery: GetKategorieWhere) }
             };
         }
         private string ArtikelNummer

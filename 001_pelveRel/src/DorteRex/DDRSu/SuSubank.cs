@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DataBank;
 
 namespace pelveRel.DorteRex.DDRSu
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Data;
 using zaldeTra;
 using zaldeTra.Services;
-using static zaldeTra.Services.Extensions;
 using pelveRel;
 using static pelveRel.SqlFuncString;
 using pelveRel.DDFactory;
@@ -380,7 +379,7 @@ namespace pelveRel.DorteRex.DDRTab
         {
             if (this.ecSelectZusTables != "" && this.ecSelectZusTables != "-")
             { 
-                string[] aTabNames = this.ecSelectZusTables.SplitAndTrim(',');
+                string[] aTabNames = this.ecSelectZusTables.SplitAndTrim(',').ToArray();
 
                 foreach (string cTabName in aTabNames)
                 {
@@ -544,17 +543,17 @@ namespace pelveRel.DorteRex.DDRTab
             string cWhere = string.Empty;
             if (this.ecManKeyFeldName != "")
             {
-                cWhere = cWhere + " AND " + this.ecManKeyFeldName + " = " + CharExp(enManKeyWert);
+                cWhere = cWhere + " AND " + this.ecManKeyFeldName + " = " + SqlFuncString.CharExp(enManKeyWert);
             }
 
             if (this.ecManKeyFeldName2 != "")
             {
-                cWhere = cWhere + " AND " + this.ecManKeyFeldName2 + " = " + CharExp(enManKeyWert2);
+                cWhere = cWhere + " AND " + this.ecManKeyFeldName2 + " = " + SqlFuncString.CharExp(enManKeyWert2);
             }
 
             if (this.ecZusatzFilterFeldName != "")
             {
-                cWhere = cWhere + " AND " + this.ecZusatzFilterFeldName + " = " + CharExp(this.ecZusatzFilterFeldWert, false);
+                cWhere = cWhere + " AND " + this.ecZusatzFilterFeldName + " = " + SqlFuncString.CharExp(this.ecZusatzFilterFeldWert, false);
             }
 
             if (this.ecZusatzFilterWhere != "")
@@ -613,7 +612,7 @@ namespace pelveRel.DorteRex.DDRTab
             // followed by a field or "AND".
             foreach (var val in fieldList)
             {
-                if (!val.Value.IsValueEmpty())
+                if (!ValueService.IsValueEmpty(val.Value))
                 {
                     //Separator set if this is not the first field
                     if (!string.IsNullOrWhiteSpace(where))
@@ -624,11 +623,11 @@ namespace pelveRel.DorteRex.DDRTab
                     //if the value is present in the dictionary and not the default value
                     if (val.Value is string fieldValue)
                     {
-                        where += " " + SqlWhere(fieldValue, val.Key);
+                        where += " " + SqlFuncString.SqlWhere(fieldValue, val.Key);
                     }
                     else
                     {
-                        where += " " + val.Key + " = " + CharExp(val.Value);
+                        where += " " + val.Key + " = " + SqlFuncString.CharExp(val.Value);
                     }
                 }
             }

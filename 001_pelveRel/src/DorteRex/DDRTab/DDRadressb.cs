@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using pelveRel.DDFactory;
-using garraTro.DDModel;
 using dnI18n;
 using zaldeTra;
 using zaldeTra.Services;
-using dnBase;
-using Common;
 using pelveRel.DDWrite.DDWTab;
 using pelveRel.DorteRex.DDRTab;
 

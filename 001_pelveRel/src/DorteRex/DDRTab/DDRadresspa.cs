@@ -8,14 +8,10 @@ using zaldeTra;
 using pelveRel.DDWrite.DDWTab;
 using dnI18n.Properties;
 using garraTro.Models.Mention;
-using dnVfp.Commands;
 using ExeStart;
-using dnVfp.Misc;
 using pelveRel.DorteRex;
 using pelveRel;
-using dnVfp.DbFunc;
 using pelveRel.DDFactory;
-using dnData.TabFunc;
 
 namespace pelveRel.DorteRex.DDRTab {
     internal sealed class DDRadresspa : DDR000 {

@@ -1,11 +1,8 @@
 using System;
 using System.Data;
 using pelveRel.DDFactory;
-using garraTro.DDModel;
 using dnI18n;
 using zaldeTra;
-using dnBase;
-using Common;
 using System.Linq;
 using pelveRel.DDWrite.DDWTab;
 using pelveRel.DorteRex.DDRTab;

@@ -1,10 +1,7 @@
 using System;
 using pelveRel.DDFactory;
-using garraTro.DDModel;
 using dnI18n;
 using zaldeTra;
-using dnBase;
-using Common;
 using pelveRel.DDWrite.DDWTab;
 using pelveRel.DorteRex.DDRTab;
 

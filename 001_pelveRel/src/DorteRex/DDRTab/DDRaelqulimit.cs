@@ -1,7 +1,5 @@
 using pelveRel.DDFactory;
-using garraTro.DDModel;
 using dnI18n;
-using Common;
 using pelveRel.DDWrite.DDWTab;
 using pelveRel.DorteRex.DDRTab;
 

@@ -1,4 +1,3 @@
-using Common;
 using pelveRel.DDFactory;
 using pelveRel.DDWrite.DDWTab;
 

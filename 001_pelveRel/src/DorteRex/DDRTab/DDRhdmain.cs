@@ -1,9 +1,6 @@
 using pelveRel.DDFactory;
-using garraTro.DDModel;
 using dnI18n;
 using zaldeTra;
-using dnBase;
-using Common;
 using pelveRel.DDWrite.DDWTab;
 using pelveRel.DorteRex.DDRTab;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using dnBase;
 using pelveRel.DDFactory;
 using pelveRel.DDWrite.DDWTab;
 using dnI18n;

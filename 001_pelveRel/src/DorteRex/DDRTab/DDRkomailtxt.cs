@@ -1,3 +1,4 @@
+using pelveRel.Linq;
 using pelveRel.DDWrite.DDWTab;
 using dnI18n;
 using System.Collections.Generic;

@@ -77,7 +77,7 @@ GROUP by lpidnr, lbprojyy";
         protected override string fGetNameSpecial(DDprimKey oPrimKey)
         {
             var cResult = "";
-            string kz = oPrimKey["pykz"];
+            string kz = (string)oPrimKey["pykz"];
             if (!string.IsNullOrEmpty(kz))
             {
                 cResult = string.Format(@"

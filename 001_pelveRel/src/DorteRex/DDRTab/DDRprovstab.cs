@@ -1,5 +1,4 @@
 using pelveRel.DDFactory;
-using dnData.DDWriteOrgRead;
 
 namespace pelveRel.DorteRex.DDRTab
 {

@@ -578,6 +578,24 @@ namespace fenvoBex.Models
             Batch = 1,
             Online = 2,
             OnlineNew = 3,
+            // The modes the evaluation run (DsInfo) sets and asks for.
+            Normal = 4,
+            UserdefStruct = 5,
+            TmpTable = 6,
+            UserdefSql = 7,
+            KstBestände = 8,
+            KstBuchung = 9,
+            Sortieren = 10,
+            NurSumme = 11,
+            rpEinkommen = 12,
+        }
+
+        /// <summary>
+        /// Filter operators (FilterModel.Operator) the evaluation run names; 15 is the "not in list" filter.
+        /// </summary>
+        public enum OperEnum
+        {
+            NOT_IN = 15,
         }
 
         #endregion

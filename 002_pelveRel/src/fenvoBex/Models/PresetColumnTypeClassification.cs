@@ -26,6 +26,10 @@ namespace fenvoBex.Models
 
         BaseDataPriceList = 1 << 12,
 
+        // The searches over articles (Sule) and over the price list (Supr) name these.
+        Ael = 1 << 13,
+        PrlAel = 1 << 14,
+
         /// <summary>
         /// The combined value is 252 (32|16|4|64|8|128). A member may refer to one that is declared
         /// after it.

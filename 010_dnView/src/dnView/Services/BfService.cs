@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using fenvoBex.Models;
-using fenvoBex.Models.EvaluationDataModel;
+using static fenvoBex.Models.EvaluationDataModel;
 using garraTro.Models.Mention;
-using dnStart;
 using zaldeTra.Mail;
 using zaldeTra.Services;
 using dnView.ViewModels.Dialogs.Forms;
 using solvaFen.Enums;
-using solvaFen.Services;
 using dnViewFactory;
 using static dnI18n.Properties.Resources;
 
@@ -362,7 +360,7 @@ namespace dnView.Services
                 {
                     // A non-empty return value is the error text. Empty means the address was
                     // opened.
-                    var mitFehlern = FileService.AdresseOpen(ret.ecString, false, "", "");
+                    var mitFehlern = zaldeTra.Services.FileService.AdresseOpen(ret.ecString, false, "", "");
 
                     if (!string.IsNullOrWhiteSpace(mitFehlern))
                     {

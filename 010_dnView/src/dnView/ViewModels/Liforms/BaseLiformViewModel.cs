@@ -4,23 +4,18 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using pelveRel.DDFactory;
-using dnData.Interfaces.DbObjects;
 using dnI18n.Properties;
-using dnStart.Properties;
 using dnView.Factories;
 using dnView.Services;
 using solvaFen;
 using solvaFen.Enums;
 using solvaFen.Interfaces;
 using solvaFen.Models;
-using solvaFen.Models.Status;
-using solvaFen.Models.UserSettings;
 using solvaFen.ViewModels;
 using System.Windows.Input;
 using dnView.ViewModels.Freeforms;
 using dnView.ViewModels.Informs;
 using dnView.ViewModels.Tables;
-using dnView.User;
 
 namespace dnView.ViewModels.Liforms
 {
@@ -67,7 +62,7 @@ namespace dnView.ViewModels.Liforms
     /// A double-click on a row is routed through RowDoubleClickCommand_Execute, which selects in
     /// dialogs and edits otherwise.
     /// </summary>
-    protected BaseLiformViewModel() => this.RowDoubleClickCommand = (ICommand) new DelegateCommand(new Action<object>(this.RowDoubleClickCommand_Execute));
+    protected BaseLiformViewModel() => this.RowDoubleClickCommand = new DelegateCommand(new Action<object>(this.RowDoubleClickCommand_Execute));
 
     protected void RowDoubleClickCommand_Execute(object parameter)
     {

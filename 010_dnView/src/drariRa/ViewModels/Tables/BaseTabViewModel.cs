@@ -1,16 +1,10 @@
-using dnData.DDTableFactory.DDDetailView;
-using dnStart;
 using zaldeTra;
-using drariRa.EventArguments;
-using drariRa.Extensions;
-using drariRa.I18n;
-using drariRa.Interaction;
-using drariRa.Services;
-using drariRa.ViewModels.Liforms;
-using drariRa.Views.Dialogs;
+using dnView.EventArguments;
+using dnView.Extensions;
+using dnView.Services;
+using dnView.ViewModels.Liforms;
+using dnView.Views.Dialogs;
 using solvaFen;
-using solvaFen.DTO;
-using solvaFen.DTOMapping;
 using solvaFen.Enums;
 using solvaFen.Interfaces;
 using solvaFen.Models;
@@ -21,7 +15,7 @@ using System.Linq;
 using System.Windows;
 using Resources = dnI18n.Properties.Resources;
 
-namespace drariRa.ViewModels.Tables
+namespace dnView.ViewModels.Tables
 {
     /// <summary>
     /// Base view model for table maintenance screens. The grid shows Table.DataView, and the detail
@@ -1021,7 +1015,7 @@ namespace drariRa.ViewModels.Tables
 
                 //falls die Datenreihe durch Filter weggeschalten wurde, nochmals filtern
                 TableFilterCommand_ExecuteAsync(TableFilterCode.Refresh);
-                TableDataService.ShowStatusTextShortly(Window, isDeleted ? UserInfoMessage.DataDeleted : UserInfoMessage.DataLoaded, 3000);
+                TableDataService.ShowStatusTextShortly(Window, isDeleted ? UserInfoMessage.Deleted : UserInfoMessage.Refreshed, 3000);
             }
 
             else

@@ -38,7 +38,9 @@ namespace pelveRel
             if (!type.StartsWith("N"))
                 return XmlDecode(text);
             decimal number = XmlImp<decimal>(text);
-            return number == decimal.Truncate(number) && number >= int.MinValue && number <= int.MaxValue ? (int)number : number;
+            if (number == decimal.Truncate(number) && number >= int.MinValue && number <= int.MaxValue)
+                return (int)number;
+            return number;
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace pelveRel.DorteRex.DDRForView {
                     whereClauses.Add($"kotnummer = {numericValue}");
                 }
             } else if (!string.IsNullOrWhiteSpace(_textValue)) {
-                whereClauses.Add(SqlFuncString.SqlWhere(_textValue, "kotext"));
+                whereClauses.Add(SqlFuncString.SqlWhere(_textValue, "kotext", lctrim: true));
             }
 
             // falls Typ vorhanden, abfrage mit beiden typen (Mussfeld Typ 1 und optional als Parameter vorhanden) 

@@ -2,8 +2,16 @@ using System.Collections.Generic;
 
 namespace VFPlib
 {
-    internal static partial class fameh
+    /// <summary>
+    /// Constants the reads and locks share.
+    /// </summary>
+    internal static class fameh
     {
+        /// <summary>
+        /// Passed as the lock's "message when not found" flag.
+        /// </summary>
+        internal const bool _klNoFoundMeldung = true;
+
         /// <summary>
         /// Evaluation fields (IaId) whose memo column is named after the field, not after its id
         /// (the ids the older evaluation code listed).

@@ -43,11 +43,11 @@ namespace pelveRel
             // reduced expression. In daily-turnover mode neither is appended.
             if (cControl == Bf.ColumnsType.COLUMNS)
             {
-              List<string> stringList = (List<string>)(Bedarfsberechnung_get_Bestand(Bf.ColumnsType.SQLSTRING, (object)null, false, lDirBedarfLeer, ""));
+              List<string> stringList = (List<string>)(Bedarfsberechnung_get_Bestand(Bf.ColumnsType.SQLSTRING, (DataRow)null, false, lDirBedarfLeer, ""));
               cxParm1 = cxParm1 + " " + string.Join("", (IEnumerable<string>) stringList);
             }
             else
-              cxParm1 += string.Format(" {0}", Bedarfsberechnung_get_Bestand(Bf.ColumnsType.NURBEDARF_SQLSTRING, (object)null, false, lDirBedarfLeer, ""));
+              cxParm1 += string.Format(" {0}", Bedarfsberechnung_get_Bestand(Bf.ColumnsType.NURBEDARF_SQLSTRING, (DataRow)null, false, lDirBedarfLeer, ""));
           }
           if (ExeStart.DDve._ve1963BedarfAusVerkaufsmenge > 0)
           {
@@ -69,7 +69,7 @@ namespace pelveRel
             cxParm1 += (" or (mltagesvk * case when mlanztagum = 0 then " + cmlbedtag + " else mlanztagum end)");
           else
             cxParm1 += (" or case when mlanztagum=0 and mlminbest>0 and mlsolbest>0 then mlsolbest when mlanztagum=0 then mlminbest else (mltagesvk * case when mlanztagum = 0 then " + cmlbedtag + " else mlanztagum end) end");
-          List<string> stringList1 = (List<string>)(Bedarfsberechnung_get_Bestand(Bf.ColumnsType.SQLSTRING, (object)null, false, false, ""));
+          List<string> stringList1 = (List<string>)(Bedarfsberechnung_get_Bestand(Bf.ColumnsType.SQLSTRING, (DataRow)null, false, false, ""));
           // Under this licence check, only rows with a positive result pass; otherwise any
           // non-zero result passes.
           if (ExeStart.DDdspath.LizLeft("GARROVEX"))
@@ -114,7 +114,7 @@ namespace pelveRel
           // parenthesised list of column names joined by '+'. Entry 1 columns are added to the
           // requirement and entry 3 columns are subtracted, read from dataRow1. Changing the
           // layout of that list breaks this parsing silently.
-          List<string> stringList2 = (List<string>)(Bedarfsberechnung_get_Bestand(Bf.ColumnsType.SQLSTRING, cxParm, true, false, cVorbestellungenFuerBedarf));
+          List<string> stringList2 = (List<string>)(Bedarfsberechnung_get_Bestand(Bf.ColumnsType.SQLSTRING, (DataRow)cxParm, true, false, cVorbestellungenFuerBedarf));
           string[] source1 = Extensions.Extract(stringList2[1], "(", ")", 1, false, false, "").Split('+');
           string[] source2 = Extensions.Extract(stringList2[3], "(", ")", 1, false, false, "").Split('+');
           decimal num1 = 0.0M;

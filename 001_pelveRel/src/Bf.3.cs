@@ -1,11 +1,9 @@
 using pelveRel.DorteRex;
 using fenvoBex;
-using dnStart;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using System.Windows.Forms;
 using static pelveRel.DorteRex.DDTabJoin;
 
 namespace pelveRel

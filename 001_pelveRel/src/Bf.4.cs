@@ -807,7 +807,7 @@ WHERE pffunction = {SqlFuncString.CharExp(nBerechtigung)}
                 }
                 catch (DataException ex)
                 {
-                    var r = ex.HandleExecutionException(null, "GetLaufendeNummer");
+                    var r = DbExtensions.HandleExecutionException(ex, null, "GetLaufendeNummer");
                     result = r.fErrToRetInt();
                 }
 

@@ -161,13 +161,13 @@ namespace pelveRel
           for (var i = 0; i < Global.SteuerSaetze.Value.Count; i++)
           {
             if (Global.SteuerSaetzeJa.Value[i])
-              liste.Add(i + 1, $"{Resources._tsg_535} {i + 1}");
+              liste.Add(i + 1, $"{mellaVio.Properties.Resources._tsg_535} {i + 1}");
           }
 
           for (var i = 0; i < Global.SteuerSaetze.Value.Count; i++)
           {
             if (Global.SteuerSaetzeJa.Value[i])
-              liste.Add(i + 101, $"{Resources._tsg_1199} {Resources._tsg_535} {i + 1}");
+              liste.Add(i + 101, $"{Resources._tsg_1199} {mellaVio.Properties.Resources._tsg_535} {i + 1}");
           }
           break;
 
@@ -178,7 +178,7 @@ namespace pelveRel
           for (var i = 0; i < Global.SteuerSaetze.Value.Count; i++)
           {
             if (Global.SteuerSaetzeJa.Value[i])
-              liste.Add(i + 1, $"{Resources._tsg_535} {i + 1}");
+              liste.Add(i + 1, $"{mellaVio.Properties.Resources._tsg_535} {i + 1}");
           }
           break;
 
@@ -337,7 +337,7 @@ VALUES ({(Global.ControlNotizen.Value[notizInsert.Control].Mandant ? ExeStart.DD
       // pushed up to the rounding step.
       if (brutto > rundenDez)
       {
-        if (rundArt == RundungsArt.BruttoPreis)
+        if (rundArt == RundungsArt.BruttoRundung)
         {
           vkPreis = Runden_Zahl(brutto, rundungDez, rundenDez, rundenRich);
         }
@@ -365,7 +365,7 @@ VALUES ({(Global.ControlNotizen.Value[notizInsert.Control].Mandant ? ExeStart.DD
       // Mit nachträglicher Prüfung!
       if (netto > rundenZahl)
       {
-        if (rundArt == RundungsArt.NettoPreis)
+        if (rundArt == RundungsArt.NettoRundung)
         {
           vkPreis = Runden_Zahl(netto, rundenDez, rundenZahl, rundenRich);
         }

@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 
 using static pelveRel.Extensions;
-using static ExeStart;
+using ExeStart;
 
 namespace pelveRel
 {

@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using System.Runtime.Remoting.Messaging;
-using dnStart.Properties;
 using zaldeTra;
 
 namespace pelveRel
@@ -13,10 +12,5 @@ namespace pelveRel
         /// Upper limit on digits of a running sequence number, so nine digits at most.
         /// </summary>
         private const int _maxLaufendeNummerStellen = 9;
-
-        /// <summary>
-        /// Shared static slot for the last loaded inspection report table.
-        /// </summary>
-        internal static DataTable LastPruefProtokollTable;
     }
 }

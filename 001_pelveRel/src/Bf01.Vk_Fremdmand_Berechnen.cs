@@ -1,32 +1,19 @@
 using pelveRel.DorteRex;
 using System;
+using System.Data;
 using System.Linq;
 using garraTro;
 using dnI18n;
 
-using static pelveRel.ExeStart;
+using ExeStart;
+using dr = System.Data.DataRow;
+using retDec = pelveRel.DDretDec;
 
 namespace pelveRel
 {
   internal static partial class Bf
   {
     #region Verkaufs Berechnung
-
-    /// <summary>
-    /// Settings of the other company that steer how Vk_Berechnen prices the article; filled from
-    /// its '_VE' presets before the call.
-    /// </summary>
-    private class FremdMandantBerechnung
-    {
-      internal bool HandelsSpanne { get; set; }
-      internal bool VerkaufVonEinkauf2 { get; set; }
-      internal bool VerkaufVonEinkauf3 { get; set; }
-      internal int FremdMandantenNummer { get; set; }
-      internal int MandantKatArtikel { get; set; }
-      internal string WaehrungsKuerzel { get; set; }
-      internal bool SonderEinkauf2NurFuerSonderLaeger { get; set; }
-      internal dr VerkaufsPreis { get; set; }
-    }
 
     /// <summary>
     /// Returns the selling price of article arlIdNr for company fremdMandantKey under price mark
@@ -42,7 +29,7 @@ FROM fimand WITH(NOLOCK)
 WHERE fmmankey = {fremdMandantKey.CharExp()}
 ";
 
-      var result = strSQl.bSuchToDataTable("FremdMandantInfo");
+      var result = DDRFreeSelect.bSuchToDataTable(strSQl, "FremdMandantInfo");
 
       retDec retVal = new retDec(0, "", "");
 
@@ -59,7 +46,7 @@ SELECT vgl, vg341
 FROM veglobal WITH(NOLOCK)
 WHERE vgkey = 'G01'";
 
-        var fremdmandantGlobal = strSQl.bSuchToDataTable("globalVeFremdMandant");
+        var fremdmandantGlobal = DDRFreeSelect.bSuchToDataTable(strSQl, "globalVeFremdMandant");
 
         int mandantVorEinstellungen = 0;
 
@@ -101,7 +88,7 @@ FROM vewws WITH(NOLOCK)
 WHERE vwmankey = {mandantVorEinstellungen.CharExp()}
 AND vwarray = '_VE' AND vwid IN(27, 482, 836, 927)";
 
-          var fremdMandantVoreinstellungen = strSQl.bSuchToDataTable("fremdMandantVoreinstellungen");
+          var fremdMandantVoreinstellungen = DDRFreeSelect.bSuchToDataTable(strSQl, "fremdMandantVoreinstellungen");
 
           if (fremdMandantVoreinstellungen.elOk is true)
           {
@@ -125,7 +112,7 @@ FROM veprpar WITH(NOLOCK)
 WHERE aamankey = {mandantVorEinstellungen.CharExp()}
 AND aapid = {preisKennzeichenNr.CharExp()}";
 
-            var fremdMandantVerkaufsPreise = strSQl.bSuchToDataTable("fremdMandantVerkaufsPreise");
+            var fremdMandantVerkaufsPreise = DDRFreeSelect.bSuchToDataTable(strSQl, "fremdMandantVerkaufsPreise");
 
             // A query that succeeds with no rows leaves VerkaufsPreis null and still goes on to
             // the article query.
@@ -156,7 +143,7 @@ LEFT JOIN aelpprs WITH(NOLOCK) ON anidnr = awidnr AND anwaehrung = {waehrung.Cha
 LEFT JOIN kokatar WITH(NOLOCK) ON kokatar.kakat = kkkat and kokatar.kamankey = {mandantKatArtikel}
 WHERE aridnr = {arlIdNr}";
               //Artkelpreise für Fremdmandant Ermitteln
-              var fremdMandantSuch = strSQl.bSuchToDataTable("tmpVkSuch_FremdMandanat");
+              var fremdMandantSuch = DDRFreeSelect.bSuchToDataTable(strSQl, "tmpVkSuch_FremdMandanat");
 
               if (fremdMandantSuch.elOk && fremdMandantSuch.fGetTopOne() is dr drAelLadenSql)
               {

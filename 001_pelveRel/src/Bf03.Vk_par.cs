@@ -1,8 +1,10 @@
 #nullable enable
 using System;
+using System.Data;
 using System.Linq;
 using garraTro;
-using static pelveRel.fenvoBex.Global;
+using static fenvoBex.Global;
+using dr = System.Data.DataRow;
 
 namespace pelveRel
 {

@@ -1,8 +1,7 @@
 using pelveRel.DDFactory;
 using pelveRel.DorteRex;
-using pelveRel.DorteRex.DDRCust;
 using garraTro;
-using static pelveRel.ExeStart;
+using ExeStart;
 
 namespace pelveRel
 {
@@ -13,7 +12,7 @@ namespace pelveRel
     /// <summary>
     /// Delegates to a new KassenPruefung on each call.
     /// </summary>
-    internal static retBool WoechentlicherKassenAbschlussPruefen() =>
+    internal static DDretBool WoechentlicherKassenAbschlussPruefen() =>
       new KassenPruefung().WoechentlicherKassenAbschlussPruefen();
   }
 }

@@ -1,7 +1,8 @@
 using pelveRel.DDFactory;
 using garraTro;
 using dnI18n.Properties;
-using static pelveRel.ExeStart;
+using ExeStart;
+using dr = System.Data.DataRow;
 
 namespace pelveRel
 {
@@ -32,7 +33,7 @@ namespace pelveRel
           $"\n OR ( dewsname = SPACE(10) AND deerw  = '*')\n" +
           $" order by dewsname desc\n";
 
-        var dataRows = strWhere.bSuchToDataTable();
+        var dataRows = DDRFreeSelect.bSuchToDataTable(strWhere);
 
         var drDeskprog = dataRows.elOk && dataRows.fGetTopOne() is dr datarowDeskProgramm ? datarowDeskProgramm : null;
 
@@ -61,7 +62,7 @@ namespace pelveRel
         {
           if (string.IsNullOrWhiteSpace(_strDmProgramm))
           {
-            doRV.ecMessage = Resources._t0353_kein_programm_viewer;
+            doRV.ecMessage = mellaVio.Properties.Resources._t0353_kein_programm_viewer;
             doRV.elOk = false;
           }
           else

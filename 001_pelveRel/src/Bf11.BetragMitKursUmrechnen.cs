@@ -1,7 +1,7 @@
 #nullable enable
 using System;
 using garraTro;
-using static pelveRel.ExeStart;
+using ExeStart;
 
 namespace pelveRel
 {

@@ -1,6 +1,5 @@
 using pelveRel.DDFactory;
-using static pelveRel.ExeStart;
-using static pelveRel.Globals;
+using ExeStart;
 
 namespace pelveRel
 {
@@ -71,7 +70,7 @@ namespace pelveRel
       /// <summary>
       /// Writes the stored document context with the current workstation; call fKennwortInit first.
       /// </summary>
-      public retBool Protokollieren() => fkennwort_protokoll(_berechtigung, DDdspath._dWorkStation, _pfkdnummer,
+      public DDretBool Protokollieren() => fkennwort_protokoll(_berechtigung, DDdspath._dWorkStation, _pfkdnummer,
         _pfBelTyp, _pfbelnr, _pfidnr, _pfposnr, _pfprotnr, _pfval1, _pfval2);
 
       /// <summary>

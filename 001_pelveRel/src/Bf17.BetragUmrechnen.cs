@@ -1,7 +1,7 @@
 using pelveRel.DorteRex;
 using garraTro;
 using System;
-using static pelveRel.ExeStart;
+using ExeStart;
 #pragma warning disable CA1416
 #pragma warning disable IDE0060
 namespace pelveRel

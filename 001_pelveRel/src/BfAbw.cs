@@ -8,7 +8,6 @@ using pelveRel.DDFactory;
 using pelveRel.DorteRex;
 using pelveRel.Linq;
 using fenvoBex;
-using dnStart;
 using zaldeTra.Services;
 using dnI18n;
 
@@ -79,7 +78,7 @@ private static DataTable _tmpStammWKoop;
 			var ret = new DDretBool(false);
 			// A ZB of 0 falls back to the parameter value. Only type "F" with a non-zero ZB is
 			// changed.
-			zbNeu = zbNeu.EVL(ExeStart.DDve._ve2226VkParProFreigabeZb);
+			zbNeu = ValueService.EVL(zbNeu, ExeStart.DDve._ve2226VkParProFreigabeZb);
 			DateTime? bsFaellig = null;
 			string bsOffen;
 			DDretDataTable vgStammData = new DDretDataTable();
@@ -297,7 +296,7 @@ private static DataTable _tmpStammWKoop;
     internal static DDretBool Vk_BelegHistorie(string belTypNr, int belId, int belManKey = 0, string oper = "")
     {
 			// An empty operation is recorded as "SAVE".
-			oper = oper.EVL("SAVE");
+			oper = ValueService.EVL(oper, "SAVE");
 			string belTyp = belTypNr.GetBelTyp();
 
 			string fromBestKk, fromBestKp, fromBestKMwSt, fromBestw;

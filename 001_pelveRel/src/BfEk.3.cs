@@ -1,27 +1,24 @@
 using pelveRel.Linq;
-using garraTro.TableData;
-using garraTro.Tools;
 using dnI18n;
 using dnI18n.Properties;
-using dnStart;
 using zaldeTra;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using static dnTools.SqlFuncString;
+using static pelveRel.SqlFuncString;
 
 namespace pelveRel {
 
-    internal static class BfEk {
+    internal static partial class BfEk {
 
         private static string IdList(string ids) {
             // Each comma-separated id is parsed as an invariant-culture integer before it is put
             // into the SQL. A non-numeric id throws instead of reaching the query. Null or empty
             // input gives an empty list, which makes the IN clause empty.
             return string.Join(",", (ids ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(id => CharExp(int.Parse(id.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture))));
+                .Select(id => SqlFuncString.CharExp(int.Parse(id.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture))));
         }
 
         internal static string Ek_BelPosInsert_Webestlp(string statIds, decimal posMenge) {
@@ -73,7 +70,7 @@ namespace pelveRel {
                                 list.Add(@"
  UPDATE webestlp
  SET lpstatus = 'F'
- WHERE lpid = " + CharExp(row.GetInt("lpid")) + @"
+ WHERE lpid = " + SqlFuncString.CharExp(row.GetInt("lpid")) + @"
 ");
                             }
                             else {
@@ -84,15 +81,15 @@ namespace pelveRel {
                                 list.Add(@"
  INSERT INTO webestlp
  (LPMGIST," + t + @")
- SELECT " + CharExp(lpmgist - rest) + @" as LPMGIST,
+ SELECT " + SqlFuncString.CharExp(lpmgist - rest) + @" as LPMGIST,
  " + t + @"
  FROM webestlp WITH(NOLOCK)
- WHERE lpid = " + CharExp(row.GetInt("lpid")));
+ WHERE lpid = " + SqlFuncString.CharExp(row.GetInt("lpid")));
                                 list.Add(@"
  UPDATE webestlp
  SET lpstatus = 'F',
- lpmgist = " + CharExp(rest) + @"
- WHERE lpid = " + CharExp(row.GetInt("lpid")));
+ lpmgist = " + SqlFuncString.CharExp(rest) + @"
+ WHERE lpid = " + SqlFuncString.CharExp(row.GetInt("lpid")));
                             }
                             // This subtracts the row's full quantity even after a split, so rest
                             // drops to zero or below and the loop stops.
@@ -125,12 +122,12 @@ namespace pelveRel {
             belTypNrAlt = belTypNrAlt.GetBelTyp();
             int belNrAlt = belTypNrAlt.GetBelNr();
             String pa = @"
- SELECT TOP " + CharExp(Convert.ToInt32(Math.Floor(menge))) + @" seserid, sesernr
+ SELECT TOP " + SqlFuncString.CharExp(Convert.ToInt32(Math.Floor(menge))) + @" seserid, sesernr
  FROM serien WITH(NOLOCK)
- WHERE sebelnr = " + CharExp(belNrAlt) + @"
- and sebeltyp = " + CharExp(belTypNrAlt, false) + @"
- and seposnr = " + CharExp(posNrAlt) + @"
- and seidnr = " + CharExp(arIdNr) + @"
+ WHERE sebelnr = " + SqlFuncString.CharExp(belNrAlt) + @"
+ and sebeltyp = " + SqlFuncString.CharExp(belTypNrAlt, false) + @"
+ and seposnr = " + SqlFuncString.CharExp(posNrAlt) + @"
+ and seidnr = " + SqlFuncString.CharExp(arIdNr) + @"
  and semankey = " + ExeStart.DDman.cAktiverMandant + @"
  and sekltyp = 'L' and sestorno != 'S'
  ORDER by seidnr
@@ -148,7 +145,7 @@ namespace pelveRel {
  seposnr = {3}
  WHERE seserid = {4}
 ",
- CharExp(belTypNrNeu.GetBelTyp(), false), CharExp(belTypNrNeu.GetBelNr()), CharExp(belIdNeu), CharExp(posNrNeu), row.GetInt("seserid"));
+ SqlFuncString.CharExp(belTypNrNeu.GetBelTyp(), false), SqlFuncString.CharExp(belTypNrNeu.GetBelNr()), SqlFuncString.CharExp(belIdNeu), SqlFuncString.CharExp(posNrNeu), row.GetInt("seserid"));
                 }
             }
             return sUpdate;
@@ -471,10 +468,10 @@ namespace pelveRel {
             }
             else {
                 lNotizDa = (bool)DDRFreeSelect.bSuchVorhanden("liefnt",
-                    "lnnummer = " + CharExp(tmpStamm.GetInt("lfnummer")) + " " +
+                    "lnnummer = " + SqlFuncString.CharExp(tmpStamm.GetInt("lfnummer")) + " " +
                     "and lnmankey = " + ExeStart.DDman.cLief + " " +
-                    "and lnbelnr = " + CharExp(oRow.GetInt("lbbelnr")) + " " +
-                    "and lnbeltyp = " + CharExp(cBelTyp, false) + " ");
+                    "and lnbelnr = " + SqlFuncString.CharExp(oRow.GetInt("lbbelnr")) + " " +
+                    "and lnbeltyp = " + SqlFuncString.CharExp(cBelTyp, false) + " ");
             }
 
             // A non-zero lbkdnummer appends a further label suffix, for all types.

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using pelveRel.Linq;
-using fenvoBex.Kern;
 using dnI18n.Properties;
-using dnSDLData.Systemzugriff;
-using dnStart;
 using zaldeTra;
 
 namespace pelveRel

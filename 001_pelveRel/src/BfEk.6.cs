@@ -7,16 +7,14 @@ using System.Data;
 using Microsoft.Win32;
 using System.Text;
 using System.Globalization;
-using ExtensionMethods;
 using Microsoft.SqlServer.Server;
 using pelveRel.Linq;
-using static pelveRel.ProcDataRead;
 
 namespace pelveRel
 {
     #region class - BfEk
     /// <summary>BelegbearbeitungEK</summary>
-    static class BfEk
+    static partial class BfEk
     {
 
         #region method - Ek_DataTableWeInit
@@ -786,7 +784,7 @@ namespace pelveRel
                             {
                                 // Substring(1) removes the leading comma; the message shows for
                                 // example "[12,,34,]".
-                                cMessage = dnI18n.Properties.Resources._t0245_2_belege_wurden_geaendert + "\r\n[" + cBelegGeaendert.Substring(1) + "]";
+                                cMessage = mellaVio.Properties.Resources._t0245_2_belege_wurden_geaendert + "\r\n[" + cBelegGeaendert.Substring(1) + "]";
                             }
                             else
                             {

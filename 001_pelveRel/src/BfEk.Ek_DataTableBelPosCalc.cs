@@ -276,7 +276,7 @@ internal static partial class BfEk
         if (!string.IsNullOrWhiteSpace(cIdListe))
         {
           string str = cIdListe.Substring(1);
-          string DdQueryString = $"\r\n SELECT mlidnr, mllager,\r\n {Bf.Bedarfsberechnung_get_Bedarf(Bf.ColumnsType.COLUMNS, (TableWithAlias) null, true, (object) true)} as xColBedarf\r\n FROM aellager WITH(NOLOCK)\r\n {DDTabJoin.InnerJoin_Aellager_Ael}\r\n WHERE mlidnr in({str})\r\n and mlmankey = {ExeStart.DDman.cAktiverMandant}\r\n";
+          string DdQueryString = $"\r\n SELECT mlidnr, mllager,\r\n {Bf.Bedarfsberechnung_get_Bedarf(Bf.ColumnsType.COLUMNS, (object) null, true, (object) true)} as xColBedarf\r\n FROM aellager WITH(NOLOCK)\r\n {DDTabJoin.InnerJoin_Aellager_Ael}\r\n WHERE mlidnr in({str})\r\n and mlmankey = {ExeStart.DDman.cAktiverMandant}\r\n";
           DDretDataTable retBedarf = DDRFreeSelect.bSuchToDataTable(DdQueryString);
           if (retBedarf.elOk && retBedarf.enCount > 0)
           {

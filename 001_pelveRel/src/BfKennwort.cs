@@ -3,16 +3,11 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using pelveRel.DorteRex;
-using pelveRel.Fehler;
 using pelveRel.Linq;
 using fenvoBex.Models;
 using priteTor.Enum;
-using dnGlobalVars;
 using dnI18n.Properties;
 using zaldeTra;
-using dnVfp.Converter;
-using static pelveRel.DorteRex.BfPruefeBerechtigung;
-using static dnGlobalVars.Language.i18nStatic;
 
 namespace pelveRel;
 
@@ -76,7 +71,7 @@ internal static partial class Bf
 
         public Kennwortfunc_Message ValidateInput(string benutzer, string kennwort)
         {
-            Kennwortfunc_Message return_kwFuncMessageName = Kennwortfunc_Message.CANCEL;
+            Kennwortfunc_Message return_kwFuncMessageName = Kennwortfunc_Message._None;
 
             //DataTable Lesen
             DDretDataTable benutzerTable = DDRFreeSelect.bSuchToDataTable("SELECT vykenn1, vykenn2, vykenn3, vykenn4, vymain FROM vevezb WITH(NOLOCK)", "vevezb");
@@ -86,11 +81,11 @@ internal static partial class Bf
             if (benutzerDataTable is not null)
             {
                 //Berechtigungsprüfung
-                byte[] benutzerEnc = (benutzer.Trim().ToUpper().PadRight(10)).DsEncryptToByteArray();
-                byte[] kennwortEnc = kennwort.PadRight(10).DsEncryptToByteArray();
+                byte[] benutzerEnc = Cryptography.DsEncryptToByteArray(benutzer.Trim().ToUpper().PadRight(10));
+                byte[] kennwortEnc = Cryptography.DsEncryptToByteArray(kennwort.PadRight(10));
                 if (!string.IsNullOrWhiteSpace(kennwort))
                 {
-                    byte[] schluesselEnc = kennwort.PadRight(20).DsEncryptToByteArray();
+                    byte[] schluesselEnc = Cryptography.DsEncryptToByteArray(kennwort.PadRight(20));
                     var row = benutzerDataTable.Where(x => x.Field<byte[]>("vykenn4").ArrayEquals(schluesselEnc)).FirstOrDefault();
                     if (row is not null)
                     {
@@ -108,7 +103,7 @@ internal static partial class Bf
                     foreach (var item in rows)
                     {
                         sgfVerz = item.Field<string>("vymain").PadRight(834);
-                        if (!string.IsNullOrWhiteSpace(item.Field<byte[]>("vykenn2").DsDecryptFromByteArray()))
+                        if (!string.IsNullOrWhiteSpace(Cryptography.DsDecryptFromByteArray(item.Field<byte[]>("vykenn2"))))
                         {
                             kennwortOld = item.Field<byte[]>("vykenn2");
                             break;
@@ -117,15 +112,15 @@ internal static partial class Bf
 
                     if (kennwortOld is null)
                     {
-                        return Kennwortfunc_Message.PASSWORD;
+                        return Kennwortfunc_Message._t0512_Benutzer_ungueltig;
                     }
                     if (!kennwortOld.ArrayEquals(kennwortEnc))
                     {
-                        return Kennwortfunc_Message.WRONGPASSWORD;
+                        return Kennwortfunc_Message._t0508_Kennwort_ungueltig;
                     }
                     byte[][] validKenn3s = benutzerDataTable.AsEnumerable().
-                        Where(x => !string.IsNullOrWhiteSpace(x.Field<byte[]>("vykenn3").
-                        DsDecryptFromByteArray()) && x.Field<byte[]>("vykenn1").ArrayEquals(benutzerEnc)).
+                        Where(x => !string.IsNullOrWhiteSpace(Cryptography.DsDecryptFromByteArray(x.Field<byte[]>("vykenn3")
+                        )) && x.Field<byte[]>("vykenn1").ArrayEquals(benutzerEnc)).
                         Select(oRow => oRow.Field<byte[]>("vykenn3")).ToArray();
 
                     var oRows = benutzerDataTable.AsEnumerable().Where(
@@ -161,16 +156,16 @@ internal static partial class Bf
                         //Protokoll schreiben
                         fkennwort_protokoll(_berechtigung, benutzer.ToUpper(), _pfkdnummer, _pfBelTyp, _pfbelnr, _pfidnr, _pfposnr, _pfprotnr, _pfval1, _pfval2);
 
-                        return_kwFuncMessageName = Kennwortfunc_Message.OK;
+                        return_kwFuncMessageName = Kennwortfunc_Message._Eingabe_Ok;
                     }
                     else
                     {
-                        return_kwFuncMessageName = Kennwortfunc_Message.NOBERECHTIGUNG;
+                        return_kwFuncMessageName = Kennwortfunc_Message._t0181_Keine_Berechtigung_Fuer_Funktion;
                     }
                 }
                 else
                 {
-                    return_kwFuncMessageName = Kennwortfunc_Message.PASSWORD;
+                    return_kwFuncMessageName = Kennwortfunc_Message._t0512_Benutzer_ungueltig;
                 }
             }
 
@@ -206,7 +201,7 @@ internal static partial class Bf
         /// <param name="plz">Falls für die Berechnung eine PLZ zugrunde gelegt werden soll, den die PLZ hier.</param>
         /// <param name="landKz">Falls für die Berechnung ein Landeskürzel zugrunde gelegt werden soll, dann das Landkürzel hier.</param>
         /// <returns>Datum des Ersatztermins.</returns>
-        public DateTime RestDatum(DateTime datum, int tage, int art, string landKz, string plz)
+        public DateTime RestDatum(DateTime datum, int tage, int art, string landKz = "", string plz = "")
         {
             DateTime resDatum = datum;
             if (art == 0)

@@ -106,7 +106,7 @@ namespace pelveRel
                     }
                     catch (DataException ex)
                     {
-                        result = Db.HandleExecutionException(ex, tableName: "dsgvo_sperren");
+                        result = DbExtensions.HandleExecutionException(ex, executionName: "dsgvo_sperren");
                     }
                 }
 

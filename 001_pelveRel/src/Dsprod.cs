@@ -3,7 +3,6 @@ namespace pelveRel;
 using dnI18n.Properties;
 using System;
 using System.Data;
-using Cache;
 
 /// <summary>
 /// Klasse beinhaltet alle Datenbank-Funktionen für das Produktionsverteilungsmodul

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using fenvoBex;
-using garraTro.Extended;
-using static garraTro.Extended.HelperExtensions;
 using dnI18n;
 
 namespace pelveRel

@@ -1,7 +1,5 @@
-using dnData.DDPublic.Extensions;
 using fenvoBex;
 using fenvoBex.Models;
-using dnEntities;
 using zaldeTra.Services;
 using System;
 using System.Collections.Generic;
@@ -75,7 +73,7 @@ namespace pelveRel
             KeyValuePair<int, WiedervorlageArt> singleOrDefault = ZeileSuchen( art );
             // An unknown type falls back to the "no type" row, so only types whose StammTyp
             // matches that row are listed.
-            if ( singleOrDefault.IsKeyValueEmpty() )
+            if ( ValueService.IsKeyValueEmpty(singleOrDefault) )
             {
                 singleOrDefault = Global.WiederVorlageArten.Value.First();
             }
@@ -474,9 +472,9 @@ $@"
                     {
                         // The select runs lazily on first access, with the due time at that
                         // moment. The 50 latest due reminders come first.
-                        Global.Wvorlage = new Lazy<List<Wvorlage>>( () =>
+                        Global.Wvorlage = new Lazy<List<fenvoBex.Models.Wvorlage>>( () =>
                         {
-                            var vwMain = new List<Wvorlage>();
+                            var vwMain = new List<fenvoBex.Models.Wvorlage>();
 
                             sqlAnweisung =
 $@"
@@ -505,7 +503,7 @@ $@"
                             {
                                 foreach ( DataRow r in oDtwv.DataTable.AsEnumerable() )
                                 {
-                                    vwMain.Add( new Wvorlage
+                                    vwMain.Add( new fenvoBex.Models.Wvorlage
                                     {
                                         Kennung = r.Field<string>( "wvkenn" ),
                                         Date = r.Field<DateTime?>( "wvam" ),
@@ -535,7 +533,7 @@ $@"
         /// Deletes or reschedules the current reminder. Call order matters: Init loads the row,
         /// IsUpdate sets _oRow, and only then may Update, Delete or the other checks run.
         /// </summary>
-        internal sealed class Loeschen : DDFactory.IDDWvor_Loeschen
+        internal sealed class Wvor_Loeschen : DDFactory.IDDWvor_Loeschen
         {
             BfSqlAelTran _transaction;
             DDretBool _updateOk;

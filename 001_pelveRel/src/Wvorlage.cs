@@ -1,15 +1,8 @@
 using VFPToolkit;
 using System.Collections.Generic;
-using VFPToolkit.dbc;
-using VFPToolkit.data;
 using pelveRel;
 using pelveRel.DorteRex;
 using garraTro;
-using dnStart;
-using VFPToolkit.user;
-using VFPToolkit.strings;
-using dnData.dbE_Mank.fkt;
-using VFPToolkit.devtools;
 using static VFPToolkit.Strings;
 
 namespace pelveRel
@@ -53,15 +46,15 @@ namespace pelveRel
 			return new List<WvorArt>
 				{
 					 new WvorArt(string.Empty, dnI18n.Properties.Resources._tcbwvohne, string.Empty, false, string.Empty, false, string.Empty, string.Empty, "xxx", string.Empty, string.Empty, string.Empty)
-					 , new WvorArt("VK", dnI18n.Properties.Resources._twtbevk, "bevk", false, "KD", ExeStart.DDvbkenn._vb_vkab							 , "kunden WITH(NOLOCK) " + DDTabJoin.eInnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
-					 , new WvorArt("EK", dnI18n.Properties.Resources._twtbeek, "beek", false, "LF", ExeStart.DDvbkenn._vb_ekab							 , "lief WITH(NOLOCK) " + DDTabJoin.eInnerJoin_Lief_Adressen,  "adname2", "DSMAIN", null, cbDef_LnrVorl, "N") ////Bestellungswortvorlagen
-					 , new WvorArt("ZE", dnI18n.Properties.Resources._twtzaei, "zaei", false, "KD", ExeStart.DDvbkenn._vb_ekab							 , "kunden WITH(NOLOCK) " + DDTabJoin.eInnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
-					 , new WvorArt("ZA", dnI18n.Properties.Resources._twtzaau, "zaau", false, "LF", ExeStart.DDvbkenn._vb_beopza						 , "lief WITH(NOLOCK) " + DDTabJoin.eInnerJoin_Lief_Adressen,  "adname2", "DSMAIN", null, cbDef_LnrVorl, "N")
+					 , new WvorArt("VK", dnI18n.Properties.Resources._twtbevk, "bevk", false, "KD", ExeStart.DDvbkenn._vb_vkab							 , "kunden WITH(NOLOCK) " + DDTabJoin.InnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
+					 , new WvorArt("EK", dnI18n.Properties.Resources._twtbeek, "beek", false, "LF", ExeStart.DDvbkenn._vb_ekab							 , "lief WITH(NOLOCK) " + DDTabJoin.InnerJoin_Lief_Adressen,  "adname2", "DSMAIN", null, cbDef_LnrVorl, "N") ////Bestellungswortvorlagen
+					 , new WvorArt("ZE", dnI18n.Properties.Resources._twtzaei, "zaei", false, "KD", ExeStart.DDvbkenn._vb_ekab							 , "kunden WITH(NOLOCK) " + DDTabJoin.InnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
+					 , new WvorArt("ZA", dnI18n.Properties.Resources._twtzaau, "zaau", false, "LF", ExeStart.DDvbkenn._vb_beopza						 , "lief WITH(NOLOCK) " + DDTabJoin.InnerJoin_Lief_Adressen,  "adname2", "DSMAIN", null, cbDef_LnrVorl, "N")
 					 , new WvorArt("WM", dnI18n.Properties.Resources._twtwemo, "wemo", false, "KD", ExeStart.DDvbkenn._vb_bewemo	//	 WM = Warenwirtschaftsmahnungen
-																			                                                 , "kunden WITH(NOLOCK) " + DDTabJoin.eInnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
-					 , new WvorArt("VS", dnI18n.Properties.Resources._twtupsabw, "vsabwups", false, "KD", ExeStart.DDvbkenn._vb_bevsab						 , "kunden WITH(NOLOCK) " + DDTabJoin.eInnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
-					 , new WvorArt("KD", dnI18n.Properties.Resources._twtstkd, "stkd", false, "KD", ExeStart.DDvbkenn._vb_sdkun							 , "kunden WITH(NOLOCK) " + DDTabJoin.eInnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
-					 , new WvorArt("LF", dnI18n.Properties.Resources._twtstlf, "stlf", false, "LF", ExeStart.DDvbkenn._vb_sdlf							 , "lief WITH(NOLOCK) " + DDTabJoin.eInnerJoin_Lief_Adressen,  "adname2", "DSMAIN", null, cbDef_LnrVorl, "N")
+																			                                                 , "kunden WITH(NOLOCK) " + DDTabJoin.InnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
+					 , new WvorArt("VS", dnI18n.Properties.Resources._twtupsabw, "vsabwups", false, "KD", ExeStart.DDvbkenn._vb_bevsab						 , "kunden WITH(NOLOCK) " + DDTabJoin.InnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
+					 , new WvorArt("KD", dnI18n.Properties.Resources._twtstkd, "stkd", false, "KD", ExeStart.DDvbkenn._vb_sdkun							 , "kunden WITH(NOLOCK) " + DDTabJoin.InnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
+					 , new WvorArt("LF", dnI18n.Properties.Resources._twtstlf, "stlf", false, "LF", ExeStart.DDvbkenn._vb_sdlf							 , "lief WITH(NOLOCK) " + DDTabJoin.InnerJoin_Lief_Adressen,  "adname2", "DSMAIN", null, cbDef_LnrVorl, "N")
 					 , new WvorArt("AR", dnI18n.Properties.Resources._twtstar, "star", true , "AR", ExeStart.DDvbkenn._vb_sdart							 , "ael", "arben", "DSMAIN", null, cbDef_ApoVorl, "C")
 					 , new WvorArt("ET", dnI18n.Properties.Resources._twtstet, "stet", true , "ET", ExeStart.DDvbkenn._vb_sdet							 , "ael", "arben", "DSMAIN", null, cbDef_ApoVorl, "C")
 					 , new WvorArt("LV", dnI18n.Properties.Resources._twtstlv, "stlv", true , "LV", ExeStart.DDvbkenn._vb_sdloh							 , "ael", "arben", "DSMAIN", null, cbDef_ApoVorl, "C")
@@ -69,7 +62,7 @@ namespace pelveRel
 					 , new WvorArt("LE", dnI18n.Properties.Resources._twtstle, "stle", true , "LE", ExeStart.DDvbkenn._vb_sdloh							 , "ael", "arben", "DSMAIN", null, cbDef_ApoVorl, "C")
 					 , new WvorArt("LG", dnI18n.Properties.Resources._twtstlg, "stlg", true , "LG", ExeStart.DDvbkenn._vb_sdlohgrup						 , "ael", "arben", "DSMAIN", null, cbDef_ApoVorl, "C")
 					 , new WvorArt("DO", dnI18n.Properties.Resources._twtstdo, "stdo", true , "DO", ExeStart.DDvbkenn._vb_sddok								 , "dokument", "dokument", "DSMAIN", null, "dointnr = " + cDoIntNr + " and domankey = " + ExeStart.DDman.cAktiverMandant, "N")
-					 , new WvorArt("IN", dnI18n.Properties.Resources._twtstin, "stin", true , "IN", ExeStart.DDvbkenn._vb_sdint							 , "inter WITH(NOLOCK) " + DDTabJoin.eInnerJoin_Inter_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
+					 , new WvorArt("IN", dnI18n.Properties.Resources._twtstin, "stin", true , "IN", ExeStart.DDvbkenn._vb_sdint							 , "inter WITH(NOLOCK) " + DDTabJoin.InnerJoin_Inter_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
 					 , new WvorArt("WA", dnI18n.Properties.Resources._twtstwa, "stwa", true , "WA", ExeStart.DDvbkenn._vb_sdwaeh							 , "kowaeh", "koutext", "DSMAIN", null, "koukey = " + SqlFuncString.CharExp(cNummer), "C")
 
 					 //Fimand Var
@@ -84,8 +77,8 @@ namespace pelveRel
 																			                                                 , "filief WITH(NOLOCK) INNER JOIN adressen WITH(NOLOCK) ON lief.lfadnummer = adressen.adnummer", "fimand WITH(NOLOCK) INNER JOIN adressen WITH(NOLOCK) on adnummer = fmadnummer", "DSFINA,DSMAIN", null, "fmmankey = " + SqlFuncString.CharExp(cNummer), "N")
 
 					 , new WvorArt("AD", dnI18n.Properties.Resources._twtstadr, "stadr", true , "AD", false																, "adressen", "adname2", "DSFINA,DSMAIN", null, "adnummer = " + SqlFuncString.CharExp(cNummer), "N")
-					 , new WvorArt("KK", dnI18n.Properties.Resources._twtbekk, "bekk", true , "KD", ExeStart.DDvbkenn._vb_bekasse							 , "kunden WITH(NOLOCK) " + DDTabJoin.eInnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N") //Kasse //Bestellungswortschreiben
-					 , new WvorArt("HD", dnI18n.Properties.Resources._twthdmain, "hdmain", false, "KD", ExeStart.DDvbkenn._vb_HdNeu							 , "kunden WITH(NOLOCK) " + DDTabJoin.eInnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
+					 , new WvorArt("KK", dnI18n.Properties.Resources._twtbekk, "bekk", true , "KD", ExeStart.DDvbkenn._vb_bekasse							 , "kunden WITH(NOLOCK) " + DDTabJoin.InnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N") //Kasse //Bestellungswortschreiben
+					 , new WvorArt("HD", dnI18n.Properties.Resources._twthdmain, "hdmain", false, "KD", ExeStart.DDvbkenn._vb_HdNeu							 , "kunden WITH(NOLOCK) " + DDTabJoin.InnerJoin_Kunden_Adressen, "adname2", "DSMAIN", null, cbDef_KnrVorl, "N")
 					};
 
 		}

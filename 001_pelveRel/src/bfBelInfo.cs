@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using pelveRel.Linq;
 using static pelveRel.Extensions;
-using static ExeStart;
+using ExeStart;
 
 namespace pelveRel
 {
@@ -162,7 +162,7 @@ WHERE lbbelid = {nBelId.CharExp()}
             if (oRow == null) throw new ArgumentNullException(nameof(oRow));
             if (cRowFeldWaehrungVon == null) throw new ArgumentNullException(nameof(cRowFeldWaehrungVon));
 
-            FelderPruefen(oRow, cRowFeldWaehrungVon);
+            oRow.FelderPruefen(cRowFeldWaehrungVon);
 
             string cWaehrungVon = oRow.Field<string>(cRowFeldWaehrungVon);
 
@@ -187,7 +187,7 @@ WHERE lbbelid = {nBelId.CharExp()}
             if (oRow == null) throw new ArgumentNullException(nameof(oRow));
             if (cRowFeldFremdWaehrung == null) throw new ArgumentNullException(nameof(cRowFeldFremdWaehrung));
 
-            FelderPruefen(oRow, cRowFeldFremdWaehrung);
+            oRow.FelderPruefen(cRowFeldFremdWaehrung);
 
             string cWaehrungIn = oRow.Field<string>(cRowFeldFremdWaehrung);
 
@@ -214,7 +214,7 @@ WHERE lbbelid = {nBelId.CharExp()}
             if (cRowFeldKurs == null) throw new ArgumentNullException(nameof(cRowFeldKurs));
             if (cRowFeldEinheit == null) throw new ArgumentNullException(nameof(cRowFeldEinheit));
 
-            FelderPruefen(oRow, cRowFeldVkPreis, cRowFeldDatum, cRowFeldKurs, cRowFeldEinheit);
+            oRow.FelderPruefen(cRowFeldVkPreis, cRowFeldDatum, cRowFeldKurs, cRowFeldEinheit);
 
             var bVkPreis = oRow.Field<decimal>(cRowFeldVkPreis);
 
@@ -255,7 +255,7 @@ WHERE lbbelid = {nBelId.CharExp()}
             if (oRow == null) throw new ArgumentNullException(nameof(oRow));
             if (cRowFeldEkPreis == null) throw new ArgumentNullException(nameof(cRowFeldEkPreis));
 
-            FelderPruefen(oRow, cRowFeldEkPreis);
+            oRow.FelderPruefen(cRowFeldEkPreis);
             var bEkPreis = oRow.Field<decimal>(cRowFeldEkPreis);
 
             // Only the sales price is converted. The purchase price is used as stored in the row,

@@ -5,10 +5,8 @@ using System.Linq;
 
 using fenvoBex;
 using dnI18n;
-using dnStart;
 
 using zaldeTra;
-using dnData.DDClass;
 using pelveRel.DorteRex;
 using pelveRel.DorteRex.DDRTab;
 using pelveRel.Linq;

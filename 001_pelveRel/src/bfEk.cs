@@ -206,7 +206,7 @@ namespace pelveRel
 			var rowBelKopf = dt_BelKopf.Rows[0];
 			// A set CFILIALE always overrides the branch stored in the row. The row's lbfil is
 			// used only when CFILIALE is blank.
-			var cFilialeVEOderRow = (ExeStart.DDfil.CFILIALE.IsNullOrWhiteSpace() ? rowBelKopf.GetString("lbfil") : ExeStart.DDfil.CFILIALE);
+			var cFilialeVEOderRow = (string.IsNullOrWhiteSpace(ExeStart.DDfil.CFILIALE) ? rowBelKopf.GetString("lbfil") : ExeStart.DDfil.CFILIALE);
 
 			return $@"
  UPDATE bestlk SET

@@ -6,6 +6,7 @@ using System.Linq.Expressions;
 using System.Reflection;
 using pelveRel.DDFactory;
 using pelveRel.MentionDbContext;
+using fenvoBex.Models;
 using garraTro.Enums.Mention;
 using garraTro.Models.Mention;
 using zaldeTra;
@@ -192,7 +193,7 @@ internal sealed class DDVeGlobService : IDDVe, IDDVeGlobal
                 }
                 catch (DataException ex)
                 {
-                    result = ex.HandleExecutionException(null, "saveVe");
+                    result = DbExtensions.HandleExecutionException(ex, null, "saveVe");
                     break;
                 }
             }

@@ -151,7 +151,7 @@ internal sealed class DDVeService : IDDVe
                 }
                 catch (DataException ex)
                 {
-                    result = ex.HandleExecutionException(null, "saveVe");
+                    result = DbExtensions.HandleExecutionException(ex, null, "saveVe");
                     break;
                 }
             }

@@ -82,7 +82,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
                 var validTmpRowGroup = TmpTranLago
                     .Where(row => row.Field<decimal>("ammenge") != 0
                     && row.Field<decimal>("xGesMenge") > 0
-                    && BBL.HasTranLagoRowValidStorageFunction(row, lagerOrtFunktion, support: true)
+                    && BBL.HasTranLagoRowValidStorageFunction(row, lagerOrtFunktion, ignoreAovplag: true)
                     && EvaluateStorageUnit(row))
                     .GroupBy(grpRow => grpRow.Field<string>("aolago1"))
                     .OrderBy(grpRow => grpRow.Max(x => x.Field<DateTime>("xAbgAmdate")))

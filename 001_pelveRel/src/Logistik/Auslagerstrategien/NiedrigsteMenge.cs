@@ -44,7 +44,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
                 // Chooses the location with the lowest priority value, then the smallest summed
                 // quantity, then the lowest key. With no candidate, FirstOrDefault yields 0.
                 int aoKey = TmpTranLago.Where(row => row.Field<decimal>("ammenge") != 0
-                    && BBL.HasTranLagoRowValidStorageFunction(row, lagerOrtFunktion, support: true)
+                    && BBL.HasTranLagoRowValidStorageFunction(row, lagerOrtFunktion, ignoreAovplag: true)
                     && EvaluateStorageUnit(row))
                     .GroupBy(row => new
                     {

@@ -52,7 +52,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
                             rowRepl.SetField<int>("xAbgAmKey", updateInfo.AmKey);
                             rowRepl.SetField<DateTime>("xAbgAmDate", updateInfo.AmDate);
                         },
-                        rowWhere => rowWhere.Field<int>("aokey") == updateInfo.AmKey);
+                        rowWhere => rowWhere.Field<int>("aokey") == aokey);
                     }
                 }
             }

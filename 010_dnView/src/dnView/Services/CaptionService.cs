@@ -1,11 +1,7 @@
-using fenvoBex.Model.DataModel.Mapping;
-using dnView.DevHelper;
-using dnView.EntityModel.RechnungGroup.Model;
 using solvaFen;
 using solvaFen.Enums;
 using solvaFen.Models;
 using dnViewFactory;
-using dnViewFactory.ModelFactory;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -41,7 +37,7 @@ namespace dnView.Services
             }
             return controls;
         }
-        internal static void SetControlsCaptions(IEnumerable<ControlModel> controls, String tableName)
+        internal static void SetControlsCaptions(IEnumerable<ControlModel> controls, String tableName = "")
         {
             if (controls != null)
             {
@@ -69,7 +65,7 @@ namespace dnView.Services
             }
         }
         private static String GetFeldCaptionMarkedAsUndefined(String feldName) => $"[{feldName}]";
-        internal static String GetCaptionByColumnName(String columnName, String tableName)
+        internal static String GetCaptionByColumnName(String columnName, String tableName = "")
         {
             String caption = dnI18n.DDCap.fTsgInSprache(tableName, columnName);
             // An empty or null translation yields "[column]".

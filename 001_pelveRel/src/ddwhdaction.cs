@@ -1,6 +1,4 @@
-using System.Windows.Forms;
 using ExeStart;
-using LibDataFactory; 
 using System.Data.SqlClient;
 using dnI18n;
 using System.ComponentModel.DataAnnotations;

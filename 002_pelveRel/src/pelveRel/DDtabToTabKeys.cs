@@ -21,6 +21,7 @@ namespace pelveRel
     }
     internal class DDtabFeldListe : List<DDtabFeldPaar>
     {
+        internal void Add(string cTabName, string cFeldName, string cManKeyName, int nManKeyWert) => Add(new DDtabFeldPaar(cTabName, cFeldName, cManKeyName, nManKeyWert));
     }
     
     /// <summary>

@@ -6,7 +6,6 @@ using System.Linq;
 using pelveRel.DDFactory;
 using fenvoBex;
 using dnI18n;
-using dnStart;
 using zaldeTra;
 using System.Runtime.CompilerServices;
 
@@ -118,7 +117,7 @@ namespace pelveRel.DDWrite.DDWTab {
 			if (!elBerEditVorhanden)
 			{
 				lRetBool.elOk = false;
-				lRetBool.ecMessage = dnI18n.Properties.Resources._t0181_keine_berechtigung_fuer_funktion ?? "";
+				lRetBool.ecMessage = mellaVio.Properties.Resources._t0181_keine_berechtigung_fuer_funktion ?? "";
 				lRetBool.enMessageId = 181;
 			}
 
@@ -134,7 +133,7 @@ namespace pelveRel.DDWrite.DDWTab {
 			DDretBool lRetBool2 = DDfeldPruefen.fFelderReferenzenPruefen(ecDbTabName, oRow, eFelder);
 			// Reference errors are added to the field errors. A reference result that is ok does
 			// not overwrite a failure already in lRetBool.
-			if (lRetBool2.eOk == false)
+			if (lRetBool2.elOk == false)
 			{
 				DDretPruefListe lPrListe = lRetBool2.fPruefListeGet();
 				lRetBool.fPruefAdd(lPrListe);
@@ -143,7 +142,7 @@ namespace pelveRel.DDWrite.DDWTab {
 
 			// eventuelle Zusatz - Checks bei JEDER Tabelle
 			// die sind bewusst Nicht-Static damit es immer die Speziallkeys der aktuellen Tab-Class sind
-			if (lRetBool.eOk == true)
+			if (lRetBool.elOk == true)
 			{
 				DDretPruefListe lList = fRowPruefenPlus(oRow);
 				if (lList.Count > 0)
@@ -157,7 +156,7 @@ namespace pelveRel.DDWrite.DDWTab {
 			// shows an error.
 			oRow.ClearErrors();   // soll werden falls Darstellung als NEU NEU Insert ist ...
 
-			if (lRetBool.eOk == false)
+			if (lRetBool.elOk == false)
 			{
 				foreach (DDfehlerDef item in lRetBool.fPruefListeGet()) 
 				{
@@ -185,7 +184,7 @@ namespace pelveRel.DDWrite.DDWTab {
 			DDretBool lRetBool = fBerechtigungPruefen();
 
 			//   FILTER-FELDER in den Datensatz einschreiben falls da noch was dazugehängt werden soll ...
-			if (lRetBool.eOk)
+			if (lRetBool.elOk)
 			{
 				// Filter values are written into the key fields before validation, so the checks
 				// see the final key.
@@ -193,7 +192,7 @@ namespace pelveRel.DDWrite.DDWTab {
 				lRetBool = fRowPruefen(oRow);
 			}
 
-			if (lRetBool.eOk)
+			if (lRetBool.elOk)
 			{
 				fRowKalkulieren(oRow);
 				string lSql = DDsql.fFieldsToInsert(ecDbTabName, oRow, eFelder); //	Edit       z.B. Ausw_Kat_Keys
@@ -237,12 +236,12 @@ namespace pelveRel.DDWrite.DDWTab {
 
 			lRetBool = fBerechtigungPruefen();
 
-			if (lRetBool.eOk == true)
+			if (lRetBool.elOk == true)
 			{
 				lRetBool = this.fRowPruefen(oRow);
 			}
 
-			if (lRetBool.eOk == true)
+			if (lRetBool.elOk == true)
 			{
 				// The new key taken from the row is compared with the old key. Only a changed key
 				// needs the reference check.
@@ -271,7 +270,7 @@ namespace pelveRel.DDWrite.DDWTab {
 				}
 			}
 
-			if (lRetBool.eOk == true)
+			if (lRetBool.elOk == true)
 			{
 				fRowKalkulieren(oRow);
 				// The WHERE clause uses the old key, so the row is found even when the update
@@ -325,36 +324,36 @@ namespace pelveRel.DDWrite.DDWTab {
 				elExclusiveGesperrt = true;
 			}
 
-			if (lRetBool.eOk == true)
+			if (lRetBool.elOk == true)
 			{
 				// A delete is refused with message 52 while any other table still references the
 				// first key field.
 				lRetBool = fIsUpdatePossible(oPrimKey, true);
 			}
 
-			if (lRetBool.eOk == true)
+			if (lRetBool.elOk == true)
 			{
 				string lWhere = DDsql.fFieldsToWhere(eFelder, oPrimKey);
 				string lSql = "DELETE FROM " + ecDbTabName + " WHERE " + lWhere;
 
 				lRetBool = eTranIntern.bConnect();
-				if (lRetBool.eOk == true)
+				if (lRetBool.elOk == true)
 				{
 					// This repeats the condition already checked just above.
-					if (lRetBool.eOk == true)
+					if (lRetBool.elOk == true)
 						lRetBool = eTranIntern.bTranBegin();
-					if (lRetBool.eOk == true)
+					if (lRetBool.elOk == true)
 						lRetBool = eTranIntern.bLock(ecDbTabName, lWhere, oPrimKey, false, false);
 					// falls eine Tab noch zusätzlich locken will z.B. ...
-					if (lRetBool.eOk == true)
+					if (lRetBool.elOk == true)
 						lRetBool = fRelationsSperren(oPrimKey);
-					if (lRetBool.eOk == true)
+					if (lRetBool.elOk == true)
 						lRetBool = eTranIntern.bSql(lSql, false);
 					// falls eine Tab  relationen LÖSCHEN will
-					if (lRetBool.eOk == true)
+					if (lRetBool.elOk == true)
 						lRetBool = fRelationsLoeschen(oPrimKey);
 
-					if (lRetBool.eOk == true)
+					if (lRetBool.elOk == true)
 						eTranIntern.bTranCommit();
 					else
 						eTranIntern.bTranRollback();
@@ -397,7 +396,7 @@ namespace pelveRel.DDWrite.DDWTab {
 			{
 				BfSqlRead lSqlSuch = new BfSqlRead("oSuch");
 				lRetBool = lSqlSuch.bConnect();
-				if (lRetBool.eOk)
+				if (lRetBool.elOk)
 				{
 				// Only ecPrimKeyFeldName1 is checked against the referencing tables. The other key
 				// fields play no part in the conflict search.
@@ -471,7 +470,7 @@ namespace pelveRel.DDWrite.DDWTab {
 		{
 			DDretBool lRetBool = new DDretBool(true, "", "", 0);
 			lRetBool = fRowPruefen(oRow);
-			if (lRetBool.eOk == true)
+			if (lRetBool.elOk == true)
 			{
 				fRowKalkulieren(oRow);
 				string lWhere = DDsql.fFieldsToWhere(eFelder, oPrimKey);
@@ -730,10 +729,10 @@ namespace pelveRel.DDWrite.DDWTab {
 				}
 
 				lRetBool = eTranIntern.bConnect();
-				if (lRetBool.eOk)
+				if (lRetBool.elOk)
 					lRetBool = eTranIntern.bTranBegin();
 
-				if (lRetBool.eOk)
+				if (lRetBool.elOk)
 				{
 					for (int lIdx = 0; lIdx < eFremdKeys.Count; ++lIdx)
 					{
@@ -749,10 +748,10 @@ namespace pelveRel.DDWrite.DDWTab {
 					}
 				}
 
-				if (lRetBool.eOk)
+				if (lRetBool.elOk)
 					lRetBool = eTranIntern.bSql(lSql, false);
 
-				if (lRetBool.eOk)
+				if (lRetBool.elOk)
 					lRetBool = eTranIntern.bTranCommit();
 				else
 					eTranIntern.bTranRollback();

@@ -1,6 +1,4 @@
-using priteTor.Versions;
 using zaldeTra;
-using zaldeTra.DatenFactory.Extensions;
 
 namespace pelveRel.DDWrite.DDWTab
 {

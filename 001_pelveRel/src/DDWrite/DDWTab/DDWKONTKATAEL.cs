@@ -1,4 +1,3 @@
-using dnData.DDBase;
 using zaldeTra;
 
 namespace pelveRel.DDWrite.DDWTab

@@ -1,4 +1,3 @@
-using dnData.DDBase;
 
 namespace pelveRel.DDWrite.DDWTab
 { 

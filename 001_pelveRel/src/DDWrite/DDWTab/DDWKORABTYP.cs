@@ -1,4 +1,3 @@
-using dnData.DDBase;
 using System.Data;
 using System;
 
@@ -48,7 +47,7 @@ namespace pelveRel.DDWrite.DDWTab
             // shared text.
             if (oRow.Field<string>(fe).Contains(","))
             {
-                oPruefListe.fAddFeldFehlerText(ecDbTabName, fe, "',' " + dnI18n.Properties.Resources._tsg_479);
+                oPruefListe.fAddFeldFehlerText(ecDbTabName, fe, "',' " + mellaVio.Properties.Resources._tsg_479);
             }
 
             fe = "rbtproz";
@@ -56,7 +55,7 @@ namespace pelveRel.DDWrite.DDWTab
             // rbtproz, and its text names both fields.
             if (oRow.IsFieldEmpty(fe) && oRow.IsFieldEmpty("rbtbetr")) 
             {
-                oPruefListe.fAddFeldFehlerText(ecDbTabName, fe, dnI18n.Properties.Resources._tsg_13 + " / " + dnI18n.Properties.Resources._tsg_44);
+                oPruefListe.fAddFeldFehlerText(ecDbTabName, fe, dnI18n.Properties.Resources._tsg_13 + " / " + mellaVio.Properties.Resources._tsg_44);
             }
             return oPruefListe;
         }

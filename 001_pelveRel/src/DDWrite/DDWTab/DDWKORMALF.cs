@@ -1,5 +1,4 @@
 using System.Data;
-using dnData.DDBase;
 using zaldeTra;
 
 namespace pelveRel.DDWrite.DDWTab

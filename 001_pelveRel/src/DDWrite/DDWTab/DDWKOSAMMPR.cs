@@ -1,4 +1,3 @@
-using dnData.DDBase;
 using System.Data;
 
 namespace pelveRel.DDWrite.DDWTab

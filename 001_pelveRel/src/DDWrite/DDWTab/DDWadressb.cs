@@ -1,11 +1,7 @@
-using dnBase;
-using zaldeTra.Dialogs;
 using fenvoBex;
 using garraTro;
 using dnI18n;
 using zaldeTra;
-using dnBizObj;
-using dnData.BizObj;
 
 
 namespace pelveRel.DDWrite.DDWTab

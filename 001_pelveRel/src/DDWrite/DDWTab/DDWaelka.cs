@@ -1,8 +1,6 @@
 using dnI18n;
 using garraTro;
 using zaldeTra;
-using dnVfp;
-using dnStart;
 using pelveRel;
 using priteTor;
 

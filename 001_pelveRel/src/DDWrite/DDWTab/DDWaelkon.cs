@@ -3,7 +3,6 @@ namespace pelveRel.DDWrite.DDWTab {
    using System.Data;
    using System.Collections.Generic;
    using System.Linq;
-   using dnStart;
    using pelveRel.DorteRex;
    using pelveRel.DorteRex.DDRTab;
    using pelveRel.Linq;
@@ -120,7 +119,7 @@ namespace pelveRel.DDWrite.DDWTab {
 
          // Datum muss immer eingegeben werden
          if (oRow.IsFieldEmpty("axgueltig")) {
-            ret.fAddFeldFehlerText(this.ecDbTabName, "axgueltig", Properties.Resources._tsg_449); // Eingabe ungültig: Datum ist erforderlich!
+            ret.fAddFeldFehlerText(this.ecDbTabName, "axgueltig", mellaVio.Properties.Resources._tsg_449); // Eingabe ungültig: Datum ist erforderlich!
             datum_OK = false;
          }
          else if (oRow.Field<string>("axstatus") == "E" && oRow.Field<string>("axsts") == _sts_IGL_mitSteuer
@@ -150,11 +149,11 @@ namespace pelveRel.DDWrite.DDWTab {
                         datum_OK = false;
                      }
                      else if (this._nIdnr == 0 && oRow.Field<string>("axstatus") == _status_Einkauf &&
-                        (oArtikelRow.IsFieldNotEmpty("argruppe") || oArtikelRow.Field<string>("artyp") == "L")) {
+                        (!oArtikelRow.IsFieldEmpty("argruppe") || oArtikelRow.Field<string>("artyp") == "L")) {
                         ret.fAddFeldFehlerText(this.ecDbTabName, "axstatus", Properties.Resources._t0720_nur_erloeskonten_fuer_gruppen_leistungen);
                         datum_OK = false;
                      }
-                     else if (oArtikelRow.IsFieldNotEmpty("argruppe")) {
+                     else if (!oArtikelRow.IsFieldEmpty("argruppe")) {
                         // Prüfung, ob die zugeordneten Gruppen den gleichen MwStSatz haben
                         // ==> Fehler, wenn 2 Sätze gefunden werden => dann Fehlermeldung ausgeben
                         string vsql = "\r\nSELECT MAX(agidnr), armwstsatz, MAX(aranummer)" +
@@ -227,7 +226,7 @@ namespace pelveRel.DDWrite.DDWTab {
                // In shipping mode only the account presence and the purchase toll/environment
                // combination are checked.
                if (oRow.IsFieldEmpty("axidnr")) {
-                  ret.fAddFeldFehlerText(this.ecDbTabName, "axidnr", Properties.Resources._tsg_872); // Bei Versandart Konto eingeben!
+                  ret.fAddFeldFehlerText(this.ecDbTabName, "axidnr", mellaVio.Properties.Resources._tsg_872); // Bei Versandart Konto eingeben!
                }
                else if (oRow.Field<string>("axstatus") == _status_Einkauf && 
                        oRow.Field<string>("axversand").In(_arversand_Mautgeb, _arversand_Umweltpausch)) {

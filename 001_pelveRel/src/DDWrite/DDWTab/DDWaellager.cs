@@ -1,5 +1,3 @@
-using dnStart;
-using pelveRel.Access;
 using zaldeTra;
 
 namespace pelveRel.DDWrite.DDWTab

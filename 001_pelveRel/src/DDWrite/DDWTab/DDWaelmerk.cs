@@ -1,4 +1,3 @@
-using pelveRel.Access;
 using dnI18n;
 using zaldeTra;
 

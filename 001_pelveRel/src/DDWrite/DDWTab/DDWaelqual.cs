@@ -1,9 +1,6 @@
-using dnVfp;
-using pelveRel.DDWrite.DDWbase;
 using System;
 using System.Data;
 using dnI18n;
-using dnI18nStrings;
 
 namespace pelveRel.DDWrite.DDWTab
 {

@@ -1,5 +1,3 @@
-using dnStart;
-using pelveRel.Access;
 using dnI18n;
 using zaldeTra;
 

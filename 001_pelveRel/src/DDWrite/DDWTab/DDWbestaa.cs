@@ -1,6 +1,5 @@
 namespace pelveRel.DDWrite.DDWTab {
    using System.Data;
-   using dnStart;
 
    /// <summary>
    /// Customer agreement table, bound to both the active mandant and the customer mandant.
@@ -44,7 +43,7 @@ namespace pelveRel.DDWrite.DDWTab {
          if (oRow.RowState == DataRowState.Added) {
             // Takes the next number from the KAX counter with 9 digits; if the counter fails,
             // aabelnr stays as entered.
-            DDretInt mnVorgabe = LibMandant.Bf.Get_Belegnr("KAX", 9, 1, "", 0, false);
+            DDretInt mnVorgabe = Bf.Get_Belegnr("KAX", 9, 1, "", 0, false);
             if (mnVorgabe.elOk) {
                oRow.SetField("aabelnr", (int)mnVorgabe);
             }

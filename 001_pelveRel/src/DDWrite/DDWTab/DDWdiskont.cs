@@ -1,6 +1,4 @@
 using dnI18n.Properties;
-using dnSQLquery;
-using ExtensionMethods;
 using System.Data;
 
 namespace pelveRel.DDWrite.DDWTab {

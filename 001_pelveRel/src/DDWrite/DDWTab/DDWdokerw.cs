@@ -1,4 +1,3 @@
-using dnSQLquery;
 
 namespace pelveRel.DDWrite.DDWTab {
 	/// <summary>

@@ -1,5 +1,6 @@
 namespace pelveRel.DDWrite.DDWTab
 {
+	using DDWrite = pelveRel;
 	/// <summary>
 	/// db.+Feld bzw. db.+BerFeld
 	/// </summary>

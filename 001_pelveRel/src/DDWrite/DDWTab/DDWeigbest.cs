@@ -283,7 +283,7 @@ SELECT armwstsatz, ISNULL(aspben, arben) as arben, ardez, arekdez, arintrast,
                         this._aelTransaction.Bestand = oRow.GetDec("ebmenge") * -1;
                         this._aelTransaction.Bemerkung = oRow.GetString("ebnotizen");
 
-                        dlok = _aelTransaction.BestandBuchen(oRow.Field<int>("ebidnr"), oRow.Field<string>("eblager"), "HBB", "", "", lTransaktionAnlegen: false, RestriktionenPrüfen: false);
+                        dlok = _aelTransaction.BestandBuchen(oRow.Field<int>("ebidnr"), oRow.Field<string>("eblager"), "HBB", "", "", false, false);
 
                         if (!string.IsNullOrWhiteSpace(dlok.ecMessage))
                         {
@@ -324,17 +324,17 @@ SELECT armwstsatz, ISNULL(aspben, arben) as arben, ardez, arekdez, arintrast,
                     if ((lSammelabwicklung && (oRow["artyp"].ToString() == "L") && !lOhneBestand) & lMeldungFrage)
                     {
                         DDretBool oibool = Dsprod.lagerk_speichern(oTran,
-                                                                   cTransaktionart: "E",
-                                                                   lKukBeDatenEintrag: true,
-                                                                   cKukBeTransVorgang: "E",
-                                                                   nKukBeBelegNr: nBelegnr,
-                                                                   cKukBeKennung: "N",
-                                                                   nKukBeBeaKz: oRow.Field<int>("ebbeakz"),
-                                                                   nKukBeIdNr: oRow.Field<int>("ebidnr"),
-                                                                   cKukBeLager: oRow.Field<string>("eblager"),
-                                                                   nKukBeMenge: oRow.Field<decimal>("ebmenge"),
-                                                                   nKukBeReinSkonMitWaehInland: nBewertungspreis,
-                                                                   nKukBeReinSkonMitWahrInhlad: nEKLetzter);
+                                                                   pcBelTyp: "E",
+                                                                   plBestandbuchen: true,
+                                                                   pcUbeltyp: "E",
+                                                                   pnUbelnr: nBelegnr,
+                                                                   pcAksammstat: "N",
+                                                                   pnAkbeakz: oRow.Field<int>("ebbeakz"),
+                                                                   pnApidnr: oRow.Field<int>("ebidnr"),
+                                                                   pcLager: oRow.Field<string>("eblager"),
+                                                                   pnMenge: oRow.Field<decimal>("ebmenge"),
+                                                                   pnEKPreis: nBewertungspreis,
+                                                                   pnEKLager: nEKLetzter);
 
                         lok = oibool.elOk;
                         string ucfhler = oibool.ecMessage;
@@ -434,7 +434,7 @@ SET sestorno = 'S'
                     message = dnI18n.Properties.Resources._t1233_seriennummer_ungueltig;
                 else if (oRow.IsFieldEmpty("ebseriennr"))
                     // Seriennummern-/Chargenartikel ohne Eingabe
-                    message = dnI18n.Properties.Resources._t0307_sernr_leer;
+                    message = mellaVio.Properties.Resources._t0307_sernr_leer;
                 else if ((Convert.ToInt32(oRow["arsernr"]) == 1) && (Convert.ToInt32(oRow["ebmenge"]) > 1))
                     // Seriennummernartikel mit Menge größer 1
                     message = dnI18n.Properties.Resources._t1629_position_nur_menge_1;
@@ -483,7 +483,7 @@ ORDER BY seserid",
                             // Fehlermeldungstext setzen
                             if (!pruefimlager)
                             {
-                                message = (oRow.GetInt("archargen") == 1) ? dnI18n.Properties.Resources._t1234_chargennrnichtoderinnichtausreichenderanzahlimlager : dnI18n.Properties.Resources._t0316_sernr_aus_erfasst;
+                                message = (oRow.GetInt("archargen") == 1) ? dnI18n.Properties.Resources._t1234_chargennrnichtoderinnichtausreichenderanzahlimlager : mellaVio.Properties.Resources._t0316_sernr_aus_erfasst;
                             }
                         }
                     }

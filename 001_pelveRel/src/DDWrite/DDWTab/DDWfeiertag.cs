@@ -1,10 +1,7 @@
-using dnData.DDStruk;
 using dnI18n;
 using dnI18n.Properties;
 using System;
 using System.Data;
-using static pelveRel.DDStruk.DDclEnum;
-using static pelveRel.DDStruk.DDclDefOrdner;
 #pragma warning disable
 
 namespace pelveRel.DDWrite.DDWTab
@@ -57,7 +54,7 @@ namespace pelveRel.DDWrite.DDWTab
             var oPrLis = new DDretPruefListe();
             string lszFeld = "";
             lszFeld = "fdatumv";
-            if ((DateTime)oRow["fdatumv"] > (DateTime)oRow["fdatumb"] || ((DateTime)oRow["fdatumb"] - (DateTime)oRow["fdatumv"]).TotalDays > 100) { oPrLis.fAddFeldFehlerText(ecDbTabName, lszFeld,DDlistCap.ExeRM_TabVaria(tsg._tsg_449)); }
+            if ((DateTime)oRow["fdatumv"] > (DateTime)oRow["fdatumb"] || ((DateTime)oRow["fdatumb"] - (DateTime)oRow["fdatumv"]).TotalDays > 100) { oPrLis.fAddFeldFehlerText(ecDbTabName, lszFeld,mellaVio.Properties.Resources._tsg_449); }
             return oPrLis;
         }
 

@@ -1,4 +1,3 @@
-using dnData.DDbase;
 using ExeStart;
 
 namespace pelveRel.DDWrite.DDWTab

@@ -1,11 +1,8 @@
-using System.Windows.Forms;
 
-using dnData.ExtFunc;
 
 
 
 namespace pelveRel.DDWrite.DDWTab {
-  using static dnStart.BasFunc;
 
   /// <summary>
   /// Tabelle IMHEADER: Informationen über Mementofiles

@@ -10,7 +10,7 @@ namespace pelveRel.DDWrite.DDWTab {
          this.ecManKeyFeldName = "kpmankey";
          // The mandant key is read once at construction, so a later switch of the active mandant
          // does not reach an existing instance.
-         this.enManKeyWert = dnStart.ExeStart.DDman.nAktiverMandant;
+         this.enManKeyWert = ExeStart.DDman.nAktiverMandant;
          // The integer key is cast to text so it can serve as the display name column; 15
          // characters hold any int value including the sign.
          this.ecGetNameFeld = "CAST(xsatzid as VARCHAR(15))";
@@ -23,7 +23,7 @@ namespace pelveRel.DDWrite.DDWTab {
             { "kpzeit", new DDfeldDef("C", 4, 0, 0, 0, "ZEIT", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false) },
             { "kpwechgeld", new DDfeldDef("N", 15, 2, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false) },
             { "kpclose", new DDfeldDef("I", 0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false) },
-            { "kpmankey", new DDfeldDef("I", 0, 0, 0, 0, "", false, 0, dnStart.ExeStart.DDman.nAktiverMandant, false, false, false, false, "", false, false, "", "", -1, false) },
+            { "kpmankey", new DDfeldDef("I", 0, 0, 0, 0, "", false, 0, ExeStart.DDman.nAktiverMandant, false, false, false, false, "", false, false, "", "", -1, false) },
             { "kpbardiff", new DDfeldDef("N", 15, 2, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false) },
             { "kpk1diff", new DDfeldDef("N", 15, 2, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false) },
             { "kpk2diff", new DDfeldDef("N", 15, 2, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false) },

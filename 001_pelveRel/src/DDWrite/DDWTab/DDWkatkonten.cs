@@ -1,9 +1,6 @@
 using fenvoBex;
-using priteTor.Versions;
-using garraTro.Manipulieren.Entities;
 using dnI18n;
 using zaldeTra;
-using zaldeTra.DatenFactory.Extensions;
 
 namespace pelveRel.DDWrite.DDWTab
 {
@@ -27,7 +24,7 @@ namespace pelveRel.DDWrite.DDWTab
             ecManKeyFeldName = "kymankey";
             // Rows take the customer-category client value instead of the active client, so all
             // clients share these assignments.
-            enManKeyWert = zaldeTra.ExeStart.DDman.nKatKunden;
+            enManKeyWert = ExeStart.DDman.nKatKunden;
             DDtabFelderDef fel = new DDtabFelderDef();
             fel.Add("kymankey", new DDfeldDef("I", 0, 0, 0, 0, "", false, 6, enManKeyWert, false, false, false, false, "", false, false, "", "", -1, false));
             // Category and valid-from date carry "NE", so both key parts must be filled.
@@ -45,7 +42,7 @@ namespace pelveRel.DDWrite.DDWTab
             fel.Add("kyversand", new DDfeldDef("C", 1, 0, 0, 0, "", false, 5, -1, false, false, false, false, "", false, false, "", "", -1, false));
             eFelder = fel;
             // fInit needs the edit permission in place, so it is set before fInit is called.
-            elBerEdit_Main = zaldeTra.ExeStart.DDvbkenn._vb_ekon;
+            elBerEdit_Main = ExeStart.DDvbkenn._vb_ekon;
 
             fInit();
         }

@@ -1,5 +1,4 @@
 namespace pelveRel.DDWrite.DDWTab {
-   using dnStart;
 
    /// <summary>
    /// Category prices stored under the preset mandant, not the active one.

@@ -1,12 +1,9 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
 
-using dnData.ExtFunc;
 
 
 
 namespace pelveRel.DDWrite.DDWTab {
-  using static dnStart.BasFunc;
 
   /// <summary>
   /// Tabelle KDARTNUM: Kundenspezifische Artikelbezeichnung.

@@ -1,5 +1,3 @@
-using dnSQLquery;
-using ExtensionMethods;
 
 namespace pelveRel.DDWrite.DDWTab {
 	/// <summary>

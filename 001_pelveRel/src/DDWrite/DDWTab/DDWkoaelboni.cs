@@ -1,5 +1,4 @@
 using System.Data;
-using fenvoBex.Extensions;
 using dnI18n;
 
 namespace pelveRel.DDWrite.DDWTab
@@ -32,7 +31,7 @@ namespace pelveRel.DDWrite.DDWTab
             fel.Add("kbstaffkey", new DDfeldDef("C", 20, 0, 0, 0, "", false, 0, -1, false, false, false, false, "bonstaff", false, false, "", "", -1, false));
             fel.Add("kbreferenz", new DDfeldDef("L", 0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
             eFelder = fel;
-            elBerEdit_Main = zaldeTra.ExeStart.DDvbkenn._vb_BonusProgramme;
+            elBerEdit_Main = ExeStart.DDvbkenn._vb_BonusProgramme;
 
             fInit();
         }

@@ -1,5 +1,3 @@
-using fenvoBex.Extensions;
-using priteTor.Versions;
 using zaldeTra;
 
 namespace pelveRel.DDWrite.DDWTab

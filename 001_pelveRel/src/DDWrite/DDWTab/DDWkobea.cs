@@ -1,5 +1,3 @@
-using static pelveRel.Functions.FunctionsProjektBase;
-using static pelveRel.Functions.dnFunctionenExe;
 using System;
 using System.Data;
 using Microsoft.CSharp.RuntimeBinder;               // Für SqlFunc 

@@ -1,7 +1,4 @@
-using dnData.DDStruk;
 using dnI18n;
-using static pelveRel.DDStruk.DDclEnum;
-using static pelveRel.DDStruk.DDclDefOrdner;
 using dnI18n.Properties;
 #pragma warning disable
 

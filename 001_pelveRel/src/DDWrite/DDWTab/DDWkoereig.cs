@@ -1,8 +1,5 @@
-using dnData.DDStruk;
 using System.Data;
-using static pelveRel.DDStruk.DDclEnum;
 using System.Text;
-using static pelveRel.DDStruk.DDclDefOrdner;
 using dnI18n;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Entity.Infrastructure;

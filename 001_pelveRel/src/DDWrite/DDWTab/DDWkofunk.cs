@@ -1,6 +1,3 @@
-using dnData.DDStruk;
-using static pelveRel.DDStruk.DDclEnum;
-using static pelveRel.DDStruk.DDclDefOrdner;
 #pragma warning disable
 
 namespace pelveRel.DDWrite.DDWTab

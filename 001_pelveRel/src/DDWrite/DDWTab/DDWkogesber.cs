@@ -1,4 +1,3 @@
-using static pelveRel.Functions.dnFunctionenExe;
 
 // =========================================================
 namespace pelveRel.DDWrite.DDWTab

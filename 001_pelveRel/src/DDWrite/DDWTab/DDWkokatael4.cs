@@ -1,11 +1,5 @@
 using dnI18n;
 
-using dnData.DataBase;
-using dnData.DataBase.PortableSQL;
-using dnData.DDExt;
-using dnData.entity;
-using dnData.ComTypes;
-using pelveRel.DDWrite.DDWTabVal;
 
 namespace pelveRel.DDWrite.DDWTab
 {

@@ -1,11 +1,8 @@
 using System.Data;
 using System.Linq;
 using pelveRel.DorteRex;
-using pelveRel.DDWrite.DDWEntiAttrTypVal;
 using garraTro;
-using dnStart;
 using zaldeTra;
-using DnVfp;
 using dnI18n;
 
 namespace pelveRel.DDWrite.DDWTab {

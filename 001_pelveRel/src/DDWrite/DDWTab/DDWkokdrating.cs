@@ -2,7 +2,6 @@ namespace pelveRel.DDWrite.DDWTab {
    using System;
    using System.Data;
    using dnI18n;
-   using dnStart;
 
    /// <summary>
    /// Customer ratings per name and mandant; the mandant can be overridden by fInitFilter.

@@ -66,7 +66,7 @@ namespace pelveRel.DDWrite.DDWTab
             else if (oRow.GetInt("lppprio") > 0 && oRow.GetInt("lppfunc") == nPruefIndex)
             {
                 //Wenn der Lagereintrag für Kommissionierung ist, muss der Prio auf 0 gesetzt sein.
-                oRet.fAddFeldFehlerText(ecDbTabName, "", dnI18n.Properties.Resources._tsg_896);       //Kommissionierung muss den Prio-Wert 0 haben!	
+                oRet.fAddFeldFehlerText(ecDbTabName, "", mellaVio.Properties.Resources._tsg_896);       //Kommissionierung muss den Prio-Wert 0 haben!	
             }
             return oRet;
         }

@@ -4,7 +4,6 @@ namespace pelveRel.DDWrite.DDWTab
     using dnI18n;
     using static dnI18n.DDlistCap;
     using System.Data.OleDb;
-    using pelveRel.eDateFunc;
 
     internal sealed class DDWkolobewa : DDW000
     {

@@ -5,7 +5,6 @@ namespace pelveRel.DDWrite.DDWTab
     using static dnI18n.DDlistCap;
     using System.Data.OleDb;
     using System;
-    using pelveRel.eDateFunc;
 
     internal sealed class DDWkomarker : DDW000
     {

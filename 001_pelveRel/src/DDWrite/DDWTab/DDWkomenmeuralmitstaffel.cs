@@ -1,4 +1,3 @@
-using dnData.Entities.Tables;
 
 
 namespace pelveRel.DDWrite.DDWTab

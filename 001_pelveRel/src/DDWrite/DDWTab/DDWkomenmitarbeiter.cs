@@ -1,4 +1,3 @@
-using dnData.Options;
 
 namespace pelveRel.DDWrite.DDWTab
 {

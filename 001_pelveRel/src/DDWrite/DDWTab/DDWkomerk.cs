@@ -1,7 +1,5 @@
-using dnData.DDCmpre;
 using pelveRel.DorteRex.DDRTab;
 using pelveRel.Linq;
-using dnDataFuncExtensions;
 
 using System.Data;
 using System.Linq;

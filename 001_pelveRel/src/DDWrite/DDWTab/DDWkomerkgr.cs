@@ -1,5 +1,3 @@
-using dnData.DDCmpre;
-using dnDataFuncExtensions;
 
 using System;
 
@@ -71,11 +69,11 @@ WHERE  ';' + rtrim(kamerkgr) + ';' like '%;{5};%'";
             lcParms[2] = SqlFuncString.CharExp(oPrimKeyAlt[ecPrimKeyFeldName1]);
             // With old key AB and new key XY, ';AB;X;' becomes ';XY;X;' and is saved as 'XY;X;';
             // wrapping in semicolons stops AB from matching inside ABC.
-            lcParms[3] = SqlFuncString.CharExp(";" + oPrimKeyAlt[ecPrimKeyFeldName1].Trim() + ";");
-            lcParms[4] = SqlFuncString.CharExp(";" + oPrimKeyNeu[ecPrimKeyFeldName1].Trim() + ";");
+            lcParms[3] = SqlFuncString.CharExp(";" + oPrimKeyAlt[ecPrimKeyFeldName1].ToString().Trim() + ";");
+            lcParms[4] = SqlFuncString.CharExp(";" + oPrimKeyNeu[ecPrimKeyFeldName1].ToString().Trim() + ";");
             // This value goes straight into the LIKE pattern without CharExp, so quotes are
             // doubled by hand.
-            lcParms[5] = oPrimKeyAlt[ecPrimKeyFeldName1].Trim().Replace("'", "''");
+            lcParms[5] = oPrimKeyAlt[ecPrimKeyFeldName1].ToString().Trim().Replace("'", "''");
             #endregion //Vars
             string lcSql = string.Format(ecSql, lcParms);
 

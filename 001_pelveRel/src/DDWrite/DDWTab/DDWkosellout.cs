@@ -67,7 +67,7 @@ namespace pelveRel.DDWrite.DDWTab
             {
 
                 oRetList.fAddFeldFehlerText(this.ecDbTabName, "sodatumvon",
-                    dnI18n.Properties.Resources._tsg_884 + " " +
+                    mellaVio.Properties.Resources._tsg_884 + " " +
                     dnI18n.Properties.Resources._tsg_3416
                     );
 
@@ -76,7 +76,7 @@ namespace pelveRel.DDWrite.DDWTab
             {
                 // Same message as for a missing start date, attached to the end field.
                 oRetList.fAddFeldFehlerText(this.ecDbTabName, "sodatumbis",
-                    dnI18n.Properties.Resources._tsg_884 + " " +
+                    mellaVio.Properties.Resources._tsg_884 + " " +
                     dnI18n.Properties.Resources._tsg_3416
                     );
             }

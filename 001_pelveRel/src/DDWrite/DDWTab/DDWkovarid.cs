@@ -1,7 +1,6 @@
 using pelveRel;
 using fenvoBex;
 using dnI18n;
-using dnVfp;
 using priteTor;
 namespace pelveRel.DDWrite.DDWTab
 {

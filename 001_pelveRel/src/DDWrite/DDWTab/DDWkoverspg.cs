@@ -2,7 +2,6 @@ using pelveRel;
 using System.Data;
 using fenvoBex;
 using dnI18n;
-using dnVfp;
 using priteTor;
 namespace pelveRel.DDWrite.DDWTab
 {

@@ -1,6 +1,3 @@
-using fenvoBex.DDBasic.DDBasics;
-using fenvoBex.DDBasic.DDTabInfo;
-using fenvoBex.DDBasic.DDTabListe;
 using dnI18n.Properties;
 
 namespace pelveRel.DDWrite.DDWTab

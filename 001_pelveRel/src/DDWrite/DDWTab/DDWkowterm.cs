@@ -1,5 +1,3 @@
-using fenvoBex.DDBasic.DDBasics;
-using fenvoBex.DDBasic.DDTabInfo;
 using dnI18n.Properties;
 
 namespace pelveRel.DDWrite.DDWTab

@@ -1,7 +1,3 @@
-using pelveRel.DDWrite.DDWAbfrage;
-using fenvoBex.DDBasic.DDBasics;
-using fenvoBex.DDBasic.DDTabInfo;
-using fenvoBex.DDBasic.DDTabListe;
 using dnI18n.Properties;
 using System.Data;
 using System.Linq;

@@ -1,7 +1,5 @@
-using dnBase;
 using dnI18n;
 using zaldeTra;
-using dnVfp;
 
 namespace pelveRel.DDWrite.DDWTab
 {

@@ -1,13 +1,9 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data;
-using System.Windows.Forms;
-using System.Windows.Forms.VisualStyles;
 
-using dnBase;
 using dnI18n;
 using zaldeTra;
-using dnVfp;
 
 namespace pelveRel.DDWrite.DDWTab
 {

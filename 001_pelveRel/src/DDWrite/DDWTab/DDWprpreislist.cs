@@ -1,11 +1,7 @@
 using System.ComponentModel.DataAnnotations;
-using System.Windows.Forms;
-using System.Windows.Forms.VisualStyles;
 
-using dnBase;
 using dnI18n;
 using zaldeTra;
-using dnVfp;
 
 namespace pelveRel.DDWrite.DDWTab
 {

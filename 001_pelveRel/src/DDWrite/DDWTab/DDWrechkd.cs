@@ -1,10 +1,7 @@
-using dnBase;
-using zaldeTra.Dialogs;
 using fenvoBex;
 using garraTro;
 using dnI18n;
 using zaldeTra;
-using dnBizObj;
 
 
 namespace pelveRel.DDWrite.DDWTab

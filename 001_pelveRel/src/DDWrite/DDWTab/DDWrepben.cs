@@ -1,4 +1,3 @@
-using pelveRel.DDWrite.DDWbase;
 
 namespace pelveRel.DDWrite.DDWTab
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using dnStart;
 using zaldeTra;
 using fenvoBex;
-using static dnStart.ExeStart;
 using dnI18n;
 using pelveRel.DDFactory;
 using garraTro;
@@ -405,7 +403,7 @@ namespace pelveRel.DDWrite.DDWTab
             // pass neither test and are accepted.
             if (oRow.Field<decimal>("lwbetrag") > 0m && oRow.Field<decimal>("lwproz") > 0m)
             {
-                oRtn.fAddFeldFehlerText(ecDbTabName, "lwproz", dnI18n.Properties.Resources._tsg_44 + " + " + dnI18n.Properties.Resources._tsg_120);
+                oRtn.fAddFeldFehlerText(ecDbTabName, "lwproz", mellaVio.Properties.Resources._tsg_44 + " + " + dnI18n.Properties.Resources._tsg_120);
             }
             else
                 if (oRow.Field<decimal>("lwbetrag") == 0m && oRow.Field<decimal>("lwproz") == 0m)

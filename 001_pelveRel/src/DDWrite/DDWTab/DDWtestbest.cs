@@ -1,8 +1,4 @@
-using dnVfp;
-using pelveRel.DDWrite.DDWbase;
 using pelveRel.DDFactory;
-using dnDbGlobals;
-using dnI18nStrings;
 
 namespace pelveRel.DDWrite.DDWTab
 {

@@ -1,6 +1,5 @@
 using pelveRel.DorteRex.DDRTab;
 
-using DDisp;
 
 using zaldeTra;
 

@@ -1,9 +1,5 @@
-using dnVfp;
 using pelveRel.DDFactory;
-using pelveRel.DDWrite.DDWbase;
 using System;
-using dnDbGlobals;
-using dnI18nStrings;
 
 namespace pelveRel.DDWrite.DDWTab
 {

@@ -1,7 +1,5 @@
 using pelveRel.DorteRex.DDRTab;
-using pelveRel.Write;
 
-using DDisp;
 
 
 namespace pelveRel.DDWrite.DDWTab

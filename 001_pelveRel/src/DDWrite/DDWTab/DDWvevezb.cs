@@ -1,4 +1,3 @@
-using dnData.DataFactory;
 namespace pelveRel.DDWrite.DDWTab {
 	//<summary>DieBasis 'vevezb', Tabelle 'VEVEZB'; (objDDW object of Class DDWvevezb) from Table VEVEZB</summary>
 	internal sealed class DDWvevezb: DDW000 {

@@ -1,4 +1,3 @@
-using dnData.DataFactory;
 namespace pelveRel.DDWrite.DDWTab {
 	//<summary>DieBasis 'vevezb', Tabelle 'VEWWS'; (objDDW object of Class DDWvewws) from Table VEWWS</summary>
 	internal sealed class DDWvewws: DDW000 {

@@ -4,7 +4,6 @@ using pelveRel.DorteRex;
 using pelveRel.DorteRex.DDRTab;
 using fenvoBex;
 using dnI18n;
-using dnStart;
 
 namespace pelveRel.DDWrite.DDWTab
 {
@@ -199,7 +198,7 @@ namespace pelveRel.DDWrite.DDWTab
 					&& !oRow.IsFieldEmpty("vrdatumb")
 					&& oRow.GetDateTime("vrdatumv") > oRow.GetDateTime("vrdatumb"))
 				{
-					oRetPrfList.fAddFeldFehlerText(ecDbTabName, "vrdatumv", dnI18n.Properties.Resources._tsg_884);
+					oRetPrfList.fAddFeldFehlerText(ecDbTabName, "vrdatumv", mellaVio.Properties.Resources._tsg_884);
 				}
 				else
 				{
@@ -255,14 +254,14 @@ AND vkrabatt.vrvanummer = {SqlFuncString.CharExp(oRow, "vrvanummer")}";
 					{
 						oRetPrfList.fAddFehler(nist.fErrToRetBool(), "vridnr");
 					}
-					else if ((oRow.RowState == DataRowState.Modified && (!Equals(oRow["vrkdnummer", DataRowVersion.Original], oRow["vrkdnummer", DataRowVersion.Current]) ||
-													!Equals(oRow["vrkdkat", DataRowVersion.Original], oRow["vrkdkat", DataRowVersion.Current]) ||
-													!Equals(oRow["vridnr", DataRowVersion.Original], oRow["vridnr", DataRowVersion.Current]) ||
+					else if ((oRow.RowState == DataRowState.Modified && (!object.Equals(oRow["vrkdnummer", DataRowVersion.Original], oRow["vrkdnummer", DataRowVersion.Current]) ||
+													!object.Equals(oRow["vrkdkat", DataRowVersion.Original], oRow["vrkdkat", DataRowVersion.Current]) ||
+													!object.Equals(oRow["vridnr", DataRowVersion.Original], oRow["vridnr", DataRowVersion.Current]) ||
 													(string)oRow["vrtyp", DataRowVersion.Original] != cartyp ||
 													(string)oRow["vrarkat", DataRowVersion.Original] != carart ||
-													!Equals(oRow["vrdatumv", DataRowVersion.Original], oRow["vrdatumv", DataRowVersion.Current]) ||
-													!Equals(oRow["vrdatumb", DataRowVersion.Original], oRow["vrdatumb", DataRowVersion.Current]) ||
-													!Equals(oRow["vrvanummer", DataRowVersion.Original], oRow["vrvanummer", DataRowVersion.Current]))
+													!object.Equals(oRow["vrdatumv", DataRowVersion.Original], oRow["vrdatumv", DataRowVersion.Current]) ||
+													!object.Equals(oRow["vrdatumb", DataRowVersion.Original], oRow["vrdatumb", DataRowVersion.Current]) ||
+													!object.Equals(oRow["vrvanummer", DataRowVersion.Original], oRow["vrvanummer", DataRowVersion.Current]))
 													&& nist >= 1)
 											|| (oRow.RowState != DataRowState.Modified && nist >= 1))
 					{

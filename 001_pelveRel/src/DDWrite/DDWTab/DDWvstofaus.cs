@@ -1,5 +1,4 @@
 using System.Data;
-using dnData.Class;
 
 
 namespace pelveRel.DDWrite.DDWTab
@@ -45,7 +44,7 @@ namespace pelveRel.DDWrite.DDWTab
 			// The country value goes through SqlFuncString.CharExp instead of plain concatenation
 			// so it ends up as a string literal in the SQL condition.
 			if (!oSuch.bSuchVorhanden("vstofnl", "tofnlland = " + SqlFuncString.CharExp(oRow.Field<string>("tofagland"), false)))
-				retPruefListe.fAddFeldFehlerText(ecDbTabName, "tofagland", dnI18n.Properties.Resources._tsg_540);
+				retPruefListe.fAddFeldFehlerText(ecDbTabName, "tofagland", mellaVio.Properties.Resources._tsg_540);
 
 			return retPruefListe;
 		}

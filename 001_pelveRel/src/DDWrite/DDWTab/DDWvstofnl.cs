@@ -1,4 +1,3 @@
-using dnData.Class;
 
 namespace pelveRel.DDWrite.DDWTab
 {

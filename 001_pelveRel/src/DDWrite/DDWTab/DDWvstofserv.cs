@@ -1,5 +1,4 @@
 using System.Data;
-using dnData.Class;
 
 
 //VSTOF..		preise nach schlüssel

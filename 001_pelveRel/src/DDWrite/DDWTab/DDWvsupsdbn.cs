@@ -1,4 +1,3 @@
-using dnData.DataFactory;
 namespace pelveRel.DDWrite.DDWTab {
 	//<summary>DieBasis 'vevezb', Tabelle 'VSUPSDBN'; (objDDW object of Class DDWvsupsdbn) from Table VSUPSDBN</summary>
 	internal sealed class DDWvsupsdbn: DDW000 {

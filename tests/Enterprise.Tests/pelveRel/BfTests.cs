@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using garraTro.Enums.Mention;
+using global::pelveRel;
+using global::pelveRel.DDFactory;
+using Xunit;
+
+namespace Enterprise.Tests.pelveRel
+{
+    /// <summary>
+    /// The business functions as dnView's BfService reaches them (the factories), with the example
+    /// settings and no server.
+    /// </summary>
+    [Collection("AppGlob")]
+    public class BfTests
+    {
+        public static IEnumerable<object[]> FactoryMethods =>
+            new[] { typeof(DDFactoryBf), typeof(DDFactorySerienVerw), typeof(DDFactoryVe), typeof(DDFactoryVeGlobal) }
+                .SelectMany(factory => factory.GetMethods(BindingFlags.Public | BindingFlags.Static))
+                // The evaluations (DsInfo) are the reads' classes; Vk_Vorbestellen connects when created.
+                .Where(method => method.Name.StartsWith("Create") && method.ReturnType != typeof(IDDCreateItab) && method.ReturnType != typeof(IDDEvaluation)
+                    && method.ReturnType != typeof(IDDVk_Vorbestellen))
+                .Select(method => new object[] { method.DeclaringType.Name, method.Name, method.GetParameters().Length });
+
+        [Theory]
+        [MemberData(nameof(FactoryMethods))]
+        public void EveryFactoryFindsItsClass(string factory, string method, int parameters)
+        {
+            Settings.Init();
+            var create = typeof(DDFactoryBf).Assembly.GetType("pelveRel.DDFactory." + factory).GetMethods().First(m => m.Name == method && m.GetParameters().Length == parameters);
+            var arguments = create.GetParameters().Select(p => p.ParameterType == typeof(VoreinstellungGruppe) ? VoreinstellungGruppe.Voreinstellung : p.DefaultValue).ToArray();
+
+            Assert.IsAssignableFrom(create.ReturnType, create.Invoke(null, arguments));
+        }
+
+        [Theory]
+        [InlineData(50, true)]
+        [InlineData(7, false)]
+        public void KennwortAsksForThePasswordWhenNothingIsChecked(int berechtigung, bool definiert)
+        {
+            Settings.Init();
+            var kennwort = DDFactoryBf.CreatefKennwortClass();
+            kennwort.fKennwortInit(berechtigung, "", "", false, 0, "", 0, 0, 0, 0, 0, 0, false, false, "", 0, false, false);
+
+            Assert.Equal(definiert, kennwort.Berechtigung_Definiert());
+            Assert.True(kennwort.Pruefe_Eingabe_Erforderlich());
+        }
+
+        [Theory]
+        [InlineData("USD", "150", "100", false, "100 EUR = 150 USD")]
+        [InlineData("USD", "1.0825", "1", false, "1 EUR = 1,08 USD")]
+        [InlineData("USD", "3", "0.5", false, "1 EUR = 6 USD")]
+        [InlineData("USD", "0.5", "1", true, "1 USD = 2 EUR")]
+        [InlineData("EUR", "1.5", "1", false, "")]
+        public void KursTextShowsTheRateOfOneCurrencyInTheOther(string waeh, string kurs, string einh, bool invers, string expected)
+        {
+            Settings.Init();
+
+            var text = DDFactoryBf.CreateWaeh_KursTextClass().GetKursText(waeh, decimal.Parse(kurs, CultureInfo.InvariantCulture), decimal.Parse(einh, CultureInfo.InvariantCulture), "EUR", invers, 2);
+
+            Assert.Equal(expected.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), text);
+        }
+
+        [Theory]
+        [InlineData(true, "USD", 150, 100)]
+        [InlineData(false, "USD", 100, 150)]
+        [InlineData(true, "EUR", 150, 150)]
+        [InlineData(true, "", 150, 150)]
+        public void RowAmountIsConvertedWithTheRowsRate(bool toMandant, string waehrung, decimal betrag, decimal expected)
+        {
+            Settings.Init();
+            var table = new DataTable();
+            table.Columns.Add("preis", typeof(decimal));
+            table.Columns.Add("waeh", typeof(string));
+            table.Columns.Add("datum", typeof(DateTime));
+            table.Columns.Add("kurs", typeof(decimal));
+            table.Columns.Add("einh", typeof(decimal));
+            var row = table.Rows.Add(betrag, waehrung, new DateTime(2024, 5, 17), 150m, 100m);
+
+            var result = toMandant
+                ? bfBelInfo.RowBetragToMandWaeh(row, "preis", "waeh", "datum", "kurs", "einh")
+                : bfBelInfo.RowBetragToFremdWaeh(row, "preis", "waeh", "datum", "kurs", "einh");
+
+            Assert.Equal(expected, result);
+            Assert.Throws<ArgumentException>(() => bfBelInfo.RowBetragToMandWaeh(row, "preis", "waeh", "datum", "kurs", "einheit"));
+        }
+
+        [Fact]
+        public void CustomerBlockingIsRefusedWithoutTheDsgvoLicence()
+        {
+            Settings.Init();
+
+            var result = DSGVO.KundeSperren(4711);
+
+            Assert.False(result.elOk);
+            Assert.Equal(global::dnI18n.Properties.Resources._t1811_keinelizenzfuermodulvorhanden, result.ecMessage);
+        }
+
+        [Theory]
+        [InlineData(3, false, "UPS")]
+        [InlineData(9, true, "")]
+        public void ShippingProviderNeedsItsLicence(int provider, bool ok, string named)
+        {
+            Settings.Init();
+
+            var result = ShippingServices.IsLizenzOK(provider);
+
+            Assert.Equal(ok, result.elOk);
+            Assert.EndsWith(named, result.ecMessage);
+        }
+    }
+}

@@ -1,7 +1,8 @@
 using pelveRel.DorteRex;
+using pelveRel.DorteRex.DDRTab;
 using garraTro;
 using System;
-using static pelveRel.ExeStart;
+using ExeStart;
 #pragma warning disable CA1416
 #pragma warning disable IDE0060
 namespace pelveRel
@@ -39,7 +40,7 @@ namespace pelveRel
           {
             // The undated record is read first; if it is flagged EwuWaehrung, its fixed rate is
             // used and the date is ignored.
-            var dtaWrng = DDRwaeh.GetWaehrungFeld(hauptRecordFelder_Ohneverarbeitung: true, waehrung: zuWaehrung, datum: null);
+            var dtaWrng = DDRwaeh.GetWaehrungFeld(waehrung: zuWaehrung, date: null);
 
             if (!string.IsNullOrWhiteSpace(dtaWrng.Bezeichnung))
             {
@@ -53,7 +54,7 @@ namespace pelveRel
               else
               {
                 // Non-EWU currencies are read again with the date to get the rate in force then.
-                dtaWrng = DDRwaeh.GetWaehrungFeld(hauptRecordFelder_Ohneverarbeitung: true, waehrung: zuWaehrung, datum: datum);
+                dtaWrng = DDRwaeh.GetWaehrungFeld(waehrung: zuWaehrung, date: datum);
                 if (!string.IsNullOrWhiteSpace(dtaWrng.Bezeichnung))
                 {
                   tempRV = Math.Round(vonBetrag * dtaWrng.Kurs / dtaWrng.Einheit, vKDez, MidpointRounding.AwayFromZero);
@@ -63,7 +64,7 @@ namespace pelveRel
           }
           else if (zuWaehrung == ds_hauptwaehrungsKuerzel)
           {
-            var kowaehResultInal = DDRwaeh.GetWaehrungFeld(hauptRecordFelder_Ohneverarbeitung: true, waehrung: vonWaehrung, datum: null);
+            var kowaehResultInal = DDRwaeh.GetWaehrungFeld(waehrung: vonWaehrung, date: null);
 
             if (!string.IsNullOrWhiteSpace(kowaehResultInal.Bezeichnung))
             {
@@ -76,7 +77,7 @@ namespace pelveRel
               }
               else
               {
-                kowaehResultInal = DDRwaeh.GetWaehrungFeld(hauptRecordFelder_Ohneverarbeitung: true, waehrung: vonWaehrung, datum: datum);
+                kowaehResultInal = DDRwaeh.GetWaehrungFeld(waehrung: vonWaehrung, date: datum);
 
                 if (!string.IsNullOrWhiteSpace(kowaehResultInal.Bezeichnung))
                 {
@@ -87,7 +88,7 @@ namespace pelveRel
           }
           else
           {
-            var kowaehResultInal = DDRwaeh.GetWaehrungFeld(hauptRecordFelder_Ohneverarbeitung: true, waehrung: vonWaehrung, datum: null);
+            var kowaehResultInal = DDRwaeh.GetWaehrungFeld(waehrung: vonWaehrung, date: null);
 
             if (!string.IsNullOrWhiteSpace(kowaehResultInal.Bezeichnung))
             {
@@ -103,7 +104,7 @@ namespace pelveRel
               }
               else
               {
-                kowaehResultInal = DDRwaeh.GetWaehrungFeld(hauptRecordFelder_Ohneverarbeitung: true, waehrung: vonWaehrung, datum: datum);
+                kowaehResultInal = DDRwaeh.GetWaehrungFeld(waehrung: vonWaehrung, date: datum);
 
                 if (!string.IsNullOrWhiteSpace(kowaehResultInal.Bezeichnung))
                 {
@@ -112,7 +113,7 @@ namespace pelveRel
               }
 
               // ausgangswaehrung wird ausgelesen
-              var convInWaehr = DDRwaeh.GetWaehrungFeld(hauptRecordFelder_Ohneverarbeitung: true, waehrung: zuWaehrung, datum: null);
+              var convInWaehr = DDRwaeh.GetWaehrungFeld(waehrung: zuWaehrung, date: null);
 
               // If zuWaehrung is not found, the intermediate amount in the main currency is
               // returned as it is.
@@ -128,7 +129,7 @@ namespace pelveRel
                 }
                 else
                 {
-                  convInWaehr = DDRwaeh.GetWaehrungFeld(hauptRecordFelder_Ohneverarbeitung: true, waehrung: zuWaehrung, datum: datum);
+                  convInWaehr = DDRwaeh.GetWaehrungFeld(waehrung: zuWaehrung, date: datum);
 
                   if (!string.IsNullOrWhiteSpace(convInWaehr.Bezeichnung))
                   {
@@ -148,7 +149,7 @@ namespace pelveRel
           {
             if (zuWaehrung == "EUR")
             {
-              var kowaehResultInal = DDRwaeh.GetWaehrungFeld(hauptRecordFelder_Ohneverarbeitung: true, waehrung: ds_hauptwaehrungsKuerzel, datum: null);
+              var kowaehResultInal = DDRwaeh.GetWaehrungFeld(waehrung: ds_hauptwaehrungsKuerzel, date: null);
 
               if (!string.IsNullOrWhiteSpace(kowaehResultInal.Bezeichnung))
               {
@@ -159,7 +160,7 @@ namespace pelveRel
             }
             else
             {
-              var kowaehResultInal = DDRwaeh.GetWaehrungFeld(hauptRecordFelder_Ohneverarbeitung: true, waehrung: zuWaehrung, datum: datum);
+              var kowaehResultInal = DDRwaeh.GetWaehrungFeld(waehrung: zuWaehrung, date: datum);
 
               if (!string.IsNullOrWhiteSpace(kowaehResultInal.Bezeichnung))
               {
@@ -172,7 +173,7 @@ namespace pelveRel
             // A main currency of EUR falls through to the general branch below.
             if (zuWaehrung == ds_hauptwaehrungsKuerzel && zuWaehrung != "EUR")
             {
-              var kowaehResultInal = DDRwaeh.GetWaehrungFeld(hauptRecordFelder_Ohneverarbeitung: true, waehrung: vonWaehrung, datum: datum);
+              var kowaehResultInal = DDRwaeh.GetWaehrungFeld(waehrung: vonWaehrung, date: datum);
 
               if (!string.IsNullOrWhiteSpace(kowaehResultInal.Bezeichnung))
               {
@@ -181,7 +182,7 @@ namespace pelveRel
             }
             else
             {
-              var kowaehResultInal = DDRwaeh.GetWaehrungFeld(hauptRecordFelder_Ohneverarbeitung: true, waehrung: vonWaehrung, datum: datum);
+              var kowaehResultInal = DDRwaeh.GetWaehrungFeld(waehrung: vonWaehrung, date: datum);
 
               if (!string.IsNullOrWhiteSpace(kowaehResultInal.Bezeichnung))
               {

@@ -74,14 +74,15 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Theory]
-        [InlineData("1", "", "FROM KOTBEZ WITH(NOLOCK)\n \nORDER BY kotnummer")]
-        [InlineData("3", "12", "WHERE kotnummer = 12 AND kotyp in (3, 1)\nORDER BY kotnummer")]
-        [InlineData("1", "Schrau", "WHERE kotext LIKE 'SCHRAU%'\nORDER BY kotnummer")]
-        public void ListStatementForTheSearchTerms(string type, string text, string end)
+        [InlineData("litbez", "1", "", "FROM KOTBEZ WITH(NOLOCK)\n \nORDER BY kotnummer")]
+        [InlineData("litbez", "3", "12", "WHERE kotnummer = 12 AND kotyp in (3, 1)\nORDER BY kotnummer")]
+        [InlineData("litbez", "1", "Schrau", "WHERE kotext LIKE 'SCHRAU%'\nORDER BY kotnummer")]
+        [InlineData("lifunk", "", "12", "WHERE kofunk LIKE '12%' ORDER BY kofunk")]
+        public void ListStatementForTheSearchTerms(string form, string first, string second, string end)
         {
-            var read = DDFactoryReadSelect.CreateReadSelect("litbez");
+            var read = DDFactoryReadSelect.CreateReadSelect(form);
 
-            Assert.EndsWith(end, Statement(read, "ecSuchBegriffe", new[] { type, text }).Replace("\r", ""));
+            Assert.EndsWith(end, Statement(read, "ecSuchBegriffe", new[] { first, second }).Replace("\r", ""));
         }
 
         [Fact]

@@ -5,7 +5,7 @@ using System.Linq;
 using solvaFen.Models;
 using pelveRel;
 
-namespace drariRa.Services
+namespace dnView.Services
 {
     /// <summary>
     /// Reads and builds view parameters. Parameter numbers start at 1.
@@ -167,7 +167,7 @@ namespace drariRa.Services
             return parameter.ToString().Split(splitChars);
         }
 
-        internal static object[] GetEntriesFromDataRow(string[] parameters, System.Data.DataRow dataRow)
+        internal static object[] GetEntriesFromDataRow(this string[] parameters, System.Data.DataRow dataRow)
         {
             List<object> entries = new List<object>();
 
@@ -196,7 +196,7 @@ namespace drariRa.Services
         /// column. For example, "x?id={Nr}" with column nr = 5 gives "x?id=5". A placeholder
         /// without a column becomes its bare name.
         /// </summary>
-        internal static string GetPreparedLink(string linkParameter, DataRow dataRow)
+        internal static string GetPreparedLink(this string linkParameter, DataRow dataRow)
         {
             string[] parameterNames = ExtractLinkParameters(linkParameter);
 

@@ -99,7 +99,7 @@ namespace pelveRel
             // The names other table definitions pass for the same settings: check code, key order, client key, identity, reference table, mask
             string cLgKey = null, string elOutputFormat = null, int? reihenfg = null, int? elOrderIndex = null, int? keyVal = null, int? manKeyWert = null, int? nManWert = null,
             int nAutoInc = 0, string keycode = null, string valedit = null,
-            // Passed by table definitions, with no setting of their own here
+            // Passed by table definitions, with no setting of their own here (a key flag without an order makes the field the first key)
             int nLenWert = 0, bool bNogr = false, bool isSysFeld = false, bool elPrimKey = false, bool primkey = false, bool lPrimKey = false, bool zeigtext = false,
             string caption = "", bool readOnly = false, int topicid = -1, bool manKeyFeld = false, bool lManKey = false, bool lBerEdit = false, bool pEindeutig = false)
         {
@@ -110,7 +110,7 @@ namespace pelveRel
             enIntMax = nIntMax;
             ePruefKz = cLgKey ?? elOutputFormat ?? cPruefKz;
             elPruefInsertDeaukt = lPruefInsertDeaukt;
-            enPkId = reihenfg ?? elOrderIndex ?? nPkId;
+            enPkId = reihenfg ?? elOrderIndex ?? (nPkId == 0 && (elPrimKey || primkey || lPrimKey) ? 1 : nPkId);
             // The default of -1 keeps the field visible. The parameterless constructor leaves
             // enManKey at 0, which makes fIsVisible return false.
             enManKey = keyVal ?? manKeyWert ?? nManWert ?? nManKey;

@@ -1,5 +1,8 @@
 using System;
+using System.Data;
 using dnForm;
+using garraTro;
+using global::pelveRel.DDFactory;
 using Xunit;
 
 namespace Enterprise.Tests.dnView
@@ -9,8 +12,11 @@ namespace Enterprise.Tests.dnView
     /// stops while its base view models load (they hold WPF types); a name no form answers stops
     /// earlier, at the type the factory sought last.
     /// </summary>
+    [Collection("AppGlob")]
     public class TableFormTests
     {
+        public TableFormTests() => Enterprise.Tests.pelveRel.Settings.Init();
+
         private const string OneParameter = "<dnparams><param name=\"kdnr\" nr=\"1\">4711</param></dnparams>";
 
         // By tab + name, by the ko name of the table (ko to tab), by the form name the map holds,
@@ -28,6 +34,34 @@ namespace Enterprise.Tests.dnView
             Assert.DoesNotContain("Could not load type 'dnView.ViewModels.Tables.", exception.Message);
             Assert.Contains("BaseTabViewModel", exception.Message);
             Assert.Contains("PresentationCore", exception.Message);
+        }
+
+        // What Save and Delete of the forms that name their tables and fields through DbFe rest
+        // on, as BaseTabViewModel reaches it: the key of the selected row (the read's
+        // fRowToPrimKey), the cascade question on a changed key (only where the writer allows
+        // cascading), and the edit right, which the example settings do not grant for these
+        // tables, so that insert and delete stop before any server.
+        [Theory]
+        [InlineData(DbFeTabNames.Kome, DbFe.Kome.KomNummer, 7, false)]
+        [InlineData(DbFeTabNames.Komerk, DbFe.Komerk.Kmmkz, "FARBE", true)]
+        [InlineData(DbFeTabNames.Komerkgr, DbFe.Komerkgr.Kmgkz, "GRP", true)]
+        [InlineData(DbFeTabNames.Kontkatael, DbFe.Kontkatael.Ntkat, "KAT", true)]
+        [InlineData(DbFeTabNames.Kolinks, DbFe.Kolinks.LnkNr, 3, false)]
+        public void A_table_forms_selection_is_keyed_by_its_key_field_and_only_referenced_tables_ask_to_cascade(string table, string keyField, object value, bool cascades)
+        {
+            var rows = new DataTable(table);
+            rows.Columns.Add(keyField, value.GetType());
+            rows.Columns.Add("xtext", typeof(string));
+            DataRow selected = rows.Rows.Add(value, "Text");
+
+            var key = DDFactoryRead.CreateRead(table).fRowToPrimKey(selected);
+            var write = DDFactoryWrite.CreateWrite(table);
+
+            Assert.Equal(value, key[keyField]);
+            Assert.DoesNotContain("xtext", key.Keys);
+            Assert.Equal(cascades, write.elIsCascade);
+            Assert.Equal(181, write.fInsert(selected).enMessageId);
+            Assert.Equal(181, write.fDelete(key).enMessageId);
         }
     }
 }

@@ -30,5 +30,7 @@ namespace pelveRel
         /// Root - Element
         /// </summary>
         Root,
+        // The name dnView's callers write for the whole element.
+        B = Element,
     }
 }

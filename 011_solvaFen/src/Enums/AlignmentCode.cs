@@ -12,5 +12,9 @@ namespace solvaFen.Enums
         Horizontal = 1,
         // The names dnView's callers write for these values; XML keeps the names above.
         [XmlIgnore] Left = Horizontal,
+        [XmlIgnore] Leftside = Horizontal,
+        [XmlIgnore] Center = Vertical,
+        [XmlIgnore] Middle = Vertical,
+        [XmlIgnore] Grid1fr = Vertical,
     }
 }

@@ -12,6 +12,7 @@ namespace solvaFen.Enums
         // The names dnView's callers write for these values; XML keeps the names above.
         [XmlIgnore] Undefined = NoStatement,
         [XmlIgnore] Enable = Auto,
+        [XmlIgnore] Negated = No,
     }
 
 }

@@ -18,6 +18,19 @@ namespace solvaFen.Enums
         Observation = 32,
         Availability = 64,
         Error = 128,
-        NoContent = 256
+        NoContent = 256,
+        // The names dnView's callers write for these values; XML keeps the names above.
+        Normal = 0, IsHyperlink = 512, ForegroundBlue = 1024, Background1 = 2048, Background2 = 4096, Strikethrough = 8192,
+        [XmlIgnore] StatusNormal = Normal, [XmlIgnore] SmallNormal = Normal,
+        [XmlIgnore] ColumnBold = Bold, [XmlIgnore] BoldTextBlock = Bold, [XmlIgnore] FontBold = Bold, [XmlIgnore] ContentFontBold = Bold,
+        [XmlIgnore] Sum = Summation, [XmlIgnore] Group = Total,
+        [XmlIgnore] Highlight = Eyecatcher, [XmlIgnore] HighLight = Eyecatcher, [XmlIgnore] Highlighted = Eyecatcher, [XmlIgnore] TableElementHighLightBrush = Eyecatcher,
+        [XmlIgnore] ForeColor = Eyecatcher, [XmlIgnore] BackgroundAccent = Eyecatcher, [XmlIgnore] IsSelectedRow = Eyecatcher, [XmlIgnore] IsProMangagedFolder = Eyecatcher, [XmlIgnore] RowFormatting = Eyecatcher,
+        [XmlIgnore] ForegroundRed = Error, [XmlIgnore] ContentColorRed = Error, [XmlIgnore] NotInScaleRedForeground = Error,
+        [XmlIgnore] Warning = Observation, [XmlIgnore] ForegroundLightCoral = Observation,
+        [XmlIgnore] Green = Availability, [XmlIgnore] ConditionGreenForeground = Availability,
+        [XmlIgnore] Greyed = NoContent, [XmlIgnore] SmallFontGreyed = NoContent, [XmlIgnore] NoElemSel = NoContent,
+        [XmlIgnore] SmallFontBlue = ForegroundBlue, [XmlIgnore] Info2 = ForegroundBlue, [XmlIgnore] ForegroundDarkViolet = ForegroundBlue,
+        [XmlIgnore] RowBackBlue = Background1, [XmlIgnore] Background1Light = Background1, [XmlIgnore] Variant1 = Background1, [XmlIgnore] Background2Light = Background2
     }
 }

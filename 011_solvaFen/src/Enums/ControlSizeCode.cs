@@ -27,5 +27,7 @@ namespace solvaFen.Enums
         [XmlIgnore] SMALL = Small,
         [XmlIgnore] MEDIUM = Medium,
         [XmlIgnore] BIG = Large,
+        [XmlIgnore] Default = Auto,
+        [XmlIgnore] Half96 = Medium,
     }
 }

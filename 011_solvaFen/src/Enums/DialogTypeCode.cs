@@ -28,5 +28,7 @@ namespace solvaFen.Enums
         [XmlIgnore] OkCancel = Question,
         [XmlIgnore] Warning = Alert,
         [XmlIgnore] EingabeL = LimitQuestion,
+        [XmlIgnore] OK = Info,
+        [XmlIgnore] Exclamation = Alert,
     }
 }

@@ -21,5 +21,9 @@ namespace solvaFen.Enums
         [XmlIgnore] WITHID = AllActiveClientStocks,
         [XmlIgnore] AktMandant = AllActiveClientStocks,
         [XmlIgnore] BranchOffice = AllActiveClientStocks,
+        [XmlIgnore] Stock = AllStocks,
+        [XmlIgnore] Search = AllStocks,
+        [XmlIgnore] FromToLetter = AllStocks,
+        [XmlIgnore] Desktop = AllStocks,
     }
 }

@@ -8,6 +8,8 @@ namespace solvaFen.Enums
         /// <summary>
         /// Row is zero and default.
         /// </summary>
-        Row, Column
+        Row, Column,
+        // The names dnView's callers write for the named column of a row; XML keeps the names above.
+        [XmlIgnore] Cell = Column, [XmlIgnore] ContentCell = Column, [XmlIgnore] CellForeground = Column
     }
 }

@@ -8,6 +8,8 @@ namespace solvaFen.Enums
         /// <summary>
         /// Small is zero, so it is the default, not Default.
         /// </summary>
-        Small, Default
+        Small, Default,
+        // The name dnView's callers write for this value; XML keeps the names above.
+        [XmlIgnore] Normal = Default
     }
 }

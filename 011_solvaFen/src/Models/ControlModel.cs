@@ -370,7 +370,8 @@ namespace solvaFen.Models
             object userExecutable = null, object useCoversionWhenEdit = null, object listTableName = null,
             object iscompound = null, object isSilent = null, object productive = null,
             object columnOutputEasyEdit = null, object isIsEnabledUpdateable = null, object searchingResultDisplayMember = null,
-            bool? isOnlyReadonly = null, object id = null, object buttonPreset = null
+            bool? isOnlyReadonly = null, object id = null, object buttonPreset = null,
+            string label = null, IEnumerable comboBoxItemsSource = null, string columnNamesToLookup = null
             )
         {
             this.Name = name;
@@ -514,6 +515,10 @@ namespace solvaFen.Models
             if (!string.IsNullOrEmpty(toolTipContent)) this.Description = toolTipContent;
             if (buttonCommandParameter != null) this.CommandParameter = buttonCommandParameter;
             if (isOnlyReadonly.HasValue) this.IsDisabled = isOnlyReadonly.Value;
+            if (!string.IsNullOrEmpty(label)) this.Caption = label;
+            if (comboBoxItemsSource != null) this.ListValues = comboBoxItemsSource;
+            if (columnNamesToLookup != null) this.ReferenceTableName = columnNamesToLookup;
+            if (buttonCommand != null) this.CommandParameter = buttonCommand;
             SelectedValueParameterIndex = selectedValueParameterIndex;
         }
 
@@ -543,5 +548,25 @@ namespace solvaFen.Models
         private string _referenceTableName;
         private bool _isFocused;
         #endregion
+
+        // The names the forms of dnView set the members above by (or values this model does not keep).
+        [XmlIgnore] public string PropertyName { get => Name; set => Name = value; }
+        [XmlIgnore] public ControlTypeCode TypeCode { get => ControlType; set => ControlType = value; }
+        [XmlIgnore] public ControlTypeCode ControltypeCode { get => ControlType; set => ControlType = value; }
+        [XmlIgnore] public string Label { get => Caption; set => Caption = value; }
+        [XmlIgnore] public string Header { get => Caption; set => Caption = value; }
+        [XmlIgnore] public string CaptionEnabled { get => Caption; set => Caption = value; }
+        [XmlIgnore] public string Tooltip { get => Description; set => Description = value; }
+        [XmlIgnore] public object CommandTag { get => CommandParameter; set => CommandParameter = value; }
+        [XmlIgnore] public string Tag { get => ReferenceTableName; set => ReferenceTableName = value; }
+        [XmlIgnore] public object SelectedValue { get => DefaultValue; set => DefaultValue = value; }
+        [XmlIgnore] public object Inhalt { get => DefaultValue; set => DefaultValue = value; }
+        [XmlIgnore] public List<ControlModel> SubControls { get => Controls; set => Controls = value; }
+        [XmlIgnore] public int Col { get => Column; set => Column = value; }
+        [XmlIgnore] public int ColSpan { get => ColumnSpan; set => ColumnSpan = value; }
+        [XmlIgnore] public string LinkedWith { get => TargetName; set => TargetName = value; }
+        [XmlIgnore] public bool wReadOnly { get => IsDisabled; set => IsDisabled = value; }
+        [XmlIgnore] public int LinkedId { get; set; }
+        [XmlIgnore] public bool wErlaubt { get; set; }
     }
 }

@@ -8,8 +8,8 @@ public partial class StockControlModel
     /// caption (title).
     /// </summary>
     public StockControlModel(string name, StockTypeCode stockType = StockTypeCode.AllStocks, bool showEmptyField = true, object lagerId = null,
-        int column = 0, object orderId = null, string title = null, bool isDisabled = false, bool isVisibilityInGrid = true, object wareHouse = null)
-        : base(name, ControlTypeCode.Stock, title, column: column, isDisabled: isDisabled, isVisible: isVisibilityInGrid, defaultValue: lagerId ?? wareHouse)
+        int column = 0, object orderId = null, string title = null, bool isDisabled = false, bool isVisibilityInGrid = true, object wareHouse = null, object value = null)
+        : base(name, ControlTypeCode.Stock, title, column: column, isDisabled: isDisabled, isVisible: isVisibilityInGrid, defaultValue: lagerId ?? wareHouse ?? value)
     {
         StockType = stockType;
         ShowEmptyField = showEmptyField;

@@ -247,7 +247,8 @@ namespace solvaFen.Models
             object accumulated = null, object listValues = null, object modeFunction = null,
             string controlFormatConverter = null, string controlFormatParameter = null, object isDelEditDisabled = null,
             object isMultiText = null, Func<DataRow, bool> locked = null, object visibleIsLink = null,
-            Func<DataRow, bool> isVisble = null, object isSortAscending = null, object isEnableColumnVirtualization = null)
+            Func<DataRow, bool> isVisble = null, object isSortAscending = null, object isEnableColumnVirtualization = null,
+            object lockTime = null, string mentionSomeColumnNames = null)
         {
             // A null name stays null; the forms may give it under another name below.
             this.Name = name?.ToLowerInvariant();
@@ -345,5 +346,25 @@ namespace solvaFen.Models
         }
 
         #endregion
+
+        // The other forms the forms of dnView call the constructor in, and the names they set the
+        // members above by.
+        public TableColumnModel(string name, ControlTypeCode columnType) : this(name, "", columnType) { }
+        public TableColumnModel(string name, Func<DataRow, object> formatter) : this(name, "", ControlTypeCode.Text, formatter: formatter) { }
+        public TableColumnModel(string name, string caption, Func<DataRow, object> formatter) : this(name, caption ?? "", ControlTypeCode.Text, formatter: formatter) { }
+        public TableColumnModel(string name, bool isVisible, Func<DataRow, object> formatter) : this(name, "", ControlTypeCode.Text, isVisible: isVisible, formatter: formatter) { }
+        [XmlIgnore] public HorizontalAlignment HorizontalAlignment { get => Alignment; set => Alignment = value; }
+        [XmlIgnore] public HorizontalAlignment HorizontalAlignmentCell { get => Alignment; set => Alignment = value; }
+        [XmlIgnore] public bool IsNumberColumn { get => Alignment == HorizontalAlignment.Right; set => Alignment = value ? HorizontalAlignment.Right : Alignment; }
+        [XmlIgnore] public ControlTypeCode ControlType { get => ColumnType; set => ColumnType = value; }
+        [XmlIgnore] public bool AllowEdit { get => IsEditable; set => EditWhen = value ? (row) => true : null; }
+        [XmlIgnore] public string ConverterCell { get => ValueConverterName; set => ValueConverterName = value; }
+        [XmlIgnore] public string ConverterParameterCell { get => ValueConverterParameter; set => ValueConverterParameter = value; }
+        [XmlIgnore] public Func<DataRow, object> CustomValueGetter { get => Formatter; set => Formatter = value; }
+        [XmlIgnore] public Func<DataRow, object> FuncCell { get => Formatter; set => Formatter = value; }
+        [XmlIgnore] public Func<DataRow, object> ValueFunc { get => Formatter; set => Formatter = value; }
+        [XmlIgnore] public Func<DataRow, object> Function { get => Formatter; set => Formatter = value; }
+        [XmlIgnore] public Func<DataRow, object> ConverterFunction { get => Formatter; set => Formatter = value; }
+        [XmlIgnore] public Func<DataRow, object> NumericFormattedValueFunc { get => Formatter; set => Formatter = value; }
     }
 }

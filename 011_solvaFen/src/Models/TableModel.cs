@@ -93,7 +93,7 @@ namespace solvaFen.Models
 
         public TableModel() { }
 
-        public TableModel(string id, string name = "", IList<TableColumnModel> columns = null, IList<TableColumnModel> defaultColumns = null, string filterValue = "", string filterValue2 = "")
+        public TableModel(string id, string name = "", IList<TableColumnModel> columns = null, IList<TableColumnModel> defaultColumns = null, string filterValue = "", string filterValue2 = "", string preset = null)
         {
             Id = id;
             Name = string.IsNullOrEmpty(name) ? id : name;
@@ -101,16 +101,20 @@ namespace solvaFen.Models
             DefaultColumns = defaultColumns;
             FilterValue = filterValue;
             FilterValue2 = filterValue2;
+            // The forms name the read's first filter value so.
+            if (preset != null) FilterValue = preset;
         }
 
         #endregion
 
         #region Methods
 
-        public void SetStyle(ContentStyleCode style, Func<DataRow, bool> condition, TableElementCode element = TableElementCode.Row, string columnName = null)
+        public void SetStyle(ContentStyleCode style, Func<DataRow, bool> predicate, TableElementCode element = TableElementCode.Row, string columnName = null, params string[] columnNames)
         {
             var selectors = TableStyleSelectors ?? new List<(ContentStyleCode, Func<DataRow, bool>, TableElementCode, string)>();
-            selectors.Add((style, condition, element, columnName));
+            selectors.Add((style, predicate, element, columnName));
+            // A form may name several columns for the same style.
+            foreach (string name in columnNames) selectors.Add((style, predicate, element, name));
             TableStyleSelectors = selectors;
         }
 

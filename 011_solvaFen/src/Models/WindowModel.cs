@@ -211,5 +211,10 @@ namespace solvaFen.Models
         private ViewTypeCode _viewType;
         private bool _canRefresh = true;
         #endregion
+
+        /// <summary>
+        /// The control a form names to start in (the view does not read it).
+        /// </summary>
+        public string StartContentId { get; set; }
     }
 }

@@ -12,5 +12,6 @@ namespace fenvoBex.Interfaces
         Gruppe = OnlyWith,
         Gesamt = Everyone,
         Single = Without,
+        Article = Without,
     }
 }

@@ -1472,5 +1472,15 @@ namespace dnI18n.Properties {
                 return ResourceManager.GetString("t0968_eingangsbeleg_etikett_drucken", resourceCulture);
             }
         }
+
+        // The keys the lists, search and information forms of dnView read besides.
+        public static string _tcbnurnichtbearbeitete => ResourceManager.GetString("_tcbnurnichtbearbeitete", resourceCulture);
+        public static string _tsg_249 => ResourceManager.GetString("_tsg_249", resourceCulture);
+        public static string _tsg_2525 => ResourceManager.GetString("_tsg_2525", resourceCulture);
+        public static string _tsg_484 => ResourceManager.GetString("_tsg_484", resourceCulture);
+        public static string _tsg_948 => ResourceManager.GetString("_tsg_948", resourceCulture);
+        public static string _twtwelagva => ResourceManager.GetString("_twtwelagva", resourceCulture);
+        public static string _twtzuglkz => ResourceManager.GetString("_twtzuglkz", resourceCulture);
+        public static string _twtzugvart => ResourceManager.GetString("_twtzugvart", resourceCulture);
     }
 }

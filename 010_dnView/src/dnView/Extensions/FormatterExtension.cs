@@ -12,7 +12,7 @@ namespace dnView.Extensions
         /// Columns that are missing or blank are skipped, so e.g. adname2 "A" and adname1 "B" give
         /// "A, B" with no empty parts.
         /// </summary>
-        internal static string GetFormattedAdressNames(DataRow row, bool fromContactPerson = false, bool withoutAdname = false)
+        internal static string GetFormattedAdressNames(this DataRow row, bool fromContactPerson = false, bool withoutAdname = false)
         {
             StringBuilder infoString = new StringBuilder();
 

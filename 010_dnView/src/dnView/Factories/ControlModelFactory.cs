@@ -77,5 +77,7 @@ namespace dnView.Factories
 
         private static ControlModel CreateButton(string name, string commandParameter) =>
             new ControlModel(name, ControlTypeCode.Button, commandParameter: commandParameter);
+
+        internal static ControlModel GetPrintButtonModel() => CreateButton("BtnPrint", CommandService.PrintCommandParameter);
     }
 }

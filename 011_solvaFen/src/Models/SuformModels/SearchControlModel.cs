@@ -64,7 +64,9 @@ namespace solvaFen.Models.SuformModels
                                   string[] listValues = null,
                                   IValueConverter converter = null,
                                   string description = null,
-                                  bool isDisabled = false)
+                                  bool isDisabled = false,
+                                  // The names the forms of dnView give the type and the reference form (a ko table) by.
+                                  ControlTypeCode? controlTypeCode = null, string controlTableCode = null, string tableName = null)
         {
             Name = name;
             Caption = caption;
@@ -77,6 +79,8 @@ namespace solvaFen.Models.SuformModels
             Converter = converter;
             Description = description;
             IsDisabled = isDisabled;
+            ControlType = controlTypeCode ?? ControlType;
+            ReferenceFormName = controlTableCode ?? tableName ?? ReferenceFormName;
         }
     }
 }

@@ -1,6 +1,5 @@
 using pelveRel;
 using pelveRel.DDFactory;
-using dnStart;
 using zaldeTra;
 using dnView.Services;
 using dnView.Views;

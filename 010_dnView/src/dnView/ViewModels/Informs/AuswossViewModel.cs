@@ -26,7 +26,7 @@ namespace dnView.ViewModels.Informs
 				new dnBase.Models.ControlModel("beleg", dnBase.Enums.ControlTypeCode.YesNoCheckBox,Res._tpbbelanz2)
 			};
 			Table = new dnBase.Models.TableModel("auswoss") {
-				Columns = new dnBase.Extensions.MentionTableList(this) {
+				Columns = new dnBase.Models.MentionTableList(this) {
 					{ "def", new List<dnBase.Models.TableColumnModel>{
 						new dnBase.Models.TableColumnModel("qSachverh"){
 							Function = row => {
@@ -101,7 +101,7 @@ namespace dnView.ViewModels.Informs
 					return;
 				}
 			}
-			((Table.Columns as dnBase.Extensions.MentionTableList)).CurrentActivatedId = (System.Boolean)LookupRow["beleg"] ? "bel" : "def";
+			((Table.Columns as dnBase.Models.MentionTableList)).CurrentActivatedId = (System.Boolean)LookupRow["beleg"] ? "bel" : "def";
 			base.LookupCommand_Execute(parameter);
 		}
 

@@ -889,4 +889,9 @@ public abstract class BaseInformViewModel : BaseViewModel, IInformViewModel
     }
 
     #endregion
+
+    /// <summary>
+    /// The command the forms' detail buttons send (see ButtonCommand_Execute).
+    /// </summary>
+    protected const string ButtonDetailCommand = CommandService.DetailCommandParameterName;
 }

@@ -4,7 +4,6 @@ using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System.Windows;
-using zaldeTra.Extensions;
 
 namespace dnView.ViewModels.Informs
 {

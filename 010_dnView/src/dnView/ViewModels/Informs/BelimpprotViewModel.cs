@@ -1,10 +1,7 @@
 using pelveRel;
-using dnData.Entities;
 using dnI18n.Properties;
 using zaldeTra;
-using zaldeTra.Extensions;
 using zaldeTra.Services;
-using dnView.Models;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
@@ -132,7 +129,7 @@ namespace dnView.ViewModels.Informs
 
                         // The extension chosen above names the temporary file, which goes into the
                         // configured temp folder.
-                        var result = FileService.SaveIntoTmpPath(FileService.GetTmpFilename(type), file, ExeStart.DDdspath.TmpFiles, true);
+                        var result = zaldeTra.Services.FileService.SaveIntoTmpPath(zaldeTra.Services.FileService.GetTmpFilename(type), file, ExeStart.DDdspath.TmpFiles, true);
                         // A failed save is reported to the user through the dialog and also logged
                         // with its exception.
                         if (result.HasError)

@@ -24,7 +24,7 @@ namespace dnView.ViewModels.Informs
                     new TableColumnModel("sekdnummer"),
                     new TableColumnModel("adname2"),
                     new TableColumnModel("selbeleg"),
-                    new TableColumnModel("sebeltyp", getValueFunc:(row)=>row.RowBelBez("sekltyp", "sebeltyp").BelegName),
+                    new TableColumnModel("sebeltyp", getValueFunc:(row)=>bfBelKalk.RowBelBez(row, "sekltyp", "sebeltyp").BelegName),
                     new TableColumnModel("sebelnr"),
                     new TableColumnModel("bsubelnr"),
                     new TableColumnModel("segarmon"),

@@ -1,4 +1,3 @@
-using dnView.ViewModels.Specials;
 using solvaFen.Enums;
 using solvaFen.Extensions;
 using solvaFen.Models;

@@ -13,7 +13,7 @@ namespace dnView.ViewModels.Informs
     /// <summary>
     /// Klasse für die Offenen Bestellungen
     /// </summary>
-    internal sealed class EkofbestViewModel : BaseInformViewModel
+    internal sealed partial class EkofbestViewModel : BaseInformViewModel
     {
         #region Init
         /// <summary>

@@ -17,7 +17,7 @@ namespace dnView.ViewModels.Informs
     /// <summary>
     /// Klasse für den Bestand
     /// </summary>
-    internal sealed class EkuebersViewModel : BaseInformViewModel
+    internal sealed partial class EkuebersViewModel : BaseInformViewModel
     {
         #region Init
         /// <summary>

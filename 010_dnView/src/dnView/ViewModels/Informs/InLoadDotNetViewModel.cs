@@ -1,13 +1,9 @@
 using System.Collections.Generic;
-using dnView.CustomControls;
-using dnView.Models;
-using dnView.Repositories;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
 using dnI18n;
 using pelveRel;
-using solvaFen.BaseViewModels;
 
 namespace dnView.ViewModels.Informs
 {

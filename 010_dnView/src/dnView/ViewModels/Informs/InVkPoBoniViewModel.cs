@@ -2,7 +2,6 @@ using dnI18n.Properties;
 using dnView.ViewModels;
 using dnView.Services;
 using solvaFen.Enums;
-using solvaFen.Methods;
 using solvaFen.Models;
 using System;
 using System.Collections.Generic;

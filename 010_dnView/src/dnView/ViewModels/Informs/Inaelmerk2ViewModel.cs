@@ -6,7 +6,6 @@ using dnView.ViewModels;
 using solvaFen;
 using solvaFen.Enums;
 using solvaFen.Extensions;
-using solvaFen.Messages;
 using solvaFen.Models;
 using pelveRel;
 using dnI18n.Properties;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using priteTor.Factories;
-using dnI18n.ViewModels;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;

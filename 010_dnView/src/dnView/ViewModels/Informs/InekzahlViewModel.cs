@@ -1,5 +1,4 @@
 using pelveRel.DDFactory;
-using dnData.Functions.DDFactory;
 using ExeStart;
 using System.Collections.Generic;
 using System.Data;

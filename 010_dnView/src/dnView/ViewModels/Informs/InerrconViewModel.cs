@@ -1,5 +1,4 @@
 using dnView.Services;
-using dnView.ViewModels.Loaders;
 using solvaFen;
 using solvaFen.Enums;
 using solvaFen.Extensions;

@@ -6,7 +6,6 @@ using solvaFen.Models;
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using solvaFen.BaseViewModels;
 
 namespace dnView.ViewModels.Informs
 {

@@ -5,7 +5,6 @@ using solvaFen.Enums;
 using solvaFen.Models;
 using System;
 using System.Collections.Generic;
-using solvaFen.BaseViewModels;
 
 namespace dnView.ViewModels.Informs
 {

@@ -5,7 +5,6 @@ using dnI18n;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
-using solvaFen.BaseViewModels;
 
 namespace dnView.ViewModels.Informs
 {

@@ -5,7 +5,6 @@ using dnView.Services;
 using solvaFen.Models;
 using solvaFen.Enums;
 using pelveRel;
-using solvaFen.BaseViewModels;
 
 namespace dnView.ViewModels.Informs
 {

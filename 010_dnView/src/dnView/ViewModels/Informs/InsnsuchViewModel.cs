@@ -1,9 +1,6 @@
 using pelveRel;
 using dnI18n.Properties;
 using dnView.Factories;
-using dnView.Interfaces;
-using dnView.Models;
-using dnView.Output;
 using dnView.Services;
 using dnView.ViewModels.Dialogs;
 using solvaFen.Enums;

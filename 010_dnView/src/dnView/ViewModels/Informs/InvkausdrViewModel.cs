@@ -1,8 +1,6 @@
 using pelveRel;
 using dnI18n.Properties;
 using dnView.Factories;
-using dnView.Interfaces;
-using dnView.Models;
 using dnView.Services;
 using dnView.ViewModels.Dialogs;
 using solvaFen.Enums;

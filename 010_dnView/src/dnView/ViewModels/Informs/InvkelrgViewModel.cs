@@ -57,14 +57,14 @@ namespace dnView.ViewModels.Informs
             Window.FooterControls = new List<ControlModel>
             {
                 new ControlModel("btnDetail", ControlTypeCode.Button, Resources._tpbdetail2, "", null, false, null, null,
-                    null, 0, 1, 1, 1, false, true, false, false, true, 0, "", false, null, true, "", null, "details", true,
-                    false, 0, null, null, false, ControlSizeCode.None),
+                    null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, "details", true,
+                    false, 0, null, null, false, false, "", ControlSizeCode.None),
                 new ControlModel("btnPerBrief", ControlTypeCode.Button, Resources._tpbperbrief, "", null, false, null, null,
-                    null, 0, 1, 1, 1, false, true, false, false, true, 0, "", false, null, true, "", null, "prebrief", true,
-                    false, 0, null, null, false, ControlSizeCode.None),
+                    null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, "prebrief", true,
+                    false, 0, null, null, false, false, "", ControlSizeCode.None),
                 new ControlModel("btnSpeichern", ControlTypeCode.Button, Resources._tpbuebermitteln, "", null, false, null, null,
-                    null, 0, 1, 1, 1, false, true, false, false, true, 0, "", false, null, true, "", null, "speichern", true,
-                    false, 0, null, null, false, ControlSizeCode.None),
+                    null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, "speichern", true,
+                    false, 0, null, null, false, false, "", ControlSizeCode.None),
             };
         }
         #endregion
@@ -84,7 +84,7 @@ namespace dnView.ViewModels.Informs
 
                     // The selected row must exist; its added-columns string is followed directly
                     // by bpbelnr inside the quotes, and bpbelid is passed after the comma.
-                    base.ButtonCommand_Execute($"form: bevkanz '{SelectedRowView.Row.fAddColumnsAsString()}" +
+                    base.ButtonCommand_Execute($"form: bevkanz '{SelectedRowView.Row.JoinColumnsAsString()}" +
                                                $"{SelectedRowView["bpbelnr"]}', {SelectedRowView["bpbelid"]}");
                 }
             }

@@ -1,7 +1,6 @@
 using dnI18n.Properties;
 using dnView.Services;
 using solvaFen.Enums;
-using solvaFen.Methods;
 using solvaFen.Models;
 using pelveRel;
 using pelveRel.DDFactory;
@@ -11,10 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using dnData.Dao;
-using dnCarbon.Lib;
 using System.Windows.Media;
-using dnData.Mod;
 using dnView.Commands;
 
 namespace dnView.ViewModels.Informs

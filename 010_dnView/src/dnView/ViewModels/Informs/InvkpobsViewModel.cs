@@ -30,13 +30,13 @@ namespace dnView.ViewModels.Informs
                 string xNameK = ParameterService.GetValueFromParamByNumberAsString(parameter, 2);
                 // Prefer the customer name passed as parameter 2; only when it is blank does the
                 // title fall back to the name read for the item id.
-                strKunFilterText = iKunId + " - " + (!string.IsNullOrWhiteSpace(xNameK) ? xNameK : (string)pelveRel.DDFactory.DDFactoryRead.fCreate("ael")
+                strKunFilterText = iKunId + " - " + (!string.IsNullOrWhiteSpace(xNameK) ? xNameK : (string)pelveRel.DDFactory.DDFactoryRead.CreateRead("ael")
                             .fGetName(iAelId));
             }
             else
             {
                 // Without a customer the title shows the extended name of the item instead.
-                strKunFilterText = (string)pelveRel.DDFactory.DDFactoryRead.fCreate("ael")
+                strKunFilterText = (string)pelveRel.DDFactory.DDFactoryRead.CreateRead("ael")
                             .fGetNamePlus(iAelId);
             }
             Window.Title = Resources._twtvkpobs + " - " + strKunFilterText;

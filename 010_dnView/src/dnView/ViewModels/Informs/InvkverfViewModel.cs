@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows;
 using pelveRel;
 using dnI18n.Properties;
-using dnStart;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;

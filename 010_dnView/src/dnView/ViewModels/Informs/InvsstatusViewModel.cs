@@ -2,7 +2,6 @@ using System.Windows;
 using pelveRel;
 using dnI18n.Properties;
 using dnView.Factories;
-using dnView.UserControls;
 using dnView.ViewModels.Dialogs;
 using solvaFen.Enums;
 using solvaFen.Models;

@@ -3,7 +3,6 @@
 using pelveRel;
 using pelveRel.Linq;
 using dnI18n;
-using dnStart;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;

@@ -1,6 +1,5 @@
 using dnI18n.Properties;
 using dnView.Services;
-using solvaFen.Commands;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;

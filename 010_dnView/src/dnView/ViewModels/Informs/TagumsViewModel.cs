@@ -5,10 +5,8 @@ using System.Windows;
 using pelveRel;
 using pelveRel.DDFactory;
 using dnI18n.Properties;
-using dnStart;
 using System.Collections.Generic;
 using dnView.Services;
-using dnView.ViewModels.Base;
 using solvaFen.Enums;
 using solvaFen.Models;
 

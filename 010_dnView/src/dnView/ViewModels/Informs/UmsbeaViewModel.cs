@@ -1,5 +1,4 @@
 using dnI18n;
-using dnStart;
 using dnView.Services;
 using solvaFen;
 using solvaFen.Enums;

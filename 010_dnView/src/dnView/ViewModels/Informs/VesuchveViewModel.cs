@@ -1,5 +1,4 @@
 using dnI18n;
-using dnStart;
 using dnView.Services;
 using dnView.ViewModels.Veforms;
 using solvaFen;
@@ -246,7 +245,7 @@ namespace dnView.ViewModels.Informs
                         // effect here.
                         if (item.ControlType == ControlTypeCode.Pivot | item.ControlType == ControlTypeCode.CompoundedControl)
                         {
-                            var controls = item.Controls.GetNestedControlModels();
+                            var controls = ControlModelService.GetNestedControlModels(item.Controls);
                             var control = controls.FirstOrDefault(x => !String.IsNullOrEmpty(x.Caption) && x.Caption.Replace("_", string.Empty) == vecontrolmenuCaption);
                             if (control != null)
                             {

@@ -1,9 +1,6 @@
 using pelveRel;
-using dnData.Interfaces.DbObjects;
-using dnData.Objects.Entities;
 using garraTro;
 using dnI18n.Properties;
-using dnStart.Properties;
 using dnView.Services;
 using solvaFen;
 using solvaFen.Enums;
@@ -17,10 +14,8 @@ using System.Data;
 using System.Windows;
 using solvaFen.ViewModels;
 using System.Collections.Generic;
-using solvaFen.Models.UserSettings;
 using System.Linq;
 using System.Windows.Controls;
-using solvaFen.Models.Status;
 using System.Windows.Media.Effects;
 
 namespace dnView.ViewModels.Liforms

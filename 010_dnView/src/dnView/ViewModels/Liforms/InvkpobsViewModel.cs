@@ -2,8 +2,8 @@ using pelveRel;
 using pelveRel.DDFactory;
 using solvaFen.Enums;
 using solvaFen.Models;
+using System.Data;
 using System.Linq;
-using ExeStart = dnOper.ExeStart;
 
 namespace dnView.ViewModels.Liforms
 {
@@ -152,7 +152,7 @@ namespace dnView.ViewModels.Liforms
                 column1.IsVisible = visible;
                 var column2 = User.Settings.TableColumns.Single(x => x.Name == FuncSql.invkpobs.adname2);
                 column2.IsVisible = visible;
-                OnPropertyChanged(nameof(TableColumns));
+                OnPropertyChanged(nameof(User.Settings.TableColumns));
             }
         }
 
@@ -170,7 +170,7 @@ namespace dnView.ViewModels.Liforms
                     LookupRow.SetField(nameof(pelveRel.FuncSql.invkpobs.alle_angezeigt), true);
                     LookupCommand_Execute(null);
                     Window.FooterControls.Single(x => x.Name.ToLower() == "btnweitere").IsDisabled = true;
-                    OnPropertyChanged(nameof(FooterControls));
+                    OnPropertyChanged(nameof(Window.FooterControls));
                     break;
                 default:
                     base.ButtonCommand_Execute(parameter);

@@ -8,7 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows;
-using static solvaFen.Enums;
+using solvaFen.Enums;
 
 namespace dnView.ViewModels.Liforms
 {

@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using solvaFen.Enums;
 using solvaFen.Models;
 using pelveRel;
-using static pelveRel.ViewFuncLi;
 using dnI18n.Properties;
 using dnView.Services;
 

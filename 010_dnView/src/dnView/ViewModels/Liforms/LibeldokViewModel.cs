@@ -6,7 +6,6 @@ namespace dnView.ViewModels.Liforms
     using solvaFen;
     using solvaFen.Enums;
     using solvaFen.Models;
-    using dnViewFactory.Views;
     using System;
     using System.Collections.Generic;
     using System.Linq;

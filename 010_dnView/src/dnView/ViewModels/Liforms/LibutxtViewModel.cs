@@ -8,7 +8,6 @@ using System.Windows.Media;//for searching in visualtree
 using System.ComponentModel;//for celledit
 
 using pelveRel;
-using dnStart;
 using zaldeTra;
 using solvaFen.Models;
 using solvaFen.Enums;

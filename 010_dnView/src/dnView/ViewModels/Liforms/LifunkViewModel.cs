@@ -34,8 +34,8 @@ namespace dnView.ViewModels.Liforms
                     new TableColumnModel("kofunk"),
                     new TableColumnModel("kofkenn")
                     {
-                        ConverterCell = nameof(ViewFuncLi.BaseListCountDownConverter),
-                        ConverterParameterCell = nameof(ViewFuncLi._aFunkKenn),
+                        ConverterCell = nameof(Converters.BaseListCountDownConverter),
+                        ConverterParameterCell = dnI18n.DDlistCap.LISTCAPINDEX_aFunkKenn,
                     },
                 },
             };

@@ -9,9 +9,7 @@ using pelveRel;
 using static pelveRel.Extensions;
 using solvaFen.Enums;
 using solvaFen.ViewModels;
-using dnData.Entities;
 using System.Windows;
-using dnData.Tables;
 using System.Windows.Interop;
 
 namespace dnView.ViewModels.Liforms

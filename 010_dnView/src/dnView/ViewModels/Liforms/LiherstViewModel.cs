@@ -3,7 +3,6 @@ namespace dnView.ViewModels.Liforms
     using dnI18n.Properties;
     using solvaFen.Enums;
     using solvaFen.Models;
-    using dnViewFactory.Views;
     using System.Collections.Generic;
     using System.Windows;
 

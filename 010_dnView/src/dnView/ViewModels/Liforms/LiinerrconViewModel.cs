@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows;
-using dnI18n.ViewModels;
 using solvaFen.Enums;
 using solvaFen.Models;
 using solvaFen.ViewModels;

@@ -3,17 +3,13 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using pelveRel;
-using dnStart;
 using dnI18n.Properties;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
 using solvaFen.ViewModels;
-using static pelveRel.ExeFuncViewBase;
-using static pelveRel.ViewFuncLi;
 using zaldeTra;
 using static pelveRel.Extensions;
-using dnData.Entities;
 
 namespace dnView.ViewModels.Liforms
 {

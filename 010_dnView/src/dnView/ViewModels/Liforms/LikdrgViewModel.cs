@@ -10,12 +10,10 @@ using System.ComponentModel;//for celledit
 using zaldeTra;
 using pelveRel;
 using solvaFen.Models;
-using dnStart;
 using dnI18n.Properties;
 using dnView.Services;
 using solvaFen.Enums;
 using static pelveRel.Extensions;
-using static dnView.ViewModels.Liforms.LikomViewModel;
 
 namespace dnView.ViewModels.Liforms
 {

@@ -33,7 +33,7 @@ namespace dnView.ViewModels.Liforms
                 {
                     new solvaFen.Models.TableColumnModel("bsbelnr", ""),
                     new solvaFen.Models.TableColumnModel("bsdatum", ""),
-                    new solvaFen.Models.TableColumnModel("ff_stueck", "", Enums.ControlTypeCode.Default,
+                    new solvaFen.Models.TableColumnModel("ff_stueck", "", solvaFen.Enums.ControlTypeCode.Default,
                                     System.Windows.HorizontalAlignment.Stretch, true, "", "", true, "", "", true,
                                     true, true ,false, false, false, false, "", oRow => FuncString.RowNtocG(oRow,
                                                     "bpstueck", "ardez", false, false, false)),

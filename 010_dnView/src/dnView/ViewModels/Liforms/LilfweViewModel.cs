@@ -5,7 +5,6 @@ using dnI18n.Properties;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
-using dnStart;
 using static pelveRel.Extensions;
 
 namespace dnView.ViewModels.Liforms

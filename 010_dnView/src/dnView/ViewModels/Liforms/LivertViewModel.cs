@@ -1,5 +1,4 @@
 using dnI18n.Properties;
-using dnView.Helpers;
 using dnView.Services;
 using solvaFen;
 using solvaFen.Enums;

@@ -1,8 +1,6 @@
 using pelveRel;
 using dnI18n.Properties;
-using dnView.Helpers;
 using dnView.Services;
-using dnView.Views.Liforms;
 using solvaFen;
 using solvaFen.Enums;
 using solvaFen.Models;
@@ -46,7 +44,7 @@ namespace dnView.ViewModels.Liforms
           new TableColumnModel(Name: "xvkMitKoop"),
           new TableColumnModel(Name: "vrkz"),
           new TableColumnModel(Name: "xnotiz"),
-          new TableColumnModel(Name: "abs", Converter: (r) => !Extensions.IsFieldEmpty(r, "vrabsolut") ? Resources._tsg_94 : Resources._tsg_95),
+          new TableColumnModel(Name: "abs", Converter: (r) => !pelveRel.Extensions.IsFieldEmpty(r, "vrabsolut") ? Resources._tsg_94 : Resources._tsg_95),
         },
       };
 

@@ -1,7 +1,5 @@
 using pelveRel;
 using dnI18n.Properties;
-using dnView.Helpers;
-using dnView.Views.Liforms;
 using solvaFen;
 using solvaFen.Models;
 using System.Collections.Generic;

@@ -1,12 +1,10 @@
 using pelveRel;
 using pelveRel.Linq;
-using garraTro.Database.Extensions;
 using dnView.Factories;
 using dnView.Services;
 using solvaFen;
 using solvaFen.Enums;
 using solvaFen.Models;
-using dnViewData.TableElements;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -127,8 +125,8 @@ namespace dnView.ViewModels.Liforms {
             // An empty supplier filter, or "0", would load all data, so the user is asked first;
             // answering No closes the dialog with an empty result.
             if (string.IsNullOrWhiteSpace(Table.FilterValue2) || Table.FilterValue2 == "0") {
-                bool? result = DialogService.Show(message: LangRes._t0004_kein_suchbegriff_eingegeben_alle_daten,
-                                                    type: DialogTypeCode.YesNo);
+                bool? result = DialogService.Show(null, dialogMessage: LangRes._t0004_kein_suchbegriff_eingegeben_alle_daten,
+                                                    dialogType: DialogTypeCode.YesNo);
 
                 if (result.HasValue && !result.Value) {
                     SelectedValue = "";
@@ -156,9 +154,9 @@ namespace dnView.ViewModels.Liforms {
                 // without it the dialog shows an error and the entry setup is skipped.
                 if (_rechlkwe == null) {
                     IsSilent = true;
-                    DialogService.Show(message: "Leere Parameter (Tabelle Rechlkwe) wurden mit übergeben!",
-                                       title: Window.Title,
-                                       type: DialogTypeCode.Error
+                    DialogService.Show(null, dialogMessage: "Leere Parameter (Tabelle Rechlkwe) wurden mit übergeben!",
+                                       dialogTitle: Window.Title,
+                                       dialogType: DialogTypeCode.Error
                     );
                 }
                 else {

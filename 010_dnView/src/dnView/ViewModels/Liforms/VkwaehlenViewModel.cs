@@ -1,8 +1,6 @@
 using pelveRel;
 using dnI18n.Properties;
-using dnView.Helpers;
 using dnView.Services;
-using dnView.Views.Liforms;
 using solvaFen;
 using solvaFen.Enums;
 using solvaFen.Models;
@@ -69,9 +67,9 @@ namespace dnView.ViewModels.Liforms
 
       // Only rows whose xselect flag is set are returned. Dictionary.Add throws if two selected
       // rows share the same aapid.
-      foreach (DataRow row in this.Table.DataView.Table.AsEnumerable().Where(x => Extensions.GetBool(x, "xselect")))
+      foreach (DataRow row in this.Table.DataView.Table.AsEnumerable().Where(x => pelveRel.Extensions.GetBool(x, "xselect")))
       {
-        retDict.Add(Extensions.GetInt(row, "aapid"), Extensions.GetString(row, "aapbez").Trim());
+        retDict.Add(pelveRel.Extensions.GetInt(row, "aapid"), pelveRel.Extensions.GetString(row, "aapbez").Trim());
       }
 
       this.SelectedValue = retDict;

@@ -1,10 +1,8 @@
 using pelveRel;
 using pelveRel.DDFactory;
 using dnI18n.Properties;
-using dnView.Helpers;
 using dnView.Services;
 using solvaFen;
-using solvaFen.Data;
 using solvaFen.Models;
 using solvaFen.ViewModels;
 using System;

@@ -123,7 +123,7 @@ namespace dnView.ViewModels.Suforms
             // categories.
             SmartSearch = new(new string[] { "kdnummer", "adname2" });
 
-            CompositeControls = new()
+            CompositeControls = new List<CompositeSearchModel>()
             {
                 new(Resources._tsg_67, ControlTypeCode.RefinedSearch, new string[] { "kdnummer" }),
                 new(Resources._tsg_90, ControlTypeCode.LabelCheckbox, new string[] { "adname1", "adname2", "adname3" }),
@@ -131,7 +131,7 @@ namespace dnView.ViewModels.Suforms
 
             // Address and contact fields are grouped, while the adviser number and category search
             // their own tables "kobea" and "kokatkd".
-            SearchControls = new()
+            SearchControls = new List<BaseDataColumnModel>()
             {
                 new GroupSearchControlModel("KonTkdDat", Resources._tmzsdadr, new List<SearchControlModel>()
                 {

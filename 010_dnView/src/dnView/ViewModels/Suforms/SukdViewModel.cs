@@ -14,7 +14,6 @@ using solvaFen.Models.SuformModels;
 using solvaFen.Enums;
 using fenvoBex;
 using fenvoBex.Models;
-using dnData.UserMessageEnums;
 using dnView.Extensions;
 using dnView.Factories;
 
@@ -320,7 +319,7 @@ namespace dnView.ViewModels.Suforms
                 // only in whether inactive customers are included.
                 DDretSearchDataTable nichtaktivSearchResult =
                     Search.SearchRecords(SearchRow, fields, searchCount, isComposite,
-                                         selectedTags);
+                                         selectedTags, null);
                 if (nichtaktivSearchResult.elOk)
                 {
                     if (nichtaktivSearchResult.enCount > 0)  // Nicht-aktive Datensätze gefunden

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using dnData.Interfaces.DbObjects;
 using dnI18n.Properties;
-using dnStart.Properties;
 using dnView.Factories;
 using dnView.Services;
 using solvaFen;
@@ -19,7 +17,6 @@ using dnView.ViewModels.Informs;
 using dnView.ViewModels.Tables;
 using System.Data;
 
-using dnView.User;
 
 namespace dnView.ViewModels.Suforms
 {

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using dnI18n.Properties;
-using drariRa.Services;
+using dnView.Services;
 using solvaFen.Models;
 
-namespace drariRa.ViewModels.Informs
+namespace dnView.ViewModels.Informs
 {
     /// <summary>
     /// Klasse zur Anzeige der allgemeinen Freifeldstrukturfelder/Merkmale

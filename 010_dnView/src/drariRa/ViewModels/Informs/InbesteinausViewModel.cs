@@ -5,13 +5,13 @@ using System.Linq;
 using System.Windows;
 using pelveRel;
 using dnI18n.Properties;
-using drariRa.Factories;
-using drariRa.Services;
+using dnView.Factories;
+using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Extensions;
 using solvaFen.Models;
 
-namespace drariRa.ViewModels.Informs
+namespace dnView.ViewModels.Informs
 {
     /// <summary>
     /// Klasse zur Anzeige der Bestandseingänge und -ausgänge eines Artikels
@@ -137,7 +137,7 @@ children: new List<ControlModel>
         protected override void LookupCommand_Execute(object parameter)
         {
             // erst mal Dezimalstellen ermitteln (je Artikeldaten verschieden)
-            var dbRet = DDFactory.DDFactoryRead.CreateRead("ael").fSelectRow(LookupRow["Nummer"]);
+            var dbRet = pelveRel.DDFactory.DDFactoryRead.CreateRead("ael").fSelectRow(LookupRow["Nummer"]);
             // If the article row is not found, the decimals of the previous article (or the
             // initial 2) remain; for example a quantity 3.5 then shows as "3.50".
             if (dbRet.elOk && (int)dbRet > 0)

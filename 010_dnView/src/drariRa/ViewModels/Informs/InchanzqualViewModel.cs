@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Windows;
 using dnI18n.Properties;
-using drariRa.Factories;
-using drariRa.Services;
+using dnView.Factories;
+using dnView.Services;
 using solvaFen.Models;
 
-namespace drariRa.ViewModels.Informs
+namespace dnView.ViewModels.Informs
 {
     /// <summary>
     /// Klasse zur Anzeige der Qualifizierungen/Merkmale eines Artikel

@@ -1,9 +1,8 @@
 using pelveRel;
 using dnI18n;
 using dnI18n.Properties;
-using dnStart;
-using drariRa.Factories;
-using drariRa.Services;
+using dnView.Factories;
+using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;
@@ -11,7 +10,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows;
 
-namespace drariRa.ViewModels.Informs
+namespace dnView.ViewModels.Informs
 {
     /// <summary>
     /// Inquiry of open purchase order lines with received quantities, delivery dates and, when

@@ -1,16 +1,15 @@
 using pelveRel;
 using dnI18n;
 using dnI18n.Properties;
-using dnStart;
-using drariRa.Factories;
-using drariRa.Services;
+using dnView.Factories;
+using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;
 using System.Collections.Generic;
 using System.Windows;
 
-namespace drariRa.ViewModels.Informs
+namespace dnView.ViewModels.Informs
 {
     /// <summary>
     /// Inquiry of past sales lines for one article and one customer or supplier, with a date range
@@ -36,13 +35,13 @@ namespace drariRa.ViewModels.Informs
                 // name read from the address data using the customer number.
                 string s2 = ParameterService.GetValueFromParamByNumberAsString(parameter, 2);
                 kundenlieferantenstr = iLieferantennummerUnformatiert + " - " +
-                    (!string.IsNullOrWhiteSpace(s2) ? s2 : (string)DDFactory.DDFactoryRead.CreateRead("ael", "", "").fGetName(iKundennummerUnformatiert));
+                    (!string.IsNullOrWhiteSpace(s2) ? s2 : (string)pelveRel.DDFactory.DDFactoryRead.CreateRead("ael", "", "").fGetName(iKundennummerUnformatiert));
             }
             else
             {
                 // For a customer the heading text comes entirely from fGetNamePlus, so no number
                 // is prefixed here.
-                kundenlieferantenstr = (string?)DDFactory.DDFactoryRead.CreateRead("ael", "", "").fGetNamePlus(iKundennummerUnformatiert);
+                kundenlieferantenstr = (string?)pelveRel.DDFactory.DDFactoryRead.CreateRead("ael", "", "").fGetNamePlus(iKundennummerUnformatiert);
             }
 
             Window.Title = Resources._twtvkporg + " - " + kundenlieferantenstr;

@@ -20,7 +20,8 @@ namespace solvaFen.Enums
         Error = 128,
         NoContent = 256,
         // The names dnView's callers write for these values; XML keeps the names above.
-        Normal = 0, IsHyperlink = 512, ForegroundBlue = 1024, Background1 = 2048, Background2 = 4096, Strikethrough = 8192,
+        Normal = 0, IsHyperlink = 512, ForegroundBlue = 1024, Strikethrough = 2048,
+        [XmlIgnore] Background1 = Eyecatcher, [XmlIgnore] Background2 = Eyecatcher,
         [XmlIgnore] StatusNormal = Normal, [XmlIgnore] SmallNormal = Normal,
         [XmlIgnore] ColumnBold = Bold, [XmlIgnore] BoldTextBlock = Bold, [XmlIgnore] FontBold = Bold, [XmlIgnore] ContentFontBold = Bold,
         [XmlIgnore] Sum = Summation, [XmlIgnore] Group = Total,

@@ -13,5 +13,9 @@ namespace solvaFen.Enums
         // The names dnView's callers write for these values; XML keeps the names above.
         [XmlIgnore] Left = Horizontal,
         [XmlIgnore] Top = Vertical,
+        [XmlIgnore] Leftside = Horizontal,
+        [XmlIgnore] Center = Vertical,
+        [XmlIgnore] Middle = Vertical,
+        [XmlIgnore] Grid1fr = Vertical,
     }
 }

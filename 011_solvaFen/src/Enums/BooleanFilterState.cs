@@ -16,6 +16,7 @@ namespace solvaFen.Enums
         [XmlIgnore] True = Yes,
         [XmlIgnore] FilterTrue = Yes,
         [XmlIgnore] OnlyEqualsTrue = Yes,
+        [XmlIgnore] Negated = No,
     }
 
 }

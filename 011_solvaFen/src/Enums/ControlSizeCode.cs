@@ -35,5 +35,6 @@ namespace solvaFen.Enums
         [XmlIgnore] M = Medium,
         [XmlIgnore] ComboBox = Medium,
         [XmlIgnore] Wide = Large,
+        [XmlIgnore] Half96 = Medium,
     }
 }

@@ -29,5 +29,7 @@ namespace solvaFen.Enums
         [XmlIgnore] Warning = Alert,
         [XmlIgnore] EingabeL = LimitQuestion,
         [XmlIgnore] ConfirmationDialog = Question,
+        [XmlIgnore] OK = Info,
+        [XmlIgnore] Exclamation = Alert,
     }
 }

@@ -25,5 +25,9 @@ namespace solvaFen.Enums
         [XmlIgnore] InAndOut = AllStocks,
         [XmlIgnore] FieldWithInput = AllStocks,
         [XmlIgnore] Undefined = AllStocks,
+        [XmlIgnore] Stock = AllStocks,
+        [XmlIgnore] Search = AllStocks,
+        [XmlIgnore] FromToLetter = AllStocks,
+        [XmlIgnore] Desktop = AllStocks,
     }
 }

@@ -10,5 +10,7 @@ namespace solvaFen.Enums
         /// </summary>
         Row, Column,
         [XmlIgnore] TableRow = Row,
+        // The names dnView's callers write for the named column of a row; XML keeps the names above.
+        [XmlIgnore] Cell = Column, [XmlIgnore] ContentCell = Column, [XmlIgnore] CellForeground = Column
     }
 }

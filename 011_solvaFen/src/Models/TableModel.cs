@@ -102,7 +102,7 @@ namespace solvaFen.Models
             object alphaTabPar = null, object originalName = null, object functionName = null, object translateList = null,
             object afterLoadTableFunction = null, object forceQueryResultOrderBy = null, object orderByField = null, object filterExpression = null,
             object Guid = null, object ValueConverters = null, object columnMappings = null, object readOnlyReason = null,
-            object rightContentCaption = null)
+            object rightContentCaption = null, string preset = null)
         {
             id ??= tabelle ?? tableName ?? BaseTableName;
             Id = id;
@@ -111,6 +111,8 @@ namespace solvaFen.Models
             DefaultColumns = defaultColumns;
             FilterValue = filterValue;
             FilterValue2 = filterValue2;
+            // The forms name the read's first filter value so.
+            if (preset != null) FilterValue = preset;
             // The values the read gets, in its order; a filter given beside the additional info is
             // the read's second value.
             FilterValue = strAdditionalInfo ?? filter ?? key ?? arg ?? Parameter0 ?? FilterValue;
@@ -122,10 +124,12 @@ namespace solvaFen.Models
 
         #region Methods
 
-        public void SetStyle(ContentStyleCode style, Func<DataRow, bool> condition, TableElementCode element = TableElementCode.Row, string columnName = null)
+        public void SetStyle(ContentStyleCode style, Func<DataRow, bool> predicate, TableElementCode element = TableElementCode.Row, string columnName = null, params string[] columnNames)
         {
             var selectors = TableStyleSelectors ?? new List<(ContentStyleCode, Func<DataRow, bool>, TableElementCode, string)>();
-            selectors.Add((style, condition, element, columnName));
+            selectors.Add((style, predicate, element, columnName));
+            // A form may name several columns for the same style.
+            foreach (string name in columnNames) selectors.Add((style, predicate, element, name));
             TableStyleSelectors = selectors;
         }
 

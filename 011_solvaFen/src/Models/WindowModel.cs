@@ -230,6 +230,11 @@ namespace solvaFen.Models
         private bool _canRefresh = true;
         #endregion
 
+        /// <summary>
+        /// The control a form names to start in (the view does not read it).
+        /// </summary>
+        public string StartContentId { get; set; }
+
         #region The names the forms of dnView set values under (the first map to the members above)
         public string Name { get => Id; set => Id = value; }
         public string BackgroundImage { get; set; }

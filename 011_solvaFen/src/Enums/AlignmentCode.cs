@@ -12,5 +12,7 @@ namespace solvaFen.Enums
         Horizontal = 1,
         // The names dnView's callers write for these values; XML keeps the names above.
         [XmlIgnore] Left = Horizontal,
+        [XmlIgnore] Top = Vertical, [XmlIgnore] Bottom = Vertical, [XmlIgnore] VerticalTop = Vertical, [XmlIgnore] Center = Vertical,
+        [XmlIgnore] Right = Horizontal, [XmlIgnore] fRight = Horizontal, [XmlIgnore] leftup = Horizontal,
     }
 }

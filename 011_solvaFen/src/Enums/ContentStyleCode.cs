@@ -18,6 +18,10 @@ namespace solvaFen.Enums
         Observation = 32,
         Availability = 64,
         Error = 128,
-        NoContent = 256
+        NoContent = 256,
+        // The names dnView's callers write for these styles; XML keeps the names above.
+        [XmlIgnore] ListFirst = Bold, [XmlIgnore] BaseStyleListViewHeader = Bold, [XmlIgnore] ListSecond = Italic, [XmlIgnore] GroupRow = Summation,
+        [XmlIgnore] Highlight = Eyecatcher, [XmlIgnore] Special = Eyecatcher, [XmlIgnore] NewRow = Eyecatcher, [XmlIgnore] Background = Eyecatcher, [XmlIgnore] Background1 = Eyecatcher, [XmlIgnore] Background2 = Eyecatcher,
+        [XmlIgnore] InfoLabelBlue = Observation, [XmlIgnore] FontGelb = Observation, [XmlIgnore] BorderedOrangePale = Observation, [XmlIgnore] FontGruen = Availability, [XmlIgnore] BorderedGreen = Availability, [XmlIgnore] AlertRed = Error,
     }
 }

@@ -27,5 +27,9 @@ namespace solvaFen.Enums
         [XmlIgnore] SMALL = Small,
         [XmlIgnore] MEDIUM = Medium,
         [XmlIgnore] BIG = Large,
+        [XmlIgnore] Default = Auto, [XmlIgnore] Nothing = Auto, [XmlIgnore] Zero = Auto,
+        [XmlIgnore] IntSmall = Small, [XmlIgnore] XXS = Small, [XmlIgnore] XS = Small, [XmlIgnore] S = Small, [XmlIgnore] small = Small, [XmlIgnore] Tiny = Small, [XmlIgnore] Kurz = Small, [XmlIgnore] Short = Small, [XmlIgnore] ThirdWidth = Small,
+        [XmlIgnore] Normal = Medium, [XmlIgnore] IntMedium = Medium, [XmlIgnore] M = Medium, [XmlIgnore] Mittel = Medium, [XmlIgnore] Regular = Medium, [XmlIgnore] HalfWidth = Medium, [XmlIgnore] HeightM = Medium, [XmlIgnore] Two = Medium,
+        [XmlIgnore] Big = Large, [XmlIgnore] large = Large, [XmlIgnore] Lang = Large, [XmlIgnore] Long = Large, [XmlIgnore] Wide = Large, [XmlIgnore] ExtraWide = Large, [XmlIgnore] Double = Large, [XmlIgnore] S400 = Large, [XmlIgnore] Three = Large,
     }
 }

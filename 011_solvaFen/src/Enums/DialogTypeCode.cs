@@ -28,5 +28,8 @@ namespace solvaFen.Enums
         [XmlIgnore] OkCancel = Question,
         [XmlIgnore] Warning = Alert,
         [XmlIgnore] EingabeL = LimitQuestion,
+        [XmlIgnore] Hint = Info, [XmlIgnore] Inform = Info, [XmlIgnore] OkOnly = Info, [XmlIgnore] document = Info, [XmlIgnore] ShortMessageWithIntputLink = Info,
+        [XmlIgnore] Yes = Question, [XmlIgnore] YesNoOption = Question, [XmlIgnore] Offer = Question,
+        [XmlIgnore] Exclamation = Alert, [XmlIgnore] Warn = Alert, [XmlIgnore] Stop = Error,
     }
 }

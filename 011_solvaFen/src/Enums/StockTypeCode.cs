@@ -21,5 +21,6 @@ namespace solvaFen.Enums
         [XmlIgnore] WITHID = AllActiveClientStocks,
         [XmlIgnore] AktMandant = AllActiveClientStocks,
         [XmlIgnore] BranchOffice = AllActiveClientStocks,
+        [XmlIgnore] Lager = AllStocks, [XmlIgnore] Bestellung = AllUserStocks, [XmlIgnore] fistma = AllActiveClientStocks,
     }
 }

@@ -8,6 +8,7 @@ namespace solvaFen.Enums
         /// <summary>
         /// Row is zero and default.
         /// </summary>
-        Row, Column
+        Row, Column,
+        [XmlIgnore] TableRow = Row,
     }
 }

@@ -17,5 +17,6 @@ namespace solvaFen.Enums
         [XmlIgnore] Show = ToggleFieldsVisibility,
         [XmlIgnore] ShowColumns = ActivityChanged,
         [XmlIgnore] RecordSource = ActivityChanged,
+        [XmlIgnore] ReadAll = StateChanged,
     }
 }

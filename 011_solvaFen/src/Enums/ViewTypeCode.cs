@@ -22,5 +22,7 @@ namespace solvaFen.Enums
         Settings,
         [XmlIgnore] View = Table,
         [XmlIgnore] Default = Table,
+        [XmlIgnore] Free = Content, [XmlIgnore] Freeform = Content, [XmlIgnore] freeform = Content, [XmlIgnore] DetailFreeForm = Content, [XmlIgnore] BeekePosteilView = Content, [XmlIgnore] Multiple = Content,
+        [XmlIgnore] Edit = Form, [XmlIgnore] EditView = Form, [XmlIgnore] ActiveSingleEntry = Form, [XmlIgnore] Confirm = Dialog, [XmlIgnore] TileView = Cards,
     }
 }

@@ -8,6 +8,7 @@ namespace solvaFen.Enums
         /// <summary>
         /// Small is zero, so it is the default, not Default.
         /// </summary>
-        Small, Default
+        Small, Default,
+        [XmlIgnore] Normal = Default,
     }
 }

@@ -17,7 +17,7 @@ namespace solvaFen.Models
     /// </summary>
     [Serializable]
     [XmlInclude(typeof(StockControlModel))]
-    public class ControlModel : BaseDataColumnModel
+    public partial class ControlModel : BaseDataColumnModel
     {
         #region Properties
         [XmlIgnore]

@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 namespace solvaFen.Models
 {
     [Serializable]
-    public class TableColumnModel : BaseDataColumnModel
+    public partial class TableColumnModel : BaseDataColumnModel
     {
         #region Properties
 

@@ -111,12 +111,22 @@ namespace solvaFen.Models.Voreinstellungen
             string referenceTableName = null,
             string inputMask = null,
             bool foxProStartIndex = true,
-            IList<string> listValues = null, bool include = true)
+            IList<string> listValues = null, bool include = true,
+            // The names the forms of dnView use for the same values, as they call the constructor.
+            string Caption = null, string header = null, string ControlFormat = null, string FieldName = null,
+            List<ControlModel> optionButtons = null, List<ControlModel> Childs = null, List<ControlModel> controlModels = null,
+            string command = null, string ButtonCommand = null, string contentCommand = null,
+            bool? saveToDb = null, bool? isVisible = null, bool? IsVisible = null, bool? isReadOnly = null, bool? isEnabled = null)
         {
+            caption ??= Caption ?? header;
+            controls ??= optionButtons ?? Childs ?? controlModels;
+            commandParameter ??= command ?? ButtonCommand ?? contentCommand;
+            inputMask ??= ControlFormat;
+            referenceTableName ??= FieldName;
 
             VEID = veId;
             ControlType = controlType;
-            Caption = caption;
+            this.Caption = caption;
             Controls = controls;
             CommandParameter = commandParameter;
             SaveToDb = savevToDb;
@@ -147,6 +157,10 @@ namespace solvaFen.Models.Voreinstellungen
             InputMask = inputMask;
 
             ControlSize = controlSize;
+            if (saveToDb.HasValue) SaveToDb = saveToDb.Value;
+            if ((isVisible ?? IsVisible).HasValue) this.IsVisible = (isVisible ?? IsVisible).Value;
+            if (isReadOnly.HasValue) IsDisabled = isReadOnly.Value;
+            if (isEnabled.HasValue) IsDisabled = !isEnabled.Value;
         }
 
         /// <summary>
@@ -157,19 +171,33 @@ namespace solvaFen.Models.Voreinstellungen
             string caption = null,
             List<ControlModel> controls = null,
             string commandParameter = null,
-            bool include = true)
+            bool include = true,
+            // The names the forms of dnView use for the same values, as they call the constructor.
+            string Caption = null, string header = null, string ControlFormat = null, string FieldName = null,
+            List<ControlModel> optionButtons = null, List<ControlModel> Childs = null, List<ControlModel> controlModels = null,
+            string command = null, string ButtonCommand = null, string contentCommand = null,
+            bool? saveToDb = null, bool? isVisible = null, bool? IsVisible = null, bool? isReadOnly = null, bool? isEnabled = null)
         {
+            caption ??= Caption ?? header;
+            controls ??= optionButtons ?? Childs ?? controlModels;
+            commandParameter ??= command ?? ButtonCommand ?? contentCommand;
             // VEID 0 marks a placeholder, so SaveToDb stays false even if set later.
             VEID = 0;
             ControlSize = controlSize;
             ControlType = controlType;
-            Caption = caption;
+            this.Caption = caption;
             Controls = controls;
             CommandParameter = commandParameter;
             // Include runs after this; with include false it again clears SaveToDb and sets
             // ControlType to Placeholder.
             SaveToDb = false;
             Include = include;
+            if (ControlFormat != null) InputMask = ControlFormat;
+            if (FieldName != null) ReferenceTableName = FieldName;
+            if (saveToDb.HasValue) SaveToDb = saveToDb.Value;
+            if ((isVisible ?? IsVisible).HasValue) this.IsVisible = (isVisible ?? IsVisible).Value;
+            if (isReadOnly.HasValue) IsDisabled = isReadOnly.Value;
+            if (isEnabled.HasValue) IsDisabled = !isEnabled.Value;
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using dnI18n;
 using zaldeTra;
 using zaldeTra.Services;
 using dnView.Factories;
-using dnVfp;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;

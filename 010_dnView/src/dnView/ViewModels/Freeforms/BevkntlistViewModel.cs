@@ -2,7 +2,6 @@ using pelveRel;
 using pelveRel.Linq;
 using fenvoBex;
 using dnI18n.Properties;
-using dnStart;
 using zaldeTra;
 using dnView.Converters;
 using dnView.Services;

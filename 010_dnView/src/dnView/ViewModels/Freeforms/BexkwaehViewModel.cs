@@ -1,5 +1,4 @@
 using pelveRel;
-using dnStart;
 using zaldeTra;
 using dnView.Services;
 using solvaFen;

@@ -10,13 +10,10 @@ using pelveRel;
 using dnI18n.Properties;
 
 using dnView.EventArguments;
-using dnView.Models;
 using dnView.Services;
-using dnView.Utils;
 
 using solvaFen.Enums;
 using solvaFen.Models;
-using solvaFen.Utils;
 
 
 using static dnI18n.Properties.Resources;

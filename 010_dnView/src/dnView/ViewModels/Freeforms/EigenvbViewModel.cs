@@ -8,12 +8,6 @@ using solvaFen.Enums;
 using solvaFen.Models;
 using System.Data;
 using System.Windows.Controls;
-using solvaFen.Converters;
-using dnStart.Service;
-using dnView.Notifications;
-using static pelveRel.DDFactory;
-using dnData.Actions;
-using dnView.Models.TableData;
 using System.Linq;
 
 namespace dnView.ViewModels.Freeforms

@@ -1,8 +1,6 @@
 using pelveRel;
 using garraTro;
 using dnI18n.Properties;
-using dnVfp;
-using solvaFen.Converters;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;
@@ -10,7 +8,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows;
 using System.Linq;
-using solvaFen.Resources;
 
 namespace dnView.ViewModels.Freeforms
 {

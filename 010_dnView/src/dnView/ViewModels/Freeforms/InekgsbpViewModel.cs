@@ -1,9 +1,6 @@
 using pelveRel;
 using pelveRel.DDFactory;
 using dnI18n.Properties;
-using dnStart;
-using dnStart.Models;
-using dnStart.Models.DDs;
 using zaldeTra;
 using dnView.Factories;
 using dnView.Services;

@@ -1,11 +1,9 @@
 using pelveRel;
 using dnI18n;
-using dnView.ExeStart;
 using dnView.Factories;
 using solvaFen;
 using solvaFen.Enums;
 using solvaFen.Models;
-using solvaFen.ViewModels.BaseControls;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,6 @@ using pelveRel;
 using dnI18n;
 using dnI18n.Properties;
 using dnView.Services;
-using dnView.Utility;
 using solvaFen.Enums;
 using solvaFen.Models;
 using log4net;

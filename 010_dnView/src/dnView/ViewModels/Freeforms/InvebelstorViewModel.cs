@@ -5,7 +5,6 @@ namespace dnView.ViewModels.Freeforms
     using solvaFen;
     using solvaFen.Enums;
     using solvaFen.Extensions;
-    using solvaFen.Interfaces.Freeforms;
     using solvaFen.Models;
 
     using System;

@@ -16,7 +16,7 @@ namespace dnView.ViewModels.Freeforms
 	/// <summary>
 	/// Liefrech == Lieferanten - Rechnungen
 	/// </summary>
-	internal class LiefrechViewModel : BaseFreeFormViewModel
+	internal partial class LiefrechViewModel : BaseFreeFormViewModel
 	{
 		/// <summary>
 		/// Builds the supplier-invoice dialog from positional parameters: 1 supplier number, 2

@@ -1,18 +1,8 @@
 using pelveRel;
-using dnData.sql;
-using dnSql;
-using dnStart;
 using zaldeTra;
-using dnView.Behaviors.Controls;
-using dnView.Models;
 using dnView.Services;
-using dnView.ViewModels.Platform;
-using dnView.ViewModels.Reports;
-using dnView.Views.Dialogues;
 using solvaFen;
 using solvaFen.Enums;
-using solvaFen.Exceptions;
-using solvaFen.Helpers;
 using solvaFen.ViewModels;
 using log4net;
 using System;
@@ -25,8 +15,6 @@ namespace dnView.ViewModels.Freeforms
 {
     internal partial class LiefrechViewModel : BaseFreeFormViewModel
     {
-        private List<string> weBeleg;
-        private bool _anzeigen;
 
         private void SetWeBelegTypAndNr(string webelNr)
         {

@@ -1,4 +1,3 @@
-using MvvmFoundation.Wpf;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -6,7 +5,7 @@ using static pelveRel.Extensions;
 
 namespace dnView.ViewModels.Freeforms
 {
-    internal class LiefrechViewModel : BaseFreeFormViewModel
+    internal partial class LiefrechViewModel : BaseFreeFormViewModel
     {
         private void InitBeleg(bool nurLief_init = false)
         {

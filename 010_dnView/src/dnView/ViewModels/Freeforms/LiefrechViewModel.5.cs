@@ -14,7 +14,6 @@ namespace dnView.ViewModels.Freeforms
 {
     internal partial class LiefrechViewModel : BaseFreeFormViewModel
     {
-        private bool _anzeigen;
 
         /// <summary>
         /// Shows the payment block's text beside the field. It is empty when the lookup fails or

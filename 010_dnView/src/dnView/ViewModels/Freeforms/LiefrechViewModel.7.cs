@@ -3,38 +3,19 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using garraTro.Enums;
-using dnI18n.Models;
-using dnI18n.Services;
-using zaldeTra.Extensions;
 using dnView.Converters;
 using Microsoft.Win32;
-using dnView.Helpers;
-using dnStart;
 using dnView.Services;
-using dataObjects = garraTro.Entities;
 using System.Windows;
-using dnSystem;
-using dnSystem.Converters;
-using dnSystem.Models;
 using System.Windows.Input;
-using dnSystem.Services;
-using dnView.ViewModels.Analysis;
 using System.Windows.Threading;
 using solvaFen.Models;
-using dnView.Models;
 using pelveRel;
-using solvaFen.ViewModels.General;
-using solvaFen.Helpers;
 
 namespace dnView.ViewModels.Freeforms
 {
     partial class LiefrechViewModel : BaseFreeFormViewModel
     {
-        private DDretDataTable _rechlk;
-        private List<string> weBeleg = null;
-        private bool _anzeigen = false;
-        private bool _editMode = false;
-        private Action<DataColumnChangeEventArgs> AfterDataColumnIsChanged { get; set; }
 
         private bool Tf_We_Lief_Pruefen()
         {

@@ -16,7 +16,6 @@ namespace dnView.ViewModels.Freeforms
 {
     internal partial class LiefrechViewModel : BaseFreeFormViewModel
     {
-        private DDretDataTable _rechlk;
 
         /// <summary>
         /// Wird verwendet, um Column Changes einmal durchlaufen zu lassen, weil der Vorteil, 
@@ -25,8 +24,6 @@ namespace dnView.ViewModels.Freeforms
         private bool _editMode;
         private DDretDataTable _rechlkWE = new DDretDataTable();
         private DDretDataTable _rechlkWEAlt = new DDretDataTable();
-        private List<string> weBeleg;
-        private bool _anzeigen;
 
         private readonly BelegModel _beleg = new BelegModel();
 

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using zaldeTra;
 using pelveRel;
 using System.Drawing.Printing;
-using solvaFen.Tools;
 using dnI18n;
 
 namespace dnView.ViewModels.Freeforms
@@ -21,7 +20,6 @@ namespace dnView.ViewModels.Freeforms
         /// Kept separate from _editMode; nothing here forces the two flags to agree.
         /// </summary>
         private bool _anzeigen;
-        private bool _editMode;
 
         /// <summary>
         /// Callback receiving the column-change event arguments; it stays null until something

@@ -1,11 +1,8 @@
 using pelveRel.Linq;
 using fenvoBex;
 using fenvoBex.Interfaces;
-using dnStart;
 using dnView.Converters;
-using dnView.Views.MultiControls;
 using solvaFen.Enums;
-using solvaFen.ViewModels.Base.FreeFormViewModels;
 using System;
 using System.Collections;
 using System.Collections.Generic;

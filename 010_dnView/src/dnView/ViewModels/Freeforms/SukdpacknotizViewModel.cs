@@ -3,9 +3,7 @@ using System;
 using System.Collections.Generic;
 
 using solvaFen.Enums;
-using zaldeTra.Extensions;
 using System.Data;
-using dnVfp2Cs;
 using System.Windows;
 
 namespace dnView.ViewModels.Freeforms

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using pelveRel;
 using dnI18n;
-using dnVfp2Cs;
 using dnView.Converters;
 using solvaFen.Enums;
 using solvaFen.Models;

@@ -1,10 +1,7 @@
 using pelveRel;
 using fenvoBex;
 using fenvoBex.Interfaces;
-using priteTor.Models;
 using dnI18n.Properties;
-using zaldeTra.Extensions;
-using dnView.Configs;
 using dnView.Converters;
 using dnView.Services;
 using solvaFen.Enums;

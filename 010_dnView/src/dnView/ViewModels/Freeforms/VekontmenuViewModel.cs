@@ -1,20 +1,14 @@
 using pelveRel;
-using fenvoBex.Enums;
 using fenvoBex.Interfaces;
-using dnStart.Services;
 using zaldeTra.Services;
 using dnView.Converters;
 using dnView.Services;
-using dnView.Structs;
-using dnView.ViewModels.Freeforms.Base;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using static zaldeTra.Converters.GtmConverter;
-using static solvaFen.MessageHandler;
 
 namespace dnView.ViewModels.Freeforms
 {

@@ -8,8 +8,6 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using static dnView.ViewModels.Freeforms.ArtikelWmaViewModel;
-using static dnView.ViewModels.Freeforms.VelistenViewModel;
 using Window = solvaFen.Models.WindowModel;
 
 namespace dnView.ViewModels.Freeforms

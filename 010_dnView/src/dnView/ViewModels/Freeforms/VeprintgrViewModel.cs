@@ -1,6 +1,4 @@
 using dnView.Services;
-using dnView.Support;
-using dnView.Utilities;
 using dnView.Views;
 using dnView.Views.Contents;
 using solvaFen.Enums;

@@ -1,7 +1,6 @@
 using dnI18n.Properties;
 using dnView.EventArguments;
 using dnView.Services;
-using dnView.ViewModels.Interfaces;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;

@@ -2,7 +2,6 @@ using pelveRel;
 using dnI18n.Properties;
 using zaldeTra;
 using dnView.Services;
-using dnView.ViewModels.Interfaces;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;

@@ -1,5 +1,5 @@
 using pelveRel;
-using fenvoBex.Global;
+using static fenvoBex.Global;
 using fenvoBex.Interfaces;
 using zaldeTra;
 using dnView.Converters;

@@ -1,8 +1,6 @@
 using dnView.Converters;
 using dnView.Factories;
 using dnView.Services;
-using dnView.ViewModels.Auswahl;
-using dnView.Views.Auswahl;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;
@@ -17,7 +15,6 @@ using fenvoBex;
 using System.Text;
 using dnI18n.Properties;
 using ExeStart;
-using dnViewFactory.Factories;
 
 namespace dnView.ViewModels.Freeforms
 {

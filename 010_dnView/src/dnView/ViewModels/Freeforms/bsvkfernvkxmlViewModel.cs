@@ -9,20 +9,16 @@ using pelveRel;
 
 using dnI18n.Properties;
 
-using dnStart;
 
 using zaldeTra;
 
 using dnView.EventArguments;
 using dnView.Factories;
-using dnView.Models;
 using dnView.Services;
-using dnView.Utils;
 
 using solvaFen.Enums;
 using solvaFen.Extensions;
 using solvaFen.Models;
-using solvaFen.Utils;
 
 
 using WPFFolderBrowser;

@@ -1,23 +1,13 @@
 using pelveRel;
 using pelveRel.DDFactory;
-using pelveRel.DDFactory.Veform;
-using pelveRel.DDFactory.Veform.NonSpecific;
 using fenvoBex;
-using dnDataInterface.DDInterface;
 using garraTro.Enums;
 using garraTro.Enums.Mention;
-using garraTro.Mentions.Beans;
 using dnI18n.Properties;
-using dnView.Func.FuncWizardBase;
-using dnView.ViewModels.Veforms.VeobjSpecific;
 using solvaFen.Enums;
-using solvaFen.Helper;
 using solvaFen.Interfaces;
 using solvaFen.Models;
 using solvaFen.Models.Voreinstellungen;
-using solvaFen.Valref;
-using solvaFen.ViewModels.Mainpage;
-using solvaFen.ViewModels.Veforms;
 using System;
 using System.Collections.Generic;
 using System.Web.UI.WebControls;
@@ -1156,7 +1146,7 @@ internal sealed partial class VesammViewModel : BaseVeformsViewModel
 
 		// Created with the flag set to true and kept in a field so the validation callbacks can
 		// reach it.
-		_voreinstellungStandardMasse = DDFactoryVe.CreateVe(VoreinstellungGruppe.Standardmasse, true);
+		_voreinstellungStandardMasse = DDFactoryVe.CreateVe(VoreinstellungGruppe.StandardMasse, true);
 
 		// Runs only after the saved presets have loaded. This delegate is assigned last, so
 		// VeMenues and _voreinstellungStandardMasse are already set when it fires. Assigning it

@@ -5,7 +5,6 @@ using dnI18n;
 using dnI18n.Properties;
 using zaldeTra.Services;
 using dnView.Services;
-using dnView.ViewModels.Veforms.Pages;
 using solvaFen.Interfaces;
 using solvaFen.Models;
 using solvaFen.Models.Voreinstellungen;

@@ -1,16 +1,6 @@
-using dnView.Models.Operationen;
-using dnView.Setup.VEModels;
-using solvaFen.Enumerations.Radar;
 using solvaFen.Models;
-using solvaFen.Models.Base;
 using solvaFen.Models.Voreinstellungen;
-using solvaFen.Security.Utilities;
-using solvaFen.Setup.Interface;
-using solvaFen.Utility;
 using solvaFen.ViewModels;
-using solvaFen.ViewModels.Base.Commands;
-using solvaFen.ViewModels.Rad;
-using solvaFen.ViewModels.Vef;
 using System.Collections.Generic;
 
 namespace dnView.ViewModels.Veforms

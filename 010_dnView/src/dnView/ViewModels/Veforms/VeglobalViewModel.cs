@@ -11,7 +11,6 @@ using dnI18n.Properties;
 using solvaFen.Models;
 using solvaFen.Models.Voreinstellungen;
 using solvaFen.Enums;
-using dnStart;
 using zaldeTra;
 
 namespace dnView.ViewModels.Veforms
@@ -230,7 +229,7 @@ namespace dnView.ViewModels.Veforms
 
             VeMenues = menues;
             // The settings are built after the menu list is assigned.
-            Voreinstellung = DDFactoryVeGlobal.CreateVe(VoreinstellungGruppe.Global, true);
+            Voreinstellung = DDFactoryVeGlobal.CreateVe(VoreinstellungGruppe.Voreinstellung, true);
         }
 
         protected override void InitVeModel(int veKey, VEControlModel veModel)

@@ -2,7 +2,6 @@ using fenvoBex.Models;
 using dnI18n.Properties;
 using dnView.Extensions;
 using solvaFen.Models.Voreinstellungen;
-using dnViewFactory.Interfaces;
 using System.Linq;
 
 using viewResources = dnI18n.Properties.Resources;

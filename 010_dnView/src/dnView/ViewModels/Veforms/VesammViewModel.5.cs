@@ -1,13 +1,9 @@
 using pelveRel;
 using pelveRel.DDFactory;
-using dnData.Models;
 using fenvoBex.Models;
 using dnI18n.Properties;
-using dnView.Events;
-using dnView.Helpers;
 using solvaFen.Models;
 using solvaFen.Models.Voreinstellungen;
-using solvaFen.Singleton;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,6 +1,5 @@
 using solvaFen.Models;
 using solvaFen.Models.Voreinstellungen;
-using solvaFen.Views.Controls;
 using System;
 using System.Linq;
 

@@ -1,34 +1,7 @@
-using dnData.Converter;
 using pelveRel.DDFactory;
-using dnData.VfpRepository;
 using garraTro;
-using dnGlobals.ViewEntity;
-using dnI18n.Common;
-using dnMessageBox.Controls;
-using dnStart.Modules;
 using zaldeTra;
-using zaldeTra.AttribAndExtended.MarkupExtended;
-using dnVfp.Table;
-using solvaFen.Common;
-using solvaFen.ViewModel;
-using dnViewFactory.ViewModel;
 using log4net;
-using static pelveRel.CommonFunctions.CommonHelperFunctions;
-using static dnGlobals.CommonFiles.CommonStaticFiles;
-using static dnGlobals.CommonFiles.CommonStaticParameter;
-using static dnStart.AppStart.Skin.CommonRessources;
-using static dnStart.AppStart.Skin.GeneralStatics;
-using static zaldeTra.CommonPath.CommonAppConfig;
-using static zaldeTra.CommonPath.ConfigNames;
-using static dnWMesh.Resources.TranslationHelperEasy;
-using static dnWMesh.Resources.TranslationHelperPartRes;
-using static dnWMesh.Resources.TranslationHelperPartResCommon;
-using static dnWMesh.Resources.TranslationHelperPartResEntityArt;
-using static dnWMesh.Resources.TranslationHelperResourcesPart;
-using static dnWMesh.Resources.TranslationHelperResourcesPub;
-using static dnWMesh.Resources.WmeshGlobalsStaticTrans;
-using static dnWMesh.Resources.WmeshTextConstants;
-using static dnWMesh.Resources.WmeshTextEntities;
 
 namespace dnView.ViewModels.Veforms
 {

@@ -557,7 +557,7 @@ namespace dnView.ViewModels.Veforms
         {
             protected readonly IDDVe Voreinstellung;
 
-            protected abstract Dictionary<int, (VEControlModel, PresetChangerModel)> InitializeAenderung(VEControlModel model);
+            protected abstract Dictionary<int, (VEControlModel controlModel, PresetChangerModel veModel)> InitializeAenderung(VEControlModel model);
 
             private Dictionary<int, (VEControlModel, PresetChangerModel)> _itemInfo = new Dictionary<int, (VEControlModel, PresetChangerModel)>();
 
@@ -589,7 +589,7 @@ namespace dnView.ViewModels.Veforms
 
         private partial class WemoAenderung : BaseVeAenderung
         {
-            public WemoAenderung(VEControlModel model) : base(model, VoreinstellungGruppe.Werkstattmontage)
+            public WemoAenderung(VEControlModel model) : base(model, VoreinstellungGruppe.WemoStatiZusammenfassung)
             {
             }
         }

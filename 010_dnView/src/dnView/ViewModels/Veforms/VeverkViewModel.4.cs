@@ -1,5 +1,4 @@
 using fenvoBex.Models;
-using fenvoBex.Models.Ausgang.Allgemein;
 using garraTro.Enums.Mention;
 using dnView.Services;
 using solvaFen.Enums;
@@ -49,7 +48,7 @@ namespace dnView.ViewModels.Veforms
         /// </summary>
         private class ZahlungsbedingungAenderung : BaseVeAenderung
         {
-            public ZahlungsbedingungAenderung(VEControlModel model) : base(model, VoreinstellungGruppe.Zahlung)
+            public ZahlungsbedingungAenderung(VEControlModel model) : base(model, VoreinstellungGruppe.Zahlungsbedingungen)
             {
             }
 

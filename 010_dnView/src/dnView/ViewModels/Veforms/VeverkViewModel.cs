@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using dn;
-using garraTro.Entities;
-using solvaFen.Entities;
 using solvaFen.Enums;
 using solvaFen.Models;
 using solvaFen.Models.Voreinstellungen;
 using dnI18n.Properties;
-using dnView.Entities;
 using dnView.Services;
-using dnView.ViewModels.Extensions;
 
 namespace dnView.ViewModels.Veforms
 {

@@ -1,14 +1,13 @@
 using pelveRel;
 using garraTro;
-using mellaVio.Properties;
+using dnI18n.Properties;
 using zaldeTra;
-using drariRa.Converters;
-using drariRa.Services;
-using drariRa.Views.Contents;
+using dnView.Converters;
+using dnView.Services;
+using dnView.Views.Contents;
 using solvaFen.Enums;
 using solvaFen.Models;
 using solvaFen.ViewModels;
-using drariRaFactory;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -16,7 +15,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Threading;
 
-namespace drariRa.ViewModels.Freeforms
+namespace dnView.ViewModels.Freeforms
 {
     internal sealed class VekundpoidViewModel : BaseFreeFormViewModel
     {

@@ -1,7 +1,6 @@
 using pelveRel;
 using dnI18n.Properties;
 using dnView.Services;
-using solvaFen.Behaviors;
 using solvaFen.Enums;
 using solvaFen.Models;
 using solvaFen.ViewModels;

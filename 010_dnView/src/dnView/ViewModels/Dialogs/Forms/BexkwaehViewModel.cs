@@ -82,7 +82,7 @@ namespace dnView.ViewModels.Dialogs.Forms
                 new ("tukurs", ControlTypeCode.DecimalBox)
                 {
                     Label = Resources._tsg_103 + GetAdditionalText(kursDatum, kurseFesterBetragKann),
-                    Value = 0.000000m
+                    DefaultValue = 0.000000m
                 },
                 new ("sKursText", ControlTypeCode.TextBox)
                 {

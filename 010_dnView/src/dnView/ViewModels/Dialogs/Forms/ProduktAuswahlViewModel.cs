@@ -1,5 +1,5 @@
 using pelveRel;
-using pelveRel.Linq.Extensions;
+using static pelveRel.Linq.Extensions;
 using dnI18n.Properties;
 using dnView.Extensions;
 using dnView.Services;

@@ -823,7 +823,7 @@ namespace pelveRel
         /// </summary>
         /// <param name="str">The string, which is going to be encoded</param>
         /// <returns>Base64 encoded string</returns>
-        public static string EncodeStringToBase64(string str)
+        public static string EncodeStringToBase64(this string str)
         {
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(str));
         }

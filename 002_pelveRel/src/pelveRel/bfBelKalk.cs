@@ -14,7 +14,7 @@ namespace pelveRel
         /// <param name="belegKz">       Belegart. </param>
         /// <param name="rowBelegTyp">  Belegtyp. </param>
         /// <returns>   Bezeichnungsdaten des Belegtyps als integer index + Bezeichnung. </returns>
-        public static BelegBezeichnung RowBelBez(System.Data.DataRow row, string belegKz, string rowBelegTyp, string rowStatusKz = "", string sammelauftragStatus = "")
+        public static BelegBezeichnung RowBelBez(this System.Data.DataRow row, string belegKz, string rowBelegTyp, string rowStatusKz = "", string sammelauftragStatus = "")
         {
             // A value longer than three characters is treated as a column name when the row has
             // such a column, and the document-kind code is then read from the row. Short codes

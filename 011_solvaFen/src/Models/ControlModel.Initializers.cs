@@ -48,6 +48,9 @@ public partial class ControlModel
 /// </summary>
 public partial class TableColumnModel
 {
+    /// <summary>A column with its row formatter given second, as the forms call it.</summary>
+    public TableColumnModel(string name, Func<DataRow, object> formatter) : this(name, formatter: formatter, caption: "") { }
+
     [XmlIgnore] public string ColumnName { get => Name; set => Name = value; }
     [XmlIgnore] public ControlTypeCode ControlType { get => ColumnType; set => ColumnType = value; }
     [XmlIgnore] public ControlTypeCode Type { get => ColumnType; set => ColumnType = value; }

@@ -370,7 +370,8 @@ namespace solvaFen.Models
             object userExecutable = null, object useCoversionWhenEdit = null, object listTableName = null,
             object iscompound = null, object isSilent = null, object productive = null,
             object columnOutputEasyEdit = null, object isIsEnabledUpdateable = null, object searchingResultDisplayMember = null,
-            bool? isOnlyReadonly = null, object id = null, object buttonPreset = null
+            bool? isOnlyReadonly = null, object id = null, object buttonPreset = null,
+            string AditionalValues = null, object DataSource = null, ControlSizeCode? Height = null
             )
         {
             this.Name = name;
@@ -514,6 +515,7 @@ namespace solvaFen.Models
             if (!string.IsNullOrEmpty(toolTipContent)) this.Description = toolTipContent;
             if (buttonCommandParameter != null) this.CommandParameter = buttonCommandParameter;
             if (isOnlyReadonly.HasValue) this.IsDisabled = isOnlyReadonly.Value;
+            if (AditionalValues != null) this.ReferenceTableName = AditionalValues;
             SelectedValueParameterIndex = selectedValueParameterIndex;
         }
 

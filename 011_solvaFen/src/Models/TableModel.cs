@@ -93,7 +93,8 @@ namespace solvaFen.Models
 
         public TableModel() { }
 
-        public TableModel(string id, string name = "", IList<TableColumnModel> columns = null, IList<TableColumnModel> defaultColumns = null, string filterValue = "", string filterValue2 = "")
+        public TableModel(string id, string name = "", IList<TableColumnModel> columns = null, IList<TableColumnModel> defaultColumns = null, string filterValue = "", string filterValue2 = "",
+            string orderBy = "", string groupBy = "")
         {
             Id = id;
             Name = string.IsNullOrEmpty(name) ? id : name;
@@ -107,10 +108,16 @@ namespace solvaFen.Models
 
         #region Methods
 
-        public void SetStyle(ContentStyleCode style, Func<DataRow, bool> condition, TableElementCode element = TableElementCode.Row, string columnName = null)
+        /// <summary>
+        /// The forms also name the condition row and the element tableElement, and give several
+        /// columns at once (columns): each of them gets the style.
+        /// </summary>
+        public void SetStyle(ContentStyleCode style, Func<DataRow, bool> condition = null, TableElementCode element = TableElementCode.Row, string columnName = null,
+            Func<DataRow, bool> row = null, TableElementCode? tableElement = null, string[] columns = null)
         {
             var selectors = TableStyleSelectors ?? new List<(ContentStyleCode, Func<DataRow, bool>, TableElementCode, string)>();
-            selectors.Add((style, condition, element, columnName));
+            foreach (string column in columns ?? new[] { columnName })
+                selectors.Add((style, condition ?? row, tableElement ?? element, column));
             TableStyleSelectors = selectors;
         }
 

@@ -7,7 +7,7 @@ namespace dnView.Converters
   [Serializable]
   public class ListZeroIndexConverter : BaseListZeroIndexConverter
   {
-    public ListZeroIndexConverter(string pArrayName)
+    public ListZeroIndexConverter(string pArrayName = null)
     {
       // A blank name leaves ListValues unset.
       if ( !string.IsNullOrWhiteSpace(pArrayName) )

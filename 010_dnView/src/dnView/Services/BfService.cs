@@ -426,7 +426,7 @@ namespace dnView.Services
 
         #endregion
 
-        internal static string Waeh_KursText(string waeh, decimal kurs, decimal einh, string zuWaeh, bool invers, int decStellen)
+        internal static string Waeh_KursText(string waeh, decimal kurs, decimal einh, string zuWaeh, bool invers = false, int decStellen = 6)
         {
             var DDFwaeh_KursText = pelveRel.DDFactory.DDFactoryBf.CreateWaeh_KursTextClass();
 

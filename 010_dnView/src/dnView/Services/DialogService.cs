@@ -424,5 +424,11 @@ namespace dnView.Services
 
             return exclusiveMode;
         }
+
+        /// <summary>
+        /// Show in the form the free forms call it, by the names message (or messageText, or document), type and title.
+        /// </summary>
+        public static bool? Show(string message = null, DialogTypeCode type = DialogTypeCode.Hinweis, string title = "", string messageText = null, string document = null) =>
+            Show(null, message ?? messageText ?? document, type, title);
     }
 }

@@ -21,7 +21,7 @@ namespace dnView.Services
         /// <summary>
         /// Unparsable values give 0. A value starting with ".t." in any case gives 1.
         /// </summary>
-        internal static int GetValueFromParamByNumberAsInt(object parameter, int paramNr)
+        internal static int GetValueFromParamByNumberAsInt(this object parameter, int paramNr)
         {
             var str = GetValueFromParamByNumberAsString(parameter, paramNr)?.ToLower() ?? "0";
             int.TryParse(GetValueFromParamByNumberAsString(parameter, paramNr), out var intValue);
@@ -38,13 +38,13 @@ namespace dnView.Services
         /// <summary>
         /// True only for "1" (surrounding spaces ignored) or "true" in any case.
         /// </summary>
-        internal static bool GetValueFromParamByNumberAsBoolean(object parameter, int paramNr)
+        internal static bool GetValueFromParamByNumberAsBoolean(this object parameter, int paramNr)
         {
             var str = GetValueFromParamByNumberAsString(parameter, paramNr);
             return str.Trim() == "1" || str.ToLower() == bool.TrueString.ToLower();
         }
 
-        internal static string GetValueFromParamByNumberAsString(object parameter, int paramNr)
+        internal static string GetValueFromParamByNumberAsString(this object parameter, int paramNr)
         {
             string result = "";
 

@@ -113,7 +113,7 @@ namespace solvaFen.Models.Voreinstellungen
             bool foxProStartIndex = true,
             IList<string> listValues = null, bool include = true,
             // The names the forms of dnView use for the same values, as they call the constructor.
-            string Caption = null, string header = null, string ControlFormat = null, string FieldName = null,
+            string Caption = null, string header = null, string ControlFormat = null, string FieldName = null, string databaseName = null, object backupValue = null,
             List<ControlModel> optionButtons = null, List<ControlModel> Childs = null, List<ControlModel> controlModels = null,
             string command = null, string ButtonCommand = null, string contentCommand = null,
             bool? saveToDb = null, bool? isVisible = null, bool? IsVisible = null, bool? isReadOnly = null, bool? isEnabled = null)
@@ -122,7 +122,7 @@ namespace solvaFen.Models.Voreinstellungen
             controls ??= optionButtons ?? Childs ?? controlModels;
             commandParameter ??= command ?? ButtonCommand ?? contentCommand;
             inputMask ??= ControlFormat;
-            referenceTableName ??= FieldName;
+            referenceTableName ??= FieldName ?? databaseName;
 
             VEID = veId;
             ControlType = controlType;
@@ -158,6 +158,7 @@ namespace solvaFen.Models.Voreinstellungen
 
             ControlSize = controlSize;
             if (saveToDb.HasValue) SaveToDb = saveToDb.Value;
+            if (backupValue != null) BackupValue = backupValue;
             if ((isVisible ?? IsVisible).HasValue) this.IsVisible = (isVisible ?? IsVisible).Value;
             if (isReadOnly.HasValue) IsDisabled = isReadOnly.Value;
             if (isEnabled.HasValue) IsDisabled = !isEnabled.Value;
@@ -173,7 +174,7 @@ namespace solvaFen.Models.Voreinstellungen
             string commandParameter = null,
             bool include = true,
             // The names the forms of dnView use for the same values, as they call the constructor.
-            string Caption = null, string header = null, string ControlFormat = null, string FieldName = null,
+            string Caption = null, string header = null, string ControlFormat = null, string FieldName = null, string databaseName = null, object backupValue = null,
             List<ControlModel> optionButtons = null, List<ControlModel> Childs = null, List<ControlModel> controlModels = null,
             string command = null, string ButtonCommand = null, string contentCommand = null,
             bool? saveToDb = null, bool? isVisible = null, bool? IsVisible = null, bool? isReadOnly = null, bool? isEnabled = null)
@@ -193,8 +194,9 @@ namespace solvaFen.Models.Voreinstellungen
             SaveToDb = false;
             Include = include;
             if (ControlFormat != null) InputMask = ControlFormat;
-            if (FieldName != null) ReferenceTableName = FieldName;
+            if ((FieldName ?? databaseName) != null) ReferenceTableName = FieldName ?? databaseName;
             if (saveToDb.HasValue) SaveToDb = saveToDb.Value;
+            if (backupValue != null) BackupValue = backupValue;
             if ((isVisible ?? IsVisible).HasValue) this.IsVisible = (isVisible ?? IsVisible).Value;
             if (isReadOnly.HasValue) IsDisabled = isReadOnly.Value;
             if (isEnabled.HasValue) IsDisabled = !isEnabled.Value;

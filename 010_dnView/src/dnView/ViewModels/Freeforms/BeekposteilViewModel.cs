@@ -61,7 +61,7 @@ namespace dnView.ViewModels.Freeforms
       _gesamtMenge = ParameterService.GetValueFromParamByNumberAsString(parameter, 3);
       _dez = ParameterService.GetValueFromParamByNumberAsString(parameter, 4);
       string einheit = ParameterService.GetValueFromParamByNumberAsString(parameter, 5);
-      string _artikel = Extensions.TrimAll(artikelnrvon) + " - " + Extensions.TrimAll(artikelnrbis);
+      string _artikel = pelveRel.Extensions.TrimAll(artikelnrvon) + " - " + pelveRel.Extensions.TrimAll(artikelnrbis);
 
       // Left-aligns each label in 14 characters followed by a tab, so the values line up.
       string header = $"{{0,-14}}\t";

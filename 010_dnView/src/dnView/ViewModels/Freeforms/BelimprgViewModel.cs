@@ -221,7 +221,7 @@ namespace dnView.ViewModels.Freeforms
                             // message.
                             if (!string.IsNullOrWhiteSpace(content))
                             {
-                                var fileresult = FileService.SaveIntoTmpPath(FileService.GetTmpFilename("txt", ""), content, ExeStart.DDdspath.TmpFiles, true, false);
+                                var fileresult = zaldeTra.Services.FileService.SaveIntoTmpPath(zaldeTra.Services.FileService.GetTmpFilename("txt", ""), content, ExeStart.DDdspath.TmpFiles, true, false);
                                 // A failed save is shown to the user and logged. Nothing else is
                                 // undone.
                                 if (fileresult.HasError)

@@ -33,7 +33,7 @@ namespace dnView.ViewModels.Freeforms
             var vKeK = ParameterService.GetValueFromParamByNumberAsString(parameter, 7);
             _andereWaehrungWaehlen = ParameterService.GetValueFromParamByNumberAsBoolean(parameter, 8);
             Window.Id = "bexkwaeh";
-            FreeSelect = DDFactory.DDFactoryFree.Create(Window.Id);
+            FreeSelect = pelveRel.DDFactory.DDFactoryFree.Create(Window.Id);
             Window.ViewType = ViewTypeCode.Free;
             Window.TableAlignment = AlignmentCode.Center;
             Window.WindowSize = WindowSizeCode.Default;

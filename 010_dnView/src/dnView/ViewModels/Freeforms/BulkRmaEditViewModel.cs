@@ -59,7 +59,7 @@ namespace dnView.ViewModels.Freeforms
 
             Window.FooterControls = new List<ControlModel>
             {
-                new ControlModel("speichern", ControlTypeCode.Button, _tpbspeichern3, isEnabled: true, tabIndex: "#SPEICHERN#")
+                new ControlModel("speichern", ControlTypeCode.Button, _tpbspeichern3, isEnabled: true, commandParameter: "#SPEICHERN#")
             };
         }
 #nullable enable

@@ -6,6 +6,7 @@ using pelveRel;
 using dnView.Services;
 using solvaFen.Enums;
 using solvaFen.Models;
+using pelveRel.DDFactory;
 using System.Data;
 using System.Windows.Controls;
 using System.Linq;
@@ -84,7 +85,7 @@ namespace dnView.ViewModels.Freeforms
                 new ControlModel(name: "evbeakz", controlType: ControlTypeCode.FreeText, content:ExeStart.DDws._wsbnummer),
                 new ControlModel(name: "evdatum", controlType: ControlTypeCode.FreeText, content:DateTime.Now, isUpperCase: true),
                 new ControlModel(name: "evidnr", controlType: ControlTypeCode.FreeText, text: lc_benummer, isDisabled: llID_AridAus > 0, isUpperCase: true),
-                new StockControlModel(name: "evlager", content:ExeStart.DDws._wslager),
+                new StockControlModel(name: "evlager", lagerId:ExeStart.DDws._wslager),
                 new ControlModel(name: "evmenge", controlType: ControlTypeCode.FreeText, content:defaultMenge, selectOnEntry: false),
                 new ControlModel(name: "evekpreis", controlType: ControlTypeCode.FreeText),
                 new ControlModel(name: "evkst", controlType: ControlTypeCode.FreeText, isUpperCase: true),

@@ -20,7 +20,7 @@ namespace dnView.ViewModels.Freeforms
         public override void Init(object parameter)
         {
             // Esc confirms the screen instead of cancelling it.
-            Window = new WindowModel(id: "inchqual", title: Resources._twtinchqual, rightContentCaption: Resources._tgbeintrag, confirmOnEsc: true, showQuitButton: true);
+            Window = new WindowModel(id: "inchqual", title: Resources._twtinchqual, rightContentCaption: Resources._tgbeintrag);
 
             Table = new TableModel(id: Window.Id,
                                    columns: new List<TableColumnModel>

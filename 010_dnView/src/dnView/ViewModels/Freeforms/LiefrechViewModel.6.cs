@@ -166,11 +166,11 @@ namespace dnView.ViewModels.Freeforms
                         Dialog.Warning = _t1131_rc_einkauf_steuer_gleich_null;
                         if (CurrentRow.Field<decimal>("tlrmwst1") > 0)
                         {
-                            SetFocusOnControl("tlrmwst1", nameof(Mwst1));
+                            SetFocusOnControl("tlrmwst1", nameof(PanelName.Mwst1));
                         }
                         else
                         {
-                            SetFocusOnControl("tlrmwst2", nameof(Mwst2));
+                            SetFocusOnControl("tlrmwst2", nameof(PanelName.Mwst2));
                         }
                         blRet.elOk = false;
                     }
@@ -178,7 +178,7 @@ namespace dnView.ViewModels.Freeforms
                     if (blRet && CurrentRow.Field<bool>("cbrc") && CurrentRow.Field<bool>("cbrcpos"))
                     {
                         Dialog.Warning = "W1131: Nur eine der Optionen 'RC-Position' ODER 'Steuerschuld beim Empfänger (RC)' kann aktiv sein !";
-                        SetFocusOnControl("cbrcpos", nameof(Netto1));
+                        SetFocusOnControl("cbrcpos", nameof(PanelName.Netto1));
                         blRet.elOk = false;
                     }
                     // With an RC position, tax amount one must be exactly zero, because the input
@@ -186,7 +186,7 @@ namespace dnView.ViewModels.Freeforms
                     if (blRet && CurrentRow.Field<bool>("cbrcpos") && CurrentRow.Field<decimal>("tlrmwst1") != 0)
                     {
                         Dialog.Warning = "W1131: Der Vorsteueranspruch für den Betrag Netto 1 wird durch die nach §13b entstandene Umsatzsteuer kompensiert!(Gesamtbetrag Steursatz 1 = 0!)";
-                        SetFocusOnControl("tlrmwst1", nameof(Mwst1));
+                        SetFocusOnControl("tlrmwst1", nameof(PanelName.Mwst1));
                         blRet.elOk = false;
                     }
                     // With both nets positive, a tax amount of zero on one side is rejected when
@@ -196,11 +196,11 @@ namespace dnView.ViewModels.Freeforms
                         Dialog.Warning = $"{_t0010_eingabe_ungueltig}\r\n{_tsg_535}";
                         if (_dSteuerbetrag2 == 0 && GetSteuer != 0)
                         {
-                            SetFocusOnControl("Ds_mwst2", nameof(Mwst1));
+                            SetFocusOnControl("Ds_mwst2", nameof(PanelName.Mwst1));
                         }
                         else
                         {
-                            SetFocusOnControl("ds_mwst1", nameof(Mwst1));
+                            SetFocusOnControl("ds_mwst1", nameof(PanelName.Mwst1));
                         }
 
                         blRet.elOk = false;
@@ -214,7 +214,7 @@ namespace dnView.ViewModels.Freeforms
                     {
                         Dialog.Warning = _t0929_termingrenze_ueberschritten +
                                   " (" + CurrentRow.Field<DateTime?>("tlrdatum")!.Value.ToShortDateString() + " < " + Now.AddDays(-ES.DDve._ve1275EkPruefenTerminTage1).ToShortDateString();
-                        SetFocusOnControl("tlrdatum", nameof(Datum));
+                        SetFocusOnControl("tlrdatum", nameof(PanelName.Datum));
                         blRet.elOk = false;
                     }
 
@@ -223,7 +223,7 @@ namespace dnView.ViewModels.Freeforms
                     {
                         Dialog.Warning = $"{_t0929_termingrenze_ueberschritten}" +
                                   " (" + CurrentRow.Field<DateTime?>("tlrdatum")!.Value.ToShortDateString() + " < " + Now.AddDays(-ES.DDve._ve1276EkPruefenTerminTage2).ToShortDateString();
-                        SetFocusOnControl("tlrdatum", nameof(Datum));
+                        SetFocusOnControl("tlrdatum", nameof(PanelName.Datum));
                         blRet.elOk = false;
                     }
 
@@ -233,13 +233,13 @@ namespace dnView.ViewModels.Freeforms
                     if (blRet && ES.DDve._ve035Eink_Belegbetrag_0_zulassen && CurrentRow.Field<decimal>("tlrbrutto") < 0)
                     {
                         Dialog.Warning = $"{_t0010_eingabe_ungueltig}\r\n{_tsg_44}(>= 0)";
-                        SetFocusOnControl("tlrbrutto", nameof(Betrag));
+                        SetFocusOnControl("tlrbrutto", nameof(PanelName.Betrag));
                         blRet.elOk = false;
                     }
                     if (blRet && !ES.DDve._ve035Eink_Belegbetrag_0_zulassen && CurrentRow.Field<decimal>("tlrbrutto") <= 0)
                     {
                         Dialog.Warning = $"{_t0010_eingabe_ungueltig}\r\n{_tsg_44}(> 0)";
-                        SetFocusOnControl("tlrbrutto", nameof(Betrag));
+                        SetFocusOnControl("tlrbrutto", nameof(PanelName.Betrag));
                         blRet.elOk = false;
                     }
                     if (blRet && CurrentRow.GetDec("tlrdifferenz") > 0)
@@ -350,14 +350,14 @@ namespace dnView.ViewModels.Freeforms
                                                   (_dNetto1 == 0 && _dSteuerbetrag1 != 0)) &&
                             DialogService.Show(null, _sFrage1, DialogTypeCode.Yes) == false)
                         {
-                            SetFocusOnControl("ds_mwst1", nameof(Mwst1));
+                            SetFocusOnControl("ds_mwst1", nameof(PanelName.Mwst1));
                             blRet.elOk = false;
                         }
                         if (blRet && _dSteuerbetrag != 0 && ((_dNetto2 > 0 && _dNetto2 > 1.00M && _dIstSteuerSatz2 != GetSteuer) ||
                                                   (_dNetto2 == 0 && _dSteuerbetrag2 != 0)) &&
                             DialogService.Show(null, _sFrage2, DialogTypeCode.Yes) == false)
                         {
-                            SetFocusOnControl("Ds_mwst2", nameof(Mwst2));
+                            SetFocusOnControl("Ds_mwst2", nameof(PanelName.Mwst2));
                             blRet.elOk = false;
                         }
                     }

@@ -87,7 +87,7 @@ namespace dnView.ViewModels.Freeforms
                 FreeSelect.fSpeichern("SQLPROT", new string[] { "OK_Cl_1", "CurrentRow[tlrText] = "+CurrentRow.Field<string>("tlrtext") });
             }
 
-            var output = base.BelegEnde();
+            var output = BelegEnde();
             if (output)
             {
                 if (_beleg.Sqlprot)

@@ -242,7 +242,7 @@ namespace dnView.ViewModels.Freeforms
             if (!string.IsNullOrWhiteSpace(project))
             {
                 var dictKoproj = new Dictionary<string, object> {{"koproj", project}};
-                var ddrdtKoproj = DDFactory.DDFactoryRead.CreateRead("koproj").SelectWhere(dictKoproj, false);
+                var ddrdtKoproj = pelveRel.DDFactory.DDFactoryRead.CreateRead("koproj").SelectWhere(dictKoproj, false);
 
                 if (ddrdtKoproj.elOk)
                 {

@@ -30,7 +30,7 @@ namespace dnView.ViewModels.Freeforms
         #region private variables
         private const string COMMAND_TABTXTN = "#TXTN";
 
-        private IListValueInit<string> ListvalueInitializer => FreeSelect;
+        private IListValueInit<string> ListvalueInitializer => (IListValueInit<string>)FreeSelect;
 
         /// <summary>
         /// Wiedervorlage wird ausgeschaltet, wenn eine lokale Tabelle verwendet wird oder keine Wiedervorlageart hinterlegt ist

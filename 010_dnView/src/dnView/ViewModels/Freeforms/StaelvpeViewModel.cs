@@ -41,7 +41,7 @@ namespace dnView.ViewModels.Freeforms
       string user = ParameterService.GetValueFromParamByNumberAsString(parameter, 6);
 
       Window = new WindowModel("staelvpe", dnI18n.Properties.Resources._twtstaelvpe);
-      FreeSelect = DDFactory.DDFactoryFree.Create(Window.Id);
+      FreeSelect = pelveRel.DDFactory.DDFactoryFree.Create(Window.Id);
 
       Table = new TableModel(Window.Id)
       {
@@ -52,18 +52,18 @@ namespace dnView.ViewModels.Freeforms
       // a record ID and not in add-without-ID mode.
       if (hasAddWithoutID && !_neueAnlageOhneID)
       {
-        Table.Columns.Add(column: new TableColumnModel("xArtypAranummer"));//AR-PositionsNr
-        Table.Columns.Add(column: new TableColumnModel("arben"));//AR-Ben.                               
+        Table.Columns.Add(new TableColumnModel("xArtypAranummer"));//AR-PositionsNr
+        Table.Columns.Add(new TableColumnModel("arben"));//AR-Ben.                               
       }
 
-      Table.Columns.Add(column: new TableColumnModel("avpkz"));//FS-Nr
-      Table.Columns.Add(column: new TableColumnModel("avpstueck"));//Stueck
-      Table.Columns.Add(column: new TableColumnModel("avpbez"));//Bez
-      Table.Columns.Add(column: new TableColumnModel("avpdiml"));//Dimension L
-      Table.Columns.Add(column: new TableColumnModel("avpdimw"));//Dimension W
-      Table.Columns.Add(column: new TableColumnModel("avpdimh"));//Dimension H
-      Table.Columns.Add(column: new TableColumnModel("avpvolum"));//Gesamt-Volumen
-      Table.Columns.Add(column: new TableColumnModel("avpgewicht"));//Gesamt-Gewicht
+      Table.Columns.Add(new TableColumnModel("avpkz"));//FS-Nr
+      Table.Columns.Add(new TableColumnModel("avpstueck"));//Stueck
+      Table.Columns.Add(new TableColumnModel("avpbez"));//Bez
+      Table.Columns.Add(new TableColumnModel("avpdiml"));//Dimension L
+      Table.Columns.Add(new TableColumnModel("avpdimw"));//Dimension W
+      Table.Columns.Add(new TableColumnModel("avpdimh"));//Dimension H
+      Table.Columns.Add(new TableColumnModel("avpvolum"));//Gesamt-Volumen
+      Table.Columns.Add(new TableColumnModel("avpgewicht"));//Gesamt-Gewicht
 
       // In add-without-ID mode there is no record to filter by, so neither filter value is set.
       if (!_neueAnlageOhneID)
@@ -143,7 +143,7 @@ namespace dnView.ViewModels.Freeforms
 
       ViewControls = controls;
 
-      DorteRex = DDFactory.DDFactoryRead.CreateRead("aelvpe", "", "");
+      DorteRex = pelveRel.DDFactory.DDFactoryRead.CreateRead("aelvpe", "", "");
 
       // Runs after loading. In add-without-ID mode the rows come from the XML handed in, not from
       // the database.

@@ -181,7 +181,7 @@ namespace dnView.ViewModels.Freeforms
                 Window.FooterControls.Add(new ControlModel("btnSpeichern", ControlTypeCode.Button, Resources._tpbspeichern, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, false, "", null, "SPEICHERN", true, true));
             }
 
-            FreeSelect = DDFactory.DDFactoryFree.Create("stdo");
+            FreeSelect = pelveRel.DDFactory.DDFactoryFree.Create("stdo");
             FreeSelect.ecSuchbegriffe = new string[] { _pManummer.ToString() };
 
             CurrentRow = TableDataService.CreateVirtualDataRowBasedOnControlModels(ViewControls);
@@ -543,7 +543,7 @@ namespace dnView.ViewModels.Freeforms
                         string filename = _rowDokument.GetInt("dokatarnr") == 1 ? "kokatar" : _rowDokument.GetInt("dokatarnr") == 2 ? "kokatael" : "kokatael3";
                         GetControl("tdoKatAr", "PanelAelKategorie", false).ReferenceTableName = filename;
                         OnPropertyChanged(nameof(User));
-                        var listentext = DDFactory.DDFactoryRead.CreateRead(filename).fGetName(CurrentRow.GetString("tdoKatAr"));
+                        var listentext = pelveRel.DDFactory.DDFactoryRead.CreateRead(filename).fGetName(CurrentRow.GetString("tdoKatAr"));
                         var additionalText = listentext.elOk ? listentext.ecString : string.Empty;
                         GetControl("tdoKatAr", "PanelAelKategorie", false).AdditionalText = additionalText;
                     }
@@ -680,7 +680,7 @@ namespace dnView.ViewModels.Freeforms
                     // Check Pfad und Datei
                     if (returnValue)
                     {
-                        var ret = DDFactory.DDFactoryRead.CreateRead("kokatdo").fGetNamePlus(tag.GetString("tmakat"));
+                        var ret = pelveRel.DDFactory.DDFactoryRead.CreateRead("kokatdo").fGetNamePlus(tag.GetString("tmakat"));
                         string kokatdoName = ret.elOk ? ret.ecString : string.Empty;
                         if (string.IsNullOrWhiteSpace(kokatdoName))
                         {
@@ -691,7 +691,7 @@ namespace dnView.ViewModels.Freeforms
                     }
                     if (returnValue && !string.IsNullOrWhiteSpace(tag.GetString("tdokatkd")))
                     {
-                        var ret = DDFactory.DDFactoryRead.CreateRead("kokatkd").fGetName(tag.GetString("tdokatkd"));
+                        var ret = pelveRel.DDFactory.DDFactoryRead.CreateRead("kokatkd").fGetName(tag.GetString("tdokatkd"));
                         string katKd = ret.elOk ? ret.ecString : string.Empty;
                         if (string.IsNullOrWhiteSpace(katKd))
                         {
@@ -702,7 +702,7 @@ namespace dnView.ViewModels.Freeforms
                     }
                     if (returnValue && !string.IsNullOrWhiteSpace(tag.GetString("tdokatlf")))
                     {
-                        var ret = DDFactory.DDFactoryRead.CreateRead("kokatlf").fGetNamePlus(tag.GetString("tdokatlf"));
+                        var ret = pelveRel.DDFactory.DDFactoryRead.CreateRead("kokatlf").fGetNamePlus(tag.GetString("tdokatlf"));
                         string katLf = ret.elOk ? ret.ecString : string.Empty;
                         if (string.IsNullOrWhiteSpace(katLf))
                         {
@@ -761,7 +761,7 @@ namespace dnView.ViewModels.Freeforms
                         {
                             subtableCaption = "kokatar";
                         }
-                        var ret = DDFactory.DDFactoryRead.CreateRead(subtableCaption).fGetName(tag.GetString("tdoKatAr"));
+                        var ret = pelveRel.DDFactory.DDFactoryRead.CreateRead(subtableCaption).fGetName(tag.GetString("tdoKatAr"));
                         string katAr = ret.elOk ? ret.ecString : string.Empty;
                         if (string.IsNullOrWhiteSpace(katAr))
                         {
@@ -924,7 +924,7 @@ namespace dnView.ViewModels.Freeforms
 
         private void GetName<T>(string control, string panel, string tabname, T key)
         {
-            var ret = DDFactory.DDFactoryRead.CreateRead(tabname).fGetNamePlus(key);
+            var ret = pelveRel.DDFactory.DDFactoryRead.CreateRead(tabname).fGetNamePlus(key);
             var value = ret.elOk ? ret.ecString : string.Empty;
             if (string.IsNullOrWhiteSpace(panel))
             {
@@ -1190,7 +1190,7 @@ namespace dnView.ViewModels.Freeforms
                     {
                         SetDisablingStateFooter(false, "btnSpeichern");
                         SetVisibilityStateFooter(true, "btnSpeichern");
-                        OnPropertyChanged(nameof(FooterControls));
+                        OnPropertyChanged(nameof(Window.FooterControls));
                     }
 
                     File.GetAttributes(first.Path);
@@ -1238,7 +1238,7 @@ namespace dnView.ViewModels.Freeforms
                         {
                             SetDisablingStateFooter(false, "btnSpeichern");
                             SetVisibilityStateFooter(true, "btnSpeichern");
-                            OnPropertyChanged(nameof(FooterControls));
+                            OnPropertyChanged(nameof(Window.FooterControls));
                         }
 
                         DataRow dok;
@@ -1300,7 +1300,7 @@ namespace dnView.ViewModels.Freeforms
                         EditRow = false;
                     }
                     OnPropertyChanged(nameof(CurrentRow));
-                    OnPropertyChanged(nameof(Settings));
+                    OnPropertyChanged(nameof(User.Settings));
                 }
             }
             else
@@ -1313,7 +1313,7 @@ namespace dnView.ViewModels.Freeforms
         {
             Table.Columns = CreateTableColumnModel();
             Table.SelectionColumnName = "xselect";
-            TableColumnService.SetTableColumns(Table, User.Settings);
+            TableColumnService.SetTableColumns<Informs.BaseInformViewModel>(Table, User.Settings);
             SetTableStatusText();
         }
 
@@ -1826,7 +1826,7 @@ namespace dnView.ViewModels.Freeforms
             {
                 SetDisablingStateFooter(false, "btnSpeichern");
                 SetVisibilityStateFooter(true, "btnSpeichern");
-                OnPropertyChanged(nameof(FooterControls));
+                OnPropertyChanged(nameof(Window.FooterControls));
             }
 
             EditRow = false;
@@ -2106,7 +2106,7 @@ namespace dnView.ViewModels.Freeforms
                     CurrentRow.SetField("sdoLfBelid", 0);
                 }
                 OnPropertyChanged(nameof(CurrentRow));
-                OnPropertyChanged(nameof(DetailControls));
+                OnPropertyChanged(nameof(User.Settings.DetailControls));
                 EditRow = false;
             }
         }
@@ -2219,7 +2219,7 @@ namespace dnView.ViewModels.Freeforms
                         // This is true for every mode except search, whose enum value is 0.
                         if ((int)modus > 0)
                         {
-                            OnPropertyChanged(nameof(FooterControls));
+                            OnPropertyChanged(nameof(Window.FooterControls));
                         }
 
                         value = CurrentRow.GetString("tdokdbeleg");
@@ -2257,7 +2257,7 @@ namespace dnView.ViewModels.Freeforms
                     {
                         if ((int)modus > 0)
                         {
-                            OnPropertyChanged(nameof(FooterControls));
+                            OnPropertyChanged(nameof(Window.FooterControls));
                         }
 
                         value = CurrentRow.GetString("tdolfbeleg");

@@ -100,7 +100,7 @@ namespace dnView.ViewModels.Freeforms
 			// The link button is disabled whenever no entries are loaded.
 			Window.FooterControls.Single(x => x.Name == "btnLink").IsDisabled = Table.DataView == null || Table.DataView.Count == 0;
 
-			var ret = ListvalueInitializer.GetList();
+			var ret = ListvalueInitializer.GetList(string.Empty);
 
 			if (ret.elOk)
 			{

@@ -230,7 +230,7 @@ namespace dnView.ViewModels.Freeforms
         {
             if (CurrentRow != null)
             {
-                string fileName = FileService.AdresseOpen(CurrentRow.Field<string>("mtxlink"), false, string.Empty, string.Empty);
+                string fileName = zaldeTra.Services.FileService.AdresseOpen(CurrentRow.Field<string>("mtxlink"), false, string.Empty, string.Empty);
 
                 if (!string.IsNullOrWhiteSpace(fileName))
                 {

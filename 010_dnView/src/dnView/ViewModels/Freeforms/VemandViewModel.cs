@@ -9,6 +9,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using Window = solvaFen.Models.WindowModel;
+using static dnView.ViewModels.Freeforms.VemandModel;
 
 namespace dnView.ViewModels.Freeforms
 {

@@ -46,7 +46,7 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
     private bool HistoryTableEnabled => status != Status.NEU && status != Status.ANZHIST && status != Status.EMPTY;
     private bool InEditMode { get; set; }
     private Action<DataColumnChangeEventArgs> AfterDataColumnIsChanged { get; set; }
-    private IListValueInit<string> ListvalueInitializer => FreeSelect;
+    private IListValueInit<string> ListvalueInitializer => (IListValueInit<string>)FreeSelect;
     private string KundenListe { get; set; } = string.Empty;
     private string WvorParamter { get; set; } = string.Empty;
     #endregion Properties
@@ -299,7 +299,6 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
 
 
 
-        base.Init(parameter);
 
         #region Actions to do after table is loaded (from base class)
         // This runs after the base class has loaded the table. The column-change handler is
@@ -606,7 +605,7 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
 
                 CurrentRow.SetField("kontrolled", DBNull.Value);
 
-                SetDisablingState(disable: status != Status.ANZEIGEN && status != Status.LOESCHEN, ctrl: "libeawahl");
+                SetDisablingState(isDisabled: status != Status.ANZEIGEN && status != Status.LOESCHEN, name: "libeawahl");
                 // Choosing is allowed only in WAEHLEN mode, and only for an entry that belongs to
                 // the active client. The button is disabled in all other cases.
                 var disableWaehlen = status == Status.WAEHLEN && _wvorRow is not null && _wvorRow.Field<int>("wvmankey") == ExeStart.DDman.nAktiverMandant;
@@ -627,8 +626,8 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
         // never in ANZHIST. BearbeiterChanged applies the same rule again whenever wvbnummer
         // changes.
         var responsibleIsCurrentUser = status != Status.ANZHIST && !(CurrentRow.Field<int>("wvbnummer") == ExeStart.DDwsglob._wsglobbnummer);
-        SetDisablingState(!responsibleIsCurrentUser, ctrl: "kontrolled", panel: "panelkontrolle");
-        SetDisablingState(!responsibleIsCurrentUser, ctrl: "kontrollet", panel: "panelkontrolle");
+        SetDisablingState(!responsibleIsCurrentUser, name: "kontrolled", panelName: "panelkontrolle");
+        SetDisablingState(!responsibleIsCurrentUser, name: "kontrollet", panelName: "panelkontrolle");
 
         if (!ExeStart.DDvbkenn._vb_WvLoesch)
         {
@@ -637,8 +636,8 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
 
         if (status == Status.ANZHIST)
         {
-            SetDisablingState(true, ctrl: "wvbegin", panel: "PanelDatumVonBis");
-            SetDisablingState(true, ctrl: "wvend", panel: "PanelDatumVonBis");
+            SetDisablingState(true, name: "wvbegin", panelName: "PanelDatumVonBis");
+            SetDisablingState(true, name: "wvend", panelName: "PanelDatumVonBis");
         }
     }
 
@@ -687,7 +686,7 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
         // make.
         if (status == Status.NEU && kennList.Count() == 1)
         {
-            SetDisablingState(disable: true, ctrl: "xkenn");
+            SetDisablingState(isDisabled: true, name: "xkenn");
         }
 
         
@@ -759,7 +758,7 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
     #endregion
 
     #region Update-Methoden
-    private string GetName(string tableName, string where) => DDFactory.DDFactoryRead.CreateRead(tableName, "", "").fGetName(new object[] { where }).ecString;
+    private string GetName(string tableName, string where) => pelveRel.DDFactory.DDFactoryRead.CreateRead(tableName, "", "").fGetName(new object[] { where }).ecString;
 
     private void UpdateFieldDefinition()
     {
@@ -1143,7 +1142,7 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
         // A reply starts a new entry, so Recno is 0. The sender, vonbea, becomes the assignee of
         // the reply.
         Wvor.Value.Recno = 0;
-        BfService.WvorNeu(neu: false, epper: false, CurrentRow.Field<int>("vonbea"));
+        BfService.WvorNeu(neuParameter: false, mitBeleg: false, CurrentRow.Field<int>("vonbea"));
     }
 
     private void Detail_Click()
@@ -1366,8 +1365,8 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
         if (!InEditMode)
         {
             InEditMode = true;
-            SetDisablingState(disable: CurrentRow.Field<int>("wvbnummer") == ExeStart.DDwsglob._wsglobbnummer, ctrl: "kontrolled", panel: "panelkontrolle"); 
-            SetDisablingState(disable: CurrentRow.Field<int>("wvbnummer") == ExeStart.DDwsglob._wsglobbnummer, ctrl: "kontrollet", panel: "panelkontrolle"); 
+            SetDisablingState(isDisabled: CurrentRow.Field<int>("wvbnummer") == ExeStart.DDwsglob._wsglobbnummer, name: "kontrolled", panelName: "panelkontrolle"); 
+            SetDisablingState(isDisabled: CurrentRow.Field<int>("wvbnummer") == ExeStart.DDwsglob._wsglobbnummer, name: "kontrollet", panelName: "panelkontrolle"); 
             InEditMode = false;
         }
     }

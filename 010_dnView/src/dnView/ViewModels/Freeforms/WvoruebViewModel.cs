@@ -239,8 +239,8 @@ namespace dnView.ViewModels.Freeforms
                         // control date and time fields are enabled so they can be filled in.
                         if (CurrentRow.Field<int>("wvbnummer") != ExeStart.DDwsglob._wsglobbnummer)
                         {
-                            SetDisablingState(false, "xwvam", ControlName: "PanelKontrolle");
-                            SetDisablingState(false, "xwvum", ControlName: "PanelKontrolle");
+                            SetDisablingState(false, "xwvam", panelName: "PanelKontrolle");
+                            SetDisablingState(false, "xwvum", panelName: "PanelKontrolle");
                         }
 
                     }
@@ -812,28 +812,28 @@ namespace dnView.ViewModels.Freeforms
                 switch (CurrentRow.Field<int>("wvperwoche"))
                 {
                     case > 0:
-                        SetDisablingState(false, "wvmo", ControlName: "panelfaelligkeit");
-                        SetDisablingState(false, "wvdi", ControlName: "panelfaelligkeit");
-                        SetDisablingState(false, "wvmi", ControlName: "panelfaelligkeit");
-                        SetDisablingState(false, "wvdo", ControlName: "panelfaelligkeit");
-                        SetDisablingState(false, "wvfr", ControlName: "panelfaelligkeit");
-                        SetDisablingState(false, "wvsa", ControlName: "panelfaelligkeit");
-                        SetDisablingState(false, "wvso", ControlName: "panelfaelligkeit");
+                        SetDisablingState(false, "wvmo", panelName: "panelfaelligkeit");
+                        SetDisablingState(false, "wvdi", panelName: "panelfaelligkeit");
+                        SetDisablingState(false, "wvmi", panelName: "panelfaelligkeit");
+                        SetDisablingState(false, "wvdo", panelName: "panelfaelligkeit");
+                        SetDisablingState(false, "wvfr", panelName: "panelfaelligkeit");
+                        SetDisablingState(false, "wvsa", panelName: "panelfaelligkeit");
+                        SetDisablingState(false, "wvso", panelName: "panelfaelligkeit");
                         break;
                     default:
-                        SetDisablingState(true, "wvmo", ControlName: "panelfaelligkeit");
+                        SetDisablingState(true, "wvmo", panelName: "panelfaelligkeit");
                         CurrentRow["wvmo"] = false;
-                        SetDisablingState(true, "wvdi", ControlName: "panelfaelligkeit");
+                        SetDisablingState(true, "wvdi", panelName: "panelfaelligkeit");
                         CurrentRow["wvdi"] = false;
-                        SetDisablingState(true, "wvmi", ControlName: "panelfaelligkeit");
+                        SetDisablingState(true, "wvmi", panelName: "panelfaelligkeit");
                         CurrentRow["wvmi"] = false;
-                        SetDisablingState(true, "wvdo", ControlName: "panelfaelligkeit");
+                        SetDisablingState(true, "wvdo", panelName: "panelfaelligkeit");
                         CurrentRow["wvdo"] = false;
-                        SetDisablingState(true, "wvfr", ControlName: "panelfaelligkeit");
+                        SetDisablingState(true, "wvfr", panelName: "panelfaelligkeit");
                         CurrentRow["wvfr"] = false;
-                        SetDisablingState(true, "wvsa", ControlName: "panelfaelligkeit");
+                        SetDisablingState(true, "wvsa", panelName: "panelfaelligkeit");
                         CurrentRow["wvsa"] = false;
-                        SetDisablingState(true, "wvso", ControlName: "panelfaelligkeit");
+                        SetDisablingState(true, "wvso", panelName: "panelfaelligkeit");
                         CurrentRow["wvso"] = false;
                         // The cleared values are written to the row directly, so the view is told
                         // to rebind CurrentRow.

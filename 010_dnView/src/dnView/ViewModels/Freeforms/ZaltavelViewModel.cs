@@ -49,7 +49,7 @@ namespace dnView.ViewModels.Freeforms
                 new ControlModel( "spediteur", ControlTypeCode.ComBox, null, "", null, false, null, null, null, 0, 1, 1, 1,
                                   false, true, false, false, false, true, 0, "tabvstabxxx"),
             };
-            FreeSelect = DDFactory.DDFactoryFree.Create("zaltavel");
+            FreeSelect = pelveRel.DDFactory.DDFactoryFree.Create("zaltavel");
             // Runs only after the row exists, since the default shipping type and the focus need
             // CurrentRow and the controls.
             AfterTableIsLoaded = () =>{

@@ -92,7 +92,7 @@ namespace dnView.ViewModels.Freeforms
 
             Window.FooterControls = new List<ControlModel>
             {
-                new ControlModel("BtnOss", ControlTypeCode.Button, "Auf OSS ändern", tabIndex: OSSCommand)
+                new ControlModel("BtnOss", ControlTypeCode.Button, "Auf OSS ändern", commandParameter: OSSCommand)
             };
 
             // Eigenschaft Isdisabled für Datumslooks aktivieren wenn Checkbox aktiv/warum nicht ControlChanged? Checkbox liegt nicht im Panel

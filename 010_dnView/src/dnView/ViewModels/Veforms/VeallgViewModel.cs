@@ -249,14 +249,14 @@ namespace dnView.ViewModels.Veforms
             // fourth.
             ++value;
 
-            var veIKZZstellig = FindVeModel(ExeStart.DDve._ve1622LogistikdatenBeiUmlagerung);
+            var veIKZZstellig = FindVeModel(1622);
             var veSsccInLIekInLag = FindVeModel(ExeStart.DDve._ve1648SSCC_im_Lieferschein_in_Lagerzugang_aktivieren);
 
             if (value == 3)
             {
                 // The option is switched on by assigning its own key, which is nonzero, rather
                 // than a bool.
-                veIKZZstellig.Value = ExeStart.DDve._ve1622LogistikdatenBeiUmlagerung;
+                veIKZZstellig.Value = 1622;
                 veIKZZstellig.IsDisabled = false;
 
                 veSsccInLIekInLag.IsDisabled = true;

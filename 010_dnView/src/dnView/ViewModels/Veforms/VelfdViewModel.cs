@@ -38,7 +38,7 @@ namespace dnView.ViewModels.Veforms
             Window = new WindowModel("velfd", Resources._twtveverk);
             FreeSelect = DDFactoryFree.Create(Window.Id);
 
-            var filialen = ListvalueInitializer.GetList().fGetList();
+            var filialen = ListvalueInitializer.GetList(string.Empty).fGetList();
             // When the list is empty, LookupControls is left unset and no branch combobox is
             // offered.
             if (filialen.Count() > 0)
@@ -465,7 +465,7 @@ namespace dnView.ViewModels.Veforms
         {
             // All number ranges are read in one select and matched to the controls by key
             // afterwards.
-            var velk = FreeSelect.fSelect();
+            var velk = FreeSelect.fSelect(string.Empty);
             if (!velk.elOk)
             {
                 // On a failed read the error is logged and shown, and GetRecord is not called, so

@@ -18,7 +18,7 @@ namespace dnView.ViewModels.Veforms
         /// </summary>
         private PresetChangerModel OnSammelabwicklungRequestToSave()
         {
-            var preset = FindVeModel(preset: 1108);
+            var preset = FindVeModel(veKey: 1108);
 
             return new PresetChangerModel() { ID = preset.VEID, ValueType = typeof(int), Value = (int)preset.Value + 1 };
         }

@@ -49,7 +49,7 @@ namespace dnView.ViewModels.Veforms
             // This builds on the document from the last load, so a save before any load depends on
             // whatever _document_2212 holds at that point.
             string xmlAsString = _document_2212.ToString();
-            List<VEControlModel> veControlModels = VeMenues.FirstOrDefault(x => x.Caption == _keuhneundnagel).Presets;
+            IList<VEControlModel> veControlModels = VeMenues.FirstOrDefault(x => x.Caption == _keuhneundnagel).Presets;
             VEControlModel veControlModel = veControlModels.FirstOrDefault(x => x.Caption == Resources._tsg_3126);
             CheckAndReplaceEncryptedValues(ref xmlAsString, veControlModel.Name, false, veControlModel.Value);
 
@@ -64,7 +64,7 @@ namespace dnView.ViewModels.Veforms
             string xmlAsString = preset.Value.ToString();
             if (!xmlAsString.Contains("<root>")) { xmlAsString = "<root>" + xmlAsString + "</root>"; }
 
-            List<VEControlModel> veControlModels = VeMenues.FirstOrDefault(x => x.Caption == _keuhneundnagel).Presets;
+            IList<VEControlModel> veControlModels = VeMenues.FirstOrDefault(x => x.Caption == _keuhneundnagel).Presets;
             VEControlModel veControlModel = veControlModels.FirstOrDefault(x => x.Caption == Resources._tsg_3126);
             // The encrypted fields are rewritten in the raw string (flag true, no value) before
             // parsing, so _document_2212 and the controls filled below see the rewritten text.

@@ -85,7 +85,7 @@ namespace dnView.ViewModels.Freeforms
             }
 
             //TITLE:
-            DDretString name = DDFactory.DDFactoryRead.CreateRead("kunden", "", "").fGetNamePlus(_kundenNummer);
+            DDretString name = pelveRel.DDFactory.DDFactoryRead.CreateRead("kunden", "", "").fGetNamePlus(_kundenNummer);
             // The customer name is shown when the lookup succeeds; otherwise the customer number
             // is shown.
             Window.Title += " ( " + (name.elOk ? name.ecString : (object)_kundenNummer) + " )";

@@ -45,14 +45,14 @@ namespace dnView.ViewModels.Dialogs.Forms
 
             // Parameter positions 1 to 9 are fixed by the caller; 2, 3, 6 and 9 are read in
             // InitParameters.
-            _uKey = ParameterService.GetValueFromParamByNumberAsString(parameter, param: 1);
-            bool kurseFesterBetragKann = ParameterService.GetValueFromParamByNumberAsBoolean(parameter, param: 4);
-            string ubKey2 = ParameterService.GetValueFromParamByNumberAsString(parameter, param: 5);
-            string ubKey = ParameterService.GetValueFromParamByNumberAsString(parameter, param: 7);
-            _andereWaehrungWaehlen = ParameterService.GetValueFromParamByNumberAsBoolean(parameter, param: 8);
+            _uKey = ParameterService.GetValueFromParamByNumberAsString(parameter, paramNr: 1);
+            bool kurseFesterBetragKann = ParameterService.GetValueFromParamByNumberAsBoolean(parameter, paramNr: 4);
+            string ubKey2 = ParameterService.GetValueFromParamByNumberAsString(parameter, paramNr: 5);
+            string ubKey = ParameterService.GetValueFromParamByNumberAsString(parameter, paramNr: 7);
+            _andereWaehrungWaehlen = ParameterService.GetValueFromParamByNumberAsBoolean(parameter, paramNr: 8);
 
             // CalneRio must exist before InitControls, because WaehrungGetName queries through it.
-            CalneRio = DDFactory.DDFactoryFree.Create("bexkwaeh");
+            CalneRio = pelveRel.DDFactory.DDFactoryFree.Create("bexkwaeh");
 
             CalneRio.ClassName = "bexkwaeh";
 
@@ -70,7 +70,7 @@ namespace dnView.ViewModels.Dialogs.Forms
             #region CurrentRow vorbereiten
 
             // intialisieren des Views für Anlegen
-            ViewControls = new()
+            ViewControls = new System.Collections.Generic.List<ControlModel>()
             {
                 new ("tukey", ControlTypeCode.ComboBox)
                 {
@@ -319,7 +319,7 @@ namespace dnView.ViewModels.Dialogs.Forms
         {
             // On failure or no hit, _selectedRow keeps the previous currency row and later reads
             // use that.
-            DDretDataTable result = CalneRio.fSelect("WAEH", parameters: new[] { uKey });
+            DDretDataTable result = CalneRio.fSelect("WAEH", parameter: new[] { uKey });
 
             if (result.elOk && result.fGetTopOne() is DataRow row)
             {
@@ -410,11 +410,11 @@ namespace dnView.ViewModels.Dialogs.Forms
         {
             kursDatum = fuerKursDatum = null;
 
-            decimal.TryParse(ParameterService.GetValueFromParamByNumberAsString(parameter, param: 2), out uEinh);
+            decimal.TryParse(ParameterService.GetValueFromParamByNumberAsString(parameter, paramNr: 2), out uEinh);
 
-            decimal.TryParse(ParameterService.GetValueFromParamByNumberAsString(parameter, param: 3), out uKurs);
+            decimal.TryParse(ParameterService.GetValueFromParamByNumberAsString(parameter, paramNr: 3), out uKurs);
 
-            string kursDatumTemp = ParameterService.GetValueFromParamByNumberAsString(parameter, param: 6);
+            string kursDatumTemp = ParameterService.GetValueFromParamByNumberAsString(parameter, paramNr: 6);
 
             if (DateTime.TryParse(kursDatumTemp, out DateTime resultkursDatum))
             {
@@ -433,7 +433,7 @@ namespace dnView.ViewModels.Dialogs.Forms
                 }
             }
 
-            string fuerKursDatumTemp = ParameterService.GetValueFromParamByNumberAsString(parameter, param: 9);
+            string fuerKursDatumTemp = ParameterService.GetValueFromParamByNumberAsString(parameter, paramNr: 9);
 
             if (DateTime.TryParse(fuerKursDatumTemp, out DateTime resultkuerkursDatum))
             {

@@ -33,7 +33,7 @@ namespace dnView.ViewModels.Dialogs.Forms
             {
                 // The field definitions come from "fffelder" and are attached to the row's table
                 // after base initialisation has created CurrentRow.
-                var iDDWrite = DDFactory.DDFactoryWrite.CreateWrite("fffelder");
+                var iDDWrite = pelveRel.DDFactory.DDFactoryWrite.CreateWrite("fffelder");
                 CurrentRow.Table.ExtendedProperties.Add("EXTPROP_DbTabName", "bulkrmasearch");
                 // ExtendedProperties rejects a duplicate key on Add, so the existing definition
                 // entry is removed first.

@@ -36,7 +36,7 @@ namespace dnView.ViewModels.Dialogs.Forms
                 versandart = ParameterService.GetValueFromParamByNumberAsInt(parameter, 3);
             string productCode = ParameterService.GetValueFromParamByNumberAsString(parameter, 4);
 
-            CalneRio = DDFactory.DDFactoryFree.Create("ProduktAuswahl");
+            CalneRio = pelveRel.DDFactory.DDFactoryFree.Create("ProduktAuswahl");
             CalneRio.ClassName = "ProduktAuswahl";
             DialogResultButtonCaption = Resources._tpbok;
 

@@ -4,10 +4,10 @@ using System.Linq;
 using solvaFen.Enums;
 using solvaFen.Models;
 
-using dnI18n = dnI18n.Properties;
-
 namespace dnView.ViewModels.Dialogs.Forms
 {
+	using dnI18n = dnI18n.Properties;
+
 	/// <summary>
 	/// Edits one DataRow; each field is paired with a "btnEnb_" checkbox that unlocks it, and the
 	/// dialog returns the row itself rather than a copy.
@@ -18,7 +18,7 @@ namespace dnView.ViewModels.Dialogs.Forms
 		{
 			// Toggle checkboxes sit in column 0 and their fields in column 1; heading labels in
 			// column 0 span two columns.
-			ViewControls = new()
+			ViewControls = new System.Collections.Generic.List<ControlModel>()
 			{
 				new("btnEnb_kernoaktiv", ControlTypeCode.CheckBox, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, false),
 				new("kernoaktiv", ControlTypeCode.CheckBox, null, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true),

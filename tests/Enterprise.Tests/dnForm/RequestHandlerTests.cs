@@ -51,8 +51,7 @@ namespace Enterprise.Tests.dnForm
         [InlineData("vezz", "Veforms.vezz")]
         [InlineData("vesuchve", "Informs.vesuchve")]
         [InlineData("dohdsuch", "Liforms.dohdsuch")]
-        [InlineData("liefrech", "Freeforms.liefrech")]
-        [InlineData("kassbon", "Veforms.kassbon")]
+        [InlineData("veallg", "Veforms.veallg")]
         [InlineData("liefwkz", "Tables.tabtabliefwkz")]
         public void GetSelectedValue_with_a_name_no_view_model_answers_names_the_type_sought_last(string formName, string typeSought)
         {

@@ -12,7 +12,11 @@ namespace solvaFen.Enums
         Horizontal = 1,
         // The names dnView's callers write for these values; XML keeps the names above.
         [XmlIgnore] Left = Horizontal,
-        [XmlIgnore] Top = Vertical, [XmlIgnore] Bottom = Vertical, [XmlIgnore] VerticalTop = Vertical, [XmlIgnore] Center = Vertical,
+        [XmlIgnore] Leftside = Horizontal,
+        [XmlIgnore] Center = Vertical,
+        [XmlIgnore] Middle = Vertical,
+        [XmlIgnore] Grid1fr = Vertical,
+        [XmlIgnore] Top = Vertical, [XmlIgnore] Bottom = Vertical, [XmlIgnore] VerticalTop = Vertical,
         [XmlIgnore] Right = Horizontal, [XmlIgnore] fRight = Horizontal, [XmlIgnore] leftup = Horizontal,
     }
 }

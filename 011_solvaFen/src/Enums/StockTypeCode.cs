@@ -21,6 +21,10 @@ namespace solvaFen.Enums
         [XmlIgnore] WITHID = AllActiveClientStocks,
         [XmlIgnore] AktMandant = AllActiveClientStocks,
         [XmlIgnore] BranchOffice = AllActiveClientStocks,
+        [XmlIgnore] Stock = AllStocks,
+        [XmlIgnore] Search = AllStocks,
+        [XmlIgnore] FromToLetter = AllStocks,
+        [XmlIgnore] Desktop = AllStocks,
         [XmlIgnore] Lager = AllStocks, [XmlIgnore] Bestellung = AllUserStocks, [XmlIgnore] fistma = AllActiveClientStocks,
     }
 }

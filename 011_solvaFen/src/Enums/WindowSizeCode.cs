@@ -9,6 +9,7 @@ namespace solvaFen.Enums
         /// Small is zero, so it is the default, not Default.
         /// </summary>
         Small, Default,
+        // The name dnView's callers write for this value; XML keeps the names above.
         [XmlIgnore] Normal = Default,
     }
 }

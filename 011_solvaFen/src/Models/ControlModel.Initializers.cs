@@ -12,7 +12,6 @@ public partial class ControlModel
 {
     [XmlIgnore] public string Id { get => Name; set => Name = value; }
     [XmlIgnore] public ControlTypeCode Type { get => ControlType; set => ControlType = value; }
-    [XmlIgnore] public string Label { get => Caption; set => Caption = value; }
     [XmlIgnore] public string ToolTip { get => Description; set => Description = value; }
     [XmlIgnore] public bool IsEnabled { get => !IsDisabled; set => IsDisabled = !value; }
     [XmlIgnore] public bool IsReadOnly { get => IsDisabled; set => IsDisabled = value; }
@@ -48,11 +47,7 @@ public partial class ControlModel
 /// </summary>
 public partial class TableColumnModel
 {
-    /// <summary>A column with its row formatter given second, as the forms call it.</summary>
-    public TableColumnModel(string name, Func<DataRow, object> formatter) : this(name, formatter: formatter, caption: "") { }
-
     [XmlIgnore] public string ColumnName { get => Name; set => Name = value; }
-    [XmlIgnore] public ControlTypeCode ControlType { get => ColumnType; set => ColumnType = value; }
     [XmlIgnore] public ControlTypeCode Type { get => ColumnType; set => ColumnType = value; }
     [XmlIgnore] public Func<DataRow, object> EditBinding { get => Formatter; set => Formatter = value; }
     [XmlIgnore] public Func<DataRow, object> TransformDataCallback { get => Formatter; set => Formatter = value; }

@@ -93,7 +93,7 @@ namespace solvaFen.Models
 
         public TableModel() { }
 
-        public TableModel(string id, string name = "", IList<TableColumnModel> columns = null, IList<TableColumnModel> defaultColumns = null, string filterValue = "", string filterValue2 = "",
+        public TableModel(string id, string name = "", IList<TableColumnModel> columns = null, IList<TableColumnModel> defaultColumns = null, string filterValue = "", string filterValue2 = "", string preset = null,
             string orderBy = "", string groupBy = "")
         {
             Id = id;
@@ -102,22 +102,20 @@ namespace solvaFen.Models
             DefaultColumns = defaultColumns;
             FilterValue = filterValue;
             FilterValue2 = filterValue2;
+            // The forms name the read's first filter value so.
+            if (preset != null) FilterValue = preset;
         }
 
         #endregion
 
         #region Methods
 
-        /// <summary>
-        /// The forms also name the condition row and the element tableElement, and give several
-        /// columns at once (columns): each of them gets the style.
-        /// </summary>
-        public void SetStyle(ContentStyleCode style, Func<DataRow, bool> condition = null, TableElementCode element = TableElementCode.Row, string columnName = null,
-            Func<DataRow, bool> row = null, TableElementCode? tableElement = null, string[] columns = null)
+        public void SetStyle(ContentStyleCode style, Func<DataRow, bool> predicate, TableElementCode element = TableElementCode.Row, string columnName = null, params string[] columnNames)
         {
             var selectors = TableStyleSelectors ?? new List<(ContentStyleCode, Func<DataRow, bool>, TableElementCode, string)>();
-            foreach (string column in columns ?? new[] { columnName })
-                selectors.Add((style, condition ?? row, tableElement ?? element, column));
+            selectors.Add((style, predicate, element, columnName));
+            // A form may name several columns for the same style.
+            foreach (string name in columnNames) selectors.Add((style, predicate, element, name));
             TableStyleSelectors = selectors;
         }
 

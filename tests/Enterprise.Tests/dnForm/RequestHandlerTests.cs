@@ -49,8 +49,8 @@ namespace Enterprise.Tests.dnForm
         [InlineData("lizz", "Liforms.lizz")]
         [InlineData("suzz", "Suforms.suzz")]
         [InlineData("vezz", "Veforms.vezz")]
-        [InlineData("vesuchve", "Informs.vesuchve")]
-        [InlineData("dohdsuch", "Liforms.dohdsuch")]
+        [InlineData("vesuchzz", "Veforms.vesuchzz")]
+        [InlineData("dohdzz", "Tables.tabdohdzz")]
         [InlineData("veallg", "Veforms.veallg")]
         [InlineData("liefwkz", "Tables.tabtabliefwkz")]
         public void GetSelectedValue_with_a_name_no_view_model_answers_names_the_type_sought_last(string formName, string typeSought)

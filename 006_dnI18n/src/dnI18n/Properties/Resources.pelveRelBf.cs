@@ -2,12 +2,6 @@
 namespace dnI18n.Properties {
     public partial class Resources {
         
-        public static string _tsg_249 {
-            get {
-                return ResourceManager.GetString("_tsg_249", resourceCulture);
-            }
-        }
-        
         public static string _tsg_2553 {
             get {
                 return ResourceManager.GetString("_tsg_2553", resourceCulture);

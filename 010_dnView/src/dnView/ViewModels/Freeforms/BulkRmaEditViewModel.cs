@@ -50,10 +50,10 @@ namespace dnView.ViewModels.Freeforms
 
             // The column list says "notNeeded" while the column is named "NotNeeded", so the match
             // depends on how the names are compared.
-            Table.SetStyle(ContentStyleCode.Background1, row: (row) => row.Field<string>("bpgrund") == "G", tableElement: TableElementCode.Column, columns: new[] { "eing", "missing", "notNeeded" });
+            Table.SetStyle(ContentStyleCode.Background1, predicate: (row) => row.Field<string>("bpgrund") == "G", element: TableElementCode.Column, columnNames: new[] { "eing", "missing", "notNeeded" });
 
             // Marks an empty serial-number cell on rows that require one.
-            Table.SetStyle(ContentStyleCode.Background2, row: (row) => row.Field<int>("arsernr") > 0 && row.Field<string>("bpgrund") != "G" && string.IsNullOrWhiteSpace(row.Field<string>("sesernr")), tableElement: TableElementCode.Column, columns: new[] { "sesernr" });
+            Table.SetStyle(ContentStyleCode.Background2, predicate: (row) => row.Field<int>("arsernr") > 0 && row.Field<string>("bpgrund") != "G" && string.IsNullOrWhiteSpace(row.Field<string>("sesernr")), element: TableElementCode.Column, columnNames: new[] { "sesernr" });
             // Confirming stays off for every load. Assignment replaces any earlier handler.
             AfterTableIsLoaded = () => User.CanConfirm = false;
 

@@ -331,14 +331,14 @@ namespace dnView.ViewModels.Freeforms
         /// </summary>
         private void InitParameter(object parameter)
         {
-            Control                 = parameter.GetValueFromParamByNumberAsInt(1);
-            LokaleDatenTabelle      = parameter.GetValueFromParamByNumberAsBoolean(2);
-            Nummer                  = parameter.GetValueFromParamByNumberAsInt(3);
-            this.BelegTyp           = parameter.GetValueFromParamByNumberAsString(4);
-            this.BelegNr            = parameter.GetValueFromParamByNumberAsInt(5);
-            this.PaLfdNr            = parameter.GetValueFromParamByNumberAsInt(6);
-            this.Ansprechpartner    = parameter.GetValueFromParamByNumberAsString(7);
-            this.Telefon            = parameter.GetValueFromParamByNumberAsString(8);
+            Control                 = ParameterService.GetValueFromParamByNumberAsInt(parameter, 1);
+            LokaleDatenTabelle      = ParameterService.GetValueFromParamByNumberAsBoolean(parameter, 2);
+            Nummer                  = ParameterService.GetValueFromParamByNumberAsInt(parameter, 3);
+            this.BelegTyp           = ParameterService.GetValueFromParamByNumberAsString(parameter, 4);
+            this.BelegNr            = ParameterService.GetValueFromParamByNumberAsInt(parameter, 5);
+            this.PaLfdNr            = ParameterService.GetValueFromParamByNumberAsInt(parameter, 6);
+            this.Ansprechpartner    = ParameterService.GetValueFromParamByNumberAsString(parameter, 7);
+            this.Telefon            = ParameterService.GetValueFromParamByNumberAsString(parameter, 8);
             
             // Control 0 means no context was given. It becomes the general number notes (13), and
             // if no number was passed either, the customer search asks for one. Cancelling that
@@ -361,7 +361,7 @@ namespace dnView.ViewModels.Freeforms
                 // A local table is handed back to the caller and not stored here, so no reminder
                 // is offered.
                 UseWiedervorlage = false;
-                var xmlTxtNotizen = parameter.GetValueFromParamByNumberAsString(10);
+                var xmlTxtNotizen = ParameterService.GetValueFromParamByNumberAsString(parameter, 10);
                 if(string.IsNullOrWhiteSpace(xmlTxtNotizen))
                 {
                     // A local table without its XML content cannot work, so the form fails at once

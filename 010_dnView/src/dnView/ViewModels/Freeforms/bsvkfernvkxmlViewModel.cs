@@ -116,7 +116,7 @@ namespace dnView.ViewModels.Freeforms
                     // stock; a nonzero returned quantity always forces the highlight. Example:
                     // bpaltern 0, type "B", stock 3 plus repair stock -3 gives no highlight unless
                     // bpmgut is nonzero.
-                    Table.SetStyle(ContentStyleCode.Background2, (row) => !((row.Field<int>("bpaltern") <= 0) && ((row.Field<string>("bpbeltyp") != "B") || (row.Field<decimal>("bpbestand") + row.Field<decimal>("bprepbest") == 0))) || (row.Field<decimal>("bpmgut") != 0), tableElement: TableElementCode.TableRow);
+                    Table.SetStyle(ContentStyleCode.Background2, (row) => !((row.Field<int>("bpaltern") <= 0) && ((row.Field<string>("bpbeltyp") != "B") || (row.Field<decimal>("bpbestand") + row.Field<decimal>("bprepbest") == 0))) || (row.Field<decimal>("bpmgut") != 0), element: TableElementCode.TableRow);
                     // The new-row and group-row colours apply only when the normal compact
                     // colouring option is off. Rows with reason "+", "-" or "U" are split by
                     // whether bpgrundgr is "+".
@@ -124,8 +124,8 @@ namespace dnView.ViewModels.Freeforms
                     {
                         // string.Contains on "+-U" is also true for an empty reason, so an empty
                         // bpgrund counts as a match here.
-                        Table.SetStyle(ContentStyleCode.NewRow, (row) => "+-U".Contains(row.Field<string>("bpgrund")) && row.Field<string>("bpgrundgr") != "+", tableElement: TableElementCode.TableRow);
-                        Table.SetStyle(ContentStyleCode.GroupRow, (row) => "+-U".Contains(row.Field<string>("bpgrund")) && row.Field<string>("bpgrundgr") == "+", tableElement: TableElementCode.TableRow);
+                        Table.SetStyle(ContentStyleCode.NewRow, (row) => "+-U".Contains(row.Field<string>("bpgrund")) && row.Field<string>("bpgrundgr") != "+", element: TableElementCode.TableRow);
+                        Table.SetStyle(ContentStyleCode.GroupRow, (row) => "+-U".Contains(row.Field<string>("bpgrund")) && row.Field<string>("bpgrundgr") == "+", element: TableElementCode.TableRow);
                     }
                 }
 

@@ -17,5 +17,7 @@ namespace solvaFen.Enums
         [XmlIgnore] Center = Vertical,
         [XmlIgnore] Middle = Vertical,
         [XmlIgnore] Grid1fr = Vertical,
+        [XmlIgnore] Bottom = Vertical, [XmlIgnore] VerticalTop = Vertical,
+        [XmlIgnore] Right = Horizontal, [XmlIgnore] fRight = Horizontal, [XmlIgnore] leftup = Horizontal,
     }
 }

@@ -36,6 +36,9 @@ namespace solvaFen.Enums
         [XmlIgnore] Green = Availability, [XmlIgnore] ConditionGreenForeground = Availability,
         [XmlIgnore] Greyed = NoContent, [XmlIgnore] SmallFontGreyed = NoContent, [XmlIgnore] NoElemSel = NoContent,
         [XmlIgnore] SmallFontBlue = ForegroundBlue, [XmlIgnore] Info2 = ForegroundBlue, [XmlIgnore] ForegroundDarkViolet = ForegroundBlue,
-        [XmlIgnore] RowBackBlue = Background1, [XmlIgnore] Background1Light = Background1, [XmlIgnore] Variant1 = Background1, [XmlIgnore] Background2Light = Background2
+        [XmlIgnore] RowBackBlue = Background1, [XmlIgnore] Background1Light = Background1, [XmlIgnore] Variant1 = Background1, [XmlIgnore] Background2Light = Background2,
+        [XmlIgnore] ListFirst = Bold, [XmlIgnore] BaseStyleListViewHeader = Bold, [XmlIgnore] ListSecond = Italic, [XmlIgnore] GroupRow = Summation,
+        [XmlIgnore] Special = Eyecatcher, [XmlIgnore] NewRow = Eyecatcher, [XmlIgnore] Background = Eyecatcher, [XmlIgnore] InfoLabelBlue = ForegroundBlue,
+        [XmlIgnore] FontGelb = Observation, [XmlIgnore] BorderedOrangePale = Observation, [XmlIgnore] FontGruen = Availability, [XmlIgnore] BorderedGreen = Availability, [XmlIgnore] AlertRed = Error,
     }
 }

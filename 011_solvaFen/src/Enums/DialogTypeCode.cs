@@ -31,5 +31,8 @@ namespace solvaFen.Enums
         [XmlIgnore] ConfirmationDialog = Question,
         [XmlIgnore] OK = Info,
         [XmlIgnore] Exclamation = Alert,
+        [XmlIgnore] Hint = Info, [XmlIgnore] Inform = Info, [XmlIgnore] OkOnly = Info, [XmlIgnore] document = Info, [XmlIgnore] ShortMessageWithIntputLink = Info,
+        [XmlIgnore] Yes = Question, [XmlIgnore] YesNoOption = Question, [XmlIgnore] Offer = Question,
+        [XmlIgnore] Warn = Alert, [XmlIgnore] Stop = Error,
     }
 }

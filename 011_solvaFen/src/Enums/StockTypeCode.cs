@@ -29,5 +29,6 @@ namespace solvaFen.Enums
         [XmlIgnore] Search = AllStocks,
         [XmlIgnore] FromToLetter = AllStocks,
         [XmlIgnore] Desktop = AllStocks,
+        [XmlIgnore] Lager = AllStocks, [XmlIgnore] Bestellung = AllUserStocks, [XmlIgnore] fistma = AllActiveClientStocks,
     }
 }

@@ -11,6 +11,6 @@ namespace solvaFen.Enums
         Row, Column,
         [XmlIgnore] TableRow = Row,
         // The names dnView's callers write for the named column of a row; XML keeps the names above.
-        [XmlIgnore] Cell = Column, [XmlIgnore] ContentCell = Column, [XmlIgnore] CellForeground = Column
+        [XmlIgnore] Cell = Column, [XmlIgnore] ContentCell = Column, [XmlIgnore] CellForeground = Column,
     }
 }

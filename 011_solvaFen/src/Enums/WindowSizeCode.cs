@@ -10,6 +10,6 @@ namespace solvaFen.Enums
         /// </summary>
         Small, Default,
         // The name dnView's callers write for this value; XML keeps the names above.
-        [XmlIgnore] Normal = Default
+        [XmlIgnore] Normal = Default,
     }
 }

@@ -17,7 +17,7 @@ namespace solvaFen.Models
     /// </summary>
     [Serializable]
     [XmlInclude(typeof(StockControlModel))]
-    public class ControlModel : BaseDataColumnModel
+    public partial class ControlModel : BaseDataColumnModel
     {
         #region Properties
         [XmlIgnore]
@@ -372,7 +372,8 @@ namespace solvaFen.Models
             object columnOutputEasyEdit = null, object isIsEnabledUpdateable = null, object searchingResultDisplayMember = null,
             bool? isOnlyReadonly = null, object id = null, object buttonPreset = null,
             object _isKey = null, IValueConverter _valueConverter = null, object _alwaysEditable = null, object dictKey = null,
-            string label = null, IEnumerable comboBoxItemsSource = null, string columnNamesToLookup = null
+            string label = null, IEnumerable comboBoxItemsSource = null, string columnNamesToLookup = null,
+            string AditionalValues = null, object DataSource = null, ControlSizeCode? Height = null
             )
         {
             this.Name = name;
@@ -520,6 +521,7 @@ namespace solvaFen.Models
             if (comboBoxItemsSource != null) this.ListValues = comboBoxItemsSource;
             if (columnNamesToLookup != null) this.ReferenceTableName = columnNamesToLookup;
             if (buttonCommand != null) this.CommandParameter = buttonCommand;
+            if (AditionalValues != null) this.ReferenceTableName = AditionalValues;
             SelectedValueParameterIndex = selectedValueParameterIndex;
             if (_valueConverter != null) this.ValueConverter = _valueConverter;
             if (this.Name == null && key is string keyName) this.Name = keyName;

@@ -102,7 +102,7 @@ namespace solvaFen.Models
             object alphaTabPar = null, object originalName = null, object functionName = null, object translateList = null,
             object afterLoadTableFunction = null, object forceQueryResultOrderBy = null, object orderByField = null, object filterExpression = null,
             object Guid = null, object ValueConverters = null, object columnMappings = null, object readOnlyReason = null,
-            object rightContentCaption = null, string preset = null)
+            object rightContentCaption = null, string preset = null, string orderBy = "", string groupBy = "")
         {
             id ??= tabelle ?? tableName ?? BaseTableName;
             Id = id;

@@ -1,8 +1,6 @@
 using pelveRel;
 using garraTro;
 using dnI18n.Properties;
-using dnVfp;
-using solvaFen.Converters;
 using solvaFen.Enums;
 using solvaFen.Models;
 using System;
@@ -10,7 +8,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows;
 using System.Linq;
-using solvaFen.Resources;
 
 namespace dnView.ViewModels.Freeforms
 {
@@ -23,7 +20,7 @@ namespace dnView.ViewModels.Freeforms
         public override void Init(object parameter)
         {
             // Esc confirms the screen instead of cancelling it.
-            Window = new WindowModel(id: "inchqual", title: Resources._twtinchqual, rightContentCaption: Resources._tgbeintrag, confirmOnEsc: true, showQuitButton: true);
+            Window = new WindowModel(id: "inchqual", title: Resources._twtinchqual, rightContentCaption: Resources._tgbeintrag);
 
             Table = new TableModel(id: Window.Id,
                                    columns: new List<TableColumnModel>

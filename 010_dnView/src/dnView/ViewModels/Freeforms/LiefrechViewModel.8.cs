@@ -16,7 +16,6 @@ namespace dnView.ViewModels.Freeforms
 {
     internal partial class LiefrechViewModel : BaseFreeFormViewModel
     {
-        private DDretDataTable _rechlk;
 
         /// <summary>
         /// Wird verwendet, um Column Changes einmal durchlaufen zu lassen, weil der Vorteil, 
@@ -25,8 +24,6 @@ namespace dnView.ViewModels.Freeforms
         private bool _editMode;
         private DDretDataTable _rechlkWE = new DDretDataTable();
         private DDretDataTable _rechlkWEAlt = new DDretDataTable();
-        private List<string> weBeleg;
-        private bool _anzeigen;
 
         private readonly BelegModel _beleg = new BelegModel();
 
@@ -245,7 +242,7 @@ namespace dnView.ViewModels.Freeforms
             if (!string.IsNullOrWhiteSpace(project))
             {
                 var dictKoproj = new Dictionary<string, object> {{"koproj", project}};
-                var ddrdtKoproj = DDFactory.DDFactoryRead.CreateRead("koproj").SelectWhere(dictKoproj, false);
+                var ddrdtKoproj = pelveRel.DDFactory.DDFactoryRead.CreateRead("koproj").SelectWhere(dictKoproj, false);
 
                 if (ddrdtKoproj.elOk)
                 {

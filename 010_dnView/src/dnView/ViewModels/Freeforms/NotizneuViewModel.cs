@@ -1,11 +1,8 @@
 using pelveRel.Linq;
 using fenvoBex;
 using fenvoBex.Interfaces;
-using dnStart;
 using dnView.Converters;
-using dnView.Views.MultiControls;
 using solvaFen.Enums;
-using solvaFen.ViewModels.Base.FreeFormViewModels;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -33,7 +30,7 @@ namespace dnView.ViewModels.Freeforms
         #region private variables
         private const string COMMAND_TABTXTN = "#TXTN";
 
-        private IListValueInit<string> ListvalueInitializer => FreeSelect;
+        private IListValueInit<string> ListvalueInitializer => (IListValueInit<string>)FreeSelect;
 
         /// <summary>
         /// Wiedervorlage wird ausgeschaltet, wenn eine lokale Tabelle verwendet wird oder keine Wiedervorlageart hinterlegt ist
@@ -202,7 +199,7 @@ namespace dnView.ViewModels.Freeforms
                 ColumnIndex = 1,
                 Controls = new List<ControlModel> {
                     new ControlModel("notizauswahl", ControlTypeCode.ComboBox, "Notiz") {
-                        Size = 3, Minlength = 1, Required = true
+                        Size = ControlSizeCode.Large, Minlength = 1, Required = true
                     },
                     new ControlModel("btntxtn", ControlTypeCode.Button, "_" + dnI18n.Properties.Resources._tpbtexten) {
                         CommandValue = COMMAND_TABTXTN
@@ -252,8 +249,8 @@ namespace dnView.ViewModels.Freeforms
                 wiedervorlageControls.Add(new ControlModel("panelaufwand", ControlTypeCode.PanelHorizontal)
                 {
                     Controls = new List<ControlModel> {
-                        new ControlModel("wvaufwandp", ControlTypeCode.CmnDecimal) { Size = 1 },
-                        new ControlModel("wvaufwandf", ControlTypeCode.CmnDecimal) { Size = 1 },
+                        new ControlModel("wvaufwandp", ControlTypeCode.CmnDecimal) { Size = ControlSizeCode.Small },
+                        new ControlModel("wvaufwandf", ControlTypeCode.CmnDecimal) { Size = ControlSizeCode.Small },
                     }
                 });
 
@@ -283,15 +280,15 @@ namespace dnView.ViewModels.Freeforms
                     new ControlModel("vonbea", ControlTypeCode.TextBox, dnI18n.Properties.Resources._tsg_359) { IsDisabled = true },
                     new ControlModel("wvstatus", ControlTypeCode.CmnCbo)
                     {
-                        Size = 2
+                        Size = ControlSizeCode.Medium
                     },
                     new ControlModel("wvaktion", ControlTypeCode.CmnCbo)
                     {
-                        Size = 2
+                        Size = ControlSizeCode.Medium
                     },
                     new ControlModel("wvprio", ControlTypeCode.CmnCbo)
                     {
-                        Size = 2
+                        Size = ControlSizeCode.Medium
                     },
                 };
                 // The second block of reminder fields goes into column 1, next to the first block.
@@ -334,14 +331,14 @@ namespace dnView.ViewModels.Freeforms
         /// </summary>
         private void InitParameter(object parameter)
         {
-            Control                 = parameter.GetValueFromParamByNumberAsInt(1);
-            LokaleDatenTabelle      = parameter.GetValueFromParamByNumberAsBoolean(2);
-            Nummer                  = parameter.GetValueFromParamByNumberAsInt(3);
-            this.BelegTyp           = parameter.GetValueFromParamByNumberAsString(4);
-            this.BelegNr            = parameter.GetValueFromParamByNumberAsInt(5);
-            this.PaLfdNr            = parameter.GetValueFromParamByNumberAsInt(6);
-            this.Ansprechpartner    = parameter.GetValueFromParamByNumberAsString(7);
-            this.Telefon            = parameter.GetValueFromParamByNumberAsString(8);
+            Control                 = ParameterService.GetValueFromParamByNumberAsInt(parameter, 1);
+            LokaleDatenTabelle      = ParameterService.GetValueFromParamByNumberAsBoolean(parameter, 2);
+            Nummer                  = ParameterService.GetValueFromParamByNumberAsInt(parameter, 3);
+            this.BelegTyp           = ParameterService.GetValueFromParamByNumberAsString(parameter, 4);
+            this.BelegNr            = ParameterService.GetValueFromParamByNumberAsInt(parameter, 5);
+            this.PaLfdNr            = ParameterService.GetValueFromParamByNumberAsInt(parameter, 6);
+            this.Ansprechpartner    = ParameterService.GetValueFromParamByNumberAsString(parameter, 7);
+            this.Telefon            = ParameterService.GetValueFromParamByNumberAsString(parameter, 8);
             
             // Control 0 means no context was given. It becomes the general number notes (13), and
             // if no number was passed either, the customer search asks for one. Cancelling that
@@ -364,7 +361,7 @@ namespace dnView.ViewModels.Freeforms
                 // A local table is handed back to the caller and not stored here, so no reminder
                 // is offered.
                 UseWiedervorlage = false;
-                var xmlTxtNotizen = parameter.GetValueFromParamByNumberAsString(10);
+                var xmlTxtNotizen = ParameterService.GetValueFromParamByNumberAsString(parameter, 10);
                 if(string.IsNullOrWhiteSpace(xmlTxtNotizen))
                 {
                     // A local table without its XML content cannot work, so the form fails at once

@@ -1,10 +1,7 @@
 using pelveRel;
 using fenvoBex;
 using fenvoBex.Interfaces;
-using priteTor.Models;
 using dnI18n.Properties;
-using zaldeTra.Extensions;
-using dnView.Configs;
 using dnView.Converters;
 using dnView.Services;
 using solvaFen.Enums;
@@ -103,7 +100,7 @@ namespace dnView.ViewModels.Freeforms
 			// The link button is disabled whenever no entries are loaded.
 			Window.FooterControls.Single(x => x.Name == "btnLink").IsDisabled = Table.DataView == null || Table.DataView.Count == 0;
 
-			var ret = ListvalueInitializer.GetList();
+			var ret = ListvalueInitializer.GetList(string.Empty);
 
 			if (ret.elOk)
 			{

@@ -8,9 +8,8 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using static dnView.ViewModels.Freeforms.ArtikelWmaViewModel;
-using static dnView.ViewModels.Freeforms.VelistenViewModel;
 using Window = solvaFen.Models.WindowModel;
+using static dnView.ViewModels.Freeforms.VemandModel;
 
 namespace dnView.ViewModels.Freeforms
 {

@@ -9,20 +9,16 @@ using pelveRel;
 
 using dnI18n.Properties;
 
-using dnStart;
 
 using zaldeTra;
 
 using dnView.EventArguments;
 using dnView.Factories;
-using dnView.Models;
 using dnView.Services;
-using dnView.Utils;
 
 using solvaFen.Enums;
 using solvaFen.Extensions;
 using solvaFen.Models;
-using solvaFen.Utils;
 
 
 using WPFFolderBrowser;
@@ -96,7 +92,7 @@ namespace dnView.ViewModels.Freeforms
 
             Window.FooterControls = new List<ControlModel>
             {
-                new ControlModel("BtnOss", ControlTypeCode.Button, "Auf OSS ändern", tabIndex: OSSCommand)
+                new ControlModel("BtnOss", ControlTypeCode.Button, "Auf OSS ändern", commandParameter: OSSCommand)
             };
 
             // Eigenschaft Isdisabled für Datumslooks aktivieren wenn Checkbox aktiv/warum nicht ControlChanged? Checkbox liegt nicht im Panel
@@ -120,7 +116,7 @@ namespace dnView.ViewModels.Freeforms
                     // stock; a nonzero returned quantity always forces the highlight. Example:
                     // bpaltern 0, type "B", stock 3 plus repair stock -3 gives no highlight unless
                     // bpmgut is nonzero.
-                    Table.SetStyle(ContentStyleCode.Background2, (row) => !((row.Field<int>("bpaltern") <= 0) && ((row.Field<string>("bpbeltyp") != "B") || (row.Field<decimal>("bpbestand") + row.Field<decimal>("bprepbest") == 0))) || (row.Field<decimal>("bpmgut") != 0), tableElement: TableElementCode.TableRow);
+                    Table.SetStyle(ContentStyleCode.Background2, (row) => !((row.Field<int>("bpaltern") <= 0) && ((row.Field<string>("bpbeltyp") != "B") || (row.Field<decimal>("bpbestand") + row.Field<decimal>("bprepbest") == 0))) || (row.Field<decimal>("bpmgut") != 0), element: TableElementCode.TableRow);
                     // The new-row and group-row colours apply only when the normal compact
                     // colouring option is off. Rows with reason "+", "-" or "U" are split by
                     // whether bpgrundgr is "+".
@@ -128,8 +124,8 @@ namespace dnView.ViewModels.Freeforms
                     {
                         // string.Contains on "+-U" is also true for an empty reason, so an empty
                         // bpgrund counts as a match here.
-                        Table.SetStyle(ContentStyleCode.NewRow, (row) => "+-U".Contains(row.Field<string>("bpgrund")) && row.Field<string>("bpgrundgr") != "+", tableElement: TableElementCode.TableRow);
-                        Table.SetStyle(ContentStyleCode.GroupRow, (row) => "+-U".Contains(row.Field<string>("bpgrund")) && row.Field<string>("bpgrundgr") == "+", tableElement: TableElementCode.TableRow);
+                        Table.SetStyle(ContentStyleCode.NewRow, (row) => "+-U".Contains(row.Field<string>("bpgrund")) && row.Field<string>("bpgrundgr") != "+", element: TableElementCode.TableRow);
+                        Table.SetStyle(ContentStyleCode.GroupRow, (row) => "+-U".Contains(row.Field<string>("bpgrund")) && row.Field<string>("bpgrundgr") == "+", element: TableElementCode.TableRow);
                     }
                 }
 

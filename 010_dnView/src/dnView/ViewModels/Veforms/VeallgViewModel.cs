@@ -5,7 +5,6 @@ using dnI18n;
 using dnI18n.Properties;
 using zaldeTra.Services;
 using dnView.Services;
-using dnView.ViewModels.Veforms.Pages;
 using solvaFen.Interfaces;
 using solvaFen.Models;
 using solvaFen.Models.Voreinstellungen;
@@ -250,14 +249,14 @@ namespace dnView.ViewModels.Veforms
             // fourth.
             ++value;
 
-            var veIKZZstellig = FindVeModel(ExeStart.DDve._ve1622LogistikdatenBeiUmlagerung);
+            var veIKZZstellig = FindVeModel(1622);
             var veSsccInLIekInLag = FindVeModel(ExeStart.DDve._ve1648SSCC_im_Lieferschein_in_Lagerzugang_aktivieren);
 
             if (value == 3)
             {
                 // The option is switched on by assigning its own key, which is nonzero, rather
                 // than a bool.
-                veIKZZstellig.Value = ExeStart.DDve._ve1622LogistikdatenBeiUmlagerung;
+                veIKZZstellig.Value = 1622;
                 veIKZZstellig.IsDisabled = false;
 
                 veSsccInLIekInLag.IsDisabled = true;

@@ -1,5 +1,4 @@
 using pelveRel;
-using pelveRel.Linq.Extensions;
 using dnI18n.Properties;
 using dnView.Extensions;
 using dnView.Services;
@@ -34,7 +33,7 @@ namespace dnView.ViewModels.Dialogs.Forms
             {
                 // The field definitions come from "fffelder" and are attached to the row's table
                 // after base initialisation has created CurrentRow.
-                var iDDWrite = DDFactory.DDFactoryWrite.CreateWrite("fffelder");
+                var iDDWrite = pelveRel.DDFactory.DDFactoryWrite.CreateWrite("fffelder");
                 CurrentRow.Table.ExtendedProperties.Add("EXTPROP_DbTabName", "bulkrmasearch");
                 // ExtendedProperties rejects a duplicate key on Add, so the existing definition
                 // entry is removed first.

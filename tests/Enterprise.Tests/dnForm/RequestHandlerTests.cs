@@ -52,7 +52,6 @@ namespace Enterprise.Tests.dnForm
         [InlineData("vesuchzz", "Veforms.vesuchzz")]
         [InlineData("dohdzz", "Tables.tabdohdzz")]
         [InlineData("tabzzunknown", "Tables.tabtabzzunknown")]
-        [InlineData("veallg", "Veforms.veallg")]
         public void GetSelectedValue_with_a_name_no_view_model_answers_names_the_type_sought_last(string formName, string typeSought)
         {
             TypeLoadException exception = Assert.Throws<TypeLoadException>(() => _handler.GetSelectedValue(formName, true, OneParameter));

@@ -18,12 +18,14 @@ namespace Enterprise.Tests.dnView
     {
         // Through the map to the free-form factory (the class in eight parts, drariRa's view model
         // in dnView's namespace) and to the ve factory, by the map and by the prefix (the class in
-        // nine parts).
+        // nine parts, and the two whose Init stands in a part of its own).
         [Theory]
         [InlineData("liefrech", "FreeformViewModelFactory")]
         [InlineData("VEKUNDPOID", "FreeformViewModelFactory")]
         [InlineData("kassbon", "VeformViewModelFactory")]
         [InlineData("vesamm", "VeformViewModelFactory")]
+        [InlineData("veallg", "VeformViewModelFactory")]
+        [InlineData("veeink", "VeformViewModelFactory")]
         public void GetSelectedValue_finds_the_form_and_fails_only_creating_it_without_WPF(string formName, string factory)
         {
             TypeLoadException exception = Assert.Throws<TypeLoadException>(() => new RequestHandler().GetSelectedValue(formName, true, null));

@@ -382,22 +382,22 @@ namespace dnView.ViewModels.Veforms
 
         private void UpdateAbbildungValue(VEControlModel veModel)
         {
-            // The "all" checkbox counts as mandant 0; every other control takes its mandant from
-            // the last caption character, so only single-digit numbers 1..9 are read correctly.
-            int mandant = veModel.Name == AbbildungsName ? 0 : int.Parse(veModel.Caption.Last().ToString());
+            // The "all" checkbox counts as mandant 0; every other control takes its number from
+            // the caption after the prefix, as the request and save handlers read it.
+            int mandant = veModel.Name == AbbildungsName ? 0 : int.Parse(veModel.Caption.Replace(Resources._tsg_693 + " ", String.Empty));
             var value = veModel.Value is bool val && val;
 
             if (mandant == 0)
             {
                 // Checking or unchecking the "all" box pushes the same value to every member of
                 // the group.
-                AbbildungsGruppe.LoopGroupControlModel<VEControlModel>(abbildungsControl => abbildungsControl.Value = value);
+                ControlModelService.LoopGroupControlModel<VEControlModel>(AbbildungsGruppe, abbildungsControl => abbildungsControl.Value = value);
             }
             else
             {
                 // A single member change recomputes the "all" box: it is true only when every
                 // group member is checked.
-                AbbildungAlle.Value = AbbildungsGruppe.GetGroupControlModels().Cast<VEControlModel>().All(x => x.Value is bool val && val);
+                AbbildungAlle.Value = ControlModelService.GetGroupControlModels(AbbildungsGruppe).Cast<VEControlModel>().All(x => x.Value is bool val && val);
             }
         }
 
@@ -411,7 +411,7 @@ namespace dnView.ViewModels.Veforms
                 // reads as unchecked.
                 abbildungen = abbildungen.PadRight(10, '0');
 
-                AbbildungsGruppe.LoopGroupControlModel<VEControlModel>(abbildungsControl =>
+                ControlModelService.LoopGroupControlModel<VEControlModel>(AbbildungsGruppe, abbildungsControl =>
                 {
                     // Only controls whose caption, after removing the prefix and a space, parses
                     // as an integer are mapped; the number is 1-based, so caption number 3 reads
@@ -430,7 +430,7 @@ namespace dnView.ViewModels.Veforms
             // Positions with no matching control keep the default char '\0' rather than '0', so
             // the saved string is always ten characters long but may contain unset slots.
             var abbildungen = new char[10];
-            AbbildungsGruppe.LoopGroupControlModel<VEControlModel>(abbildungsControl => 
+            ControlModelService.LoopGroupControlModel<VEControlModel>(AbbildungsGruppe, abbildungsControl => 
             {
                 if (int.TryParse(abbildungsControl.Caption.Replace(Resources._tsg_693 + " ", String.Empty), out int idx))
                 {
@@ -453,10 +453,11 @@ namespace dnView.ViewModels.Veforms
         {
             if (preset.Value is string preVal)
             {
+                _eloKopieFuerBelegart = preVal;
                 var veItems = EloEinkaufVerkaufFelder.ToList();
                 var count = veItems.Count();
                 // Stored strings shorter than the number of fields are padded with '0', so missing
-                // trailing flags load as unchecked; extra characters are ignored.
+                // trailing flags load as unchecked; extra characters are kept for the save.
                 preVal = preVal.PadRight(count, '0');
 
                 for (var idx = 0; idx < count; idx++)
@@ -483,7 +484,7 @@ namespace dnView.ViewModels.Veforms
             {
                 ID = ExeStart.DDve._ve732Kopie_uebernehmen_von_eloaktivbelegart,
                 ValueType = typeof(string),
-                Value = new string(copyBelegarts)
+                Value = new string(copyBelegarts) + _eloKopieFuerBelegart.Substring(Math.Min(count, _eloKopieFuerBelegart.Length))
             };
         }
 
@@ -491,6 +492,7 @@ namespace dnView.ViewModels.Veforms
         {
             if (preset.Value is string preVal)
             {
+                _crmEmailsBelegReferenz = preVal;
                 var veItems = CrmEmailsBelegReferenz.ToList();
                 var count = veItems.Count();
                 // Same padding rule as the document-type copy flags: one character per field,
@@ -512,8 +514,8 @@ namespace dnView.ViewModels.Veforms
 
             for (var idx = 0; idx < count; idx++)
             {
-                // Each checkbox becomes one '1' or '0' character in field order, so the string
-                // length always equals the field count.
+                // Each checkbox becomes one '1' or '0' character in field order; the characters
+                // stored beyond the fields follow unchanged.
                 crmBelegRef[idx] = (bool)veItems[idx].Value ? '1' : '0';
             }
 
@@ -521,7 +523,7 @@ namespace dnView.ViewModels.Veforms
             {
                 ID = ExeStart.DDve._ve1796Emails_Belegreferenz,
                 ValueType = typeof(string),
-                Value = new string(crmBelegRef)
+                Value = new string(crmBelegRef) + _crmEmailsBelegReferenz.Substring(Math.Min(count, _crmEmailsBelegReferenz.Length))
             };
         }
         #endregion RequestEvents

@@ -574,7 +574,7 @@ namespace dnView.ViewModels.Veforms
                         ID = x.VEID,
                         ValueType = x.ValueType,
                         Value =
-                            x.ControlType == ControlTypeCode.Dropdown &&
+                            x.ControlType == ControlTypeCode.IndexBox &&
                             x.FoxProStartIndex ?
                                 (int)x.Value + 1 :
                                 x.Value,

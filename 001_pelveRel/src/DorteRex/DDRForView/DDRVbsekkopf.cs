@@ -372,6 +372,8 @@ bestlk WITH(NOLOCK)
             Where.Add($"lrmankey = {ExeStart.DDman.nAktiverMandant}");
          }
 
+         // SqlWhere and SqlWhereDatum give their condition with a leading " AND ", which JoinToAnd adds itself.
+         Where = Where.Select(x => x.StartsWith(" AND ") ? x.Substring(5) : x).ToList();
          var top = "";
          if (fGetLookUpValueIfValid("emptySuch", out int emptySuch))
          {

@@ -181,7 +181,7 @@ namespace pelveRel.DorteRex.DDRSu
                         else
                         {
                             string fieldValue = rowValue.ToString();
-                            fieldWhere = SqlFuncString.SqlWhere(fieldValue, sqlRecordName);
+                            fieldWhere = SqlFuncString.SqlWhere(fieldValue, sqlRecordName, lctrim: true);
                         }
 
                         if (!string.IsNullOrWhiteSpace(fieldWhere))

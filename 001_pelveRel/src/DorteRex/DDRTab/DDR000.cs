@@ -570,22 +570,13 @@ namespace pelveRel.DorteRex.DDRTab
             
             if (!string.IsNullOrWhiteSpace(additionalWhere))
             {
-                // Here cWhere is either empty or starts with " AND ", so IsNullOrWhiteSpace is the
-                // same as an empty check. The extra " AND " goes in only when a tenant or filter
-                // clause came before.
-                if (!string.IsNullOrWhiteSpace(cWhere))
-                {
-                    cWhere += " AND ";
-                }
-
-                cWhere += additionalWhere;
+                cWhere += " AND" + additionalWhere;
             }
             
             if (cWhere != "")
             {
-                // cWhere always starts with " AND ", even when it holds only the dictionary part:
-                // that branch adds a leading space of its own, and "AND" then makes a fifth
-                // character. So Substring(5) stays correct in every case.
+                // Every clause, the dictionary part included, starts with " AND ", which
+                // Substring(5) drops from the first.
                 cWhere = "WHERE " + cWhere.Substring(5);
             }
 
@@ -609,7 +600,7 @@ namespace pelveRel.DorteRex.DDRTab
             // Entries whose value IsValueEmpty reports as empty are skipped. If every value is
             // empty the result is "", and the caller then adds no dictionary condition. Each
             // condition that is added starts with a space, so the string always begins with " "
-            // followed by a field or "AND".
+            // followed by a field.
             foreach (var val in fieldList)
             {
                 if (!ValueService.IsValueEmpty(val.Value))
@@ -623,7 +614,7 @@ namespace pelveRel.DorteRex.DDRTab
                     //if the value is present in the dictionary and not the default value
                     if (val.Value is string fieldValue)
                     {
-                        where += " " + SqlFuncString.SqlWhere(fieldValue, val.Key);
+                        where += " " + SqlFuncString.SqlWhere(fieldValue, val.Key, lctrim: true);
                     }
                     else
                     {

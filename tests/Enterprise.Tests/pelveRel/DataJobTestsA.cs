@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Threading;
+using fenvoBex.Models;
+using garraTro.Enums.Mention;
+using global::pelveRel;
+using global::pelveRel.DDFactory;
+using global::pelveRel.DDWrite.DDWTab;
+using global::pelveRel.DorteRex.DDRTab;
+using Xunit;
+
+namespace Enterprise.Tests.pelveRel
+{
+    /// <summary>
+    /// Data jobs on the SQL Server stand-in (127.0.0.1:1433, database mention with the schema of
+    /// 001_pelveRel/sql/schema.sql): a table form's rows and save, a list, a search and the presets,
+    /// called through the factories as the forms call them. Every test writes its own rows under
+    /// keys of its own, so the tests can share the database with other runs.
+    /// </summary>
+    [Collection("AppGlob")]
+    [Trait("Category", "DataJob")]
+    public class DataJobTestsA
+    {
+        private static readonly int Basis = 600_000_000 + (int)(DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 10_000_000) * 10;
+        private static int _lfd;
+
+        public DataJobTestsA() => Settings.Init();
+
+        private static int NeueNummer() => Basis + Interlocked.Increment(ref _lfd);
+
+        /// <summary>
+        /// An address as the master-data writer stores one (DDWadressen in the caller's
+        /// transaction, with its category and contact rows); gives the new adnummer.
+        /// </summary>
+        private static int AdresseAnlegen(string name2)
+        {
+            var table = DDFactoryRead.CreateRead("adressen").fSelectLeer().fGetDataTable();
+            var row = table.Rows.Add();
+            row["adname1"] = "Firma";
+            row["adname2"] = name2;
+            row["adstrasse"] = "Hauptstr. 1";
+            row["adlandkz"] = "D";
+            row["adplz"] = "12345";
+            row["adort"] = "Musterstadt";
+
+            var tran = new BfSqlWrite("oTran");
+            Assert.True(tran.bConnect().elOk);
+            Assert.True(tran.bTranBegin().elOk);
+            var adnummer = ((DDWadressen)DDFactoryWrite.CreateWrite("adressen")).fInsertAdressStammUndGetIdentity(tran, row);
+            Assert.True(adnummer.enIntValue > 0, adnummer.ecMessage);
+            Assert.True(tran.bTranCommit().elOk);
+            tran.bDisConnect();
+            return adnummer.enIntValue;
+        }
+
+        /// <summary>A customer on that address, written by the kunden writer's own save.</summary>
+        private static void KundeAnlegen(int kdnummer, int adnummer)
+        {
+            var read = DDFactoryRead.CreateRead("kunden");
+            var table = read.fSelectLeer().fGetDataTable();
+            var row = table.Rows.Add();
+            row["kdnummer"] = kdnummer;
+            row["kdmankey"] = ExeStart.DDman.nKunden;
+            row["kdadnummer"] = adnummer;
+            row["kdbem"] = "Stammkunde";
+
+            var result = DDFactoryWrite.CreateWrite("kunden").fIfExistsUpdateElseInsert(read.fRowToPrimKey(row), row);
+            Assert.True(result.elOk, result.ecMessage);
+        }
+
+        /// <summary>Where the program has no writer for the columns a read joins on: bfSql's connection, with parameters.</summary>
+        private static void Ausfuehren(string sql, params (string Name, object Wert)[] parameter)
+        {
+            var sqlWrite = new BfSqlWrite("oTran");
+            Assert.True(sqlWrite.bConnect().elOk);
+            using (var command = new SqlCommand(sql, sqlWrite.oConn))
+            {
+                foreach (var (name, wert) in parameter)
+                    command.Parameters.AddWithValue(name, wert);
+                command.ExecuteNonQuery();
+            }
+            sqlWrite.bDisConnect();
+        }
+
+        private static DataRow KatKontenRow(IDDRead read, string kykat, int kykonto)
+        {
+            var table = read.fSelectLeer().fGetDataTable();
+            var row = table.Rows.Add();
+            row["kymankey"] = ExeStart.DDman.nKatKunden;
+            row["kykat"] = kykat;
+            row["kyssid"] = 7;
+            row["kykonto"] = kykonto;
+            row["kygueltig"] = new DateTime(2024, 1, 31);
+            row["kyart"] = "V";
+            row["kyversand"] = "S";
+            return row;
+        }
+
+        private static int Anzahl(IDDRead read, DDprimKey key) => read.fSelectRow(key).fGetDataTable().Rows.Count;
+
+        // 1. A table form's rows
+
+        [Fact]
+        public void CustomerFormReadsTheRowWithItsAddressAndNamesTheKey()
+        {
+            int kdnummer = NeueNummer();
+            KundeAnlegen(kdnummer, AdresseAnlegen("Jobsa Lesen " + kdnummer));
+            var read = DDFactoryRead.CreateRead("kunden");
+
+            var row = Assert.IsType<DDRkunden>(read).SelectRow(kdnummer);
+            var all = read.fSelectAll().fGetDataTable();
+
+            Assert.True(row.elOk, row.ecMessage);
+            Assert.Equal("Jobsa Lesen " + kdnummer, row.GetRow().Field<string>("adname2").Trim());
+            Assert.Equal("Musterstadt", row.GetRow().Field<string>("adort").Trim());
+            Assert.Equal(typeof(int), row.GetRow().Table.Columns["kdnummer"].DataType);
+            Assert.Single(all.AsEnumerable(), r => r.Field<int>("kdnummer") == kdnummer);
+            Assert.All(all.AsEnumerable(), r => Assert.Equal(ExeStart.DDman.nKunden, r.Field<int>("kdmankey")));
+            // The name beside the key field of a form: the customer's address name.
+            Assert.Equal("Jobsa Lesen " + kdnummer, read.fGetName(kdnummer).ecString);
+        }
+
+        [Fact]
+        public void CustomerFormLookupFindsTheRowsOfTheEnteredValues()
+        {
+            int kdnummer = NeueNummer();
+            KundeAnlegen(kdnummer, AdresseAnlegen("Jobsa Suchen " + kdnummer));
+            KundeAnlegen(NeueNummer(), AdresseAnlegen("Jobsa Anderer " + kdnummer));
+            var read = DDFactoryRead.CreateRead("kunden");
+
+            var byText = read.SelectWhere(new Dictionary<string, object> { ["adname2"] = "jobsa suchen " + kdnummer });
+            var byNumber = read.SelectWhere(new Dictionary<string, object> { ["kdnummer"] = kdnummer, ["adort"] = "Muster" });
+
+            Assert.True(byText.elOk, byText.ecMessage);
+            Assert.Equal(kdnummer, Assert.Single(byText.fGetDataTable().AsEnumerable()).Field<int>("kdnummer"));
+            Assert.True(byNumber.elOk, byNumber.ecMessage);
+            Assert.Equal(kdnummer, Assert.Single(byNumber.fGetDataTable().AsEnumerable()).Field<int>("kdnummer"));
+        }
+
+        // 2. A table form's save
+
+        [Fact]
+        public void TableFormSaveInsertsUpdatesAndDeletesTheRow()
+        {
+            string kykat = "J" + NeueNummer();
+            var read = DDFactoryRead.CreateRead("katkonten");
+            var write = DDFactoryWrite.CreateWrite("katkonten");
+            var row = KatKontenRow(read, kykat, 8400);
+            var key = read.fRowToPrimKey(row);
+
+            var inserted = write.fInsert(row);
+            Assert.True(inserted.elOk, inserted.ecMessage);
+            var stored = Assert.Single(read.fSelectRow(key).fGetDataTable().AsEnumerable());
+            Assert.Equal(8400, stored.Field<int>("kykonto"));
+
+            stored["kykonto"] = 8410;
+            var updated = write.fUpdate(key, stored);
+            Assert.True(updated.elOk, updated.ecMessage);
+            Assert.Equal(8410, Assert.Single(read.fSelectRow(key).fGetDataTable().AsEnumerable()).Field<int>("kykonto"));
+
+            var deleted = write.fDelete(key);
+            Assert.True(deleted.elOk, deleted.ecMessage);
+            Assert.Equal(0, Anzahl(read, key));
+        }
+
+        [Fact]
+        public void TableFormSaveRefusesABadRowBeforeTheServerAndASecondKeyWithMessage29()
+        {
+            var read = DDFactoryRead.CreateRead("katkonten");
+            var write = DDFactoryWrite.CreateWrite("katkonten");
+            var bad = KatKontenRow(read, "J" + NeueNummer(), 0);
+            var good = KatKontenRow(read, "J" + NeueNummer(), 8400);
+
+            var refused = write.fInsert(bad);
+            var first = write.fInsert(good);
+            var second = write.fInsert(KatKontenRow(read, good.Field<string>("kykat"), 8400));
+
+            Assert.Equal(10, refused.enMessageId);
+            Assert.Equal("kykonto", Assert.Single(bad.GetColumnsInError()).ColumnName);
+            Assert.Equal(0, Anzahl(read, read.fRowToPrimKey(bad)));
+            Assert.True(first.elOk, first.ecMessage);
+            Assert.False(second.elOk);
+            Assert.Equal(29, second.enMessageId);
+            Assert.Equal(1, Anzahl(read, read.fRowToPrimKey(good)));
+        }
+
+        [Fact]
+        public void CustomerFormSavesNothingWithoutAnEditRight()
+        {
+            int kdnummer = NeueNummer();
+            var read = DDFactoryRead.CreateRead("kunden");
+            var row = read.fSelectLeer().fGetDataTable().Rows.Add();
+            row["kdnummer"] = kdnummer;
+            row["kdmankey"] = ExeStart.DDman.nKunden;
+
+            var result = DDFactoryWrite.CreateWrite("kunden").fInsert(row);
+
+            // No right guards kunden or adressen: the form loads read-only and its save is refused.
+            Assert.False(read.elBerEditVorhanden);
+            Assert.Equal(181, result.enMessageId);
+            Assert.Equal(0, Anzahl(read, read.fRowToPrimKey(row)));
+        }
+
+        // 3. A list and a search
+
+        [Fact]
+        public void OrderListFindsTheOrdersOfTheLookupText()
+        {
+            int lfnummer = NeueNummer(), belnr = NeueNummer();
+            int adnummer = AdresseAnlegen("Jobsa Lieferant " + lfnummer);
+            Ausfuehren("INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@nr, @man, @ad)",
+                ("@nr", lfnummer), ("@man", ExeStart.DDman.nLief), ("@ad", adnummer));
+            foreach (var (belid, text) in new[] { (belnr, "Jobsa Bestellung " + belnr), (NeueNummer(), "Jobsa Sonstiges " + belnr) })
+            {
+                var bestlk = DDFactoryRead.CreateRead("bestlk");
+                var row = bestlk.fSelectLeer().fGetDataTable().Rows.Add();
+                row["lbbelid"] = belid;
+                row["lbmankey"] = ExeStart.DDman.nAktiverMandant;
+                row["lbbeltyp"] = "B";
+                row["lbbelnr"] = belid;
+                row["lbliefnr"] = lfnummer;
+                row["lblfmankey"] = ExeStart.DDman.nLief;
+                row["lbtext"] = text;
+                row["lbdatum"] = new DateTime(2024, 5, 17);
+                var saved = DDFactoryWrite.CreateWrite("bestlk").fIfExistsUpdateElseInsert(bestlk.fRowToPrimKey(row), row);
+                Assert.True(saved.elOk, saved.ecMessage);
+            }
+
+            var list = DDFactoryReadSelect.CreateReadSelect("bsekkopf").fSelectRows(new Dictionary<string, object>
+            {
+                ["cb_Beleg"] = true,
+                ["cb_belegart"] = "B",
+                ["tText"] = "jobsa bestellung " + belnr,
+            });
+
+            Assert.True(list.elOk, list.ecMessage);
+            var found = Assert.Single(list.fGetDataTable().AsEnumerable());
+            Assert.Equal(belnr, found.Field<int>("lbbelnr"));
+            Assert.Equal("Jobsa Lieferant " + lfnummer, found.Field<string>("adname2").Trim());
+        }
+
+        [Fact]
+        public void CustomerSearchFindsTheCustomersOfTheSearchTerm()
+        {
+            int kdnummer = NeueNummer();
+            KundeAnlegen(kdnummer, AdresseAnlegen("Jobsa Gesucht " + kdnummer));
+            KundeAnlegen(NeueNummer(), AdresseAnlegen("Jobsa Nicht " + kdnummer));
+            var search = (IDDSu)DDFactorySearch.CreateSearch("Sukd");
+            var searchRow = new DataTable("suche");
+            searchRow.Columns.Add("adname2", typeof(string));
+            searchRow.Columns.Add("xmitanschriften", typeof(bool));
+            searchRow.Columns.Add("xnuraktuelle", typeof(bool));
+            searchRow.Columns.Add("xnichtaktiv", typeof(bool));
+            var row = searchRow.Rows.Add("jobsa gesucht " + kdnummer, false, false, false);
+
+            var result = search.SearchRecords(row, new[] { "adname2" }, 0, false, new string[0], null);
+
+            Assert.True(result.elOk, result.ecMessage);
+            Assert.Equal(kdnummer, Assert.Single(result.fGetDataTable().AsEnumerable()).Field<int>("kdnummer"));
+        }
+
+        // 4. Presets over EF6
+
+        [Fact]
+        public void PresetIsSavedAndReadBackAsItsType()
+        {
+            int id = 900_000 + NeueNummer() % 100_000 * 2;
+            var presets = new[]
+            {
+                new PresetChangerModel { ID = id, ValueType = typeof(int), Value = 42 },
+                new PresetChangerModel { ID = id + 1, ValueType = typeof(string), Value = "Jobsa" },
+            };
+
+            var saved = DDFactoryVe.CreateVe(VoreinstellungGruppe.Voreinstellung).SaveVe(presets);
+            var ve = DDFactoryVe.CreateVe(VoreinstellungGruppe.Voreinstellung);
+
+            Assert.True(saved.elOk, saved.ecMessage);
+            // Numbers come back as decimal, whatever type they were saved with.
+            Assert.Equal(42m, ve.GetVe(id).Value);
+            Assert.Equal("Jobsa", ve.GetVe(id + 1).Value);
+        }
+
+        [Fact]
+        public void GlobalPresetIsSavedAndReadBack()
+        {
+            string text = "Jobsa " + NeueNummer();
+
+            var saved = DDFactoryVeGlobal.CreateVe(VoreinstellungGruppe.Voreinstellung)
+                .SaveVe(new[] { new PresetChangerModel { ID = 2194, ValueType = typeof(string), Value = text } });
+            var ve = DDFactoryVeGlobal.CreateVe(VoreinstellungGruppe.Voreinstellung).GetVe(2194);
+
+            Assert.True(saved.elOk, saved.ecMessage);
+            Assert.Equal(typeof(string), ve.ValueType);
+            Assert.Equal(text, ((string)ve.Value).Trim());
+        }
+    }
+}

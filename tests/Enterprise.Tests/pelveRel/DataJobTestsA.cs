@@ -85,10 +85,21 @@ namespace Enterprise.Tests.pelveRel
             sqlWrite.bDisConnect();
         }
 
+        /// <summary>
+        /// A row of the form kdkatkon for customer shipping accounts (type "V", so the form opens
+        /// katkonten with the filters "" and "V"), on a customer category of its own.
+        /// </summary>
         private static DataRow KatKontenRow(IDDRead read, string kykat, int kykonto)
         {
-            var table = read.fSelectLeer().fGetDataTable();
-            var row = table.Rows.Add();
+            var kategorien = DDFactoryRead.CreateRead("kokatkd");
+            var kategorie = kategorien.fSelectLeer().fGetDataTable().Rows.Add();
+            kategorie["kakat"] = kykat;
+            kategorie["kamankey"] = ExeStart.DDman.nKatKunden;
+            kategorie["katext"] = "Kategorie " + kykat;
+            var saved = DDFactoryWrite.CreateWrite("kokatkd").fIfExistsUpdateElseInsert(kategorien.fRowToPrimKey(kategorie), kategorie);
+            Assert.True(saved.elOk, saved.ecMessage);
+
+            var row = read.fSelectLeer().fGetDataTable().Rows.Add();
             row["kymankey"] = ExeStart.DDman.nKatKunden;
             row["kykat"] = kykat;
             row["kyssid"] = 7;
@@ -146,8 +157,8 @@ namespace Enterprise.Tests.pelveRel
         public void TableFormSaveInsertsUpdatesAndDeletesTheRow()
         {
             string kykat = "J" + NeueNummer();
-            var read = DDFactoryRead.CreateRead("katkonten");
-            var write = DDFactoryWrite.CreateWrite("katkonten");
+            var read = DDFactoryRead.CreateRead("katkonten", "", "V");
+            var write = DDFactoryWrite.CreateWrite("katkonten", "", "V");
             var row = KatKontenRow(read, kykat, 8400);
             var key = read.fRowToPrimKey(row);
 
@@ -167,16 +178,16 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
-        public void TableFormSaveRefusesABadRowBeforeTheServerAndASecondKeyWithMessage29()
+        public void TableFormSaveRefusesABadRowUnwrittenAndASecondKeyWithMessage29()
         {
-            var read = DDFactoryRead.CreateRead("katkonten");
-            var write = DDFactoryWrite.CreateWrite("katkonten");
+            var read = DDFactoryRead.CreateRead("katkonten", "", "V");
+            var write = DDFactoryWrite.CreateWrite("katkonten", "", "V");
             var bad = KatKontenRow(read, "J" + NeueNummer(), 0);
             var good = KatKontenRow(read, "J" + NeueNummer(), 8400);
 
             var refused = write.fInsert(bad);
             var first = write.fInsert(good);
-            var second = write.fInsert(KatKontenRow(read, good.Field<string>("kykat"), 8400));
+            var second = write.fInsert(good.Table.Rows.Add(good.ItemArray));
 
             Assert.Equal(10, refused.enMessageId);
             Assert.Equal("kykonto", Assert.Single(bad.GetColumnsInError()).ColumnName);

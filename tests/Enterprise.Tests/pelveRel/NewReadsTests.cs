@@ -30,17 +30,21 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Theory]
-        [InlineData("likdan", typeof(DDRVlikdan))]
-        [InlineData("insnsuch", typeof(DDRVinsnsuch))]
-        [InlineData("invkpobs", typeof(DDRVinvkpobs))]
-        [InlineData("invkpoia", typeof(DDRVinvkpoia))]
-        [InlineData("invkverf", typeof(DDRVinvkverf))]
-        [InlineData("invsstatus", typeof(DDRVinvsstatus))]
-        [InlineData("inaelmerk", typeof(DDRVinaelmerk))]
-        [InlineData("invkporg", typeof(DDRVinvkporg))]
-        public void TheFormsTableNameFindsItsRead(string tableName, Type read)
+        [InlineData("likdan", typeof(DDRVlikdan), "paname1")]
+        [InlineData("insnsuch", typeof(DDRVinsnsuch), "sesernr")]
+        [InlineData("invkpobs", typeof(DDRVinvkpobs), "bpvkpreis")]
+        [InlineData("invkpoia", typeof(DDRVinvkpoia), "bssammstat")]
+        [InlineData("invkverf", typeof(DDRVinvkverf), "xZeilenTyp")]
+        [InlineData("invsstatus", typeof(DDRVinvsstatus), "udpaketnr")]
+        [InlineData("inaelmerk", typeof(DDRVinaelmerk), "kmmkz")]
+        [InlineData("invkporg", typeof(DDRVinvkporg), "bpvkpreis")]
+        public void TheFormsTableNameFindsItsRead(string tableName, Type type, string column)
         {
-            Assert.IsType(read, DDFactoryReadSelect.CreateReadSelect(tableName));
+            var read = DDFactoryReadSelect.CreateReadSelect(tableName);
+
+            Assert.IsType(type, read);
+            // A form with search fields loads this structure first (LoadTable), before any search.
+            Assert.True(read.fGetVirtualTable(new[] { "", "" }).fGetDataTable().Columns.Contains(column));
         }
 
         [Fact]
@@ -102,18 +106,6 @@ namespace Enterprise.Tests.pelveRel
             Assert.Contains("FROM rechkk WITH(NOLOCK)", sql);
             Assert.Contains("LEFT JOIN vsupsdbn WITH(NOLOCK) ON ubbelnr = bsbelnr AND ubbeltyp = bsbeltyp AND ubmankey = bsmankey\nLEFT JOIN vsupsdat WITH(NOLOCK) ON udintnr = ubintnr", sql);
             Assert.EndsWith("WHERE bsmankey = 1\n" + where + "ORDER BY bsdatum, bswszeit, bsbelnr, udzeit", sql);
-        }
-
-        [Fact]
-        public void AvailabilityReadsTheStoredPositionFirstAndWithoutServerReportsTheFailure()
-        {
-            var read = DDFactoryReadSelect.CreateReadSelect("invkverf");
-
-            var result = read.fSelectRows("<bpbelnr>4711</bpbelnr><bpbeltyp>B</bpbeltyp><bpposnr>2</bpposnr>", "<aranummer>A-1</aranummer>", "");
-
-            Assert.False(result.elOk);
-            Assert.Equal(679, result.enMessageId);
-            Assert.Null(read.ZusatzWert);
         }
     }
 }

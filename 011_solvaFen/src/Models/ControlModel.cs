@@ -525,6 +525,14 @@ namespace solvaFen.Models
             SelectedValueParameterIndex = selectedValueParameterIndex;
             if (_valueConverter != null) this.ValueConverter = _valueConverter;
             if (this.Name == null && key is string keyName) this.Name = keyName;
+            // The command a button hands its form's ButtonCommand_Execute, under the names the forms give it.
+            this.CommandParameter = execute ?? method ?? command ?? Command ?? commandID ?? functionFormCommand ?? dataValue ?? eventName ?? buttonPreset ?? parameter ?? id ?? this.CommandParameter;
+            // value, key and tag give a button its command; value, content and the like give a field its value.
+            if (this.ControlType == ControlTypeCode.Button) this.CommandParameter = value ?? key ?? tag ?? this.CommandParameter;
+            else this.DefaultValue = value ?? content ?? text ?? cbChecked ?? receivingValue ?? filterValue ?? dbfValue ?? this.DefaultValue;
+            if (this.ControlType == ControlTypeCode.Button && string.IsNullOrEmpty(this.Caption) && content is string buttonText) this.Caption = buttonText;
+            // A key field takes the focus on edit, as TabModels.Control passes its key flag.
+            if ((isKeyField ?? isPrimaryKey ?? isKey ?? _isKey) is bool keyField) this.IsFocusedOnEdit = keyField;
         }
 
         /// <summary>

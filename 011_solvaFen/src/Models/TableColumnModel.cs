@@ -328,6 +328,11 @@ namespace solvaFen.Models
             if (hideColumn.HasValue) this.IsVisible = !hideColumn.Value;
             if (controlFormatConverter != null) this.ValueConverterName = controlFormatConverter;
             if (controlFormatParameter != null) this.ValueConverterParameter = controlFormatParameter;
+            // The columns a virtual column is searched by ("A + B"), as VirtualFilterColumns takes them.
+            if ((xorderExpression ?? mentionSomeColumnNames) is string underlyingColumns) this.VirtualFilterColumns = underlyingColumns;
+            if (canFilter is bool filterEnabled) this.Filter.IsEnabled = filterEnabled;
+            // The rows whose cell may be edited.
+            if (locked != null) this.EditWhen = row => locked(row);
         }
 
         #endregion
@@ -361,8 +366,8 @@ namespace solvaFen.Models
         [XmlIgnore] public string FormatPictureTemplate { get => InputMask; set => InputMask = value; }
         [XmlIgnore] public Func<DataRow, object> ValueSelector { get => Formatter; set => Formatter = value; }
         [XmlIgnore] public Func<DataRow, object> ValueHandler { get => Formatter; set => Formatter = value; }
-        [XmlIgnore] public bool IsSearchColumn { get; set; }
-        [XmlIgnore] public bool IsFilterEnabled { get; set; }
+        [XmlIgnore] public bool IsSearchColumn { get => Filter.IsFullTextSearchActive; set => Filter.IsFullTextSearchActive = value; }
+        [XmlIgnore] public bool IsFilterEnabled { get => Filter.IsEnabled; set => Filter.IsEnabled = value; }
         [XmlIgnore] public bool IsValueHidden { get; set; }
         [XmlIgnore] public bool IsCopyEnabled { get; set; }
         [XmlIgnore] public bool IsDefaultSummaryFunctionCount { get; set; }

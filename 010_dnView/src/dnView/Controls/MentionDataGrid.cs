@@ -1610,7 +1610,8 @@ namespace dnView.Controls
                         ActionCommand = new DelegateCommand(SaveCellEditCommand_Execute),
                         ActionCommandParameter = CurrentCell,
                         IconName = "CheckBox",
-                        ControlType = column.ColumnType
+                        ControlType = column.ColumnType,
+                        WatermarkText = column.Watermark
                     };
 
                     if (SelectedItem is DataRowView dataRow)

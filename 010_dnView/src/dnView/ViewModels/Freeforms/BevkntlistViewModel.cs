@@ -61,7 +61,7 @@ namespace dnView.ViewModels.Freeforms
             {
                 Table.Columns.Add(new TableColumnModel("ntansprech", visibility: true, isReadOnly: true, controlType: ControlTypeCode.TextBox, haAlignment: System.Windows.HorizontalAlignment.Stretch));
             }
-            // The note text cell is locked only for saved rows (NTSATZID > 0) whose password check
+            // The note text cell can be edited only in saved rows (NTSATZID > 0) whose password check
             // passed. UserCanEditNotiz fills kennwortOk after each load.
             Table.Columns.Add(new TableColumnModel("ntnotizen", visibility: true, isReadOnly: true, controlType: ControlTypeCode.MultiTextBox, haAlignment: System.Windows.HorizontalAlignment.Stretch, isDelEditDisabled: true, isMultiText: true, locked: r => r.GetInt("NTSATZID") > 0 && r.GetBool("kennwortOk")));
             Table.Columns.Add(new TableColumnModel("ntstamm", visibility: true, isReadOnly: true, controlType: ControlTypeCode.CheckBox, haAlignment: System.Windows.HorizontalAlignment.Stretch));

@@ -107,7 +107,8 @@ namespace solvaFen.Models
             id ??= tabelle ?? tableName ?? BaseTableName;
             Id = id;
             Name = string.IsNullOrEmpty(name) ? id : name;
-            this.Columns = columns ?? Columns ?? new List<TableColumnModel>();
+            // Columns stay null until a form gives them; a search without columns then shows its preset columns.
+            this.Columns = columns ?? Columns;
             DefaultColumns = defaultColumns;
             FilterValue = filterValue;
             FilterValue2 = filterValue2;
@@ -138,6 +139,7 @@ namespace solvaFen.Models
         /// </summary>
         public void AddColumns(IEnumerable<string> names)
         {
+            Columns ??= new List<TableColumnModel>();
             foreach (string name in names)
             {
                 Columns.Add(new TableColumnModel(name));

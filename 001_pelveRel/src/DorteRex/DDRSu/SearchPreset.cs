@@ -16,10 +16,18 @@ namespace pelveRel.Voreinstellungen
     internal static class SearchPreset
     {
         /// <summary>
-        /// The preset columns each search type offers. The first commit defines none, so a search
-        /// shows its own fields only.
+        /// The preset columns each search type offers: the fields its search form and its read
+        /// (DDRSuSule, DDRSuSupr) name, those the form returns on by default, numbered in order
+        /// (the id vesuch stores). No name may contain another, as SearchRecords matches the
+        /// chosen columns by part of their name.
         /// </summary>
-        private static readonly Dictionary<PresetColumnTypeClassification, List<PresetColumnInfo>> _columns = new Dictionary<PresetColumnTypeClassification, List<PresetColumnInfo>>();
+        private static readonly Dictionary<PresetColumnTypeClassification, (string[] Enabled, string[] FieldNames)> _columns = new Dictionary<PresetColumnTypeClassification, (string[] Enabled, string[] FieldNames)>
+        {
+            { PresetColumnTypeClassification.Ael, (new[] { "aranummer", "arben" },
+                new[] { "aranummer", "arben", "arerwben", "katext", "argruppe", "arleanz", "armwstsatz", "aeekpreis" }) },
+            { PresetColumnTypeClassification.PrlAel, (new[] { "prherstnr", "prdistrib", "prben" },
+                new[] { "prherstnr", "prdistrib", "prben", "prbestnr", "preancode", "prkatalnr", "prkat1" }) },
+        };
 
         /// <summary>
         /// The search type as vesuch.vstyp stores it.
@@ -27,7 +35,9 @@ namespace pelveRel.Voreinstellungen
         internal static int GetPresetClassificationId(PresetColumnTypeClassification classification) => (int)classification;
 
         internal static IEnumerable<PresetColumnInfo> GetPresetColumns(PresetColumnTypeClassification classification)
-            => _columns.TryGetValue(classification, out List<PresetColumnInfo> columns) ? columns : new List<PresetColumnInfo>();
+            => _columns.TryGetValue(classification, out (string[] Enabled, string[] FieldNames) columns)
+                ? columns.FieldNames.Select((fieldName, index) => new PresetColumnInfo(fieldName, classification, isDefaultEnabled: columns.Enabled.Contains(fieldName)) { Id = index + 1 }).ToList()
+                : new List<PresetColumnInfo>();
 
         /// <summary>
         /// When the active client has saved a choice for this search type, exactly the saved columns

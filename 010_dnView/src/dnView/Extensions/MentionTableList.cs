@@ -7,8 +7,8 @@ namespace solvaFen.Models
 {
     /// <summary>
     /// The columns of a table that shows one of several column sets, each under an id; the list
-    /// holds the set of CurrentActivatedId. The first set added is active until another id is
-    /// chosen.
+    /// holds the columns added singly and, where the sets were added, the set of
+    /// CurrentActivatedId. The first set added is active until another id is chosen.
     /// </summary>
     public class MentionTableList : List<TableColumnModel>
     {
@@ -29,19 +29,22 @@ namespace solvaFen.Models
         }
 
         /// <summary>
-        /// Switching the id puts that set's columns in the list and, once the table is loaded,
-        /// shows them in the view.
+        /// Switching the id puts that set's columns in the list in place of the set shown before
+        /// and, once the table is loaded, shows them in the view.
         /// </summary>
         public string CurrentActivatedId
         {
             get => _currentActivatedId;
             set
             {
+                if (_currentActivatedId != null && _columnSets.TryGetValue(_currentActivatedId, out List<TableColumnModel> shown))
+                {
+                    RemoveAll(shown.Contains);
+                }
                 _currentActivatedId = value;
-                Clear();
                 if (value != null && _columnSets.TryGetValue(value, out List<TableColumnModel> columns))
                 {
-                    AddRange(columns);
+                    InsertRange(System.Math.Min(_setIndex, Count), columns);
                 }
 
                 if (_viewModel is BaseInformViewModel informViewModel && informViewModel.Table?.DataView != null && informViewModel.User.Settings != null)
@@ -61,6 +64,7 @@ namespace solvaFen.Models
             _columnSets[id] = columns;
             if (_currentActivatedId == null)
             {
+                _setIndex = Count;
                 CurrentActivatedId = id;
             }
         }
@@ -82,6 +86,8 @@ namespace solvaFen.Models
         private readonly BaseViewModel _viewModel;
         private readonly Dictionary<string, List<TableColumnModel>> _columnSets = new Dictionary<string, List<TableColumnModel>>();
         private string _currentActivatedId;
+        // Where the sets were added among the single columns.
+        private int _setIndex;
         private bool _useMultiSelection;
     }
 }

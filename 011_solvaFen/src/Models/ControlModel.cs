@@ -533,6 +533,9 @@ namespace solvaFen.Models
             if (this.ControlType == ControlTypeCode.Button && string.IsNullOrEmpty(this.Caption) && content is string buttonText) this.Caption = buttonText;
             // A key field takes the focus on edit, as TabModels.Control passes its key flag.
             if ((isKeyField ?? isPrimaryKey ?? isKey ?? _isKey) is bool keyField) this.IsFocusedOnEdit = keyField;
+            // The table or form a field looks its value up in, and a size given as a size code.
+            if ((tableName ?? lookupTable ?? lookupName ?? dataBase ?? lookUpTableType ?? listTableName ?? lookupTableTag) is string lookup) this.ReferenceTableName = lookup;
+            if (size is ControlSizeCode sizeCode) this.ControlSize = sizeCode;
         }
 
         /// <summary>

@@ -1,7 +1,44 @@
-// Stand-in for SQL Server (no part of the program): the console start. The TDS listener replaces this.
+// Stand-in for SQL Server (no part of the program): the console start. Arguments:
+//   --port <n> (default 1433), --address <ip> (default 127.0.0.1), --data <folder> (the SQLite files),
+//   --login <user>:<password> (once per accepted login).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+
 namespace SqlServerStandIn;
 
 static class Program
 {
-    static int Main(string[] args) => 0;
+    static int Main(string[] args)
+    {
+        int port = 1433;
+        var address = IPAddress.Loopback;
+        string data = null;
+        var logins = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        for (int i = 0; i + 1 < args.Length; i += 2)
+        {
+            switch (args[i])
+            {
+                case "--port": port = int.Parse(args[i + 1]); break;
+                case "--address": address = IPAddress.Parse(args[i + 1]); break;
+                case "--data": data = args[i + 1]; break;
+                case "--login":
+                    int colon = args[i + 1].IndexOf(':');
+                    logins[args[i + 1][..colon]] = args[i + 1][(colon + 1)..];
+                    break;
+                default:
+                    Console.Error.WriteLine($"unknown argument {args[i]}");
+                    return 2;
+            }
+        }
+        if (data == null || logins.Count == 0)
+        {
+            Console.Error.WriteLine("usage: SqlServerStandIn --data <folder> --login <user>:<password> [--login ...] [--port 1433] [--address 127.0.0.1]");
+            return 2;
+        }
+        Directory.CreateDirectory(data);
+        new TdsServer(address, port, new Engine(data), logins).Run();
+        return 0;
+    }
 }

@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Installs and starts the mail, FTP and SSH servers that zaldeTra's client tests talk to, all on
-# 127.0.0.1 (IMAP 143, FTP 21, SFTP 22), with one local test user. Safe to run more than once.
+# 127.0.0.1 (IMAP 143, FTP 21, SFTP 22), with one local test user, and the SQL Server stand-in
+# (stubs/SqlServer) on 127.0.0.1:1433. Safe to run more than once.
 set -euo pipefail
 export DEBIAN_FRONTEND=noninteractive
 
@@ -60,10 +61,27 @@ ssh-keygen -A >/dev/null
 install -d -m 755 /run/sshd
 pgrep -x sshd >/dev/null || /usr/sbin/sshd -o ListenAddress=127.0.0.1 -o PasswordAuthentication=yes
 
-for port in 143 21 22; do
+# SQL Server stand-in: any earlier instance ends first; then build, and start it with a fresh data folder and
+# the logins example/settings.xml leads the code to use (bfSql's workstation user, EF6's sa).
+SQL_STANDIN_PID=/tmp/sqlserver-standin.pid
+if [ -f "$SQL_STANDIN_PID" ]; then
+  old_pid=$(cat "$SQL_STANDIN_PID")
+  if kill "$old_pid" 2>/dev/null; then
+    while kill -0 "$old_pid" 2>/dev/null; do sleep 0.2; done
+  fi
+  rm -f "$SQL_STANDIN_PID"
+fi
+ROOT=$(cd "$(dirname "$0")/.." && pwd)
+dotnet build "$ROOT/stubs/SqlServer/SqlServer.csproj" -nologo -v q
+SQL_DATA=$(mktemp -d /tmp/sqlserver-standin.XXXXXX)
+nohup dotnet "$ROOT/stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll" --port 1433 --data "$SQL_DATA" \
+  --login WS01:beispiel --login sa:beispiel > "$SQL_DATA.log" 2>&1 &
+echo $! > "$SQL_STANDIN_PID"
+
+for port in 143 21 22 1433; do
   for _ in $(seq 1 50); do
     (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break
     sleep 0.2
   done
 done
-echo "services: IMAP 143, FTP 21, SFTP 22 on 127.0.0.1 for user $TEST_USER"
+echo "services: IMAP 143, FTP 21, SFTP 22 on 127.0.0.1 for user $TEST_USER; SQL Server stand-in 1433 (data $SQL_DATA)"

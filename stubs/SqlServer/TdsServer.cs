@@ -72,8 +72,11 @@ sealed class TdsConnection(TcpClient client, Engine engine, IReadOnlyDictionary<
                             default: throw new NotSupportedException($"The TDS request type {message.Type} is not supported by this server.");
                         }
                     }
-                    catch (Exception e) when (e is NotSupportedException or InvalidDataException or IndexOutOfRangeException or ArgumentException)
+                    catch (Exception e) when (e is not IOException)
                     {
+                        // a request it can't read or a value it can't send: the half-written reply gives way to the error
+                        reply = new TdsTokenWriter();
+                        if (message.ResetConnection) reply.EnvChange(18, [], []);
                         reply.Error(50000, 1, 16, e.Message, ServerName, "", 1);
                         reply.Done(TdsTokenWriter.TokenDone, TdsTokenWriter.DoneError, 0, null);
                     }

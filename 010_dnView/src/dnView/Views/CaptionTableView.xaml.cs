@@ -168,5 +168,15 @@ namespace dnView.Views
         #endregion
 
         #endregion
+
+        /// <summary>
+        /// The grid's event (sorting, filter, sum, export, ...) goes to the form with its arguments.
+        /// </summary>
+        private void MentionDataGrid_TableEventOccurred(object sender, RoutedEventArgs e) => TableEventCommand?.Execute(e);
+
+        /// <summary>
+        /// A row edited in the grid goes to the form to be written.
+        /// </summary>
+        private void MentionDataGrid_CommitRowChanges(object sender, EventArguments.MentionDataGridCommitRowEventArgs e) => CommitRowChangesCommand?.Execute(e);
     }
 }

@@ -14,6 +14,7 @@ namespace HostExample
             "HostExample SETTINGSFILE analytic NAME [PARAMS]\n" +
             "HostExample SETTINGSFILE assemblies";
 
+        [STAThread]
         public static int Main(string[] args)
         {
             if (args.Length < 2)

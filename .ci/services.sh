@@ -62,7 +62,8 @@ install -d -m 755 /run/sshd
 pgrep -x sshd >/dev/null || /usr/sbin/sshd -o ListenAddress=127.0.0.1 -o PasswordAuthentication=yes
 
 # SQL Server stand-in: any earlier instance ends first; then build, and start it with a fresh data folder and
-# the logins example/settings.xml leads the code to use (bfSql's workstation user, EF6's sa).
+# the logins example/settings.xml leads the code to use (bfSql's workstation user, EF6's sa); the schema
+# (001_pelveRel/sql/schema.sql) is applied to its fresh database mention before it listens.
 SQL_STANDIN_PID=/tmp/sqlserver-standin.pid
 if [ -f "$SQL_STANDIN_PID" ]; then
   old_pid=$(cat "$SQL_STANDIN_PID")
@@ -75,13 +76,14 @@ ROOT=$(cd "$(dirname "$0")/.." && pwd)
 dotnet build "$ROOT/stubs/SqlServer/SqlServer.csproj" -nologo -v q
 SQL_DATA=$(mktemp -d /tmp/sqlserver-standin.XXXXXX)
 nohup dotnet "$ROOT/stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll" --port 1433 --data "$SQL_DATA" \
-  --login WS01:beispiel --login sa:beispiel > "$SQL_DATA.log" 2>&1 &
+  --login WS01:beispiel --login sa:beispiel --script "mention:$ROOT/001_pelveRel/sql/schema.sql" > "$SQL_DATA.log" 2>&1 &
 echo $! > "$SQL_STANDIN_PID"
 
 for port in 143 21 22 1433; do
-  for _ in $(seq 1 50); do
+  for _ in $(seq 1 300); do
     (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break
     sleep 0.2
   done
 done
+kill -0 "$(cat "$SQL_STANDIN_PID")" 2>/dev/null || { cat "$SQL_DATA.log"; exit 1; }
 echo "services: IMAP 143, FTP 21, SFTP 22 on 127.0.0.1 for user $TEST_USER; SQL Server stand-in 1433 (data $SQL_DATA)"

@@ -180,14 +180,14 @@ public sealed partial class Session : IDisposable
             case NotSupportedException n: return new SqlError(50000, 16, n.Message);
             case SqliteException s:
                 if (EngineFunctions.TakeFailure() is SqlFailure inner) return new SqlError(inner.Number, 16, inner.Message);
-                string table = s.Message.Contains(": ") ? s.Message[(s.Message.LastIndexOf(": ") + 2)..].Split('.')[0].Trim('\'', ' ') : "";
+                var failed = System.Text.RegularExpressions.Regex.Match(s.Message, @"constraint failed: ([^.']+)\.([^.',]+)");
+                string table = failed.Groups[1].Value, column = failed.Groups[2].Value;
                 switch (s.SqliteExtendedErrorCode)
                 {
                     case 1555: return new SqlError(2627, 14, $"Violation of PRIMARY KEY constraint 'PK_{table}'. Cannot insert duplicate key in object 'dbo.{table}'.");
                     case 2067: return new SqlError(2601, 14, $"Cannot insert duplicate key row in object 'dbo.{table}' with unique index. ({s.Message})");
                     case 1299:
                     {
-                        string column = s.Message.Contains('.') ? s.Message[(s.Message.LastIndexOf('.') + 1)..] : "";
                         return new SqlError(515, 16, $"Cannot insert the value NULL into column '{column}', table 'dbo.{table}'; column does not allow nulls. INSERT fails.");
                     }
                 }

@@ -96,6 +96,9 @@ public sealed partial class Session
                 if (severity >= 11) throw new SqlFailure(50000, Convert.ToString(Eval(s.FirstParameter)));
                 break;
             }
+            case PredicateSetStatement p when p.Options.HasFlag(SetOptions.NoCount):
+                noCount = p.IsOn;
+                break;
             case PrintStatement:
             case PredicateSetStatement:
             case SetTransactionIsolationLevelStatement:
@@ -204,6 +207,10 @@ public sealed partial class Session
     }
 
     Exception lastCaught;
+    bool noCount;
+
+    /// <summary>The end of a statement: its row count, unless SET NOCOUNT ON.</summary>
+    void Done(List<BatchItem> items, int count) => items.Add(new StatementDone(noCount ? null : count));
 
     // ---------------- evaluation ----------------
 
@@ -238,14 +245,14 @@ public sealed partial class Session
                 for (int i = 0; i < names.Count; i++)
                     if (names[i] != null) Assign(names[i], row[i]);
             RowCount = rows.Count;
-            items.Add(new StatementDone(rows.Count));
+            Done(items, rows.Count);
             return;
         }
         var columns = q.Columns.Select((c, i) => c.Type != null ? c : c with { Type = rows.Select(r => r[i]).FirstOrDefault(v => v != null) is object v ? TypeText.OfValue(v) : TypeText.Int }).ToList();
         var result = rows.Select(r => r.Select((v, i) => TypeText.ToClr(v, columns[i].Type)).ToArray()).ToList();
         RowCount = rows.Count;
         items.Add(new ResultSet(columns, result));
-        items.Add(new StatementDone(rows.Count));
+        Done(items, rows.Count);
     }
 
     void SelectInto(SelectStatement s, Translator t, List<BatchItem> items)
@@ -259,7 +266,7 @@ public sealed partial class Session
         Catalog.Forget();
         int count = NonQuery($"INSERT INTO {(temp ? "temp." : "main.")}{Translator.Quote(name)} {q.Sql}", t);
         RowCount = count;
-        items.Add(new StatementDone(count));
+        Done(items, count);
     }
 
     // ---------------- INSERT / UPDATE / DELETE ----------------
@@ -334,7 +341,7 @@ public sealed partial class Session
         if (spec.OutputClause != null || spec.OutputIntoClause != null)
             Output(spec.OutputClause?.SelectColumns ?? spec.OutputIntoClause.SelectColumns, spec.OutputIntoClause, table, $"rowid > {before}", "inserted", items);
         RowCount = count;
-        items.Add(new StatementDone(count));
+        Done(items, count);
     }
 
     /// <summary>OUTPUT inserted.x [INTO @t]: the rows that the statement wrote, read back by their rowids.</summary>
@@ -395,9 +402,16 @@ public sealed partial class Session
         var (table, alias, scope, from) = Targeted(spec.Target, spec.FromClause, t);
         if (table.ViewSql != null) throw Unsupported(s, "UPDATE of a system view");
         var sets = new List<(ColumnDef column, string value)>();
+        var variables = new List<(string name, X value, bool after)>();
         foreach (var clause in spec.SetClauses)
         {
-            if (clause is not AssignmentSetClause a || a.Column == null || a.Variable != null) throw Unsupported(clause, "this SET clause");
+            if (clause is not AssignmentSetClause a) throw Unsupported(clause, "this SET clause");
+            if (a.Variable != null)
+            {
+                // SET @v = col = expr (the column's new value) or SET @v = expr (over the row before the update).
+                variables.Add((a.Variable.Name, a.Column != null ? t.Expr(a.Column, scope) : t.Expr(a.NewValue, scope), a.Column != null));
+                if (a.Column == null) continue;
+            }
             string name = a.Column.MultiPartIdentifier.Identifiers.Last().Value;
             var column = table.Column(name) ?? throw new SqlFailure(207, $"Invalid column name '{name}'.");
             if (column.Identity) throw new SqlFailure(8102, $"Cannot update identity column '{column.Name}'.");
@@ -431,12 +445,21 @@ public sealed partial class Session
                 + $" WHERE rowid IN (SELECT rid FROM \"__u\")";
         }
         List<long> rowids = null;
+        string rowidQuery = $"SELECT {Translator.Quote(alias ?? table.Name)}.rowid {from ?? $" FROM {table.Sql} AS {Translator.Quote(alias)}"}{where}{top}";
+        if (variables.Count > 0)
+        {
+            rowids = Rows(rowidQuery, t).Select(r => Convert.ToInt64(r[0])).ToList();
+            foreach (var v in variables.Where(v => !v.after))
+                if (Rows($"SELECT {v.value.Sql} {from ?? $" FROM {table.Sql} AS {Translator.Quote(alias)}"}{where}{top}", t).LastOrDefault() is object[] row) Assign(v.name, row[0]);
+        }
         if (spec.OutputClause != null)
-            rowids = Rows($"SELECT {Translator.Quote(alias ?? table.Name)}.rowid {from ?? $" FROM {table.Sql} AS {Translator.Quote(alias)}"}{where}{top}", t).Select(r => Convert.ToInt64(r[0])).ToList();
-        int count = NonQuery(sql, t);
-        if (rowids != null) Output(spec.OutputClause.SelectColumns, null, table, rowids.Count == 0 ? "0" : $"rowid IN ({string.Join(", ", rowids)})", "inserted", items);
+            rowids ??= Rows(rowidQuery, t).Select(r => Convert.ToInt64(r[0])).ToList();
+        int count = sets.Count > 0 ? NonQuery(sql, t) : rowids.Count;
+        foreach (var v in variables.Where(v => v.after))
+            if (rowids.Count > 0 && Rows($"SELECT {v.value.Sql} FROM {table.Sql} AS {Translator.Quote(alias ?? table.Name)} WHERE {Translator.Quote(alias ?? table.Name)}.rowid = {rowids[^1]}", t).LastOrDefault() is object[] row) Assign(v.name, row[0]);
+        if (spec.OutputClause != null) Output(spec.OutputClause.SelectColumns, null, table, rowids.Count == 0 ? "0" : $"rowid IN ({string.Join(", ", rowids)})", "inserted", items);
         RowCount = count;
-        items.Add(new StatementDone(count));
+        Done(items, count);
     }
 
     void Delete(DeleteStatement s, List<BatchItem> items)
@@ -453,7 +476,7 @@ public sealed partial class Session
             : $"DELETE FROM {table.Sql} WHERE rowid IN (SELECT {Translator.Quote(alias ?? table.Name)}.rowid{from ?? $" FROM {table.Sql} AS {Translator.Quote(alias)}"}{where}{top})";
         int count = NonQuery(sql, t);
         RowCount = count;
-        items.Add(new StatementDone(count));
+        Done(items, count);
     }
 
     // ---------------- transactions ----------------
@@ -645,12 +668,13 @@ END");
             throw new SqlFailure(8145, $"{a.Name} is not a parameter for procedure {name}.");
         frames.Push(frame);
         int result = 0;
+        bool callerNoCount = noCount;
         try
         {
             foreach (var statement in p.StatementList?.Statements ?? []) Run(statement, items);
         }
         catch (ReturnSignal r) { result = r.Value == null ? 0 : Convert.ToInt32(r.Value); }
-        finally { frames.Pop(); }
+        finally { frames.Pop(); noCount = callerNoCount; }
         foreach (var parameter in p.Parameters.Where(x => x.Modifier == ParameterModifier.Output))
             if (bound.TryGetValue(parameter.VariableName.Value, out var a) && a.Output) a.Value = frame[parameter.VariableName.Value].Value;
         return result;

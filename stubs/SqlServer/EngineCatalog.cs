@@ -22,10 +22,10 @@ sealed class TableDef
     public string Name;
     public bool Temp;
     public List<ColumnDef> Columns = [];
-    /// <summary>The SQL that yields the rows, for the system views; null for real tables.</summary>
-    public string ViewSql;
+    /// <summary>A system view, filled anew as a temporary table each time a statement names it.</summary>
+    public bool SystemView => Name.StartsWith("sys$");
     public ColumnDef Identity => Columns.FirstOrDefault(c => c.Identity);
-    public string Sql => ViewSql != null ? "(" + ViewSql + ")" : (Temp ? "temp." : "main.") + Translator.Quote(Name);
+    public string Sql => (Temp ? "temp." : "main.") + Translator.Quote(Name);
     public ColumnDef Column(string name) => Columns.FirstOrDefault(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
 }
 
@@ -54,7 +54,7 @@ sealed class Catalog(SqliteConnection connection)
     public TableDef Find(string name)
     {
         if (tables.TryGetValue(name, out var t)) return t;
-        bool temp = name.StartsWith('#') || name.StartsWith('@');
+        bool temp = name.StartsWith('#') || name.StartsWith('@') || name.StartsWith("sys$");
         using var c = connection.CreateCommand();
         c.CommandText = $"SELECT name FROM {(temp ? "temp" : "main")}.sqlite_master WHERE type = 'table' AND name = @n COLLATE NOCASE";
         c.Parameters.AddWithValue("@n", name);
@@ -88,68 +88,42 @@ sealed class Catalog(SqliteConnection connection)
     static ColumnDef C(string name, SqlType type) => new() { Name = name, Type = type };
     static readonly SqlType SysName = new(SqlKind.NVarChar, 128);
 
-    /// <summary>The system views: rows made from the stand-in's own state.</summary>
-    public TableDef SystemView(string schema, string name, Session session)
+    /// <summary>The system views: their columns and the rows made from the stand-in's own state.</summary>
+    public (List<ColumnDef> columns, List<object[]> rows) SystemView(string schema, string name, Session session)
     {
-        string Lit(string s) => s == null ? "NULL" : "'" + s.Replace("'", "''") + "'";
-        string Rows(IEnumerable<string> rows, string empty) { var list = rows.ToList(); return list.Count == 0 ? empty : string.Join(" UNION ALL ", list); }
         var tableNames = TableNames().ToList();
         switch ((schema.ToLowerInvariant(), name.ToLowerInvariant()))
         {
             case ("sys", "sysprocesses"):
-                return new TableDef
-                {
-                    Name = "sysprocesses",
-                    Columns = [C("spid", new SqlType(SqlKind.SmallInt)), C("blocked", new SqlType(SqlKind.SmallInt)), C("dbid", new SqlType(SqlKind.SmallInt)),
+                return ([C("spid", new SqlType(SqlKind.SmallInt)), C("blocked", new SqlType(SqlKind.SmallInt)), C("dbid", new SqlType(SqlKind.SmallInt)),
                         C("loginame", new SqlType(SqlKind.NChar, 128)), C("hostname", new SqlType(SqlKind.NChar, 128)), C("program_name", new SqlType(SqlKind.NChar, 128)), C("status", new SqlType(SqlKind.NChar, 30))],
-                    ViewSql = Rows(Engine.Sessions(session).Select(s => $"SELECT {s.SpId} AS spid, 0 AS blocked, 1 AS dbid, {Lit(s.LoginName ?? "")} AS loginame, {Lit(s.HostName ?? "")} AS hostname, {Lit(s.ProgramName ?? "")} AS program_name, 'runnable' AS status"),
-                        "SELECT 0 AS spid, 0 AS blocked, 0 AS dbid, '' AS loginame, '' AS hostname, '' AS program_name, '' AS status WHERE 0"),
-                };
+                    Engine.Sessions(session).Select(x => new object[] { (long)x.SpId, 0L, 1L, x.LoginName ?? "", x.HostName ?? "", x.ProgramName ?? "", "runnable" }).ToList());
             case ("sys", "databases"):
-                return new TableDef
-                {
-                    Name = "databases",
-                    Columns = [C("name", SysName), C("database_id", TypeText.Int), C("state", new SqlType(SqlKind.TinyInt))],
-                    ViewSql = Rows(session.Engine.DatabaseNames().Select((d, i) => $"SELECT {Lit(d)} AS name, {i + 1} AS database_id, 0 AS state"), "SELECT NULL AS name, 0 AS database_id, 0 AS state WHERE 0"),
-                };
+                return ([C("name", SysName), C("database_id", TypeText.Int), C("state", new SqlType(SqlKind.TinyInt))],
+                    session.Engine.DatabaseNames().Select((d, i) => new object[] { d, (long)i + 1, 0L }).ToList());
             case ("sys", "tables"):
             case ("sys", "objects"):
-                return new TableDef
-                {
-                    Name = name,
-                    Columns = [C("name", SysName), C("object_id", TypeText.Int), C("schema_id", TypeText.Int), C("type", new SqlType(SqlKind.Char, 2)), C("type_desc", new SqlType(SqlKind.NVarChar, 60))],
-                    ViewSql = Rows(tableNames.Select(t => $"SELECT {Lit(t)} AS name, {Translator.ObjectId(t)} AS object_id, 1 AS schema_id, 'U ' AS type, 'USER_TABLE' AS type_desc"),
-                        "SELECT NULL AS name, 0 AS object_id, 1 AS schema_id, 'U ' AS type, '' AS type_desc WHERE 0"),
-                };
+                return ([C("name", SysName), C("object_id", TypeText.Int), C("schema_id", TypeText.Int), C("type", new SqlType(SqlKind.Char, 2)), C("type_desc", new SqlType(SqlKind.NVarChar, 60))],
+                    tableNames.Select(t => new object[] { t, (long)Translator.ObjectId(t), 1L, "U", "USER_TABLE" }).ToList());
             case ("information_schema", "tables"):
-                return new TableDef
-                {
-                    Name = "TABLES",
-                    Columns = [C("TABLE_CATALOG", SysName), C("TABLE_SCHEMA", SysName), C("TABLE_NAME", SysName), C("TABLE_TYPE", new SqlType(SqlKind.VarChar, 10))],
-                    ViewSql = Rows(tableNames.Select(t => $"SELECT {Lit(session.Database)} AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, {Lit(t)} AS TABLE_NAME, 'BASE TABLE' AS TABLE_TYPE"),
-                        "SELECT NULL AS TABLE_CATALOG, NULL AS TABLE_SCHEMA, NULL AS TABLE_NAME, NULL AS TABLE_TYPE WHERE 0"),
-                };
+                return ([C("TABLE_CATALOG", SysName), C("TABLE_SCHEMA", SysName), C("TABLE_NAME", SysName), C("TABLE_TYPE", new SqlType(SqlKind.VarChar, 10))],
+                    tableNames.Select(t => new object[] { session.Database, "dbo", t, "BASE TABLE" }).ToList());
             case ("information_schema", "columns"):
-                var rows = new List<string>();
+                var rows = new List<object[]>();
                 foreach (var t in tableNames)
                 {
                     var def = Find(t);
                     for (int i = 0; i < def.Columns.Count; i++)
                     {
                         var col = def.Columns[i];
-                        rows.Add($"SELECT {Lit(session.Database)} AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, {Lit(def.Name)} AS TABLE_NAME, {Lit(col.Name)} AS COLUMN_NAME, {i + 1} AS ORDINAL_POSITION, "
-                            + $"{(col.NotNull ? "'NO'" : "'YES'")} AS IS_NULLABLE, {Lit(TypeText.BaseName(col.Type))} AS DATA_TYPE, "
-                            + $"{(TypeText.IsString(col.Type) ? col.Type.Length.ToString() : "NULL")} AS CHARACTER_MAXIMUM_LENGTH, "
-                            + $"{(col.Type.Kind == SqlKind.Decimal ? col.Type.Precision.ToString() : "NULL")} AS NUMERIC_PRECISION, {(col.Type.Kind == SqlKind.Decimal ? col.Type.Scale.ToString() : "NULL")} AS NUMERIC_SCALE");
+                        rows.Add([session.Database, "dbo", def.Name, col.Name, (long)i + 1, col.NotNull ? "NO" : "YES", TypeText.BaseName(col.Type),
+                            TypeText.IsString(col.Type) ? (long)col.Type.Length : null, col.Type.Kind == SqlKind.Decimal ? (long)col.Type.Precision : null,
+                            col.Type.Kind == SqlKind.Decimal ? (long)col.Type.Scale : null]);
                     }
                 }
-                return new TableDef
-                {
-                    Name = "COLUMNS",
-                    Columns = [C("TABLE_CATALOG", SysName), C("TABLE_SCHEMA", SysName), C("TABLE_NAME", SysName), C("COLUMN_NAME", SysName), C("ORDINAL_POSITION", TypeText.Int),
+                return ([C("TABLE_CATALOG", SysName), C("TABLE_SCHEMA", SysName), C("TABLE_NAME", SysName), C("COLUMN_NAME", SysName), C("ORDINAL_POSITION", TypeText.Int),
                         C("IS_NULLABLE", new SqlType(SqlKind.VarChar, 3)), C("DATA_TYPE", SysName), C("CHARACTER_MAXIMUM_LENGTH", TypeText.Int), C("NUMERIC_PRECISION", new SqlType(SqlKind.TinyInt)), C("NUMERIC_SCALE", TypeText.Int)],
-                    ViewSql = Rows(rows, "SELECT NULL AS TABLE_CATALOG, NULL AS TABLE_SCHEMA, NULL AS TABLE_NAME, NULL AS COLUMN_NAME, 0 AS ORDINAL_POSITION, NULL AS IS_NULLABLE, NULL AS DATA_TYPE, NULL AS CHARACTER_MAXIMUM_LENGTH, NULL AS NUMERIC_PRECISION, NULL AS NUMERIC_SCALE WHERE 0"),
-                };
+                    rows);
             default:
                 throw new SqlFailure(208, $"Invalid object name '{schema}.{name}'.");
         }

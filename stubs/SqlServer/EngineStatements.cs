@@ -400,7 +400,7 @@ public sealed partial class Session
         var spec = s.UpdateSpecification;
         var t = new Translator(this);
         var (table, alias, scope, from) = Targeted(spec.Target, spec.FromClause, t);
-        if (table.ViewSql != null) throw Unsupported(s, "UPDATE of a system view");
+        if (table.SystemView) throw Unsupported(s, "UPDATE of a system view");
         var sets = new List<(ColumnDef column, string value)>();
         var variables = new List<(string name, X value, bool after)>();
         foreach (var clause in spec.SetClauses)
@@ -468,7 +468,7 @@ public sealed partial class Session
         if (spec.OutputClause != null || spec.OutputIntoClause != null) throw Unsupported(s, "DELETE ... OUTPUT");
         var t = new Translator(this);
         var (table, alias, scope, from) = Targeted(spec.Target, spec.FromClause, t);
-        if (table.ViewSql != null) throw Unsupported(s, "DELETE of a system view");
+        if (table.SystemView) throw Unsupported(s, "DELETE of a system view");
         string where = spec.WhereClause != null ? " WHERE " + t.Where(spec.WhereClause, scope) : "";
         string top = spec.TopRowFilter != null ? " LIMIT " + t.Expr(spec.TopRowFilter.Expression, null).Sql : "";
         string sql = from == null && top.Length == 0
@@ -485,7 +485,7 @@ public sealed partial class Session
     {
         if (TranCount == 0)
         {
-            Exec("BEGIN IMMEDIATE");
+            Exec("BEGIN");
             items?.Add(new TransactionChange(true, false));
         }
         TranCount++;
@@ -579,6 +579,28 @@ END");
         foreach (var k in keys)
             Exec($"CREATE UNIQUE INDEX {(table.Temp ? "temp." : "main.")}{Translator.Quote(table.Name + "$key" + ++n + "$" + Guid.NewGuid().ToString("N")[..8])} ON {Translator.Quote(table.Name)} {k[k.IndexOf('(')..]}");
         Catalog.Forget();
+    }
+
+    /// <summary>A system view as a temporary table "sys$name", filled from the stand-in's state.</summary>
+    internal TableDef SystemView(string schema, string name)
+    {
+        var (columns, rows) = Catalog.SystemView(schema, name, this);
+        string table = "sys$" + schema.ToLowerInvariant() + "." + name.ToLowerInvariant();
+        Exec($"DROP TABLE IF EXISTS temp.{Translator.Quote(table)}");
+        Exec($"CREATE TEMP TABLE {Translator.Quote(table)} ({string.Join(", ", columns.Select(c => ColumnSql(c.Name, c.Type, false, true, null, null)))})");
+        var t = new Translator(this);
+        for (int i = 0; i < columns.Count; i++) t.Bind["c" + i] = null;
+        using (var insert = Command($"INSERT INTO temp.{Translator.Quote(table)} VALUES ({string.Join(", ", columns.Select((_, i) => "@c" + i))})", t))
+            foreach (var row in rows)
+            {
+                for (int i = 0; i < columns.Count; i++)
+                    insert.Parameters[i].Value = row[i] is string text && columns[i].Type.Kind is SqlKind.Char or SqlKind.NChar ? text.PadRight(columns[i].Type.Length) : row[i] ?? DBNull.Value;
+                insert.ExecuteNonQuery();
+            }
+        Catalog.Forget();
+        var def = Catalog.Find(table);
+        def.Name = table;
+        return def;
     }
 
     // ---------------- procedures and functions ----------------

@@ -134,6 +134,7 @@ static class TypeText
     {
         null or DBNull => null,
         DateTime d => d.ToString(DateFormat, Inv),
+        string s when s.Trim().Length == 0 => new DateTime(1900, 1, 1).ToString(DateFormat, Inv),
         string s => TryParseDate(s, out var d) ? d.ToString(DateFormat, Inv) : throw new SqlFailure(241, "Conversion failed when converting date and/or time from character string."),
         long or double => new DateTime(1900, 1, 1).AddDays(Convert.ToDouble(v)).ToString(DateFormat, Inv),
         _ => throw new SqlFailure(241, "Conversion failed when converting date and/or time from character string."),

@@ -39,7 +39,7 @@ sealed class Translator(Session session)
 
     public static string Quote(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
     public static string Literal(string s) => s == null ? "NULL" : "'" + s.Replace("'", "''") + "'";
-    public static int ObjectId(string name) => Math.Abs(StringComparer.OrdinalIgnoreCase.GetHashCode(name) % 1_000_000_000) + 1000;
+    public static int ObjectId(string name) { uint h = 2166136261; foreach (char c in name.ToLowerInvariant()) h = (h ^ c) * 16777619; return (int)(h % 1_000_000_000) + 1000; }
 
     static NotSupportedException Unsupported(TSqlFragment f, string what = null) =>
         new($"The SQL Server stand-in does not support {what ?? f.GetType().Name} (line {f.StartLine}).");
@@ -53,7 +53,7 @@ sealed class Translator(Session session)
     {
         string schema = n.SchemaIdentifier?.Value;
         if (schema != null && (schema.Equals("sys", StringComparison.OrdinalIgnoreCase) || schema.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase)))
-            return session.Catalog.SystemView(schema, n.BaseIdentifier.Value, session);
+            return session.SystemView(schema, n.BaseIdentifier.Value);
         string name = n.BaseIdentifier.Value;
         return session.Catalog.Find(name) ?? throw new SqlFailure(208, $"Invalid object name '{name}'.");
     }

@@ -759,7 +759,14 @@ sealed class Translator(Session session)
             case "app_name":
                 return new X(Literal(session.ProgramName ?? ""), new SqlType(SqlKind.NVarChar, 128));
             case "serverproperty":
-                return new X("'Standard Edition'", new SqlType(SqlKind.NVarChar, 128));
+                return (parameters[0] as StringLiteral)?.Value.ToLowerInvariant() switch
+                {
+                    "engineedition" => new X("2", TypeText.Int),
+                    "edition" => new X("'Standard Edition (64-bit)'", new SqlType(SqlKind.NVarChar, 128)),
+                    "productversion" => new X("'16.0.1000.6'", new SqlType(SqlKind.NVarChar, 128)),
+                    "servername" or "machinename" => new X("'127.0.0.1'", new SqlType(SqlKind.NVarChar, 128)),
+                    _ => new X("NULL", new SqlType(SqlKind.NVarChar, 128)),
+                };
             default:
                 throw Unsupported(at, "the function " + name.ToUpperInvariant());
         }

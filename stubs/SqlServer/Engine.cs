@@ -110,8 +110,11 @@ public sealed partial class Session : IDisposable
             if (error != null) { items.Add(error); return items; }
             Catalog.Refresh();
             foreach (var batch in script.Batches)
+            {
+                Hoist(batch);
                 foreach (var statement in batch.Statements)
                     Run(statement, items);
+            }
         }
         catch (ReturnSignal) { }
         catch (Exception e) when (ToError(e) is SqlError error) { items.Add(error); }
@@ -272,6 +275,27 @@ public sealed partial class Session : IDisposable
         if (TypeText.IsDate(type)) return TypeText.ToStoredDate(value);
         var clr = TypeText.ToClr(value, type);
         return clr switch { string s => s, Guid g => g.ToString().ToUpperInvariant(), _ => TypeText.ToStored(clr) };
+    }
+
+    /// <summary>A batch's variables exist from its start, wherever their DECLARE stands (as in SQL Server).</summary>
+    void Hoist(TSqlFragment body)
+    {
+        var declarations = new DeclarationFinder();
+        body.Accept(declarations);
+        foreach (var d in declarations.Found)
+            frames.Peek().TryAdd(d.VariableName.Value, new Variable { Type = TypeText.FromDataType(d.DataType) });
+    }
+
+    sealed class DeclarationFinder : TSqlFragmentVisitor
+    {
+        public readonly List<DeclareVariableElement> Found = [];
+        public override void ExplicitVisit(DeclareVariableElement node) => Found.Add(node);
+        public override void ExplicitVisit(CreateProcedureStatement node) { }
+        public override void ExplicitVisit(AlterProcedureStatement node) { }
+        public override void ExplicitVisit(CreateOrAlterProcedureStatement node) { }
+        public override void ExplicitVisit(CreateFunctionStatement node) { }
+        public override void ExplicitVisit(AlterFunctionStatement node) { }
+        public override void ExplicitVisit(CreateOrAlterFunctionStatement node) { }
     }
 
     sealed class ReturnSignal(object value) : Exception { public object Value { get; } = value; }

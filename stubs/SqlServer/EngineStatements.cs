@@ -36,7 +36,7 @@ public sealed partial class Session
                 foreach (var d in s.Declarations)
                 {
                     var type = TypeText.FromDataType(d.DataType);
-                    frames.Peek()[d.VariableName.Value] = new Variable { Type = type };
+                    frames.Peek().TryAdd(d.VariableName.Value, new Variable { Type = type });
                     if (d.Value != null) Assign(d.VariableName.Value, Eval(d.Value));
                 }
                 break;
@@ -659,6 +659,7 @@ END");
         frames.Push(frame);
         try
         {
+            Hoist(f.StatementList);
             foreach (var statement in f.StatementList.Statements) Run(statement, []);
             return null;
         }
@@ -689,6 +690,7 @@ END");
         foreach (var a in args.Where(a => a.Name != null && !frame.ContainsKey(a.Name)))
             throw new SqlFailure(8145, $"{a.Name} is not a parameter for procedure {name}.");
         frames.Push(frame);
+        if (p.StatementList != null) Hoist(p.StatementList);
         int result = 0;
         bool callerNoCount = noCount;
         try

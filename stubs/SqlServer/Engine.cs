@@ -134,6 +134,8 @@ public sealed partial class Session : IDisposable
     /// <summary>Runs a procedure called by RPC: its results, then ProcedureReturn with the output parameters and return value.</summary>
     public List<BatchItem> ExecuteProcedure(string name, IReadOnlyList<SqlParam> parameters)
     {
+        if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) && parameters?.Count > 0)
+            return Execute(Convert.ToString(parameters[0].Value), parameters.Skip(2).ToList());
         var items = new List<BatchItem>();
         try
         {

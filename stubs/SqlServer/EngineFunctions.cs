@@ -195,9 +195,13 @@ static class EngineFunctions
         F("tsql_convert_date", a =>
         {
             if (a[0] == null) return null;
-            if (a[0] is string s && a[1] != null && L(a[1]) is 103 or 3 or 104 or 4 or 105 or 5)
+            if (a[0] is string s && a[1] != null && L(a[1]) is 101 or 1 or 102 or 2 or 103 or 3 or 104 or 4 or 105 or 5)
             {
-                string[] forms = L(a[1]) switch { 103 or 3 => ["dd/MM/yyyy", "dd/MM/yy"], 105 or 5 => ["dd-MM-yyyy", "dd-MM-yy"], _ => ["dd.MM.yyyy", "dd.MM.yy", "dd.MM.yyyy HH:mm:ss"] };
+                string[] forms = L(a[1]) switch
+                {
+                    101 or 1 => ["MM/dd/yyyy", "MM/dd/yy"], 102 or 2 => ["yyyy.MM.dd", "yy.MM.dd"], 103 or 3 => ["dd/MM/yyyy", "dd/MM/yy"],
+                    105 or 5 => ["dd-MM-yyyy", "dd-MM-yy"], _ => ["dd.MM.yyyy", "dd.MM.yy", "dd.MM.yyyy HH:mm:ss"],
+                };
                 if (DateTime.TryParseExact(s.Trim(), forms, Inv, DateTimeStyles.None, out var d)) return Stored(d);
             }
             return TypeText.ToStoredDate(a[0]);

@@ -391,7 +391,13 @@ public sealed partial class Session
         string name = target switch { NamedTableReference n => n.SchemaObject.BaseIdentifier.Value, VariableTableReference v => v.Variable.Name, _ => throw Unsupported(target) };
         var source = scope.Sources.FirstOrDefault(s => s.Alias.Equals(name, StringComparison.OrdinalIgnoreCase))
             ?? scope.Sources.FirstOrDefault(s => s.TableName != null && s.TableName.Equals(name, StringComparison.OrdinalIgnoreCase));
-        if (source?.TableName == null) return (Target(target, t), null, scope, from);
+        if (source?.TableName == null)
+        {
+            // UPDATE t SET .. FROM other WHERE t.x = other.y: the target joins the FROM clause.
+            var table = Target(target, t);
+            scope.Sources.Insert(0, new Source { Alias = name, TableName = table.Name, Columns = table.Columns.Select(c => (c.Name, c.Type)).ToList() });
+            return (table, name, scope, $" FROM {table.Sql} AS {Translator.Quote(name)}, {from[" FROM ".Length..]}");
+        }
         return (Catalog.Find(source.TableName), source.Alias, scope, from);
     }
 
@@ -437,7 +443,6 @@ public sealed partial class Session
             sql = $"UPDATE {table.Sql} AS {Translator.Quote(alias)} SET {string.Join(", ", sets.Select(x => Translator.Quote(x.column.Name) + " = " + x.value))}{where}";
         else
         {
-            if (alias == null) throw Unsupported(s, "UPDATE of a table that its FROM clause does not name");
             string fromSql = from ?? $" FROM {table.Sql} AS {Translator.Quote(alias)}";
             string values = string.Join("", sets.Select((x, i) => $", {x.value} AS v{i}"));
             sql = $"WITH \"__u\" AS (SELECT {Translator.Quote(alias)}.rowid AS rid{values}{fromSql}{where}{top}) UPDATE {table.Sql} SET "

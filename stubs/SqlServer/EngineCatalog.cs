@@ -104,7 +104,10 @@ sealed class Catalog(SqliteConnection connection)
             case ("sys", "tables"):
             case ("sys", "objects"):
                 return ([C("name", SysName), C("object_id", TypeText.Int), C("schema_id", TypeText.Int), C("type", new SqlType(SqlKind.Char, 2)), C("type_desc", new SqlType(SqlKind.NVarChar, 60))],
-                    tableNames.Select(t => new object[] { t, (long)Translator.ObjectId(t), 1L, "U", "USER_TABLE" }).ToList());
+                    tableNames.Select(t => new object[] { t, (long)Translator.ObjectId(t), 1L, "U", "USER_TABLE" })
+                        .Concat(name.Equals("objects", StringComparison.OrdinalIgnoreCase) ? session.RoutineKinds().Select(r => new object[]
+                            { r.name, (long)Translator.ObjectId(r.name), 1L, r.kind == "P" ? "P" : "FN", r.kind == "P" ? "SQL_STORED_PROCEDURE" : "SQL_SCALAR_FUNCTION" }) : [])
+                        .ToList());
             case ("information_schema", "tables"):
                 return ([C("TABLE_CATALOG", SysName), C("TABLE_SCHEMA", SysName), C("TABLE_NAME", SysName), C("TABLE_TYPE", new SqlType(SqlKind.VarChar, 10))],
                     tableNames.Select(t => new object[] { session.Database, "dbo", t, "BASE TABLE" }).ToList());

@@ -573,6 +573,8 @@ END");
     {
         var table = new Translator(this).Table(s.SchemaObjectName);
         var keys = new List<string>();
+        if (s.Definition.TableConstraints.OfType<DefaultConstraintDefinition>().FirstOrDefault() is { } d)
+            throw Unsupported(d, "ALTER TABLE ... ADD DEFAULT ... FOR (write the default in the column's definition)");
         foreach (var c in s.Definition.ColumnDefinitions)
         {
             if (c.IdentityOptions != null) throw Unsupported(c, "adding an IDENTITY column");
@@ -633,6 +635,8 @@ END");
         return Rows("SELECT name, text FROM main.__tsql_routines WHERE kind = @kind AND (@name IS NULL OR name = @name)", t)
             .Select(r => ((string)r[0], (string)r[1])).ToList();
     }
+
+    internal IEnumerable<(string name, string kind)> RoutineKinds() => Routines("P").Select(r => (r.name, "P")).Concat(Routines("F").Select(r => (r.name, "F")));
 
     internal bool HasProcedure(string name) => Routines("P", name).Count > 0;
     internal bool HasFunction(string name) => Routines("F", name).Count > 0;

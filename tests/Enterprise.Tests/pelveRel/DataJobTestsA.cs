@@ -65,6 +65,7 @@ namespace Enterprise.Tests.pelveRel
             row["kdnummer"] = kdnummer;
             row["kdmankey"] = ExeStart.DDman.nKunden;
             row["kdadnummer"] = adnummer;
+            row["kdbnummer"] = 1;
             row["kdbem"] = "Stammkunde";
 
             var result = DDFactoryWrite.CreateWrite("kunden").fIfExistsUpdateElseInsert(read.fRowToPrimKey(row), row);
@@ -144,11 +145,13 @@ namespace Enterprise.Tests.pelveRel
 
             var byText = read.SelectWhere(new Dictionary<string, object> { ["adname2"] = "jobsa suchen " + kdnummer });
             var byNumber = read.SelectWhere(new Dictionary<string, object> { ["kdnummer"] = kdnummer, ["adort"] = "Muster" });
+            var byPart = read.SelectWhere(new Dictionary<string, object> { ["adname2"] = "*suchen " + kdnummer });
 
             Assert.True(byText.elOk, byText.ecMessage);
             Assert.Equal(kdnummer, Assert.Single(byText.fGetDataTable().AsEnumerable()).Field<int>("kdnummer"));
             Assert.True(byNumber.elOk, byNumber.ecMessage);
             Assert.Equal(kdnummer, Assert.Single(byNumber.fGetDataTable().AsEnumerable()).Field<int>("kdnummer"));
+            Assert.Equal(kdnummer, Assert.Single(byPart.fGetDataTable().AsEnumerable()).Field<int>("kdnummer"));
         }
 
         // 2. A table form's save
@@ -268,9 +271,13 @@ namespace Enterprise.Tests.pelveRel
             var row = searchRow.Rows.Add("jobsa gesucht " + kdnummer, false, false, false);
 
             var result = search.SearchRecords(row, new[] { "adname2" }, 0, false, new string[0], null);
+            row["adname2"] = "jobsa keiner " + kdnummer;
+            var none = search.SearchRecords(row, new[] { "adname2" }, 0, false, new string[0], null);
 
             Assert.True(result.elOk, result.ecMessage);
             Assert.Equal(kdnummer, Assert.Single(result.fGetDataTable().AsEnumerable()).Field<int>("kdnummer"));
+            Assert.True(none.elOk, none.ecMessage);
+            Assert.Equal(0, none.enCount);
         }
 
         // 4. Presets over EF6

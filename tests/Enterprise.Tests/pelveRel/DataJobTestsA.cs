@@ -292,9 +292,15 @@ namespace Enterprise.Tests.pelveRel
                 new PresetChangerModel { ID = id + 1, ValueType = typeof(string), Value = "Jobsa" },
             };
 
-            var saved = DDFactoryVe.CreateVe(VoreinstellungGruppe.Voreinstellung).SaveVe(presets);
+            // As a preset editor: load, block, save, release on close.
+            var editor = DDFactoryVe.CreateVe(VoreinstellungGruppe.Voreinstellung);
+            editor.GetVe(id);
+            var blocked = editor.TryBlockVeID(id);
+            var saved = editor.SaveVe(presets);
+            editor.DiscardBlock();
             var ve = DDFactoryVe.CreateVe(VoreinstellungGruppe.Voreinstellung);
 
+            Assert.True(blocked.elOk, blocked.ecMessage);
             Assert.True(saved.elOk, saved.ecMessage);
             // Numbers come back as decimal, whatever type they were saved with.
             Assert.Equal(42m, ve.GetVe(id).Value);
@@ -306,10 +312,14 @@ namespace Enterprise.Tests.pelveRel
         {
             string text = "Jobsa " + NeueNummer();
 
-            var saved = DDFactoryVeGlobal.CreateVe(VoreinstellungGruppe.Voreinstellung)
-                .SaveVe(new[] { new PresetChangerModel { ID = 2194, ValueType = typeof(string), Value = text } });
+            var editor = DDFactoryVeGlobal.CreateVe(VoreinstellungGruppe.Voreinstellung);
+            editor.GetVe(2194);
+            var blocked = editor.TryBlockVeID(2194);
+            var saved = editor.SaveVe(new[] { new PresetChangerModel { ID = 2194, ValueType = typeof(string), Value = text } });
+            editor.DiscardBlock();
             var ve = DDFactoryVeGlobal.CreateVe(VoreinstellungGruppe.Voreinstellung).GetVe(2194);
 
+            Assert.True(blocked.elOk, blocked.ecMessage);
             Assert.True(saved.elOk, saved.ecMessage);
             Assert.Equal(typeof(string), ve.ValueType);
             Assert.Equal(text, ((string)ve.Value).Trim());

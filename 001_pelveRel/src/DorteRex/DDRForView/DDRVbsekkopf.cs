@@ -215,8 +215,8 @@ bestlk WITH(NOLOCK)
 
                orderby = "aranummer, lbdatum desc";
 
-               fGetLookUpValueIfValid("cb_maart", out int cb_maart);
-               var aposatz = DDlistCap.GetListCapByIndex("_ahPosArt", cb_maart);
+               fGetLookUpValueIfValid("cb_makat", out int cb_maart);
+               var aposatz = DDlistCap.ListStringKeysForListCaption["_ahPosArt"].ElementAt(cb_maart);
 
                Where.Add("artyp = " + SqlFuncString.CharExp(aposatz));
                var ancWheres = new List<string>();
@@ -323,8 +323,8 @@ bestlk WITH(NOLOCK)
             {
                eUnion23 = 9;
                
-               fGetLookUpValueIfValid("cb_maart", out int cb_maart);
-               var aposatz = DDlistCap.GetListCapByIndex("_ahPosArt", cb_maart);
+               fGetLookUpValueIfValid("cb_makat", out int cb_maart);
+               var aposatz = DDlistCap.ListStringKeysForListCaption["_ahPosArt"].ElementAt(cb_maart);
                
                Where.Add("artyp = " + SqlFuncString.CharExp(aposatz));
                var ancWheres = new List<string>();

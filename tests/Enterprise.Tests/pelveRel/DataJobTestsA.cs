@@ -73,17 +73,19 @@ namespace Enterprise.Tests.pelveRel
         }
 
         /// <summary>Where the program has no writer for the columns a read joins on: bfSql's connection, with parameters.</summary>
-        private static void Ausfuehren(string sql, params (string Name, object Wert)[] parameter)
+        private static object Ausfuehren(string sql, params (string Name, object Wert)[] parameter)
         {
             var sqlWrite = new BfSqlWrite("oTran");
             Assert.True(sqlWrite.bConnect().elOk);
+            object result;
             using (var command = new SqlCommand(sql, sqlWrite.oConn))
             {
                 foreach (var (name, wert) in parameter)
                     command.Parameters.AddWithValue(name, wert);
-                command.ExecuteNonQuery();
+                result = command.ExecuteScalar();
             }
             sqlWrite.bDisConnect();
+            return result;
         }
 
         /// <summary>
@@ -220,14 +222,17 @@ namespace Enterprise.Tests.pelveRel
 
         // 3. A list and a search
 
-        [Fact]
-        public void OrderListFindsTheOrdersOfTheLookupText()
+        /// <summary>
+        /// Two orders of one supplier, each with one position on a service (artyp L) of its own; the
+        /// first has the text "Jobsa Bestellung n" and the service "Jobsa Artikel n".
+        /// </summary>
+        private static int BestellungenAnlegen(int belnr)
         {
-            int lfnummer = NeueNummer(), belnr = NeueNummer();
+            int lfnummer = NeueNummer();
             int adnummer = AdresseAnlegen("Jobsa Lieferant " + lfnummer);
             Ausfuehren("INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@nr, @man, @ad)",
                 ("@nr", lfnummer), ("@man", ExeStart.DDman.nLief), ("@ad", adnummer));
-            foreach (var (belid, text) in new[] { (belnr, "Jobsa Bestellung " + belnr), (NeueNummer(), "Jobsa Sonstiges " + belnr) })
+            foreach (var (belid, name) in new[] { (belnr, "Jobsa"), (NeueNummer(), "Jobsa Anderer") })
             {
                 var bestlk = DDFactoryRead.CreateRead("bestlk");
                 var row = bestlk.fSelectLeer().fGetDataTable().Rows.Add();
@@ -237,23 +242,40 @@ namespace Enterprise.Tests.pelveRel
                 row["lbbelnr"] = belid;
                 row["lbliefnr"] = lfnummer;
                 row["lblfmankey"] = ExeStart.DDman.nLief;
-                row["lbtext"] = text;
+                row["lbtext"] = name + " Bestellung " + belnr;
                 row["lbdatum"] = new DateTime(2024, 5, 17);
                 var saved = DDFactoryWrite.CreateWrite("bestlk").fIfExistsUpdateElseInsert(bestlk.fRowToPrimKey(row), row);
                 Assert.True(saved.elOk, saved.ecMessage);
-            }
 
+                var aridnr = Convert.ToInt32(Ausfuehren("INSERT INTO ael (armankey, artyp, aranummer, arben) VALUES (@man, 'L', @nr, @ben) SELECT SCOPE_IDENTITY()",
+                    ("@man", ExeStart.DDman.nAel), ("@nr", "J" + belid), ("@ben", name + " Artikel " + belnr)));
+                Ausfuehren("INSERT INTO bestlp (lpmankey, lpbeltyp, lpbelnr, lpbelid, lpposnr, lpidnr, lpstueck) VALUES (@man, 'B', @nr, @nr, 1, @idnr, 2)",
+                    ("@man", ExeStart.DDman.nAktiverMandant), ("@nr", belid), ("@idnr", aridnr));
+            }
+            return lfnummer;
+        }
+
+        [Theory]
+        [InlineData("tText", "jobsa bestellung {0}")]
+        [InlineData("tmaname", "jobsa artikel {0}")]
+        public void OrderListFindsTheOrdersOfTheLookupText(string field, string text)
+        {
+            int belnr = NeueNummer();
+            int lfnummer = BestellungenAnlegen(belnr);
+
+            // By order text the list shows the orders, by article name their positions.
             var list = DDFactoryReadSelect.CreateReadSelect("bsekkopf").fSelectRows(new Dictionary<string, object>
             {
                 ["cb_Beleg"] = true,
                 ["cb_belegart"] = "B",
-                ["tText"] = "jobsa bestellung " + belnr,
+                ["cb_makat"] = 2,   // the kind of position: services
+                [field] = string.Format(text, belnr),
             });
 
             Assert.True(list.elOk, list.ecMessage);
             var found = Assert.Single(list.fGetDataTable().AsEnumerable());
             Assert.Equal(belnr, found.Field<int>("lbbelnr"));
-            Assert.Equal("Jobsa Lieferant " + lfnummer, found.Field<string>("adname2").Trim());
+            Assert.Equal(lfnummer, found.Field<int>("lbliefnr"));
         }
 
         [Fact]

@@ -257,7 +257,7 @@ namespace Enterprise.Tests.pelveRel
 
         [Theory]
         [InlineData("tText", "jobsa bestellung {0}")]
-        [InlineData("tmaname", "jobsa artikel {0}")]
+        [InlineData("tManame", "jobsa artikel {0}")]
         public void OrderListFindsTheOrdersOfTheLookupText(string field, string text)
         {
             int belnr = NeueNummer();
@@ -267,7 +267,7 @@ namespace Enterprise.Tests.pelveRel
             var list = DDFactoryReadSelect.CreateReadSelect("bsekkopf").fSelectRows(new Dictionary<string, object>
             {
                 ["cb_Beleg"] = true,
-                ["cb_belegart"] = "B",
+                ["cb_BelegArt"] = "B",
                 ["cb_makat"] = 2,   // the kind of position: services
                 [field] = string.Format(text, belnr),
             });
@@ -276,6 +276,28 @@ namespace Enterprise.Tests.pelveRel
             var found = Assert.Single(list.fGetDataTable().AsEnumerable());
             Assert.Equal(belnr, found.Field<int>("lbbelnr"));
             Assert.Equal(lfnummer, found.Field<int>("lbliefnr"));
+        }
+
+        [Fact]
+        public void OrderListLeavesOutTheLookupFieldsLeftEmpty()
+        {
+            int belnr = NeueNummer();
+            int lfnummer = BestellungenAnlegen(belnr);
+
+            var list = DDFactoryReadSelect.CreateReadSelect("bsekkopf").fSelectRows(new Dictionary<string, object>
+            {
+                ["cb_Beleg"] = true,
+                ["cb_BelegArt"] = "B",
+                ["tText"] = DBNull.Value,
+                ["tManame"] = " ",
+                ["tBeakz"] = "x",
+                ["tNummer"] = lfnummer,
+            });
+
+            Assert.True(list.elOk, list.ecMessage);
+            var rows = list.fGetDataTable().AsEnumerable().ToList();
+            Assert.Equal(2, rows.Count);
+            Assert.All(rows, r => Assert.Equal(lfnummer, r.Field<int>("lbliefnr")));
         }
 
         [Fact]

@@ -300,28 +300,53 @@ namespace Enterprise.Tests.pelveRel
             Assert.All(rows, r => Assert.Equal(lfnummer, r.Field<int>("lbliefnr")));
         }
 
+        private static DataRow Suchzeile(string adname2, bool mitAnschriften)
+        {
+            var searchRow = new DataTable("suche");
+            searchRow.Columns.Add("adname2", typeof(string));
+            searchRow.Columns.Add("xmitanschriften", typeof(bool));
+            searchRow.Columns.Add("xnuraktuelle", typeof(bool));
+            searchRow.Columns.Add("xnichtaktiv", typeof(bool));
+            return searchRow.Rows.Add(adname2, mitAnschriften, false, false);
+        }
+
+        private static DDretSearchDataTable Suchen(DataRow row) =>
+            ((IDDSu)DDFactorySearch.CreateSearch("Sukd")).SearchRecords(row, new[] { "adname2" }, 0, false, new string[0], null);
+
         [Fact]
         public void CustomerSearchFindsTheCustomersOfTheSearchTerm()
         {
             int kdnummer = NeueNummer();
             KundeAnlegen(kdnummer, AdresseAnlegen("Jobsa Gesucht " + kdnummer));
             KundeAnlegen(NeueNummer(), AdresseAnlegen("Jobsa Nicht " + kdnummer));
-            var search = (IDDSu)DDFactorySearch.CreateSearch("Sukd");
-            var searchRow = new DataTable("suche");
-            searchRow.Columns.Add("adname2", typeof(string));
-            searchRow.Columns.Add("xmitanschriften", typeof(bool));
-            searchRow.Columns.Add("xnuraktuelle", typeof(bool));
-            searchRow.Columns.Add("xnichtaktiv", typeof(bool));
-            var row = searchRow.Rows.Add("jobsa gesucht " + kdnummer, false, false, false);
 
-            var result = search.SearchRecords(row, new[] { "adname2" }, 0, false, new string[0], null);
-            row["adname2"] = "jobsa keiner " + kdnummer;
-            var none = search.SearchRecords(row, new[] { "adname2" }, 0, false, new string[0], null);
+            var result = Suchen(Suchzeile("jobsa gesucht " + kdnummer, false));
+            var none = Suchen(Suchzeile("jobsa keiner " + kdnummer, false));
 
             Assert.True(result.elOk, result.ecMessage);
             Assert.Equal(kdnummer, Assert.Single(result.fGetDataTable().AsEnumerable()).Field<int>("kdnummer"));
             Assert.True(none.elOk, none.ecMessage);
             Assert.Equal(0, none.enCount);
+        }
+
+        [Fact]
+        public void CustomerSearchWithAddressesFindsTheCustomerByAFurtherAddress()
+        {
+            int kdnummer = NeueNummer();
+            KundeAnlegen(kdnummer, AdresseAnlegen("Jobsa Haupt " + kdnummer));
+            // DDWkundenan never runs fInit, so its key conditions lack the table name (".krnummer = ..."): bfSql.
+            Ausfuehren("INSERT INTO kundenan (krnummer, krlfdnr, krmankey, kradnummer) VALUES (@nr, 1, @man, @ad)",
+                ("@nr", kdnummer), ("@man", ExeStart.DDman.nKunden), ("@ad", AdresseAnlegen("Jobsa Lager " + kdnummer)));
+
+            var without = Suchen(Suchzeile("jobsa lager " + kdnummer, false));
+            var with = Suchen(Suchzeile("jobsa lager " + kdnummer, true));
+
+            Assert.True(without.elOk, without.ecMessage);
+            Assert.Equal(0, without.enCount);
+            Assert.True(with.elOk, with.ecMessage);
+            var found = Assert.Single(with.fGetDataTable().AsEnumerable());
+            Assert.Equal(kdnummer, found.Field<int>("kdnummer"));
+            Assert.Equal("Jobsa Lager " + kdnummer, found.Field<string>("adname2").Trim());
         }
 
         // 4. Presets over EF6

@@ -72,7 +72,11 @@ namespace Enterprise.Tests.pelveRel
             Assert.True(result.elOk, result.ecMessage);
         }
 
-        /// <summary>Where the program has no writer for the columns a read joins on: bfSql's connection, with parameters.</summary>
+        /// <summary>
+        /// Rows no writer of the program stores as the reads need them (DDWlief has no lfadnummer,
+        /// DDWbestlp and DDWkundenan never run fInit; the article as bare as a position needs it):
+        /// bfSql's connection, with parameters. Gives the first value the statement selects.
+        /// </summary>
         private static object Ausfuehren(string sql, params (string Name, object Wert)[] parameter)
         {
             var sqlWrite = new BfSqlWrite("oTran");

@@ -127,7 +127,7 @@ internal sealed class DDVeService : IDDVe
                 {
                     var e1 = Convert.ToDateTime(ve.Value);
                     // DateTime.MinValue means no date and is stored empty.
-                    sqlExpression = e1 != DateTime.MinValue ? SqlFuncString.CharExp((DateTime?)e1, false) : string.Empty;
+                    sqlExpression = e1 != DateTime.MinValue ? SqlFuncString.CharExp((DateTime?)e1, false).StripQuotes() : string.Empty;
                     sqlType = "D";
                 }
 
@@ -138,7 +138,7 @@ internal sealed class DDVeService : IDDVe
                     if (voreinstellung != null)
                     {
                         // Existing rows get the expression as built, while new rows get it with
-                        // quotes stripped, so the same value can be stored in two forms.
+                        // quotes stripped, so a text holding quotes can be stored in two forms.
                         voreinstellung.Wert = sqlExpression;
                         voreinstellung.Typ = sqlType;
                     }

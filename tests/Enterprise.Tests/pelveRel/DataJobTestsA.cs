@@ -358,16 +358,18 @@ namespace Enterprise.Tests.pelveRel
         [Fact]
         public void PresetIsSavedAndReadBackAsItsType()
         {
-            int id = 900_000 + NeueNummer() % 100_000 * 2;
+            int id = 900_000 + NeueNummer() % 100_000 * 3;
             var presets = new[]
             {
                 new PresetChangerModel { ID = id, ValueType = typeof(int), Value = 42 },
                 new PresetChangerModel { ID = id + 1, ValueType = typeof(string), Value = "Jobsa" },
+                new PresetChangerModel { ID = id + 2, ValueType = typeof(DateTime), Value = new DateTime(2024, 5, 17) },
             };
 
             // As a preset editor: load, block, save, release on close.
             var editor = DDFactoryVe.CreateVe(VoreinstellungGruppe.Voreinstellung);
-            editor.GetVe(id);
+            foreach (var preset in presets)
+                editor.GetVe(preset.ID);
             var blocked = editor.TryBlockVeID(id);
             var saved = editor.SaveVe(presets);
             editor.DiscardBlock();
@@ -378,6 +380,7 @@ namespace Enterprise.Tests.pelveRel
             // Numbers come back as decimal, whatever type they were saved with.
             Assert.Equal(42m, ve.GetVe(id).Value);
             Assert.Equal("Jobsa", ve.GetVe(id + 1).Value);
+            Assert.Equal(new DateTime(2024, 5, 17), ve.GetVe(id + 2).Value);
         }
 
         [Fact]

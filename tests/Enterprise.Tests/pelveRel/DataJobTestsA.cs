@@ -384,21 +384,27 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
-        public void GlobalPresetIsSavedAndReadBack()
+        public void GlobalPresetIsSavedAndReadBackAndZeroShowsItsDefault()
         {
-            string text = "Jobsa " + NeueNummer();
+            // Preset 1 is the number in column vg2 of row G01; a stored 0 shows as 1.
+            int wert = 2 + NeueNummer() % 900;
+            PresetChangerModel Preset(int value) => new PresetChangerModel { ID = 1, ValueType = typeof(int), Value = value };
 
             var editor = DDFactoryVeGlobal.CreateVe(VoreinstellungGruppe.Voreinstellung);
-            editor.GetVe(2194);
-            var blocked = editor.TryBlockVeID(2194);
-            var saved = editor.SaveVe(new[] { new PresetChangerModel { ID = 2194, ValueType = typeof(string), Value = text } });
+            editor.GetVe(1);
+            var blocked = editor.TryBlockVeID(1);
+            var savedZero = editor.SaveVe(new[] { Preset(0) });
+            var zero = DDFactoryVeGlobal.CreateVe(VoreinstellungGruppe.Voreinstellung).GetVe(1);
+            var saved = editor.SaveVe(new[] { Preset(wert) });
             editor.DiscardBlock();
-            var ve = DDFactoryVeGlobal.CreateVe(VoreinstellungGruppe.Voreinstellung).GetVe(2194);
+            var ve = DDFactoryVeGlobal.CreateVe(VoreinstellungGruppe.Voreinstellung).GetVe(1);
 
             Assert.True(blocked.elOk, blocked.ecMessage);
+            Assert.True(savedZero.elOk, savedZero.ecMessage);
+            Assert.Equal(1, zero.Value);
             Assert.True(saved.elOk, saved.ecMessage);
-            Assert.Equal(typeof(string), ve.ValueType);
-            Assert.Equal(text, ((string)ve.Value).Trim());
+            Assert.Equal(typeof(int), ve.ValueType);
+            Assert.Equal(wert, ve.Value);
         }
     }
 }

@@ -1,0 +1,401 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using ExeStart;
+using fenvoBex.Models;
+using global::pelveRel;
+using global::pelveRel.DDFactory;
+using global::pelveRel.Logistik;
+using Xunit;
+using Resources = dnI18n.Properties.Resources;
+
+namespace Enterprise.Tests.pelveRel
+{
+    /// <summary>
+    /// Data-job tests: the business functions, an evaluation and the help desk run on the SQL Server
+    /// stand-in (127.0.0.1:1433, database mention with 001_pelveRel/sql/schema.sql applied), as the
+    /// program calls them. Each test writes its own rows, through the program's own writer where one
+    /// exists and lets the example user write, else with parameters on bfSql's connection, under keys
+    /// of its own run.
+    /// </summary>
+    [Collection("AppGlob")]
+    public class DataJobTestsB
+    {
+        private static readonly Random Zufall = new Random();
+
+        /// <summary>A number no earlier run has used, for keys of the rows a test writes.</summary>
+        private static int Neu(int von, int bis)
+        {
+            lock (Zufall)
+                return Zufall.Next(von, bis);
+        }
+
+        private static string NeuerKey(string anfang, int laenge) =>
+            anfang + string.Concat(Enumerable.Range(0, laenge - anfang.Length).Select(_ => (char)('A' + Neu(0, 26))));
+
+        /// <summary>
+        /// The example settings, with the given entries added to their sections (e.g. a right of the
+        /// user in _vbkenn or a setting in _ve).
+        /// </summary>
+        private static void Init(params (string section, string entry, string value)[] extras)
+        {
+            var directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(directory.FullName, "example", "settings.xml")))
+                directory = directory.Parent;
+            var settings = File.ReadAllText(Path.Combine(directory.FullName, "example", "settings.xml"));
+            foreach (var (section, entry, value) in extras)
+                settings = settings.Replace($"</{section}>", $"<{section}.{entry}>{value}</{section}.{entry}></{section}>");
+            AppGlob.Instance.VfpDotNetXmlInit(settings);
+        }
+
+        /// <summary>A statement with parameters @p0, @p1, ... on bfSql's own connection.</summary>
+        private static DataTable Sql(string statement, params object[] values)
+        {
+            var sql = new BfSqlWrite("oTran");
+            var connect = sql.bConnect();
+            Assert.True(connect.elOk, connect.ecMessage);
+            try
+            {
+                using (var command = new SqlCommand(statement, sql.oConn))
+                {
+                    for (var i = 0; i < values.Length; i++)
+                        command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                    var table = new DataTable();
+                    new SqlDataAdapter(command).Fill(table);
+                    return table;
+                }
+            }
+            finally
+            {
+                sql.bDisConnect();
+            }
+        }
+
+        /// <summary>
+        /// An empty row of a writer's table as a form holds it: every field of its definitions, text
+        /// empty, numbers 0, dates empty.
+        /// </summary>
+        private static DataRow NeueZeile(IDDWrite write, params (string feld, object wert)[] werte)
+        {
+            var table = new DataTable(write.ecDbTabName);
+            foreach (var feld in write.fGetFelderDef())
+            {
+                var type = feld.Value.ecTyp switch
+                {
+                    "I" => typeof(int),
+                    "N" => typeof(decimal),
+                    "D" or "T" => typeof(DateTime),
+                    "L" => typeof(bool),
+                    _ => typeof(string)
+                };
+                table.Columns.Add(feld.Key, type);
+            }
+            var row = table.NewRow();
+            foreach (DataColumn column in table.Columns)
+                row[column] = column.DataType == typeof(string) ? "" : column.DataType == typeof(DateTime) ? DBNull.Value
+                    : column.DataType == typeof(bool) ? false : Convert.ChangeType(0, column.DataType);
+            foreach (var (feld, wert) in werte)
+                row[feld] = wert ?? DBNull.Value;
+            table.Rows.Add(row);
+            return row;
+        }
+
+        private static void Schreiben(string tabelle, params (string feld, object wert)[] werte)
+        {
+            var write = DDFactoryWrite.CreateWrite(tabelle);
+            var result = write.fInsert(NeueZeile(write, werte));
+            Assert.True(result.elOk, result.ecMessage);
+        }
+
+        #region running numbers
+
+        [Fact]
+        public void RunningNumbersOfAKeyFollowOneAnother()
+        {
+            Init();
+            var key = NeuerKey("Q", 3);
+
+            var erste = Bf.Get_Belegnr(key);
+            var zweite = Bf.Get_Belegnr(key);
+            var block = Bf.Get_Belegnr(key, 9, 3);
+            var danach = Bf.Get_Belegnr(key);
+
+            Assert.True(erste.enIntValue > 0, erste.ecMessage);
+            Assert.Equal(erste.enIntValue + 1, zweite.enIntValue);
+            Assert.Equal(zweite.enIntValue + 1, block.enIntValue);
+            Assert.Equal(block.enIntValue + 3, danach.enIntValue);
+            Assert.Equal("", danach.ecMessage);
+        }
+
+        [Fact]
+        public void RunningNumberStopsAtTheLastNumberOfItsPlaces()
+        {
+            Init();
+            var key = NeuerKey("Q", 3);
+
+            // With one place the last number is 8, whose successor 9 is all nines.
+            var nummern = Enumerable.Range(0, 8).Select(_ => Bf.Get_Belegnr(key, 1)).ToList();
+
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, -1 }, nummern.Select(n => n.enIntValue));
+            Assert.Equal(Resources._t0035_1_die_hoechste_laufende_nr_ist_erreicht, nummern.Last().ecMessage);
+        }
+
+        [Fact]
+        public void RunningNumberOfTheContextCountsUpToItsLimit()
+        {
+            Init();
+            var key = NeuerKey("DSB", 10);
+
+            var nummern = Enumerable.Range(0, 9).Select(_ => Bf.GetLaufendeNummer(key, 1)).ToList();
+
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8, -1 }, nummern.Select(n => n.enIntValue));
+            Assert.StartsWith(Resources._t0035_1_die_hoechste_laufende_nr_ist_erreicht, nummern.Last().ecMessage);
+            Assert.EndsWith(Resources._t0035_2_keine_vergabe_moeglich, nummern.Last().ecMessage);
+        }
+
+        #endregion
+
+        #region exchange rates
+
+        [Theory]
+        [InlineData("2024-03-01", 110, 100)]   // the January rate 1.10
+        [InlineData("2024-07-01", 120, 100)]   // the June rate 1.20
+        [InlineData("2023-12-01", 120, 0)]     // no rate yet: nothing to convert with
+        public void AmountIsConvertedWithTheRateInForceOnTheRowsDate(string datum, decimal betrag, decimal expected)
+        {
+            // Right 766 lets the user edit the currency table.
+            Init(("_vbkenn", "766", "1"));
+            var waehrung = NeuerKey("X", 4);
+            Schreiben("kowaeh", ("koukey", waehrung), ("koutext", "Testwährung " + waehrung));
+            Sql("INSERT INTO kowaeh2 (koukey2, koudatum2, koukurs2, koueinh2, koudez2, koubkey2) VALUES (@p0, @p1, @p2, 1, 2, 'EUR')",
+                waehrung, new DateTime(2024, 1, 1), 1.10m);
+            Sql("INSERT INTO kowaeh2 (koukey2, koudatum2, koukurs2, koueinh2, koudez2, koubkey2) VALUES (@p0, @p1, @p2, 1, 2, 'EUR')",
+                waehrung, new DateTime(2024, 6, 1), 1.20m);
+            var table = new DataTable();
+            table.Columns.Add("preis", typeof(decimal));
+            table.Columns.Add("waeh", typeof(string));
+            table.Columns.Add("datum", typeof(DateTime));
+            table.Columns.Add("kurs", typeof(decimal));
+            table.Columns.Add("einh", typeof(decimal));
+            // No rate on the row: BetragUmrechnen looks it up.
+            var row = table.Rows.Add(betrag, waehrung, DateTime.Parse(datum), 0m, 0m);
+
+            Assert.Equal(expected, bfBelInfo.RowBetragToMandWaeh(row, "preis", "waeh", "datum", "kurs", "einh"));
+        }
+
+        #endregion
+
+        #region cash closing
+
+        [Fact]
+        public void CashClosingCheckNamesTheRegistersWhoseLastDayIsOpen()
+        {
+            // Right 207 lets the user edit the registers.
+            Init(("_vbkenn", "207", "1"));
+            foreach (var kasse in new[] { 901, 902 })
+            {
+                var write = DDFactoryWrite.CreateWrite("kokassn");
+                var result = write.fInsert(NeueZeile(write, ("koknnummer", kasse), ("koknname", "Kasse " + kasse), ("koknwaeh", "EUR")));
+                // A register of an earlier run is there already.
+                Assert.True(result.elOk || result.enMessageId == 29, result.ecMessage);
+            }
+            // 901 closed its last day, 902 closed an earlier one but not its last.
+            Schreiben("kassprot", ("kpknnummer", 901), ("kpdatum", new DateTime(2024, 5, 10)), ("kpclose", 1));
+            Schreiben("kassprot", ("kpknnummer", 902), ("kpdatum", new DateTime(2024, 5, 3)), ("kpclose", 1));
+            Schreiben("kassprot", ("kpknnummer", 902), ("kpdatum", new DateTime(2024, 5, 10)), ("kpclose", 0));
+
+            var result2 = global::dnView.Services.BfService.WoechentlicherKassenAbschlussPruefen();
+
+            Assert.False(result2.elOk);
+            Assert.StartsWith(Resources._t1070_1_kein_wochenabschluss, result2.ecMessage);
+            var kassen = result2.ecMessage.Substring(result2.ecMessage.LastIndexOf("(" + Resources._tsg_388 + " ") + Resources._tsg_388.Length + 2)
+                .TrimEnd(')').Split(new[] { ", " }, StringSplitOptions.None);
+            Assert.Contains("902", kassen);
+            Assert.DoesNotContain("901", kassen);
+        }
+
+        #endregion
+
+        #region stock removal
+
+        [Fact]
+        public void StockIsTakenFromTheLocationWithTheLowestQuantityFirst()
+        {
+            // Method 1 of setting 1851: the lowest quantity first.
+            Init(("_ve", "1851", "1"));
+            var idNr = Neu(900000, 2000000000);
+            foreach (var (lagerort, menge) in new[] { ("A", 5m), ("B", 8m) })
+            {
+                var einbuchen = new BuchenBestaendeJeLagerOrt();
+                einbuchen.Bestand0();
+                einbuchen.BookInventory.Control = "BUCHEN";
+                einbuchen.BookInventory.IdNr = idNr;
+                einbuchen.BookInventory.Lager = "HL";
+                einbuchen.BookInventory.Lago1 = lagerort;
+                einbuchen.BookInventory.Menge = menge;
+                einbuchen.BookInventory.ManKey = DDman.nAktiverMandant;
+                var gebucht = einbuchen.BBL(null);
+                Assert.True(gebucht.elOk, gebucht.ecMessage);
+            }
+            var protokoll = new DataTable();
+            protokoll.Columns.Add("boidnr", typeof(int));
+            protokoll.Columns.Add("boposnr", typeof(int));
+            protokoll.Columns.Add("bostueck", typeof(decimal));
+            protokoll.Columns.Add("bolager", typeof(string));
+            protokoll.Columns.Add("bolago1", typeof(string));
+            var abbuchen = new BuchenBestaendeJeLagerOrt();
+            abbuchen.Bestand0();
+            abbuchen.BookInventory.Control = "LAGBUC";
+            abbuchen.BookInventory.IdNr = idNr;
+            abbuchen.BookInventory.Lager = "HL";
+            abbuchen.BookInventory.Menge = 7;
+            abbuchen.BookInventory.BelTyp = "L";
+            abbuchen.BookInventory.BelNr = 1;
+            abbuchen.BookInventory.PosNr = 1;
+            abbuchen.BookInventory.Table = protokoll;
+
+            var result = abbuchen.BBL(null);
+
+            Assert.True(result.elOk, result.ecMessage);
+            Assert.Equal("A:5 B:2", string.Join(" ", protokoll.AsEnumerable().OrderBy(r => r.Field<string>("bolago1"))
+                .Select(r => $"{r.Field<string>("bolago1").Trim()}:{r.Field<decimal>("bostueck"):0}")));
+            var bestand = Sql("SELECT aolago1, SUM(ammenge) AS menge FROM aellago INNER JOIN aellagm ON amaokey = aokey WHERE aoidnr = @p0 GROUP BY aolago1", idNr);
+            Assert.Equal("B:6", string.Join(" ", bestand.AsEnumerable().Select(r => $"{r.Field<string>("aolago1").Trim()}:{r.Field<decimal>("menge"):0}")));
+            Assert.Equal(2, Sql("SELECT bolago1 FROM lagerplago WHERE boidnr = @p0", idNr).Rows.Count);
+        }
+
+        #endregion
+
+        #region evaluation
+
+        [Fact]
+        public void EvaluationWithItsOwnStatementShowsTheRowsItSelects()
+        {
+            Init();
+            var kasse = Neu(100000, 2000000000);
+            Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 3)), ("kpwechgeld", 50m), ("kpclose", 1));
+            Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 10)), ("kpwechgeld", 75m), ("kpclose", 0));
+            var auswertung = Neu(100000, 2000000000);
+            Sql("INSERT INTO iaheader (ihnr, ihfileid, ihkat, ihname, ihbea, ihprotect, ihpublic, ihpfad, ihbeschr, ihkatid, ihonline, ihtop, ihtopgr, ihhistdb, "
+                + "ihimport, ihexpdatei, ihnoshow, ihimpexpd, ihsuform, ihrepnr, ihexpcopy, ihmandve) "
+                + "VALUES (@p0, 0, '', @p1, 1, 0, 1, '', @p2, 0, 0, 0, 0, 0, 0, '', 0, 0, '', 0, '', 0)",
+                auswertung, "Kassenprotokoll " + kasse,
+                $"SELECT kpdatum, kpwechgeld, kpclose FROM kassprot WHERE kpknnummer = {kasse} ORDER BY kpdatum");
+            Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iakon2, iakon3, iaid, iasort, iadesc, iazsumm, iagsumm, iacol, iawidth, iaalign, iaoperator, "
+                + "ianvon, ianbis, iaor, iakonst, iadec, iawsname, iaiddbf, iakon3dbf, iafiltbez, iafunkgrup, iafunkges, iasortgr, iadescgr, iafiltgr, "
+                + "iacalctyp, iaausdrgr, iaausdrges, iasortnoz, iagesvonz, iasql) "
+                + "VALUES (@p0, 1, 'Datum', '', '', 1, 0, 0, 0, 0, 1, 10, 0, 0, 0, 0, 0, 0, 0, '', 0, '', '', 0, 0, 0, 0, 0, ' ', '', '', 0, 0, '')",
+                auswertung);
+
+            var (rows, fields) = global::dnView.Services.BfService.GetEvalutation(auswertung, "", new EvaluationModel());
+
+            Assert.NotNull(rows);
+            Assert.Equal("20240503:50:1 20240510:75:0", string.Join(" ", rows.AsEnumerable()
+                .Select(r => $"{r.Field<DateTime>("kpdatum"):yyyyMMdd}:{r.Field<decimal>("kpwechgeld"):0}:{r.Field<int>("kpclose")}")));
+            Assert.Equal("Datum", Assert.Single(fields).IaKon1);
+            Assert.Equal(2, Sql("SELECT inscount FROM iaprot WHERE insnr = @p0", auswertung).Rows[0].Field<int>("inscount"));
+        }
+
+        #endregion
+
+        #region help desk
+
+        [Fact]
+        public void TicketWrittenIsListedWithTheOpenTicketsOfTheClient()
+        {
+            Init();
+            var nummer = Neu(100000, 2000000000);
+            Schreiben("hdmain", ("hdnummer", nummer), ("hdhist", 0), ("hdtitel", "Drucker druckt nicht " + nummer), ("hdtext1", "Seit heute früh"),
+                ("hdwsname", DDdspath._dWorkStation), ("hdwsdatum", DateTime.Today), ("hdwszeit", "0930"), ("hdkdmankey", DDman.nKunden));
+
+            var liste = DDFactoryReadSelect.CreateReadSelect("lihd").fSelectRows("");
+
+            Assert.True(liste.elOk, liste.ecMessage);
+            var ticket = Assert.Single(liste.fGetDataTable().AsEnumerable(), r => r.Field<int>("hdnummer") == nummer);
+            Assert.Equal("Drucker druckt nicht " + nummer, ticket.Field<string>("hdtitel").Trim());
+            Assert.Equal(DateTime.Today, ticket.Field<DateTime>("hdwsdatum"));
+        }
+
+        [Fact]
+        public void ReminderWrittenIsDeletedWithItsHistoryKept()
+        {
+            Init();
+            var kunde = Neu(100000, 2000000000).ToString();
+            var gespeichert = Wiedervorlage.Speichern(1, "KD", kunde, "", "Rückruf", "wegen Angebot", 0, "Frau Muster", "0123", "Muster GmbH");
+            Assert.True(gespeichert.elOk, gespeichert.ecMessage);
+            var wvid = Sql("SELECT wvid FROM wvor WHERE wvnummer = @p0", kunde).Rows.Cast<DataRow>().Single().Field<int>("wvid");
+            fenvoBex.Global.Wvor = new Lazy<WiedervorlageParameter>(() => new WiedervorlageParameter { Art = "KD", StammNr = kunde, Recno = wvid });
+
+            var result = global::dnView.Services.BfService.Wvor_Loeschen(true);
+
+            Assert.True(result.elOk, result.ecMessage);
+            Assert.Equal(0, Sql("SELECT wvid FROM wvor WHERE wvid = @p0", wvid).Rows.Count);
+            var historie = Sql("SELECT wvhinweis, wvansprech FROM xwvor WHERE wvid = @p0", wvid).Rows.Cast<DataRow>().Single();
+            Assert.Equal("Rückruf", historie.Field<string>("wvhinweis").Trim());
+            Assert.Equal("Frau Muster", historie.Field<string>("wvansprech").Trim());
+        }
+
+        /// <summary>
+        /// An article kept without stock whose serial number came in by a goods receipt: its own-stock
+        /// row (eigbest) as the form checks a new one, which writes it and takes the number out.
+        /// </summary>
+        private static (DataRow row, IDDWrite write) EigenbestandZeile(int idNr, string seriennr)
+        {
+            var write = DDFactoryWrite.CreateWrite("eigbest");
+            var row = NeueZeile(write, ("ebdatum", DateTime.Today), ("ebidnr", idNr), ("ebmenge", 1m), ("ebbeakz", 1), ("eblager", "HL"),
+                ("ebseriennr", seriennr), ("ebwszeit", "1000"));
+            row.Table.Columns.Add("artyp", typeof(string));
+            row.Table.Columns.Add("arsernr", typeof(int));
+            row.Table.Columns.Add("archargen", typeof(int));
+            row.Table.Columns.Add("aridnr", typeof(int));
+            row["artyp"] = "A";
+            row["arsernr"] = 1;
+            row["archargen"] = 0;
+            row["aridnr"] = idNr;
+            var view = new DataTable();
+            view.Columns.Add("ebinvnr", typeof(string));
+            row.Table.ExtendedProperties["lSammelabwicklung"] = false;
+            row.Table.ExtendedProperties["lMeldungFrage"] = false;
+            row.Table.ExtendedProperties["lLagerortEingabeErforderlich"] = false;
+            row.Table.ExtendedProperties["ViewTabelle"] = view;
+            return (row, write);
+        }
+
+        [Fact]
+        public void SerialNumberInStockIsAssignedToOwnStockOnce()
+        {
+            // Setting 1317: own stock of serial-number articles needs the number.
+            Init(("_ve", "1317", "1"));
+            var idNr = Neu(900000, 2000000000);
+            var seriennr = "SN-" + idNr;
+            if (Sql("SELECT kobnummer FROM kobea WHERE kobnummer = 1").Rows.Count == 0)
+                Sql("INSERT INTO kobea (kobnummer, kobname) VALUES (1, @p0)", DDbea.KOBNAME);
+            Sql("INSERT INTO ael (aridnr, armankey, aranummer, arben, artyp, arohnebest, armwstsatz) VALUES (@p0, @p1, @p2, 'Bohrmaschine', 'A', 1, 1)",
+                idNr, DDman.nAel, "T" + idNr);
+            Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager, mlbestand, mlekpreis) VALUES (@p0, @p1, 'HL', 1, 80)", idNr, DDman.nAktiverMandant);
+            // The goods receipt that brought the number in.
+            Sql("INSERT INTO serien (seaus, sesernr, seidnr, sechargen, seserac, sebeltyp, sebelnr, sedatum, selager, semankey, sestorno) "
+                + "VALUES (0, @p0, @p1, 0, 1, 'W', 1, @p2, 'HL', @p3, ' ')", seriennr, idNr, DateTime.Today.AddDays(-7), DDman.nAktiverMandant);
+
+            var (row, write) = EigenbestandZeile(idNr, seriennr);
+            var result = write.fRowPruefen(row);
+
+            Assert.True(result.elOk, result.ecMessage + string.Join(" ", result.fPruefListeGet().Select(f => f.ecMessage)));
+            Assert.True(row.Field<int>("ebbelnr") > 0);
+            var serien = Sql("SELECT seaus, sebeltyp, sebelid FROM serien WHERE sesernr = @p0 AND seidnr = @p1 ORDER BY seserid", seriennr, idNr);
+            Assert.Equal(2, serien.Rows.Count);
+            Assert.True(serien.Rows[1].Field<bool>("seaus"));
+            Assert.Equal(row.Field<int>("ebsatzid"), serien.Rows[1].Field<int>("sebelid"));
+            // Taken out once, the number is no longer there for the next own-stock row.
+            Assert.Equal(Resources._t0316_sernr_aus_erfasst, global::dnView.Services.SerienVerwService.Pruefen_Sesernr(1, 1, 0, seriennr, idNr, "HL"));
+            var (zweite, write2) = EigenbestandZeile(idNr, seriennr);
+            Assert.False(write2.fRowPruefen(zweite).elOk);
+            Assert.Equal(mellaVio.Properties.Resources._t0316_sernr_aus_erfasst, zweite.GetColumnError("ebseriennr"));
+        }
+
+        #endregion
+    }
+}

@@ -598,7 +598,7 @@ GO
 
 -- writer DDWaellagm (001_pelveRel/src/DDWrite/DDWTab/DDWaellagm.cs:5)
 CREATE TABLE dbo.aellagm (
-    amkey int NOT NULL DEFAULT 0,
+    amkey int NOT NULL IDENTITY(1,1),
     amaokey int NULL DEFAULT 0,
     ammenge numeric(15,3) NULL DEFAULT 0,
     amdate datetime NULL,
@@ -608,7 +608,7 @@ GO
 
 -- writer DDWaellago (001_pelveRel/src/DDWrite/DDWTab/DDWaellago.cs:8)
 CREATE TABLE dbo.aellago (
-    aokey int NOT NULL DEFAULT 0,
+    aokey int NOT NULL IDENTITY(1,1),
     aoidnr int NULL DEFAULT 0,
     aomankey int NULL DEFAULT 0,
     aosalag bit NULL DEFAULT 0,

@@ -26,6 +26,7 @@ public sealed partial class Session
 
     void Run(TSqlStatement statement, List<BatchItem> items)
     {
+        if (statement is InsertStatement or UpdateStatement or DeleteStatement or MergeStatement) BeforeFirstWrite();
         switch (statement)
         {
             case SelectStatement s: Select(s, items); break;
@@ -486,10 +487,28 @@ public sealed partial class Session
 
     // ---------------- transactions ----------------
 
+    /// <summary>Whether the open transaction has written yet.</summary>
+    bool tranWrote;
+
+    /// <summary>
+    /// SQL Server locks rows, SQLite the whole file: a transaction that has only read holds a snapshot, and once another
+    /// connection has written meanwhile (as SQL Server lets it, e.g. a history row written beside a row locked with
+    /// UPDLOCK), that snapshot can no longer write. So before its first write the transaction starts again (it has
+    /// written nothing to lose) and takes the write lock at once.
+    /// </summary>
+    void BeforeFirstWrite()
+    {
+        if (TranCount == 0 || tranWrote || savepoints.Count > 0) return;
+        Exec("ROLLBACK");
+        Exec("BEGIN IMMEDIATE");
+        tranWrote = true;
+    }
+
     void BeginTran(List<BatchItem> items)
     {
         if (TranCount == 0)
         {
+            tranWrote = false;
             Exec("BEGIN");
             items?.Add(new TransactionChange(true, false));
         }

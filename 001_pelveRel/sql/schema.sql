@@ -6368,7 +6368,7 @@ CREATE TABLE dbo.wvor (
     wvtelefon varchar(50) NULL DEFAULT '',
     wvansprech varchar(50) NULL DEFAULT '',
     wvneu int NULL DEFAULT 0,
-    wvid int NOT NULL DEFAULT 0,
+    wvid int NOT NULL IDENTITY(1,1),
     wvfaellig datetime NULL,
     wveingabe datetime NULL,
     wvbegin datetime NULL,

@@ -385,7 +385,7 @@ ORDER BY { abr("koudatum", ref artinfo)} DESC";
                 WaehrungsKuerzel = Extensions.ContainsColumn(row, "koukey" + dynVar) ? row.Field<string>("koukey" + dynVar) : string.Empty;
                 EwuWaehrung = Extensions.ContainsColumn(row, "kouewu") ? row.Field<int>("kouewu") : 0;
                 Datum = Extensions.ContainsColumn(row, "koudatum" + dynVar) ? row.Field<DateTime?>("koudatum" + dynVar) : null;
-                RappenRundung = Extensions.ContainsColumn(row, "koraprun") ? row.Field<decimal>("koraprun") : 0;
+                RappenRundung = Extensions.ContainsColumn(row, "koraprun") ? row.Field<int>("koraprun") : 0;
             }
         }
 

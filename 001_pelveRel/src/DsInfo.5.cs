@@ -497,7 +497,7 @@ namespace pelveRel
                     }
                 }
 
-                if (_fieldReplace.Any() && string.IsNullOrWhiteSpace(DsInfo.UserSql))
+                if (string.IsNullOrWhiteSpace(DsInfo.UserSql) && _fieldReplace.Any())
                 {
 
                     foreach ((string name, string exp) tuple in _fieldReplace)

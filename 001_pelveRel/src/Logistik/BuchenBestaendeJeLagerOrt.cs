@@ -282,7 +282,7 @@ bomankey, bobelid, bobeltyp, bobelnr, boposnr, boidnr, bolager, bolago1, bostuec
                                                                         blKey: this.BookInventory.LagoProtTyp, 
                                                                         blBelTyp: this.BookInventory.BelTyp, 
                                                                         blBelNr: this.BookInventory.BelNr, 
-                                                                        idNr: this.BookInventory.BelID, 
+                                                                        idNr: this.BookInventory.IdNr, 
                                                                         lagerName: this.BookInventory.Lager, 
                                                                         lago1: this.BookInventory.Lago1, 
                                                                         lago2: null, 

@@ -12,6 +12,7 @@ namespace pelveRel.DDWrite.DDWTab
         {
             ecDbTabName = "HDBEA";
             ecPrimKeyFeldName1 = "hbbnummer";
+            ecGetNameFeld = "kobname";
             enManKeyWert = ExeStart.DDman.nAktiverMandant;
 
             //DBFeldname, Typ, Länge, Nachkomma, Overflow, Maske, PrimKeyPflicht, PrimKeyNr, ManKeyWert, Autoinkrement, AutoTimestamp, Berechnet, 

@@ -110,7 +110,7 @@ namespace pelveRel.Logistik
             if (this.BookInventory.Bookings.MengeGebucht)
             {
                 // Mengen an den Lagerorten buchen
-                foreach (var drDS in _tmpTranLago.Where(x => x.Field<decimal>("xAbgMenge") != 0))
+                foreach (var drDS in _tmpTranLago.Where(x => x.Field<decimal>("xBuchMenge") != 0 || x.Field<decimal>("xAbgMenge") != 0))
                 {
                     string sBblBuchung;
 

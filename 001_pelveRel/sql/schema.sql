@@ -1523,7 +1523,6 @@ GO
 CREATE TABLE dbo.eigbest (
     ebdatum datetime NULL,
     ebidnr int NULL DEFAULT 0,
-    arben varchar(150) NULL DEFAULT '',
     ebmenge numeric(15,3) NULL DEFAULT 0,
     ebekpreis numeric(15,2) NULL DEFAULT 0,
     ebeklager numeric(15,2) NULL DEFAULT 0,
@@ -1536,7 +1535,6 @@ CREATE TABLE dbo.eigbest (
     ebseriennr varchar(40) NULL DEFAULT '',
     ebinvnr varchar(30) NULL DEFAULT '',
     ebliefnr int NULL DEFAULT 0,
-    xxgesamt numeric(15,2) NULL DEFAULT 0,
     ebbeakz int NULL DEFAULT 0,
     ebkst int NULL DEFAULT 0,
     ebort varchar(10) NULL DEFAULT '',
@@ -1544,7 +1542,6 @@ CREATE TABLE dbo.eigbest (
     eblager varchar(10) NULL DEFAULT '',
     ebsatzid int NOT NULL IDENTITY(1,1),
     ebmankey int NULL DEFAULT 0,
-    kolago1 varchar(10) NULL DEFAULT '',
     CONSTRAINT PK_eigbest PRIMARY KEY (ebsatzid)
 )
 GO
@@ -5187,7 +5184,7 @@ GO
 
 -- writer DDWserien (001_pelveRel/src/DDWrite/DDWTab/DDWserien.cs:8)
 CREATE TABLE dbo.serien (
-    seserid int NOT NULL DEFAULT 0,
+    seserid int NOT NULL IDENTITY(1,1),
     sesernr varchar(40) NULL DEFAULT '',
     seidnr int NULL DEFAULT 0,
     selager varchar(10) NULL DEFAULT '',
@@ -6607,6 +6604,7 @@ GO
 -- inferred from the statements at 001_pelveRel/src/DDTabIsnull.cs:183, 001_pelveRel/src/DorteRex/DDTabJoin.cs:91, 001_pelveRel/src/Historie.cs:266
 CREATE TABLE dbo.aelsprach (
     aspben varchar(254) NULL DEFAULT '',
+    asperwben varchar(254) NULL DEFAULT '',
     aspidnr int NULL DEFAULT 0,
     aspsprach varchar(254) NULL DEFAULT ''
 )
@@ -6861,6 +6859,22 @@ CREATE TABLE dbo.lagerp (
     apubelnr int NULL DEFAULT 0,
     apubeltyp varchar(1) NULL DEFAULT '',
     apuposnr int NULL DEFAULT 0
+)
+GO
+
+-- inferred from the statements at 001_pelveRel/src/Logistik/BuchenBestaendeJeLagerOrt.cs:180, :403
+CREATE TABLE dbo.lagerplago (
+    bomankey int NULL DEFAULT 0,
+    bobelid int NULL DEFAULT 0,
+    bobeltyp varchar(1) NULL DEFAULT '',
+    bobelnr int NULL DEFAULT 0,
+    boposnr int NULL DEFAULT 0,
+    boidnr int NULL DEFAULT 0,
+    bolager varchar(10) NULL DEFAULT '',
+    bolago1 varchar(25) NULL DEFAULT '',
+    bostueck numeric(15,3) NULL DEFAULT 0,
+    boamkey int NULL DEFAULT 0,
+    boamdate datetime NULL
 )
 GO
 

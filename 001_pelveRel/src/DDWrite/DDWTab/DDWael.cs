@@ -63,7 +63,7 @@ namespace pelveRel.DDWrite.DDWTab
       {
         #region  Feldliste
 
-        { "aridnr"       , new DDfeldDef(cTyp:"I",   nDez:0, nLen: 0, nLenWert:0, cLgKey:"",  bNogr:false, nAutoInc:1           , keyVal: -1, isSysFeld:true)},
+        { "aridnr"       , new DDfeldDef(cTyp:"I",   nDez:0, nLen: 0, nLenWert:0, cLgKey:"",  bNogr:false, nAutoInc:1           , keyVal: -1, isSysFeld:true, elPrimKey:true)},
         { "armankey"     , new DDfeldDef(cTyp:"I",   nDez:0, nLen: 0, nLenWert:0, cLgKey:"",  bNogr:false, nAutoInc:0           , keyVal: enManKeyWert)},
 
         { "aranummer"    , new DDfeldDef(cTyp:"C",   nDez:0, nLen:20, nLenWert:0, cLgKey:"NE")},

@@ -633,7 +633,7 @@ seseridgr
 {15}
 )",
                     "1".CharExp(false),
-                    oRow["ebseriennr"].CharExp().CharExp(false),
+                    oRow["ebseriennr"].CharExp(),
                     oRow["ebidnr"].CharExp().CharExp(false),
                     r.CharExp(),
                     o.CharExp(),

@@ -196,7 +196,7 @@ namespace pelveRel
                 {
                     // A single serial number counts as in stock only if its last entry is not
                     // marked as taken out.
-                    if (mRow["seaus"].ToString().Equals("1"))
+                    if (mRow.Field<bool>("seaus"))
                     {
                         ergebnis = false;
                     }

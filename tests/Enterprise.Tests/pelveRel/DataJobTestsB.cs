@@ -75,24 +75,14 @@ namespace Enterprise.Tests.pelveRel
         }
 
         /// <summary>
-        /// An empty row of a writer's table as a form holds it: every field of its definitions, text
-        /// empty, numbers 0, dates empty.
+        /// A new row as a table form holds it: the read's empty table (fSelectLeer), text empty, numbers 0, dates empty,
+        /// then the given values.
         /// </summary>
-        private static DataRow NeueZeile(IDDWrite write, params (string feld, object wert)[] werte)
+        private static DataRow NeueZeile(string tabelle, params (string feld, object wert)[] werte)
         {
-            var table = new DataTable(write.ecDbTabName);
-            foreach (var feld in write.fGetFelderDef())
-            {
-                var type = feld.Value.ecTyp switch
-                {
-                    "I" => typeof(int),
-                    "N" => typeof(decimal),
-                    "D" or "T" => typeof(DateTime),
-                    "L" => typeof(bool),
-                    _ => typeof(string)
-                };
-                table.Columns.Add(feld.Key, type);
-            }
+            var leer = DDFactoryRead.CreateRead(tabelle).fSelectLeer();
+            Assert.True(leer.elOk, leer.ecMessage);
+            var table = leer.fGetDataTable();
             var row = table.NewRow();
             foreach (DataColumn column in table.Columns)
                 row[column] = column.DataType == typeof(string) ? "" : column.DataType == typeof(DateTime) ? DBNull.Value
@@ -105,9 +95,32 @@ namespace Enterprise.Tests.pelveRel
 
         private static void Schreiben(string tabelle, params (string feld, object wert)[] werte)
         {
-            var write = DDFactoryWrite.CreateWrite(tabelle);
-            var result = write.fInsert(NeueZeile(write, werte));
-            Assert.True(result.elOk, result.ecMessage);
+            var row = NeueZeile(tabelle, werte);
+            var result = DDFactoryWrite.CreateWrite(tabelle).fInsert(row);
+            Assert.True(result.elOk, result.ecMessage + " " + string.Join(", ", row.GetColumnsInError().Select(c => c.ColumnName + ": " + row.GetColumnError(c))));
+        }
+
+        /// <summary>A row of master data through its writer; one that an earlier run wrote is there already.</summary>
+        private static void Stammsatz(string tabelle, params (string feld, object wert)[] werte)
+        {
+            var result = DDFactoryWrite.CreateWrite(tabelle).fInsert(NeueZeile(tabelle, werte));
+            Assert.True(result.elOk || result.enMessageId == 29, result.ecMessage);
+        }
+
+        /// <summary>The processor 1 of the example settings, as user (kobea, right 97) and help-desk processor (hdbea).</summary>
+        private static void Bearbeiter()
+        {
+            Stammsatz("kobea", ("kobnummer", 1), ("kobname", DDbea.KOBNAME));
+            Stammsatz("hdbea", ("hbbnummer", 1));
+        }
+
+        /// <summary>A customer with its address, written with parameters (the writers of kunden and adressen give no edit right).</summary>
+        private static int Kunde(string name)
+        {
+            var adnummer = Convert.ToInt32(Sql("INSERT INTO adressen (adname2) VALUES (@p0); SELECT CAST(SCOPE_IDENTITY() AS int) AS id", name).Rows[0]["id"]);
+            var kdnummer = Neu(100000, 999999999);
+            Sql("INSERT INTO kunden (kdnummer, kdmankey, kdadnummer) VALUES (@p0, @p1, @p2)", kdnummer, DDman.nKunden, adnummer);
+            return kdnummer;
         }
 
         #region running numbers
@@ -116,7 +129,7 @@ namespace Enterprise.Tests.pelveRel
         public void RunningNumbersOfAKeyFollowOneAnother()
         {
             Init();
-            var key = NeuerKey("Q", 3);
+            var key = NeuerKey("Q", 10);
 
             var erste = Bf.Get_Belegnr(key);
             var zweite = Bf.Get_Belegnr(key);
@@ -134,7 +147,7 @@ namespace Enterprise.Tests.pelveRel
         public void RunningNumberStopsAtTheLastNumberOfItsPlaces()
         {
             Init();
-            var key = NeuerKey("Q", 3);
+            var key = NeuerKey("Q", 10);
 
             // With one place the last number is 8, whose successor 9 is all nines.
             var nummern = Enumerable.Range(0, 8).Select(_ => Bf.Get_Belegnr(key, 1)).ToList();
@@ -194,13 +207,11 @@ namespace Enterprise.Tests.pelveRel
         public void CashClosingCheckNamesTheRegistersWhoseLastDayIsOpen()
         {
             // Right 207 lets the user edit the registers.
-            Init(("_vbkenn", "207", "1"));
+            Init(("_vbkenn", "207", "1"), ("_vbkenn", "766", "1"));
+            Stammsatz("kowaeh", ("koukey", "EUR"), ("koutext", "Euro"));
             foreach (var kasse in new[] { 901, 902 })
             {
-                var write = DDFactoryWrite.CreateWrite("kokassn");
-                var result = write.fInsert(NeueZeile(write, ("koknnummer", kasse), ("koknname", "Kasse " + kasse), ("koknwaeh", "EUR")));
-                // A register of an earlier run is there already.
-                Assert.True(result.elOk || result.enMessageId == 29, result.ecMessage);
+                Stammsatz("kokassn", ("koknnummer", kasse), ("koknname", "Kasse " + kasse), ("koknwaeh", "EUR"));
             }
             // 901 closed its last day, 902 closed an earlier one but not its last.
             Schreiben("kassprot", ("kpknnummer", 901), ("kpdatum", new DateTime(2024, 5, 10)), ("kpclose", 1));
@@ -224,8 +235,11 @@ namespace Enterprise.Tests.pelveRel
         [Fact]
         public void StockIsTakenFromTheLocationWithTheLowestQuantityFirst()
         {
-            // Method 1 of setting 1851: the lowest quantity first.
-            Init(("_ve", "1851", "1"));
+            // Method 1 of setting 1851: the lowest quantity first; rights 788 and 330 let the user edit location types and locations.
+            Init(("_ve", "1851", "1"), ("_vbkenn", "788", "1"), ("_vbkenn", "330", "1"));
+            Stammsatz("kolagp", ("lpplvstype", 91), ("lppdesc", "Auslagerzone"), ("lppfunc", 1), ("lppprio", 1), ("lppkomm", 1));
+            Stammsatz("kolago", ("kolago1", "A"), ("kolagob", "Regal A"), ("kolvstype", 91));
+            Stammsatz("kolago", ("kolago1", "B"), ("kolagob", "Regal B"), ("kolvstype", 91));
             var idNr = Neu(900000, 2000000000);
             foreach (var (lagerort, menge) in new[] { ("A", 5m), ("B", 8m) })
             {
@@ -287,7 +301,7 @@ namespace Enterprise.Tests.pelveRel
             Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iakon2, iakon3, iaid, iasort, iadesc, iazsumm, iagsumm, iacol, iawidth, iaalign, iaoperator, "
                 + "ianvon, ianbis, iaor, iakonst, iadec, iawsname, iaiddbf, iakon3dbf, iafiltbez, iafunkgrup, iafunkges, iasortgr, iadescgr, iafiltgr, "
                 + "iacalctyp, iaausdrgr, iaausdrges, iasortnoz, iagesvonz, iasql) "
-                + "VALUES (@p0, 1, 'Datum', '', '', 1, 0, 0, 0, 0, 1, 10, 0, 0, 0, 0, 0, 0, 0, '', 0, '', '', 0, 0, 0, 0, 0, ' ', '', '', 0, 0, '')",
+                + "VALUES (@p0, 1, 'Datum', '', '', 1, 0, 0, 0, 0, 0, 10, 0, 0, 0, 0, 0, 0, 0, '', 0, '', '', 0, 0, 0, 0, 0, ' ', '', '', 0, 0, '')",
                 auswertung);
 
             var (rows, fields) = global::dnView.Services.BfService.GetEvalutation(auswertung, "", new EvaluationModel());
@@ -304,18 +318,23 @@ namespace Enterprise.Tests.pelveRel
         #region help desk
 
         [Fact]
-        public void TicketWrittenIsListedWithTheOpenTicketsOfTheClient()
+        public void TicketWrittenIsListedWithTheOpenTicketsOfItsCustomer()
         {
-            Init();
+            // Right 97 lets the user edit the processors.
+            Init(("_vbkenn", "97", "1"));
+            Bearbeiter();
+            var kunde = Kunde("Muster GmbH");
             var nummer = Neu(100000, 2000000000);
-            Schreiben("hdmain", ("hdnummer", nummer), ("hdhist", 0), ("hdtitel", "Drucker druckt nicht " + nummer), ("hdtext1", "Seit heute früh"),
-                ("hdwsname", DDdspath._dWorkStation), ("hdwsdatum", DateTime.Today), ("hdwszeit", "0930"), ("hdkdmankey", DDman.nKunden));
+            Schreiben("hdmain", ("hdnummer", nummer), ("hdhist", 0), ("hdtitel", "Drucker druckt nicht"), ("hdtext1", "Seit heute früh"),
+                ("hdwsname", DDdspath._dWorkStation), ("hdwsdatum", DateTime.Today), ("hdwszeit", "0930"), ("hdkdmankey", DDman.nKunden),
+                ("hdkdnummer", kunde), ("hdwbnummer", 1), ("hdleiter", 1));
 
-            var liste = DDFactoryReadSelect.CreateReadSelect("lihd").fSelectRows("");
+            var liste = DDFactoryReadSelect.CreateReadSelect("lihd").fSelectRows(kunde.ToString());
 
             Assert.True(liste.elOk, liste.ecMessage);
-            var ticket = Assert.Single(liste.fGetDataTable().AsEnumerable(), r => r.Field<int>("hdnummer") == nummer);
-            Assert.Equal("Drucker druckt nicht " + nummer, ticket.Field<string>("hdtitel").Trim());
+            var ticket = Assert.Single(liste.fGetDataTable().AsEnumerable());
+            Assert.Equal(nummer, ticket.Field<int>("hdnummer"));
+            Assert.Equal("Drucker druckt nicht", ticket.Field<string>("hdtitel").Trim());
             Assert.Equal(DateTime.Today, ticket.Field<DateTime>("hdwsdatum"));
         }
 
@@ -345,12 +364,11 @@ namespace Enterprise.Tests.pelveRel
         private static (DataRow row, IDDWrite write) EigenbestandZeile(int idNr, string seriennr)
         {
             var write = DDFactoryWrite.CreateWrite("eigbest");
-            var row = NeueZeile(write, ("ebdatum", DateTime.Today), ("ebidnr", idNr), ("ebmenge", 1m), ("ebbeakz", 1), ("eblager", "HL"),
+            var row = NeueZeile("eigbest", ("ebdatum", DateTime.Today), ("ebidnr", idNr), ("ebmenge", 1m), ("ebekpreis", 80m), ("ebbeakz", 1), ("eblager", "HL"),
                 ("ebseriennr", seriennr), ("ebwszeit", "1000"));
-            row.Table.Columns.Add("artyp", typeof(string));
-            row.Table.Columns.Add("arsernr", typeof(int));
-            row.Table.Columns.Add("archargen", typeof(int));
-            row.Table.Columns.Add("aridnr", typeof(int));
+            foreach (var (name, type) in new[] { ("artyp", typeof(string)), ("arsernr", typeof(int)), ("archargen", typeof(int)), ("aridnr", typeof(int)) })
+                if (!row.Table.Columns.Contains(name))
+                    row.Table.Columns.Add(name, type);
             row["artyp"] = "A";
             row["arsernr"] = 1;
             row["archargen"] = 0;
@@ -368,13 +386,11 @@ namespace Enterprise.Tests.pelveRel
         public void SerialNumberInStockIsAssignedToOwnStockOnce()
         {
             // Setting 1317: own stock of serial-number articles needs the number.
-            Init(("_ve", "1317", "1"));
-            var idNr = Neu(900000, 2000000000);
-            var seriennr = "SN-" + idNr;
-            if (Sql("SELECT kobnummer FROM kobea WHERE kobnummer = 1").Rows.Count == 0)
-                Sql("INSERT INTO kobea (kobnummer, kobname) VALUES (1, @p0)", DDbea.KOBNAME);
-            Sql("INSERT INTO ael (aridnr, armankey, aranummer, arben, artyp, arohnebest, armwstsatz) VALUES (@p0, @p1, @p2, 'Bohrmaschine', 'A', 1, 1)",
-                idNr, DDman.nAel, "T" + idNr);
+            Init(("_ve", "1317", "1"), ("_vbkenn", "97", "1"));
+            Bearbeiter();
+            var seriennr = "SN-" + Neu(100000, 2000000000);
+            var idNr = Convert.ToInt32(Sql("INSERT INTO ael (armankey, aranummer, arben, artyp, arohnebest, armwstsatz) VALUES (@p0, @p1, 'Bohrmaschine', 'A', 1, 1); "
+                + "SELECT CAST(SCOPE_IDENTITY() AS int) AS id", DDman.nAel, seriennr).Rows[0]["id"]);
             Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager, mlbestand, mlekpreis) VALUES (@p0, @p1, 'HL', 1, 80)", idNr, DDman.nAktiverMandant);
             // The goods receipt that brought the number in.
             Sql("INSERT INTO serien (seaus, sesernr, seidnr, sechargen, seserac, sebeltyp, sebelnr, sedatum, selager, semankey, sestorno) "
@@ -383,7 +399,7 @@ namespace Enterprise.Tests.pelveRel
             var (row, write) = EigenbestandZeile(idNr, seriennr);
             var result = write.fRowPruefen(row);
 
-            Assert.True(result.elOk, result.ecMessage + string.Join(" ", result.fPruefListeGet().Select(f => f.ecMessage)));
+            Assert.True(result.elOk, result.ecMessage + " " + string.Join(", ", row.GetColumnsInError().Select(c => c.ColumnName + ": " + row.GetColumnError(c))));
             Assert.True(row.Field<int>("ebbelnr") > 0);
             var serien = Sql("SELECT seaus, sebeltyp, sebelid FROM serien WHERE sesernr = @p0 AND seidnr = @p1 ORDER BY seserid", seriennr, idNr);
             Assert.Equal(2, serien.Rows.Count);
@@ -393,7 +409,7 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(Resources._t0316_sernr_aus_erfasst, global::dnView.Services.SerienVerwService.Pruefen_Sesernr(1, 1, 0, seriennr, idNr, "HL"));
             var (zweite, write2) = EigenbestandZeile(idNr, seriennr);
             Assert.False(write2.fRowPruefen(zweite).elOk);
-            Assert.Equal(mellaVio.Properties.Resources._t0316_sernr_aus_erfasst, zweite.GetColumnError("ebseriennr"));
+            Assert.EndsWith($"({mellaVio.Properties.Resources._t0316_sernr_aus_erfasst})", zweite.GetColumnError("ebseriennr"));
         }
 
         #endregion

@@ -357,6 +357,23 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal("Frau Muster", historie.Field<string>("wvansprech").Trim());
         }
 
+        [Fact]
+        public void RepeatingReminderMovesOnInsteadOfBeingDeleted()
+        {
+            Init();
+            var kunde = Neu(100000, 2000000000).ToString();
+            Assert.True(Wiedervorlage.Speichern(1, "KD", kunde, "", "Wartung", "", 0, "", "", "Muster GmbH").elOk);
+            var wvid = Sql("SELECT wvid FROM wvor WHERE wvnummer = @p0", kunde).Rows.Cast<DataRow>().Single().Field<int>("wvid");
+            // Every third day.
+            Sql("UPDATE wvor SET wvpertag = 3 WHERE wvid = @p0", wvid);
+            fenvoBex.Global.Wvor = new Lazy<WiedervorlageParameter>(() => new WiedervorlageParameter { Art = "KD", StammNr = kunde, Recno = wvid });
+
+            var result = global::dnView.Services.BfService.Wvor_Loeschen(true);
+
+            Assert.True(result.elOk, result.ecMessage);
+            Assert.Equal(DateTime.Today.AddDays(3), Sql("SELECT wvam FROM wvor WHERE wvid = @p0", wvid).Rows.Cast<DataRow>().Single().Field<DateTime>("wvam"));
+        }
+
         /// <summary>
         /// An article kept without stock whose serial number came in by a goods receipt: its own-stock
         /// row (eigbest) as the form checks a new one, which writes it and takes the number out.

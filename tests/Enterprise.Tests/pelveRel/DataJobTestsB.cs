@@ -174,15 +174,16 @@ namespace Enterprise.Tests.pelveRel
         #region exchange rates
 
         [Theory]
-        [InlineData("2024-03-01", 110, 100)]   // the January rate 1.10
-        [InlineData("2024-07-01", 120, 100)]   // the June rate 1.20
-        [InlineData("2023-12-01", 120, 0)]     // no rate yet: nothing to convert with
-        public void AmountIsConvertedWithTheRateInForceOnTheRowsDate(string datum, decimal betrag, decimal expected)
+        [InlineData("2024-03-01", 110, false, 100)]   // the January rate 1.10
+        [InlineData("2024-07-01", 120, false, 100)]   // the June rate 1.20
+        [InlineData("2023-12-01", 120, false, 0)]     // no rate yet: nothing to convert with
+        [InlineData("2024-03-01", 120, true, 100)]    // a fixed-rate (EWU) currency: its newest rate, whatever the date
+        public void AmountIsConvertedWithTheRateInForceOnTheRowsDate(string datum, decimal betrag, bool ewu, decimal expected)
         {
             // Right 766 lets the user edit the currency table.
             Init(("_vbkenn", "766", "1"));
             var waehrung = NeuerKey("X", 4);
-            Schreiben("kowaeh", ("koukey", waehrung), ("koutext", "Testwährung " + waehrung));
+            Schreiben("kowaeh", ("koukey", waehrung), ("koutext", "Testwährung " + waehrung), ("kouewu", ewu ? 1 : 0));
             Sql("INSERT INTO kowaeh2 (koukey2, koudatum2, koukurs2, koueinh2, koudez2, koubkey2) VALUES (@p0, @p1, @p2, 1, 2, 'EUR')",
                 waehrung, new DateTime(2024, 1, 1), 1.10m);
             Sql("INSERT INTO kowaeh2 (koukey2, koudatum2, koukurs2, koueinh2, koudez2, koubkey2) VALUES (@p0, @p1, @p2, 1, 2, 'EUR')",

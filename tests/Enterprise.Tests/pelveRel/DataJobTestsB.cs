@@ -290,6 +290,9 @@ namespace Enterprise.Tests.pelveRel
         public void EvaluationWithItsOwnStatementShowsTheRowsItSelects()
         {
             Init();
+            // The program's start (GlobalInit, as the first view model runs it): prices, VAT, defaults, client;
+            // the info tables' price fields are built from it.
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
             var kasse = Neu(100000, 2000000000);
             Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 3)), ("kpwechgeld", 50m), ("kpclose", 1));
             Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 10)), ("kpwechgeld", 75m), ("kpclose", 0));
@@ -312,6 +315,49 @@ namespace Enterprise.Tests.pelveRel
                 .Select(r => $"{r.Field<DateTime>("kpdatum"):yyyyMMdd}:{r.Field<decimal>("kpwechgeld"):0}:{r.Field<int>("kpclose")}")));
             Assert.Equal("Datum", Assert.Single(fields).IaKon1);
             Assert.Equal(2, Sql("SELECT inscount FROM iaprot WHERE insnr = @p0", auswertung).Rows[0].Field<int>("inscount"));
+        }
+
+        [Fact]
+        public void EvaluationBuiltFromTheInfoTablesSelectsTheFieldsOfItsTable()
+        {
+            Init();
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            var kasse = Neu(100000, 2000000000);
+            Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 3)), ("kpwechgeld", 50m), ("kpclose", 1));
+            // The info tables: kassprot, its register number and change money.
+            var tabelle = Neu(10000000, 2000000000);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_long) VALUES (@p0, 'kassprot', ' ', 'C', 'Kassenprotokoll')", tabelle);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_dec, field_long) VALUES (@p0, 'kassprot', 'kpknnummer', 'N', 10, 0, 'Kasse')", tabelle + 1);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_dec, field_long) VALUES (@p0, 'kassprot', 'kpwechgeld', 'N', 15, 2, 'Wechselgeld')", tabelle + 2);
+            var auswertung = Neu(100000, 2000000000);
+            Sql("INSERT INTO iaheader (ihnr, ihfileid, ihname, ihbea, ihpublic, ihbeschr) VALUES (@p0, @p1, 'Wechselgeld je Kasse', 1, 1, '')", auswertung, tabelle);
+            foreach (var (feld, spalte, name) in new[] { (tabelle + 1, 1, "Kasse"), (tabelle + 2, 2, "Wechselgeld") })
+                Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iacol, iawidth, iaiddbf, iacalctyp) VALUES (@p0, 1, @p1, @p2, @p3, 10, @p4, 'N')",
+                    auswertung, name, feld, spalte, tabelle);
+            // The info tables are read once a session.
+            DsInfo.Itab = null;
+            var evaluation = DDFactoryBf.CreateEvaluationClass();
+
+            // BfService.GetEvalutation's steps; the filter window (infofilt) is confirmed with the filters as given.
+            var init = evaluation.Init(auswertung, false, 0);
+            Assert.True(init.elOk, init.ecMessage);
+            Assert.Equal("Wechselgeld je Kasse", evaluation.GetCaption());
+            Assert.True(evaluation.OpenInfoFilt());
+            var (_, felder, filter) = evaluation.GetFilterParameters();
+            evaluation.CheckInternFilterWerte(filter, felder);
+            var sql = evaluation.BuildSql();
+            Assert.True(sql.elOk, sql.ecMessage);
+            evaluation.GruppenFilterSetzenUndSortieren();
+            evaluation.GesammtSumme();
+            evaluation.NurSummen(true, false);
+            evaluation.AddExtraColumnsIfExist("", "", false);
+            evaluation.LoggResults(sql);
+
+            var rows = evaluation.GetInfoShow().fGetDataTable();
+            var fields = evaluation.GetFields();
+            var zeile = Assert.Single(rows.AsEnumerable(), r => Convert.ToInt32(r[fields[0].Feldname]) == kasse);
+            Assert.Equal(50m, zeile.Field<decimal>(fields[1].Feldname));
+            Assert.Equal(new[] { "Kasse", "Wechselgeld" }, fields.Select(f => f.IaKon1.Trim()));
         }
 
         #endregion

@@ -211,19 +211,17 @@ namespace Enterprise.Tests.pelveRel
             Init(("_vbkenn", "207", "1"), ("_vbkenn", "766", "1"));
             Stammsatz("kowaeh", ("koukey", "EUR"), ("koutext", "Euro"));
             foreach (var kasse in new[] { 901, 902 })
-            {
                 Stammsatz("kokassn", ("koknnummer", kasse), ("koknname", "Kasse " + kasse), ("koknwaeh", "EUR"));
-            }
             // 901 closed its last day, 902 closed an earlier one but not its last.
             Schreiben("kassprot", ("kpknnummer", 901), ("kpdatum", new DateTime(2024, 5, 10)), ("kpclose", 1));
             Schreiben("kassprot", ("kpknnummer", 902), ("kpdatum", new DateTime(2024, 5, 3)), ("kpclose", 1));
             Schreiben("kassprot", ("kpknnummer", 902), ("kpdatum", new DateTime(2024, 5, 10)), ("kpclose", 0));
 
-            var result2 = global::dnView.Services.BfService.WoechentlicherKassenAbschlussPruefen();
+            var result = global::dnView.Services.BfService.WoechentlicherKassenAbschlussPruefen();
 
-            Assert.False(result2.elOk);
-            Assert.StartsWith(Resources._t1070_1_kein_wochenabschluss, result2.ecMessage);
-            var kassen = result2.ecMessage.Substring(result2.ecMessage.LastIndexOf("(" + Resources._tsg_388 + " ") + Resources._tsg_388.Length + 2)
+            Assert.False(result.elOk);
+            Assert.StartsWith(Resources._t1070_1_kein_wochenabschluss, result.ecMessage);
+            var kassen = result.ecMessage.Substring(result.ecMessage.LastIndexOf("(" + Resources._tsg_388 + " ") + Resources._tsg_388.Length + 2)
                 .TrimEnd(')').Split(new[] { ", " }, StringSplitOptions.None);
             Assert.Contains("902", kassen);
             Assert.DoesNotContain("901", kassen);
@@ -297,16 +295,10 @@ namespace Enterprise.Tests.pelveRel
             Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 3)), ("kpwechgeld", 50m), ("kpclose", 1));
             Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 10)), ("kpwechgeld", 75m), ("kpclose", 0));
             var auswertung = Neu(100000, 2000000000);
-            Sql("INSERT INTO iaheader (ihnr, ihfileid, ihkat, ihname, ihbea, ihprotect, ihpublic, ihpfad, ihbeschr, ihkatid, ihonline, ihtop, ihtopgr, ihhistdb, "
-                + "ihimport, ihexpdatei, ihnoshow, ihimpexpd, ihsuform, ihrepnr, ihexpcopy, ihmandve) "
-                + "VALUES (@p0, 0, '', @p1, 1, 0, 1, '', @p2, 0, 0, 0, 0, 0, 0, '', 0, 0, '', 0, '', 0)",
-                auswertung, "Kassenprotokoll " + kasse,
+            // The header holds the evaluation's own SELECT; its one detail row is a field not shown.
+            Sql("INSERT INTO iaheader (ihnr, ihname, ihbea, ihpublic, ihbeschr) VALUES (@p0, @p1, 1, 1, @p2)", auswertung, "Kassenprotokoll " + kasse,
                 $"SELECT kpdatum, kpwechgeld, kpclose FROM kassprot WHERE kpknnummer = {kasse} ORDER BY kpdatum");
-            Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iakon2, iakon3, iaid, iasort, iadesc, iazsumm, iagsumm, iacol, iawidth, iaalign, iaoperator, "
-                + "ianvon, ianbis, iaor, iakonst, iadec, iawsname, iaiddbf, iakon3dbf, iafiltbez, iafunkgrup, iafunkges, iasortgr, iadescgr, iafiltgr, "
-                + "iacalctyp, iaausdrgr, iaausdrges, iasortnoz, iagesvonz, iasql) "
-                + "VALUES (@p0, 1, 'Datum', '', '', 1, 0, 0, 0, 0, 0, 10, 0, 0, 0, 0, 0, 0, 0, '', 0, '', '', 0, 0, 0, 0, 0, ' ', '', '', 0, 0, '')",
-                auswertung);
+            Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iawidth, iacalctyp) VALUES (@p0, 1, 'Datum', 1, 10, ' ')", auswertung);
 
             var (rows, fields) = global::dnView.Services.BfService.GetEvalutation(auswertung, "", new EvaluationModel());
 

@@ -253,9 +253,9 @@ namespace dnView.ViewModels
             RefreshCommand = new DelegateCommand(RefreshCommand_Execute);
 
             // Global startup runs once per process, on the first non-dialog view model built while
-            // the dnData assembly is present. The flag is set only after InitializeGlobals
+            // the data assembly (pelveRel) is present. The flag is set only after InitializeGlobals
             // returns, so if it throws, the next construction tries again.
-            if (AssemblyService.AssemblyExist("dnData") 
+            if (AssemblyService.AssemblyExist("pelveRel") 
             && !fenvoBex.Global.IsStartUpFinished 
             && !(this is DialogViewModel))
                 {

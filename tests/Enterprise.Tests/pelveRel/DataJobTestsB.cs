@@ -1,0 +1,473 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using ExeStart;
+using fenvoBex.Models;
+using global::pelveRel;
+using global::pelveRel.DDFactory;
+using global::pelveRel.Logistik;
+using Xunit;
+using Resources = dnI18n.Properties.Resources;
+
+namespace Enterprise.Tests.pelveRel
+{
+    /// <summary>
+    /// Data-job tests: the business functions, an evaluation and the help desk run on the SQL Server
+    /// stand-in (127.0.0.1:1433, database mention with 001_pelveRel/sql/schema.sql applied), as the
+    /// program calls them. Each test writes its own rows, through the program's own writer where one
+    /// exists and lets the example user write, else with parameters on bfSql's connection, under keys
+    /// of its own run.
+    /// </summary>
+    [Collection("AppGlob")]
+    public class DataJobTestsB
+    {
+        private static readonly Random Zufall = new Random();
+
+        /// <summary>A number no earlier run has used, for keys of the rows a test writes.</summary>
+        private static int Neu(int von, int bis)
+        {
+            lock (Zufall)
+                return Zufall.Next(von, bis);
+        }
+
+        private static string NeuerKey(string anfang, int laenge) =>
+            anfang + string.Concat(Enumerable.Range(0, laenge - anfang.Length).Select(_ => (char)('A' + Neu(0, 26))));
+
+        /// <summary>
+        /// The example settings, with the given entries added to their sections (e.g. a right of the
+        /// user in _vbkenn or a setting in _ve).
+        /// </summary>
+        private static void Init(params (string section, string entry, string value)[] extras)
+        {
+            var directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(directory.FullName, "example", "settings.xml")))
+                directory = directory.Parent;
+            var settings = File.ReadAllText(Path.Combine(directory.FullName, "example", "settings.xml"));
+            foreach (var (section, entry, value) in extras)
+                settings = settings.Replace($"</{section}>", $"<{section}.{entry}>{value}</{section}.{entry}></{section}>");
+            AppGlob.Instance.VfpDotNetXmlInit(settings);
+        }
+
+        /// <summary>A statement with parameters @p0, @p1, ... on bfSql's own connection.</summary>
+        private static DataTable Sql(string statement, params object[] values)
+        {
+            var sql = new BfSqlWrite("oTran");
+            var connect = sql.bConnect();
+            Assert.True(connect.elOk, connect.ecMessage);
+            try
+            {
+                using (var command = new SqlCommand(statement, sql.oConn))
+                {
+                    for (var i = 0; i < values.Length; i++)
+                        command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                    var table = new DataTable();
+                    new SqlDataAdapter(command).Fill(table);
+                    return table;
+                }
+            }
+            finally
+            {
+                sql.bDisConnect();
+            }
+        }
+
+        /// <summary>
+        /// A new row as a table form holds it: the read's empty table (fSelectLeer), text empty, numbers 0, dates empty,
+        /// then the given values.
+        /// </summary>
+        private static DataRow NeueZeile(string tabelle, params (string feld, object wert)[] werte)
+        {
+            var leer = DDFactoryRead.CreateRead(tabelle).fSelectLeer();
+            Assert.True(leer.elOk, leer.ecMessage);
+            var table = leer.fGetDataTable();
+            var row = table.NewRow();
+            foreach (DataColumn column in table.Columns)
+                row[column] = column.DataType == typeof(string) ? "" : column.DataType == typeof(DateTime) ? DBNull.Value
+                    : column.DataType == typeof(bool) ? false : Convert.ChangeType(0, column.DataType);
+            foreach (var (feld, wert) in werte)
+                row[feld] = wert ?? DBNull.Value;
+            table.Rows.Add(row);
+            return row;
+        }
+
+        private static void Schreiben(string tabelle, params (string feld, object wert)[] werte)
+        {
+            var row = NeueZeile(tabelle, werte);
+            var result = DDFactoryWrite.CreateWrite(tabelle).fInsert(row);
+            Assert.True(result.elOk, result.ecMessage + " " + string.Join(", ", row.GetColumnsInError().Select(c => c.ColumnName + ": " + row.GetColumnError(c))));
+        }
+
+        /// <summary>A row of master data through its writer; one that an earlier run wrote is there already.</summary>
+        private static void Stammsatz(string tabelle, params (string feld, object wert)[] werte)
+        {
+            var result = DDFactoryWrite.CreateWrite(tabelle).fInsert(NeueZeile(tabelle, werte));
+            Assert.True(result.elOk || result.enMessageId == 29, result.ecMessage);
+        }
+
+        /// <summary>The processor 1 of the example settings, as user (kobea, right 97) and help-desk processor (hdbea).</summary>
+        private static void Bearbeiter()
+        {
+            Stammsatz("kobea", ("kobnummer", 1), ("kobname", DDbea.KOBNAME));
+            Stammsatz("hdbea", ("hbbnummer", 1));
+        }
+
+        /// <summary>A customer with its address, written with parameters (the writers of kunden and adressen give no edit right).</summary>
+        private static int Kunde(string name)
+        {
+            var adnummer = Convert.ToInt32(Sql("INSERT INTO adressen (adname2) VALUES (@p0); SELECT CAST(SCOPE_IDENTITY() AS int) AS id", name).Rows[0]["id"]);
+            var kdnummer = Neu(100000, 999999999);
+            Sql("INSERT INTO kunden (kdnummer, kdmankey, kdadnummer) VALUES (@p0, @p1, @p2)", kdnummer, DDman.nKunden, adnummer);
+            return kdnummer;
+        }
+
+        #region running numbers
+
+        [Fact]
+        public void RunningNumbersOfAKeyFollowOneAnother()
+        {
+            Init();
+            var key = NeuerKey("Q", 10);
+
+            var erste = Bf.Get_Belegnr(key);
+            var zweite = Bf.Get_Belegnr(key);
+            var block = Bf.Get_Belegnr(key, 9, 3);
+            var danach = Bf.Get_Belegnr(key);
+
+            Assert.True(erste.enIntValue > 0, erste.ecMessage);
+            Assert.Equal(erste.enIntValue + 1, zweite.enIntValue);
+            Assert.Equal(zweite.enIntValue + 1, block.enIntValue);
+            Assert.Equal(block.enIntValue + 3, danach.enIntValue);
+            Assert.Equal("", danach.ecMessage);
+        }
+
+        [Fact]
+        public void RunningNumberStopsAtTheLastNumberOfItsPlaces()
+        {
+            Init();
+            var key = NeuerKey("Q", 10);
+
+            // With one place the last number is 8, whose successor 9 is all nines.
+            var nummern = Enumerable.Range(0, 8).Select(_ => Bf.Get_Belegnr(key, 1)).ToList();
+
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, -1 }, nummern.Select(n => n.enIntValue));
+            Assert.Equal(Resources._t0035_1_die_hoechste_laufende_nr_ist_erreicht, nummern.Last().ecMessage);
+        }
+
+        [Fact]
+        public void RunningNumberOfTheContextCountsUpToItsLimit()
+        {
+            Init();
+            var key = NeuerKey("DSB", 10);
+
+            var nummern = Enumerable.Range(0, 9).Select(_ => Bf.GetLaufendeNummer(key, 1)).ToList();
+
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8, -1 }, nummern.Select(n => n.enIntValue));
+            Assert.StartsWith(Resources._t0035_1_die_hoechste_laufende_nr_ist_erreicht, nummern.Last().ecMessage);
+            Assert.EndsWith(Resources._t0035_2_keine_vergabe_moeglich, nummern.Last().ecMessage);
+        }
+
+        #endregion
+
+        #region exchange rates
+
+        [Theory]
+        [InlineData("2024-03-01", 110, false, 100)]   // the January rate 1.10
+        [InlineData("2024-07-01", 120, false, 100)]   // the June rate 1.20
+        [InlineData("2023-12-01", 120, false, 0)]     // no rate yet: nothing to convert with
+        [InlineData("2024-03-01", 120, true, 100)]    // a fixed-rate (EWU) currency: its newest rate, whatever the date
+        public void AmountIsConvertedWithTheRateInForceOnTheRowsDate(string datum, decimal betrag, bool ewu, decimal expected)
+        {
+            // Right 766 lets the user edit the currency table.
+            Init(("_vbkenn", "766", "1"));
+            var waehrung = NeuerKey("X", 4);
+            Schreiben("kowaeh", ("koukey", waehrung), ("koutext", "Testwährung " + waehrung), ("kouewu", ewu ? 1 : 0));
+            Sql("INSERT INTO kowaeh2 (koukey2, koudatum2, koukurs2, koueinh2, koudez2, koubkey2) VALUES (@p0, @p1, @p2, 1, 2, 'EUR')",
+                waehrung, new DateTime(2024, 1, 1), 1.10m);
+            Sql("INSERT INTO kowaeh2 (koukey2, koudatum2, koukurs2, koueinh2, koudez2, koubkey2) VALUES (@p0, @p1, @p2, 1, 2, 'EUR')",
+                waehrung, new DateTime(2024, 6, 1), 1.20m);
+            var table = new DataTable();
+            table.Columns.Add("preis", typeof(decimal));
+            table.Columns.Add("waeh", typeof(string));
+            table.Columns.Add("datum", typeof(DateTime));
+            table.Columns.Add("kurs", typeof(decimal));
+            table.Columns.Add("einh", typeof(decimal));
+            // No rate on the row: BetragUmrechnen looks it up.
+            var row = table.Rows.Add(betrag, waehrung, DateTime.Parse(datum), 0m, 0m);
+
+            Assert.Equal(expected, bfBelInfo.RowBetragToMandWaeh(row, "preis", "waeh", "datum", "kurs", "einh"));
+        }
+
+        #endregion
+
+        #region cash closing
+
+        [Fact]
+        public void CashClosingCheckNamesTheRegistersWhoseLastDayIsOpen()
+        {
+            // Right 207 lets the user edit the registers.
+            Init(("_vbkenn", "207", "1"), ("_vbkenn", "766", "1"));
+            Stammsatz("kowaeh", ("koukey", "EUR"), ("koutext", "Euro"));
+            foreach (var kasse in new[] { 901, 902 })
+                Stammsatz("kokassn", ("koknnummer", kasse), ("koknname", "Kasse " + kasse), ("koknwaeh", "EUR"));
+            // 901 closed its last day, 902 closed an earlier one but not its last.
+            Schreiben("kassprot", ("kpknnummer", 901), ("kpdatum", new DateTime(2024, 5, 10)), ("kpclose", 1));
+            Schreiben("kassprot", ("kpknnummer", 902), ("kpdatum", new DateTime(2024, 5, 3)), ("kpclose", 1));
+            Schreiben("kassprot", ("kpknnummer", 902), ("kpdatum", new DateTime(2024, 5, 10)), ("kpclose", 0));
+
+            var result = global::dnView.Services.BfService.WoechentlicherKassenAbschlussPruefen();
+
+            Assert.False(result.elOk);
+            Assert.StartsWith(Resources._t1070_1_kein_wochenabschluss, result.ecMessage);
+            var kassen = result.ecMessage.Substring(result.ecMessage.LastIndexOf("(" + Resources._tsg_388 + " ") + Resources._tsg_388.Length + 2)
+                .TrimEnd(')').Split(new[] { ", " }, StringSplitOptions.None);
+            Assert.Contains("902", kassen);
+            Assert.DoesNotContain("901", kassen);
+        }
+
+        #endregion
+
+        #region stock removal
+
+        [Fact]
+        public void StockIsTakenFromTheLocationWithTheLowestQuantityFirst()
+        {
+            // Method 1 of setting 1851: the lowest quantity first; rights 788 and 330 let the user edit location types and locations.
+            Init(("_ve", "1851", "1"), ("_vbkenn", "788", "1"), ("_vbkenn", "330", "1"));
+            Stammsatz("kolagp", ("lpplvstype", 91), ("lppdesc", "Auslagerzone"), ("lppfunc", 1), ("lppprio", 1), ("lppkomm", 1));
+            Stammsatz("kolago", ("kolago1", "A"), ("kolagob", "Regal A"), ("kolvstype", 91));
+            Stammsatz("kolago", ("kolago1", "B"), ("kolagob", "Regal B"), ("kolvstype", 91));
+            var idNr = Neu(900000, 2000000000);
+            foreach (var (lagerort, menge) in new[] { ("A", 5m), ("B", 8m) })
+            {
+                var einbuchen = new BuchenBestaendeJeLagerOrt();
+                einbuchen.Bestand0();
+                einbuchen.BookInventory.Control = "BUCHEN";
+                einbuchen.BookInventory.IdNr = idNr;
+                einbuchen.BookInventory.Lager = "HL";
+                einbuchen.BookInventory.Lago1 = lagerort;
+                einbuchen.BookInventory.Menge = menge;
+                einbuchen.BookInventory.ManKey = DDman.nAktiverMandant;
+                var gebucht = einbuchen.BBL(null);
+                Assert.True(gebucht.elOk, gebucht.ecMessage);
+            }
+            var protokoll = new DataTable();
+            protokoll.Columns.Add("boidnr", typeof(int));
+            protokoll.Columns.Add("boposnr", typeof(int));
+            protokoll.Columns.Add("bostueck", typeof(decimal));
+            protokoll.Columns.Add("bolager", typeof(string));
+            protokoll.Columns.Add("bolago1", typeof(string));
+            var abbuchen = new BuchenBestaendeJeLagerOrt();
+            abbuchen.Bestand0();
+            abbuchen.BookInventory.Control = "LAGBUC";
+            abbuchen.BookInventory.IdNr = idNr;
+            abbuchen.BookInventory.Lager = "HL";
+            abbuchen.BookInventory.Menge = 7;
+            abbuchen.BookInventory.BelTyp = "L";
+            abbuchen.BookInventory.BelNr = 1;
+            abbuchen.BookInventory.PosNr = 1;
+            abbuchen.BookInventory.Table = protokoll;
+
+            var result = abbuchen.BBL(null);
+
+            Assert.True(result.elOk, result.ecMessage);
+            Assert.Equal("A:5 B:2", string.Join(" ", protokoll.AsEnumerable().OrderBy(r => r.Field<string>("bolago1"))
+                .Select(r => $"{r.Field<string>("bolago1").Trim()}:{r.Field<decimal>("bostueck"):0}")));
+            var bestand = Sql("SELECT aolago1, SUM(ammenge) AS menge FROM aellago INNER JOIN aellagm ON amaokey = aokey WHERE aoidnr = @p0 GROUP BY aolago1", idNr);
+            Assert.Equal("B:6", string.Join(" ", bestand.AsEnumerable().Select(r => $"{r.Field<string>("aolago1").Trim()}:{r.Field<decimal>("menge"):0}")));
+            Assert.Equal(2, Sql("SELECT bolago1 FROM lagerplago WHERE boidnr = @p0", idNr).Rows.Count);
+        }
+
+        #endregion
+
+        #region evaluation
+
+        [Fact]
+        public void EvaluationWithItsOwnStatementShowsTheRowsItSelects()
+        {
+            Init();
+            // The program's start (GlobalInit, as the first view model runs it): prices, VAT, defaults, client;
+            // the info tables' price fields are built from it.
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            var kasse = Neu(100000, 2000000000);
+            Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 3)), ("kpwechgeld", 50m), ("kpclose", 1));
+            Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 10)), ("kpwechgeld", 75m), ("kpclose", 0));
+            var auswertung = Neu(100000, 2000000000);
+            // The header holds the evaluation's own SELECT; its one detail row is a field not shown.
+            Sql("INSERT INTO iaheader (ihnr, ihname, ihbea, ihpublic, ihbeschr) VALUES (@p0, @p1, 1, 1, @p2)", auswertung, "Kassenprotokoll " + kasse,
+                $"SELECT kpdatum, kpwechgeld, kpclose FROM kassprot WHERE kpknnummer = {kasse} ORDER BY kpdatum");
+            Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iawidth, iacalctyp) VALUES (@p0, 1, 'Datum', 1, 10, ' ')", auswertung);
+
+            var (rows, fields) = global::dnView.Services.BfService.GetEvalutation(auswertung, "", new EvaluationModel());
+
+            Assert.NotNull(rows);
+            Assert.Equal("20240503:50:1 20240510:75:0", string.Join(" ", rows.AsEnumerable()
+                .Select(r => $"{r.Field<DateTime>("kpdatum"):yyyyMMdd}:{r.Field<decimal>("kpwechgeld"):0}:{r.Field<int>("kpclose")}")));
+            Assert.Equal("Datum", Assert.Single(fields).IaKon1);
+            Assert.Equal(2, Sql("SELECT inscount FROM iaprot WHERE insnr = @p0", auswertung).Rows[0].Field<int>("inscount"));
+        }
+
+        [Fact]
+        public void EvaluationBuiltFromTheInfoTablesSelectsTheFieldsOfItsTable()
+        {
+            Init();
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            var kasse = Neu(100000, 2000000000);
+            Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 3)), ("kpwechgeld", 50m), ("kpclose", 1));
+            // The info tables: kassprot, its register number and change money.
+            var tabelle = Neu(10000000, 2000000000);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_long) VALUES (@p0, 'kassprot', ' ', 'C', 'Kassenprotokoll')", tabelle);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_dec, field_long) VALUES (@p0, 'kassprot', 'kpknnummer', 'N', 10, 0, 'Kasse')", tabelle + 1);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_dec, field_long) VALUES (@p0, 'kassprot', 'kpwechgeld', 'N', 15, 2, 'Wechselgeld')", tabelle + 2);
+            var auswertung = Neu(100000, 2000000000);
+            Sql("INSERT INTO iaheader (ihnr, ihfileid, ihname, ihbea, ihpublic, ihbeschr) VALUES (@p0, @p1, 'Wechselgeld je Kasse', 1, 1, '')", auswertung, tabelle);
+            foreach (var (feld, spalte, name) in new[] { (tabelle + 1, 1, "Kasse"), (tabelle + 2, 2, "Wechselgeld") })
+                Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iacol, iawidth, iaiddbf, iacalctyp) VALUES (@p0, 1, @p1, @p2, @p3, 10, @p4, 'N')",
+                    auswertung, name, feld, spalte, tabelle);
+            // The info tables are read once a session.
+            DsInfo.Itab = null;
+            var evaluation = DDFactoryBf.CreateEvaluationClass();
+
+            // BfService.GetEvalutation's steps; the filter window (infofilt) is confirmed with the filters as given.
+            var init = evaluation.Init(auswertung, false, 0);
+            Assert.True(init.elOk, init.ecMessage);
+            Assert.Equal("Wechselgeld je Kasse", evaluation.GetCaption());
+            Assert.True(evaluation.OpenInfoFilt());
+            var (_, felder, filter) = evaluation.GetFilterParameters();
+            evaluation.CheckInternFilterWerte(filter, felder);
+            var sql = evaluation.BuildSql();
+            Assert.True(sql.elOk, sql.ecMessage);
+            evaluation.GruppenFilterSetzenUndSortieren();
+            evaluation.GesammtSumme();
+            evaluation.NurSummen(true, false);
+            evaluation.AddExtraColumnsIfExist("", "", false);
+            evaluation.LoggResults(sql);
+
+            var rows = evaluation.GetInfoShow().fGetDataTable();
+            var fields = evaluation.GetFields();
+            var zeile = Assert.Single(rows.AsEnumerable(), r => Convert.ToInt32(r[fields[0].Feldname]) == kasse);
+            Assert.Equal(50m, zeile.Field<decimal>(fields[1].Feldname));
+            Assert.Equal(new[] { "Kasse", "Wechselgeld" }, fields.Select(f => f.IaKon1.Trim()));
+        }
+
+        #endregion
+
+        #region help desk
+
+        [Fact]
+        public void TicketWrittenIsListedWithTheOpenTicketsOfItsCustomer()
+        {
+            // Right 97 lets the user edit the processors.
+            Init(("_vbkenn", "97", "1"));
+            Bearbeiter();
+            var kunde = Kunde("Muster GmbH");
+            var nummer = Neu(100000, 2000000000);
+            Schreiben("hdmain", ("hdnummer", nummer), ("hdhist", 0), ("hdtitel", "Drucker druckt nicht"), ("hdtext1", "Seit heute früh"),
+                ("hdwsname", DDdspath._dWorkStation), ("hdwsdatum", DateTime.Today), ("hdwszeit", "0930"), ("hdkdmankey", DDman.nKunden),
+                ("hdkdnummer", kunde), ("hdwbnummer", 1), ("hdleiter", 1));
+
+            var liste = DDFactoryReadSelect.CreateReadSelect("lihd").fSelectRows(kunde.ToString());
+
+            Assert.True(liste.elOk, liste.ecMessage);
+            var ticket = Assert.Single(liste.fGetDataTable().AsEnumerable());
+            Assert.Equal(nummer, ticket.Field<int>("hdnummer"));
+            Assert.Equal("Drucker druckt nicht", ticket.Field<string>("hdtitel").Trim());
+            Assert.Equal(DateTime.Today, ticket.Field<DateTime>("hdwsdatum"));
+        }
+
+        [Fact]
+        public void ReminderWrittenIsDeletedWithItsHistoryKept()
+        {
+            Init();
+            var kunde = Neu(100000, 2000000000).ToString();
+            var gespeichert = Wiedervorlage.Speichern(1, "KD", kunde, "", "Rückruf", "wegen Angebot", 0, "Frau Muster", "0123", "Muster GmbH");
+            Assert.True(gespeichert.elOk, gespeichert.ecMessage);
+            var wvid = Sql("SELECT wvid FROM wvor WHERE wvnummer = @p0", kunde).Rows.Cast<DataRow>().Single().Field<int>("wvid");
+            fenvoBex.Global.Wvor = new Lazy<WiedervorlageParameter>(() => new WiedervorlageParameter { Art = "KD", StammNr = kunde, Recno = wvid });
+
+            var result = global::dnView.Services.BfService.Wvor_Loeschen(true);
+
+            Assert.True(result.elOk, result.ecMessage);
+            Assert.Equal(0, Sql("SELECT wvid FROM wvor WHERE wvid = @p0", wvid).Rows.Count);
+            var historie = Sql("SELECT wvhinweis, wvansprech FROM xwvor WHERE wvid = @p0", wvid).Rows.Cast<DataRow>().Single();
+            Assert.Equal("Rückruf", historie.Field<string>("wvhinweis").Trim());
+            Assert.Equal("Frau Muster", historie.Field<string>("wvansprech").Trim());
+        }
+
+        [Fact]
+        public void RepeatingReminderMovesOnInsteadOfBeingDeleted()
+        {
+            Init();
+            var kunde = Neu(100000, 2000000000).ToString();
+            Assert.True(Wiedervorlage.Speichern(1, "KD", kunde, "", "Wartung", "", 0, "", "", "Muster GmbH").elOk);
+            var wvid = Sql("SELECT wvid FROM wvor WHERE wvnummer = @p0", kunde).Rows.Cast<DataRow>().Single().Field<int>("wvid");
+            // Every third day.
+            Sql("UPDATE wvor SET wvpertag = 3 WHERE wvid = @p0", wvid);
+            fenvoBex.Global.Wvor = new Lazy<WiedervorlageParameter>(() => new WiedervorlageParameter { Art = "KD", StammNr = kunde, Recno = wvid });
+
+            var result = global::dnView.Services.BfService.Wvor_Loeschen(true);
+
+            Assert.True(result.elOk, result.ecMessage);
+            Assert.Equal(DateTime.Today.AddDays(3), Sql("SELECT wvam FROM wvor WHERE wvid = @p0", wvid).Rows.Cast<DataRow>().Single().Field<DateTime>("wvam"));
+        }
+
+        /// <summary>
+        /// An article kept without stock whose serial number came in by a goods receipt: its own-stock
+        /// row (eigbest) as the form checks a new one, which writes it and takes the number out.
+        /// </summary>
+        private static (DataRow row, IDDWrite write) EigenbestandZeile(int idNr, string seriennr)
+        {
+            var write = DDFactoryWrite.CreateWrite("eigbest");
+            var row = NeueZeile("eigbest", ("ebdatum", DateTime.Today), ("ebidnr", idNr), ("ebmenge", 1m), ("ebekpreis", 80m), ("ebbeakz", 1), ("eblager", "HL"),
+                ("ebseriennr", seriennr), ("ebwszeit", "1000"));
+            foreach (var (name, type) in new[] { ("artyp", typeof(string)), ("arsernr", typeof(int)), ("archargen", typeof(int)), ("aridnr", typeof(int)) })
+                if (!row.Table.Columns.Contains(name))
+                    row.Table.Columns.Add(name, type);
+            row["artyp"] = "A";
+            row["arsernr"] = 1;
+            row["archargen"] = 0;
+            row["aridnr"] = idNr;
+            var view = new DataTable();
+            view.Columns.Add("ebinvnr", typeof(string));
+            row.Table.ExtendedProperties["lSammelabwicklung"] = false;
+            row.Table.ExtendedProperties["lMeldungFrage"] = false;
+            row.Table.ExtendedProperties["lLagerortEingabeErforderlich"] = false;
+            row.Table.ExtendedProperties["ViewTabelle"] = view;
+            return (row, write);
+        }
+
+        [Fact]
+        public void SerialNumberInStockIsAssignedToOwnStockOnce()
+        {
+            // Setting 1317: own stock of serial-number articles needs the number.
+            Init(("_ve", "1317", "1"), ("_vbkenn", "97", "1"));
+            Bearbeiter();
+            var seriennr = "SN-" + Neu(100000, 2000000000);
+            var idNr = Convert.ToInt32(Sql("INSERT INTO ael (armankey, aranummer, arben, artyp, arohnebest, armwstsatz) VALUES (@p0, @p1, 'Bohrmaschine', 'A', 1, 1); "
+                + "SELECT CAST(SCOPE_IDENTITY() AS int) AS id", DDman.nAel, seriennr).Rows[0]["id"]);
+            Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager, mlbestand, mlekpreis) VALUES (@p0, @p1, 'HL', 1, 80)", idNr, DDman.nAktiverMandant);
+            // The goods receipt that brought the number in.
+            Sql("INSERT INTO serien (seaus, sesernr, seidnr, sechargen, seserac, sebeltyp, sebelnr, sedatum, selager, semankey, sestorno) "
+                + "VALUES (0, @p0, @p1, 0, 1, 'W', 1, @p2, 'HL', @p3, ' ')", seriennr, idNr, DateTime.Today.AddDays(-7), DDman.nAktiverMandant);
+
+            var (row, write) = EigenbestandZeile(idNr, seriennr);
+            var result = write.fRowPruefen(row);
+
+            Assert.True(result.elOk, result.ecMessage + " " + string.Join(", ", row.GetColumnsInError().Select(c => c.ColumnName + ": " + row.GetColumnError(c))));
+            Assert.True(row.Field<int>("ebbelnr") > 0);
+            var serien = Sql("SELECT seaus, sebeltyp, sebelid FROM serien WHERE sesernr = @p0 AND seidnr = @p1 ORDER BY seserid", seriennr, idNr);
+            Assert.Equal(2, serien.Rows.Count);
+            Assert.True(serien.Rows[1].Field<bool>("seaus"));
+            Assert.Equal(row.Field<int>("ebsatzid"), serien.Rows[1].Field<int>("sebelid"));
+            // Taken out once, the number is no longer there for the next own-stock row.
+            Assert.Equal(Resources._t0316_sernr_aus_erfasst, global::dnView.Services.SerienVerwService.Pruefen_Sesernr(1, 1, 0, seriennr, idNr, "HL"));
+            var (zweite, write2) = EigenbestandZeile(idNr, seriennr);
+            Assert.False(write2.fRowPruefen(zweite).elOk);
+            Assert.EndsWith($"({mellaVio.Properties.Resources._t0316_sernr_aus_erfasst})", zweite.GetColumnError("ebseriennr"));
+        }
+
+        #endregion
+    }
+}

@@ -57,6 +57,7 @@ CREATE TABLE dbo.adressen (
     adname3 varchar(60) NULL DEFAULT '',
     adstrasse varchar(60) NULL DEFAULT '',
     adlandkz varchar(3) NULL DEFAULT '',
+    adbstkz varchar(3) NULL DEFAULT '',
     adplz varchar(10) NULL DEFAULT '',
     adort varchar(40) NULL DEFAULT '',
     adland varchar(40) NULL DEFAULT '',
@@ -4138,6 +4139,8 @@ CREATE TABLE dbo.kunden (
     kdlager varchar(10) NULL DEFAULT '',
     kdrefnrgls varchar(20) NULL DEFAULT '',
     kddsgvo tinyint NULL DEFAULT 0,
+    kdadvdokidnr int NULL DEFAULT 0,
+    kddsedokidnr int NULL DEFAULT 0,
     CONSTRAINT PK_kunden PRIMARY KEY (kdnummer, kdmankey)
 )
 GO

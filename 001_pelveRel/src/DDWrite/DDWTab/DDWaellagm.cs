@@ -22,6 +22,7 @@ namespace pelveRel.DDWrite.DDWTab
                 { "ammenge" , new DDfeldDef (eFeldtype: 'N', enAnzGanze: 15, enAnzDezi: 3) } ,
                 { "amdate"  , new DDfeldDef (eFeldtype: 'D') }
             };
+            fInit();
         }
 
 

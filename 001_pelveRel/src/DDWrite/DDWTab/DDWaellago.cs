@@ -30,6 +30,7 @@ namespace pelveRel.DDWrite.DDWTab
                 { "aolvstype" , new DDfeldDef (eFeldtype: 'I')} ,
                 { "aosollbest", new DDfeldDef (eFeldtype: 'N', enAnzGanze: 15, enAnzDezi: 3)}
             };
+            fInit();
         }
 
     }

@@ -29,6 +29,7 @@ namespace pelveRel.DDWrite.DDWTab
               { "almankey", new DDfeldDef("I",0,0, 0,0,"GG0",false,3,enManKeyWert,false,false,false,false,"",false,false,"","",-1,false)}
             };
             eFelder = oFelder;
+            fInit();
         }
     }
 }

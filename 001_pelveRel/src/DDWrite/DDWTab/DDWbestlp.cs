@@ -137,6 +137,7 @@ namespace pelveRel.DDWrite.DDWTab
             // The dictionary is handed over only after every column has been added. It holds one
             // entry per column name, and the keys must be unique.
             eFelder = dddefs;
+            fInit();
         }
     }
 }

@@ -141,6 +141,7 @@ namespace pelveRel.DDWrite.DDWTab
                 {"fmwwmanrab", new DDfeldDef("I",0,0, 0,0,"",false,0,-1,false,false,false,false,"",false,false,"","",-1,false)}
             };
             eFelder = oFelder;
+            fInit();
         }
     }
 }

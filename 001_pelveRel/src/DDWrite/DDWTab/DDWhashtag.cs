@@ -26,6 +26,7 @@ internal sealed class DDWhashtag : DDW000
          d.Add("xtime", new DDfeldDef("D", 0, 0, 0, 0, "", false, 0, -1, false, true, false, false, "", false, false));
          d.Add("xuser", new DDfeldDef("C", 40, 0, 0, 0, "", false, 0, -1, false, true, false, false, "", false, false));
         this.eFelder = d;
+        fInit();
     }//sub new
 
 

@@ -56,6 +56,7 @@ namespace pelveRel.DDWrite.DDWTab {
       // table class shown here calls fInit last. Any setup that fInit would do does not happen in
       // this constructor, so it is left to the caller or the base class.
       eFelder = lDic;
+        fInit();
     }
     #endregion Konstruktor
 

@@ -30,6 +30,7 @@ namespace pelveRel.DDWrite.DDWTab
             // Unlike the other tables, this constructor does not call fInit after assigning
             // eFelder.
             eFelder = oFelder;
+            fInit();
         }
 
     }

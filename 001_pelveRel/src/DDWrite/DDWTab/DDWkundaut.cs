@@ -28,6 +28,7 @@ internal sealed class DDWkundaut : DDW000
         // here.
         d.Add("xsatzid", new DDfeldDef("I", 0, 0, 0, 0, "", false, 0, -1, true, false, false, false, "", false, false));
         this.eFelder = d;
+        fInit();
     }//sub new
 
 

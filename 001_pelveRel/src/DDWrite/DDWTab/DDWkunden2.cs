@@ -48,6 +48,7 @@ internal sealed class DDWkunden2 : DDW000
         d.Add("kuemailkzl", new DDfeldDef("C", 5, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false));
         d.Add("kuemailkzm", new DDfeldDef("C", 5, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false));
         this.eFelder = d;
+        fInit();
     }//sub new
 
 

@@ -51,6 +51,7 @@ internal sealed class DDWkundenan : DDW000
         d.Add("kraendtime", new DDfeldDef("D", 0, 0, 0, 0, "", false, 0, -1, false, false, false, true, "", false, false));
         d.Add("kraenduser", new DDfeldDef("C", 40, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false));
         this.eFelder = d;
+        fInit();
     }//sub new
 
 

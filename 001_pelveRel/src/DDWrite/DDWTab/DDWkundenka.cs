@@ -29,6 +29,7 @@ internal sealed class DDWkundenka : DDW000
         d.Add("kkkat", new DDfeldDef("C", 15, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false));
         d.Add("kkvkber", new DDfeldDef("I", 0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false));
         this.eFelder = d;
+        fInit();
     }//sub new
 
 

@@ -34,6 +34,7 @@ namespace pelveRel.DDWrite.DDWTab
 			// Hier muss die eField-Property im Basis-Klasse DDW000 überschrieben werden
 			// Feldeigenschaften
 			this.eFelder = myFelder;
+			fInit();
 		}
 	}
 

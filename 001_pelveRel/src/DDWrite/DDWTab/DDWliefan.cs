@@ -29,6 +29,7 @@ namespace pelveRel.DDWrite.DDWTab
 
             // eFelder is assigned without a following fInit call.
             eFelder = oFelder;
+            fInit();
         }
 
     }

@@ -259,6 +259,7 @@ namespace pelveRel.DDWrite.DDWTab
 
             #endregion felder definition (dictionary)
 
+            fInit();
         }
 
     }

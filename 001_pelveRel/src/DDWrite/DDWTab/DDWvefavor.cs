@@ -29,6 +29,7 @@ namespace pelveRel.DDWrite.DDWTab
             // No fInit call and no permission flag are set here, unlike the other definitions in
             // these files.
             eFelder = oneTabFelder;
+            fInit();
         }
     }
 }

@@ -40,6 +40,7 @@ namespace pelveRel.DDWrite.DDWTab
 
             // Feldeigenschaften
             eDDW.eFelder = myFelder;
+            eDDW.fInit();
         }
 
         public DDretBool fXmlUserSettingsSpeichern(string cFormName, string cXmlSettings)

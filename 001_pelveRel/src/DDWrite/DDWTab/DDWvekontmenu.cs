@@ -21,6 +21,7 @@ namespace pelveRel.DDWrite.DDWTab
             oneTabFelder.Add("mtxnoaktiv", new DDfeldDef("L", 0, 0, 0, 0));
             oneTabFelder.Add("mtxsort", new DDfeldDef("I", 0, 0, 0, 0));
             eFelder = oneTabFelder;
+            fInit();
         }
     }
 }

@@ -43,6 +43,7 @@ namespace pelveRel.DDWrite.DDWTab {
 			// why every Add call must come before this assignment.
 			this.eFelder= eFelder;  //<summary>this makes class field container available for use in class and subclass-instantiation i resembles the move from setter-getter</summary>
 			//<remarks>if class is working getting or setting all or individual feldDefDict array-hash elements, but feelsafes to invoke GetDDieFelder() from instanciable subclass</remarks>
+				fInit();
 			}
 	} //<summary>DieBasis 'vevezb', Tabelle 'VEVEZB';</summary>
 } //<summary>dnData.DDWrite</summary>

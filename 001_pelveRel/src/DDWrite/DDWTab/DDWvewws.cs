@@ -37,6 +37,7 @@ namespace pelveRel.DDWrite.DDWTab {
 				eFelder.Add("vwvalue",  new DDfeldDef("C",4000,0,0,0,"",false,0,-1,false,false,false,false,"",false,false,"","",-1,false));
 			this.eFelder= eFelder;  //<summary>this makes class field container available for use in class and subclass-instantiation i resembles the move from setter-getter</summary>
 			//<remarks>if class is working getting or setting all or individual feldDefDict array-hash elements, but feelsafes to invoke GetDDieFelder() from instanciable subclass</remarks>
+				fInit();
 			}
 	} //<summary>DieBasis 'vevezb', Tabelle 'VEWWS';</summary>
 } //<summary>dnData.DDWrite</summary>

@@ -187,6 +187,7 @@ namespace pelveRel.DDWrite.DDWTab {
             // by reference, so all additions belong above it.
             eFelder = Felder;
             #endregion
+            fInit();
         }
     }
 }

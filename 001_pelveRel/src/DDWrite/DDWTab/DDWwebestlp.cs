@@ -55,6 +55,7 @@ namespace pelveRel.DDWrite.DDWTab
 
             // Assigned after every Add so the base only ever sees the complete set of fields.
             eFelder = d;
+            fInit();
         }
     }
 }

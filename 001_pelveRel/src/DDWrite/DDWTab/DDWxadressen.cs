@@ -70,6 +70,7 @@ namespace pelveRel.DDWrite.DDWTab
 			o.Add("adpruefpr",   new DDfeldDef("M", 0, 0,  0, 0, ""	,	 false, 0, -1, false, false, false, false, "", false, false, ""	  , "",  -1, false)); // PrüfProtokoll letzter Adressbearbeitung Dipace
 
 			eFelder = o;
+			fInit();
 		}
 	}
 }

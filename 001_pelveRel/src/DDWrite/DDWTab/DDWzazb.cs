@@ -49,6 +49,7 @@ namespace pelveRel.DDWrite.DDWTab
 			o.Add("zasteing",			new DDfeldDef("D",  0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
 
 			eFelder = o;
+			fInit();
 		}
 	}
 }

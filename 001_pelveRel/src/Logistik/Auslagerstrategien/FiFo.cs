@@ -85,13 +85,13 @@ namespace pelveRel.Logistik.Auslagerstrategien
                     && BBL.HasTranLagoRowValidStorageFunction(row, lagerOrtFunktion, ignoreAovplag: true)
                     && EvaluateStorageUnit(row))
                     .GroupBy(grpRow => grpRow.Field<string>("aolago1"))
-                    .OrderBy(grpRow => grpRow.Max(x => x.Field<DateTime>("xAbgAmdate")))
+                    .OrderBy(grpRow => grpRow.Max(x => x.Field<DateTime?>("xAbgAmdate")))
                     .Select(grpRow => new
                     {
                         aokey = grpRow.Max(x => x.Field<int>("aokey")),
                         aolago1 = grpRow.Key,
                         xAbgAmkey = grpRow.Max(x => x.Field<int>("xAbgAmkey")),
-                        xAbgAmdate = grpRow.Max(x => x.Field<DateTime>("xAbgAmdate")),
+                        xAbgAmdate = grpRow.Max(x => x.Field<DateTime?>("xAbgAmdate")),
                         xGesMenge = grpRow.Max(x => x.Field<decimal>("xGesMenge"))
                     });
 
@@ -116,10 +116,11 @@ namespace pelveRel.Logistik.Auslagerstrategien
                     newRow.SetField<int>("aokey", grp.aokey);
                     newRow.SetField<string>("aolago1", grp.aolago1);
                     newRow.SetField<int>("amkey", grp.xAbgAmkey);
-                    newRow.SetField<DateTime>("amdate", grp.xAbgAmdate);
+                    newRow.SetField<DateTime?>("amdate", grp.xAbgAmdate);
                     // The booked quantity is stored negative as an outgoing movement. Example:
                     // remainder 10, location total 4 gives -4 and leaves 6.
                     newRow.SetField<decimal>("xAbgMenge", buchMenge * -1);
+                    newRow.SetField<decimal>("xBuchMenge", 0);
                     tbl.Rows.Add(newRow);
                     // AcceptChanges is called after each add, so the new rows carry no pending
                     // change state.

@@ -280,6 +280,52 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(2, Sql("SELECT bolago1 FROM lagerplago WHERE boidnr = @p0", idNr).Rows.Count);
         }
 
+        [Fact]
+        public void StockIsTakenFromTheLocationItCameInFirst()
+        {
+            // Method 2 of setting 1851: first in, first out.
+            Init(("_ve", "1851", "2"), ("_vbkenn", "788", "1"), ("_vbkenn", "330", "1"));
+            Stammsatz("kolagp", ("lpplvstype", 91), ("lppdesc", "Auslagerzone"), ("lppfunc", 1), ("lppprio", 1), ("lppkomm", 1));
+            Stammsatz("kolago", ("kolago1", "A"), ("kolagob", "Regal A"), ("kolvstype", 91));
+            Stammsatz("kolago", ("kolago1", "B"), ("kolagob", "Regal B"), ("kolvstype", 91));
+            var idNr = Neu(900000, 2000000000);
+            // A's 8 came in yesterday, B's 5 today: the lowest quantity would be B.
+            foreach (var (lagerort, menge) in new[] { ("A", 8m), ("B", 5m) })
+            {
+                var einbuchen = new BuchenBestaendeJeLagerOrt();
+                einbuchen.Bestand0();
+                einbuchen.BookInventory.Control = "BUCHEN";
+                einbuchen.BookInventory.IdNr = idNr;
+                einbuchen.BookInventory.Lager = "HL";
+                einbuchen.BookInventory.Lago1 = lagerort;
+                einbuchen.BookInventory.Menge = menge;
+                einbuchen.BookInventory.ManKey = DDman.nAktiverMandant;
+                Assert.True(einbuchen.BBL(null).elOk);
+            }
+            Sql("UPDATE aellagm SET amdate = @p1 WHERE amaokey IN (SELECT aokey FROM aellago WHERE aoidnr = @p0 AND aolago1 = 'A')", idNr, DateTime.Today.AddDays(-1));
+            var protokoll = new DataTable();
+            foreach (var (name, type) in new[] { ("boidnr", typeof(int)), ("boposnr", typeof(int)), ("bostueck", typeof(decimal)), ("bolager", typeof(string)), ("bolago1", typeof(string)) })
+                protokoll.Columns.Add(name, type);
+            var abbuchen = new BuchenBestaendeJeLagerOrt();
+            abbuchen.Bestand0();
+            abbuchen.BookInventory.Control = "LAGBUC";
+            abbuchen.BookInventory.IdNr = idNr;
+            abbuchen.BookInventory.Lager = "HL";
+            abbuchen.BookInventory.Menge = 7;
+            abbuchen.BookInventory.BelTyp = "L";
+            abbuchen.BookInventory.BelNr = 1;
+            abbuchen.BookInventory.PosNr = 1;
+            abbuchen.BookInventory.Table = protokoll;
+
+            var result = abbuchen.BBL(null);
+
+            Assert.True(result.elOk, result.ecMessage);
+            var zeile = Assert.Single(protokoll.AsEnumerable());
+            Assert.Equal("A:7", $"{zeile.Field<string>("bolago1").Trim()}:{zeile.Field<decimal>("bostueck"):0}");
+            var bestand = Sql("SELECT aolago1, SUM(ammenge) AS menge FROM aellago INNER JOIN aellagm ON amaokey = aokey WHERE aoidnr = @p0 GROUP BY aolago1 ORDER BY aolago1", idNr);
+            Assert.Equal("A:1 B:5", string.Join(" ", bestand.AsEnumerable().Select(r => $"{r.Field<string>("aolago1").Trim()}:{r.Field<decimal>("menge"):0}")));
+        }
+
         #endregion
 
         #region evaluation

@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using ExeStart;
+using global::pelveRel;
 using global::pelveRel.CalneRio.CalneRioForView;
 using global::pelveRel.DDFactory;
 using global::pelveRel.DorteRex.DDRForView;
@@ -11,22 +16,80 @@ namespace Enterprise.Tests.pelveRel
     /// <summary>
     /// The reads of the list and information forms likdan, insnsuch, invkpobs, invkpoia, invkverf,
     /// invsstatus, inaelmerk and invkporg, reached through the factory by the name the form's table
-    /// carries, with the example settings (client 1). A statement is taken where fSelectRows would
-    /// send it: the form's search terms (ecSuchBegriffe) and, for the forms with search fields, the
-    /// lookup fields (ParameterDictionary) are set as fSelectRows sets them, then fBuildSqlSelect.
+    /// carries and run as LoadTable runs them on the SQL Server stand-in (127.0.0.1:1433, database
+    /// mention with 001_pelveRel/sql/schema.sql applied), with the example settings (client 1): the
+    /// form's search terms to fSelectRows, or, for a form with search fields, to fGetVirtualTable and
+    /// then the lookup fields to fSelectRows. Each test writes its own rows with parameters on bfSql's
+    /// connection, under keys of its own run.
     /// </summary>
     [Collection("AppGlob")]
     public class NewReadsTests
     {
-        public NewReadsTests() => Settings.Init();
+        private static readonly Random Zufall = new Random();
 
-        private static string Statement(string form, string[] terms, Dictionary<string, object> lookup = null)
+        /// <summary>A number no earlier run has used, for keys of the rows a test writes.</summary>
+        private static int Neu() => Zufall.Next(100000, 999999999);
+
+        private static string NeuerKey(string anfang, int laenge) =>
+            anfang + string.Concat(Enumerable.Range(0, laenge - anfang.Length).Select(_ => (char)('A' + Zufall.Next(26))));
+
+        /// <summary>The example settings, with the given entries added to their sections (e.g. a setting in _ve).</summary>
+        private static void Init(params (string section, string entry, string value)[] extras)
         {
-            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            var read = DDFactoryReadSelect.CreateReadSelect(form);
-            typeof(DDRV000).GetProperty("ecSuchBegriffe", flags).SetValue(read, terms);
-            typeof(DDRV000).GetProperty("ParameterDictionary", flags).SetValue(read, lookup);
-            return ((string)typeof(DDRV000).GetMethod("fBuildSqlSelect", flags).Invoke(read, null)).Replace("\r", "");
+            var directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(directory.FullName, "example", "settings.xml")))
+                directory = directory.Parent;
+            var settings = File.ReadAllText(Path.Combine(directory.FullName, "example", "settings.xml"));
+            foreach (var (section, entry, value) in extras)
+                settings = settings.Replace($"</{section}>", $"<{section}.{entry}>{value}</{section}.{entry}></{section}>");
+            AppGlob.Instance.VfpDotNetXmlInit(settings);
+        }
+
+        /// <summary>A statement with parameters @p0, @p1, ... on bfSql's own connection; the first column of its first row.</summary>
+        private static object Sql(string statement, params object[] values)
+        {
+            var sql = new BfSqlWrite("oTran");
+            var connect = sql.bConnect();
+            Assert.True(connect.elOk, connect.ecMessage);
+            using (var command = new SqlCommand(statement, sql.oConn))
+            {
+                for (var i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                var wert = command.ExecuteScalar();
+                sql.bDisConnect();
+                return wert;
+            }
+        }
+
+        private static int Adresse(string name) => Convert.ToInt32(Sql("INSERT INTO adressen (adname2) VALUES (@p0); SELECT CAST(SCOPE_IDENTITY() AS int)", name));
+
+        private static int Kunde(string name, int kdnummer = 0)
+        {
+            kdnummer = kdnummer == 0 ? Neu() : kdnummer;
+            Sql("INSERT INTO kunden (kdnummer, kdmankey, kdadnummer) VALUES (@p0, @p1, @p2)", kdnummer, DDman.nKunden, Adresse(name));
+            return kdnummer;
+        }
+
+        private static int Artikel() =>
+            Convert.ToInt32(Sql("INSERT INTO ael (aranummer, arben) VALUES (@p0, 'Schraube'); SELECT CAST(SCOPE_IDENTITY() AS int)", NeuerKey("A", 20)));
+
+        /// <summary>A sales document (kopf rechkk or bestkk) with one position (rechkp or bestkp) of the item; its number.</summary>
+        private static int Beleg(string kopf, string typ, int kunde, DateTime datum, int artikel, int posnr = 1, int belnr = 0, int stbear = 0)
+        {
+            belnr = belnr == 0 ? Neu() : belnr;
+            var belid = Sql($"SELECT bsbelid FROM {kopf} WHERE bsbelnr = @p0 AND bsbeltyp = @p1", belnr, typ)
+                ?? Sql($"INSERT INTO {kopf} (bsbeltyp, bsbelnr, bskundennr, bskdmankey, bsdatum, bsedatum, bsmankey, bsstbear) VALUES (@p0, @p1, @p2, @p3, @p4, @p4, @p5, @p6); SELECT CAST(SCOPE_IDENTITY() AS int)",
+                    typ, belnr, kunde, DDman.nKunden, datum, DDman.nAktiverMandant, stbear);
+            Sql($"INSERT INTO {(kopf == "rechkk" ? "rechkp" : "bestkp")} (bpbelid, bpbeltyp, bpbelnr, bpposnr, bpidnr, bpmankey, bpvkpreis, bpekpreis) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 200, 150)",
+                belid, typ, belnr, posnr, artikel, DDman.nAktiverMandant);
+            return belnr;
+        }
+
+        /// <summary>The rows of a read that succeeded, each as its given fields joined by blanks.</summary>
+        private static List<string> Zeilen(DDretDataTable result, params string[] felder)
+        {
+            Assert.True(result.elOk, result.ecMessage);
+            return result.fGetDataTable().Rows.Cast<DataRow>().Select(row => string.Join(" ", felder.Select(feld => row[feld]))).ToList();
         }
 
         [Theory]
@@ -40,6 +103,7 @@ namespace Enterprise.Tests.pelveRel
         [InlineData("invkporg", typeof(DDRVinvkporg), "bpvkpreis")]
         public void TheFormsTableNameFindsItsRead(string tableName, Type type, string column)
         {
+            Init();
             var read = DDFactoryReadSelect.CreateReadSelect(tableName);
 
             Assert.IsType(type, read);
@@ -53,59 +117,166 @@ namespace Enterprise.Tests.pelveRel
             Assert.IsType<DDFVinchqual>(DDFactoryFree.Create("inchqual"));
         }
 
-        [Theory]
-        [InlineData("likdan", new[] { "4711", "" }, "FROM kunden WITH(NOLOCK)", "WHERE kdmankey = 1\nAND panoaktiv = 0\nAND kdnummer = 4711\nORDER BY kdnummer, palfdnr")]
-        [InlineData("likdan", new[] { "", "" }, "INNER JOIN adresspa WITH(NOLOCK) ON adnummer = panummer", "WHERE kdmankey = 1\nAND panoaktiv = 0\n\nORDER BY kdnummer, palfdnr")]
-        [InlineData("insnsuch", new[] { "815", "B 4711", "2" }, "LEFT JOIN serien WITH(NOLOCK)\nON sebelnr = lpbelnr", "WHERE lpbelid = 815\nAND lpposnr = 2\nORDER BY lpposnr, sesernr")]
-        [InlineData("insnsuch", new[] { "815'--", "", "" }, "FROM bestlp WITH(NOLOCK)", "WHERE lpbelid = 0\n\nORDER BY lpposnr, sesernr")]
-        [InlineData("invkpoia", new[] { "17", "" }, "FROM bestkp WITH(NOLOCK)\nINNER JOIN bestkk WITH(NOLOCK) ON bpbelid = bsbelid", "WHERE bpidnr = 17\nAND bpmankey = 1\nAND bpbeltyp = 'B'\nAND bsstbear = 0\nORDER BY bsdatum, bpbelnr, bpposnr")]
-        [InlineData("inaelmerk", new[] { "17", "" }, "LEFT JOIN aelmerk WITH(NOLOCK) ON ammkz = kmmkz AND ammidnr = 17", "WHERE kkidnr = 17\nORDER BY kmgorder, kmgkz, kmmorder, kmmkz")]
-        public void StatementForTheSearchTerms(string form, string[] terms, string from, string end)
+        [Fact]
+        public void ContactsOfTheCustomersOfOneCustomerOrAll()
         {
-            var sql = Statement(form, terms);
+            Init();
+            var erster = Kunde("Erster", Zufall.Next(100000, 500000000));
+            var zweiter = Kunde("Zweiter", erster + 1);
+            foreach (var (kunde, lfdnr, name, noaktiv) in new[] { (erster, 2, "E2", 0), (erster, 1, "E1", 0), (erster, 3, "Alt", 1), (zweiter, 1, "Z1", 0) })
+                Sql("INSERT INTO adresspa (panummer, palfdnr, paname1, panoaktiv) SELECT kdadnummer, @p1, @p2, @p3 FROM kunden WHERE kdnummer = @p0", kunde, lfdnr, name, noaktiv);
 
-            Assert.Contains(from, sql);
-            Assert.EndsWith(end, sql);
+            var einer = Zeilen(DDFactoryReadSelect.CreateReadSelect("likdan").fSelectRows(erster.ToString(), ""), "paname1");
+            var alle = Zeilen(DDFactoryReadSelect.CreateReadSelect("likdan").fSelectRows("", ""), "kdnummer", "paname1");
+
+            Assert.Equal(new[] { "E1", "E2" }, einer);
+            Assert.Equal(new[] { $"{erster} E1", $"{erster} E2", $"{zweiter} Z1" }, alle.Where(z => z.StartsWith($"{erster} ") || z.StartsWith($"{zweiter} ")));
+        }
+
+        [Fact]
+        public void SerialNumbersOfThePositionsOfAPurchaseDocument()
+        {
+            Init();
+            var artikel = Artikel();
+            int belid = Neu(), belnr = Neu();
+            foreach (var (id, posnr) in new[] { (belid, 2), (belid, 1), (belid + 1, 1) })
+                Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lpmankey) VALUES (@p0, 'B', @p1, @p2, @p3, @p4)", id, id == belid ? belnr : belnr + 1, posnr, artikel, DDman.nAktiverMandant);
+            foreach (var (sernr, kltyp) in new[] { ("SN2", "L"), ("SN1", "L"), ("SNK", "K") })
+                Sql("INSERT INTO serien (sebelnr, sebeltyp, sekltyp, seposnr, semankey, sesernr) VALUES (@p0, 'B', @p1, 1, @p2, @p3)", belnr, kltyp, DDman.nAktiverMandant, sernr);
+
+            var alle = Zeilen(DDFactoryReadSelect.CreateReadSelect("insnsuch").fSelectRows(belid.ToString(), $"B {belnr}", ""), "lpposnr", "sesernr", "arben");
+            var position = Zeilen(DDFactoryReadSelect.CreateReadSelect("insnsuch").fSelectRows(belid.ToString(), $"B {belnr}", "2"), "lpposnr", "sesernr");
+
+            Assert.Equal(new[] { "1 SN1 Schraube", "1 SN2 Schraube", "2  Schraube" }, alle);
+            Assert.Equal(new[] { "2 " }, position);
         }
 
         [Theory]
-        [InlineData("invkpobs", false, true, "AND bpbeltyp IN ('F', 'M', 'G', 'N')", " AND bskundennr = 4711\nORDER BY bsdatum DESC, bpbelnr DESC, bpposnr")]
-        [InlineData("invkpobs", true, true, "AND bpbeltyp IN ('F', 'M', 'G', 'N')", "BETWEEN '20260101' AND '20260131'\nORDER BY bsdatum DESC, bpbelnr DESC, bpposnr")]
-        [InlineData("invkporg", false, false, "AND bpbeltyp IN ('F', 'M')\n", " AND bskundennr = 4711\nORDER BY bsdatum DESC, bpbelnr DESC, bpposnr")]
-        [InlineData("invkporg", false, true, "AND bpbeltyp IN ('F', 'M', 'G', 'N')", " AND bskundennr = 4711\nORDER BY bsdatum DESC, bpbelnr DESC, bpposnr")]
-        public void SalesLinesOfAnItemForTheSearchFields(string form, bool allCustomers, bool withCreditNotes, string types, string end)
+        [InlineData("invkpobs", false, false, "G1 F1")]
+        [InlineData("invkpobs", true, false, "G1 F2 F1")]
+        [InlineData("invkporg", false, false, "F1")]
+        [InlineData("invkporg", true, true, "G1 F2 F1")]
+        public void SalesLinesOfAnItemForTheSearchFields(string form, bool allCustomers, bool withCreditNotes, string expected)
         {
+            Init();
+            var artikel = Artikel();
+            var kunde = Kunde("Kunde");
+            var andererKunde = Kunde("Anderer");
+            var belege = new Dictionary<int, string>
+            {
+                [Beleg("rechkk", "F", kunde, new DateTime(2026, 1, 10), artikel)] = "F1",
+                [Beleg("rechkk", "G", kunde, new DateTime(2026, 1, 20), artikel)] = "G1",
+                [Beleg("rechkk", "F", andererKunde, new DateTime(2026, 1, 15), artikel)] = "F2",
+                [Beleg("rechkk", "F", kunde, new DateTime(2026, 2, 5), artikel)] = "spaeter",
+                [Beleg("rechkk", "F", kunde, new DateTime(2026, 1, 11), artikel, stbear: 1)] = "storniert",
+                [Beleg("rechkk", "A", kunde, new DateTime(2026, 1, 12), artikel)] = "Auftrag",
+            };
             // invkpobs hands the customer on as its fourth term, invkporg as its second.
-            var terms = form == "invkpobs" ? new[] { "17", "Kunde", "", "4711", "", "" } : new[] { "17", "4711" };
+            var terms = form == "invkpobs" ? new[] { artikel.ToString(), "Kunde", "", kunde.ToString(), "", "" } : new[] { artikel.ToString(), kunde.ToString() };
             var lookup = new Dictionary<string, object>
             {
                 ["datumvon"] = new DateTime(2026, 1, 1), ["datumbis"] = new DateTime(2026, 1, 31),
                 ["xallekunden"] = allCustomers, ["xmitgutschriften"] = withCreditNotes,
             };
+            var read = DDFactoryReadSelect.CreateReadSelect(form);
+            read.fGetVirtualTable(terms);
 
-            var sql = Statement(form, terms, lookup);
+            var zeilen = Zeilen(read.fSelectRows(lookup), "bpbelnr", "xRohProz", "adname2");
 
-            Assert.Contains("FROM rechkp WITH(NOLOCK)\nINNER JOIN rechkk WITH(NOLOCK) ON bpbelid = bsbelid", sql);
-            Assert.Contains("WHERE bpidnr = 17\nAND bpmankey = 1\n", sql);
-            Assert.Contains(types, sql);
-            Assert.Contains(" AND bsdatum BETWEEN '20260101' AND '20260131'", sql);
-            Assert.EndsWith(end, sql);
+            Assert.Equal(expected, string.Join(" ", zeilen.Select(z => belege[int.Parse(z.Split(' ')[0])])));
+            Assert.All(zeilen, z => Assert.Matches(@"^\d+ 25[.,]00 (Kunde|Anderer)$", z));
+        }
+
+        [Fact]
+        public void OpenOrderLinesOfAnItem()
+        {
+            Init();
+            var artikel = Artikel();
+            var kunde = Kunde("Kunde");
+            var spaeter = Beleg("bestkk", "B", kunde, new DateTime(2026, 3, 10), artikel, posnr: 2);
+            Beleg("bestkk", "B", kunde, new DateTime(2026, 3, 10), artikel, posnr: 1, belnr: spaeter);
+            var frueher = Beleg("bestkk", "B", kunde, new DateTime(2026, 3, 5), artikel);
+            Beleg("bestkk", "B", kunde, new DateTime(2026, 3, 1), artikel, stbear: 1);
+            Beleg("bestkk", "A", kunde, new DateTime(2026, 3, 1), artikel);
+            Beleg("bestkk", "B", kunde, new DateTime(2026, 3, 1), Artikel());
+
+            var zeilen = Zeilen(DDFactoryReadSelect.CreateReadSelect("invkpoia").fSelectRows(artikel.ToString(), ""), "bpbelnr", "bpposnr", "adname2");
+
+            Assert.Equal(new[] { $"{frueher} 1 Kunde", $"{spaeter} 1 Kunde", $"{spaeter} 2 Kunde" }, zeilen);
         }
 
         [Theory]
-        [InlineData("20260301", "20260331", "AND bsdatum BETWEEN '20260301' AND '20260331'\n")]
-        [InlineData(null, "20260331", "AND bsdatum <= '20260331'\n")]
-        [InlineData(null, null, "AND 1=1\n")]
-        public void ShippingStatusForTheDateFields(string from, string to, string where)
+        [InlineData(null, 1, "R1 P1, R1 P2, R2 ")]
+        [InlineData(1, 5, "R2 , R3 ")]
+        [InlineData(null, null, "R1 P1, R1 P2, R2 , R3 ")]
+        public void ShippingStatusOfTheDocumentsOfTheDateFields(int? von, int? bis, string expected)
         {
-            DateTime? Date(string text) => text == null ? (DateTime?)null : DateTime.ParseExact(text, "yyyyMMdd", null);
-            var lookup = new Dictionary<string, object> { ["datumvon"] = (object)Date(from) ?? DBNull.Value, ["datumbis"] = (object)Date(to) ?? DBNull.Value };
+            Init();
+            var tag = new DateTime(2026, 4, 1);
+            var belege = new Dictionary<int, string>();
+            foreach (var (name, tage) in new[] { ("R1", 0), ("R2", 1), ("R3", 5) })
+            {
+                var belnr = Neu();
+                Sql("INSERT INTO rechkk (bsbeltyp, bsbelnr, bsdatum, bsmankey) VALUES ('F', @p0, @p1, @p2)", belnr, tag.AddDays(tage), DDman.nAktiverMandant);
+                belege[belnr] = name;
+            }
+            var intnr = Neu();
+            Sql("INSERT INTO vsupsdbn (ubbelnr, ubbeltyp, ubmankey, ubintnr) VALUES (@p0, 'F', @p1, @p2)", belege.Keys.First(), DDman.nAktiverMandant, intnr);
+            foreach (var (paket, zeit) in new[] { ("P2", "1100"), ("P1", "0900") })
+                Sql("INSERT INTO vsupsdat (udintnr, udpaketnr, udzeit) VALUES (@p0, @p1, @p2)", intnr, paket, zeit);
+            object Datum(int? tage) => tage == null ? (object)DBNull.Value : tag.AddDays(tage.Value);
+            var read = DDFactoryReadSelect.CreateReadSelect("invsstatus");
+            read.fGetVirtualTable(new[] { "", "" });
 
-            var sql = Statement("invsstatus", new[] { "", "" }, lookup);
+            var zeilen = Zeilen(read.fSelectRows(new Dictionary<string, object> { ["datumvon"] = Datum(von), ["datumbis"] = Datum(bis) }), "bsbelnr", "udpaketnr");
 
-            Assert.Contains("FROM rechkk WITH(NOLOCK)", sql);
-            Assert.Contains("LEFT JOIN vsupsdbn WITH(NOLOCK) ON ubbelnr = bsbelnr AND ubbeltyp = bsbeltyp AND ubmankey = bsmankey\nLEFT JOIN vsupsdat WITH(NOLOCK) ON udintnr = ubintnr", sql);
-            Assert.EndsWith("WHERE bsmankey = 1\n" + where + "ORDER BY bsdatum, bswszeit, bsbelnr, udzeit", sql);
+            Assert.Equal(expected, string.Join(", ", zeilen.Where(z => belege.ContainsKey(int.Parse(z.Split(' ')[0]))).Select(z => belege[int.Parse(z.Split(' ')[0])] + " " + z.Split(' ')[1])));
+        }
+
+        [Theory]
+        [InlineData(false, "M3 D3, M2 D2, M1 W1")]
+        [InlineData(true, "M1 W1, M4 W4")]
+        public void FeaturesOfAnItemByItsCategoryOrFree(bool freieStruktur, string expected)
+        {
+            Init(("_ve", "820", freieStruktur ? "1" : "0"));
+            var artikel = Artikel();
+            string kategorie = NeuerKey("K", 10), gruppe1 = NeuerKey("G", 10), gruppe2 = NeuerKey("G", 10), gruppe3 = NeuerKey("G", 10);
+            var merkmale = new Dictionary<string, string> { [NeuerKey("M1", 30)] = "M1", [NeuerKey("M2", 30)] = "M2", [NeuerKey("M3", 30)] = "M3", [NeuerKey("M4", 30)] = "M4" };
+            var kz = merkmale.Keys.ToArray();
+            Sql("INSERT INTO aelka (kkidnr, kklfdnr, kkkat) VALUES (@p0, 1, @p1)", artikel, kategorie);
+            Sql("INSERT INTO kokatar (kakat, kamankey, kamerkgr) VALUES (@p0, @p1, @p2)", kategorie, DDman.nKatArtikel, gruppe1 + ";" + gruppe2);
+            foreach (var (gruppe, order) in new[] { (gruppe1, 2), (gruppe2, 1), (gruppe3, 0) })
+                Sql("INSERT INTO komerkgr (kmgkz, kmgorder) VALUES (@p0, @p1)", gruppe, order);
+            foreach (var (merkmal, gruppe, order, vorgabe) in new[] { (kz[0], gruppe1, 2, "D1"), (kz[1], gruppe1, 1, "D2"), (kz[2], gruppe2, 1, "D3"), (kz[3], gruppe3, 1, "D4") })
+                Sql("INSERT INTO komerk (kmmkz, kmmgrup, kmmorder, kmmdef) VALUES (@p0, @p1, @p2, @p3)", merkmal, gruppe, order, vorgabe);
+            foreach (var (merkmal, wert) in new[] { (kz[0], "W1"), (kz[3], "W4") })
+                Sql("INSERT INTO aelmerk (ammidnr, ammkz, ammwert) VALUES (@p0, @p1, @p2)", artikel, merkmal, wert);
+
+            var zeilen = Zeilen(DDFactoryReadSelect.CreateReadSelect("inaelmerk").fSelectRows(artikel.ToString(), ""), "kmmkz", "ammwert");
+
+            Assert.Equal(expected, string.Join(", ", zeilen.Select(z => merkmale[z.Split(' ')[0]] + " " + z.Split(' ')[1])));
+        }
+
+        [Fact]
+        public void AvailabilityOfANewPositionFromStockAndAPurchaseOrder()
+        {
+            Init();
+            var artikel = Artikel();
+            var lager = NeuerKey("L", 10);
+            var termin = DateTime.Today.AddDays(10);
+            var belid = Neu();
+            Sql("INSERT INTO aellager (mlidnr, mllager, mlmankey, mlbestand) VALUES (@p0, @p1, @p2, 3)", artikel, lager, DDman.nAktiverMandant);
+            var lieferant = Neu();
+            Sql("INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@p0, @p1, @p2)", lieferant, DDman.nLief, Adresse("Lieferant"));
+            Sql("INSERT INTO bestlk (lbbelid, lbliefnr, lblfmankey, lbstbear) VALUES (@p0, @p1, @p2, 0)", belid, lieferant, DDman.nLief);
+            Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpidnr, lplager, lpmankey, lpstueck, lptermin) VALUES (@p0, 'B', @p0, @p1, @p2, @p3, 4, @p4)", belid, artikel, lager, DDman.nAktiverMandant, termin);
+            var read = DDFactoryReadSelect.CreateReadSelect("invkverf");
+            read.fGetVirtualTable(new[] { $"<bpidnr>{artikel}</bpidnr><bplager>{lager}</bplager><bpstueck>5</bpstueck>", "" });
+
+            var zeilen = Zeilen(read.fSelectRows(new Dictionary<string, object> { ["bestTermine"] = false }), "xZeilenTyp", "xStKum");
+
+            Assert.Equal(new[] { "B 3.000", "EK 7.000", "A 7.000" }, zeilen);
+            Assert.Equal(termin, read.ZusatzWert);
         }
     }
 }

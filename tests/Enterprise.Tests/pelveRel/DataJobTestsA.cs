@@ -353,6 +353,52 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal("Jobsa Lager " + kdnummer, found.Field<string>("adname2").Trim());
         }
 
+        /// <summary>
+        /// The search classes' own conditions, as BaseSuformViewModel.StartSearch runs them: a phone
+        /// number over patelint1..4 (Suin, Sulf), a service item's name and category (Sule), a price
+        /// list's category over prkat1..3 (Supr); each inside the search's AND group.
+        /// </summary>
+        [Theory]
+        [InlineData("Suin", "patelint1", "kdnummer")]
+        [InlineData("Sulf", "patelint1", "lfnummer", Skip = "schema: lief lacks lfdsgvo, lfadvdokidnr, lfdsedokidnr, lfkreditdt")]
+        [InlineData("Sule", "arben,kkkat", "aranummer", Skip = "schema: aelpprs lacks anmankey, anpid; an empty veprpar fails StandardVerkaufsPreisId")]
+        [InlineData("Supr", "prkat1", "prbestnr", Skip = "schema: prl lacks prerwben, prkat1..3; aellief albestnr; lief lfdistrib")]
+        public void SearchFindsTheRowByTheSearchClassesOwnCondition(string suche, string felder, string schluessel)
+        {
+            int nr = NeueNummer();
+            string wert = "S" + nr % 1_000_000_000;
+            if (suche == "Suin" || suche == "Sulf")
+            {
+                int adnummer = AdresseAnlegen("Andslip " + nr);
+                Ausfuehren("INSERT INTO adresspa (panummer, palfdnr, patelint3) VALUES (@ad, 2, @tel)", ("@ad", adnummer), ("@tel", wert));
+                Ausfuehren(suche == "Suin" ? "INSERT INTO inter (kdnummer, kdmankey, kdadnummer) VALUES (@nr, @man, @ad)"
+                                           : "INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@nr, @man, @ad)",
+                    ("@nr", nr), ("@man", suche == "Suin" ? ExeStart.DDman.nKunden : ExeStart.DDman.nLief), ("@ad", adnummer));
+            }
+            else if (suche == "Sule")
+            {
+                // The program's start (GlobalInit): the service item search joins the standard sales price.
+                DDFactoryRead.CreateExeinit().InitializeGlobals();
+                var aridnr = Convert.ToInt32(Ausfuehren("INSERT INTO ael (armankey, artyp, aranummer, arben) VALUES (@man, 'L', @nr, @ben) SELECT SCOPE_IDENTITY()",
+                    ("@man", ExeStart.DDman.nAel), ("@nr", nr.ToString()), ("@ben", wert)));
+                Ausfuehren("INSERT INTO aelka (kklfdnr, kkidnr, kkkat) VALUES (0, @idnr, @kat)", ("@idnr", aridnr), ("@kat", wert));
+            }
+            else
+            {
+                Ausfuehren("INSERT INTO prl (prben, prbestnr, prkat2) VALUES (@ben, @nr, @kat)", ("@ben", "Andslip " + nr), ("@nr", nr), ("@kat", wert));
+            }
+
+            var searchRow = new DataTable("suche");
+            searchRow.Columns.Add("prkat", typeof(string));
+            foreach (var feld in felder.Split(','))
+                searchRow.Columns.Add(feld, typeof(string)).DefaultValue = wert.ToLower();
+            var row = searchRow.Rows.Add();
+            var result = ((IDDSu)DDFactorySearch.CreateSearch(suche)).SearchRecords(row, felder.Split(','), 0, false, new string[0], null);
+
+            Assert.True(result.elOk, result.ecMessage);
+            Assert.Equal(nr.ToString(), Assert.Single(result.fGetDataTable().AsEnumerable())[schluessel].ToString().Trim());
+        }
+
         // 4. Presets over EF6
 
         [Fact]

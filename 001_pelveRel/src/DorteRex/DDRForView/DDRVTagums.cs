@@ -38,7 +38,7 @@ namespace pelveRel.DorteRex.DDRForView
 
             fGetLookUpValueIfValid("DatumVon", out DateTime? _sDatumVon);
             fGetLookUpValueIfValid("DatumBis", out DateTime? _sDatumBis);
-            string sWhereDatum = SqlFuncString.SqlWhereDatum("bsdatum", _sDatumVon, _sDatumBis);
+            string sWhereDatum = SqlFuncString.SqlWhereDatum("bsdatum", _sDatumVon, _sDatumBis, withoutAnd: true);
             columnIdForOrdering = GetColumnIdForOrderingFromSearchTerms(ecSuchBegriffe);
             // The second purchase price is used only when the setting asks for it and the report
             // is not forced onto the normal purchase price. Line 178 relies on this choice to

@@ -1550,7 +1550,7 @@ namespace pelveRel.DorteRex.DDRForView
             this.fGetLookUpValueIfValid(von, out DateTime? date1);
             this.fGetLookUpValueIfValid(bis, out DateTime? date2);
             // Either bound may be null. The date helper builds the range from whatever is given.
-            return SqlFuncString.SqlWhereDatum(feldName, date1, date2, checkNull);
+            return SqlFuncString.SqlWhereDatum(feldName, date1, date2, checkNull, withoutAnd: true);
         }
 
         private string GetBeakzCaption(int beakz)

@@ -25,7 +25,7 @@ namespace pelveRel.DorteRex.DDRForView {
             if (_isDigit) {
                 cWhere = $"kotnummer = {SqlFuncString.CharExp(kto)}";
             } else {
-                cWhere = SqlFuncString.SqlWhere(_suchbegriff, "kotext", false, true);
+                cWhere = SqlFuncString.SqlWhere(_suchbegriff, "kotext", false, true, lctrim: true);
             }
             string cSqlSelect = $@"
 SELECT kotnummer, kotext, kokto 

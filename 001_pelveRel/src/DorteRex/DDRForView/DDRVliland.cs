@@ -12,7 +12,7 @@ namespace pelveRel.DorteRex.DDRForView {
                 var cKuerzel = ecSuchBegriffe[0].Trim();
                 if (!string.IsNullOrWhiteSpace(cKuerzel) && !string.Equals(cKuerzel, "*")) { // wird verwendet mit cKuerzel = *
                     // Matches the name pattern or the exact country code.
-                    cWhere = SqlFuncString.SqlWhere(cKuerzel, "lkzland") + " OR lkzlandkz = " + SqlFuncString.CharExp(cKuerzel);
+                    cWhere = SqlFuncString.SqlWhere(cKuerzel, "lkzland", lctrim: true) + " OR lkzlandkz = " + SqlFuncString.CharExp(cKuerzel);
                 }
             }
             var cSqlSelect = $@"SELECT lkzlandkz, lkzland FROM kolandkz WITH(NOLOCK) WHERE {cWhere} ORDER BY lkzland";

@@ -176,7 +176,7 @@ namespace pelveRel.DorteRex.DDRSu
                         }
                         else if (rowValue is DateTimeRange range)
                         {
-                            fieldWhere = SqlFuncString.SqlWhereDatum(sqlRecordName, range.DateFrom, range.DateTo);
+                            fieldWhere = SqlFuncString.SqlWhereDatum(sqlRecordName, range.DateFrom, range.DateTo, withoutAnd: true);
                         }
                         else
                         {

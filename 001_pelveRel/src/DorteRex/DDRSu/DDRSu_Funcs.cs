@@ -116,10 +116,10 @@ namespace pelveRel.DorteRex.DDRSu
 
             if (!string.IsNullOrWhiteSpace(sqlWhere))
             {
-                sqlWhere = "(" + SqlFuncString.SqlWhere(value, "patelint1");
-                sqlWhere += " OR " + SqlFuncString.SqlWhere(value, "patelint2");
-                sqlWhere += " OR " + SqlFuncString.SqlWhere(value, "patelint3");
-                sqlWhere += " OR " + SqlFuncString.SqlWhere(value, "patelint4");
+                sqlWhere = "(" + SqlFuncString.SqlWhere(value, "patelint1", lctrim: true);
+                sqlWhere += " OR " + SqlFuncString.SqlWhere(value, "patelint2", lctrim: true);
+                sqlWhere += " OR " + SqlFuncString.SqlWhere(value, "patelint3", lctrim: true);
+                sqlWhere += " OR " + SqlFuncString.SqlWhere(value, "patelint4", lctrim: true);
                 sqlWhere += ")";
             }
 
@@ -303,8 +303,8 @@ WHERE kdnummer = {1} AND kdmankey = {2}", DDTabJoin.InnerJoin_Kunden_Adressen,
 
             RecordDefinitions = new Dictionary<string, SearchRecordDefinition>() {
                 {"aranummer",   new SearchRecordDefinition("ael", orderBy: "ael.aranummer") },
-                {"arben",       new SearchRecordDefinition("ael", whereQuery: (row) => SqlFuncString.SqlWhere(row.Field<string>("arben"), !string.IsNullOrWhiteSpace(ExeStart.DDws._wsdateninsprache) ? "aspben" : "arben")) },
-                {"kkkat",       new SearchRecordDefinition("ael", whereQuery: (row) => SqlFuncString.SqlWhere(row.Field<string>("kkkat"), "aelka.kkkat") + " AND aelka.kklfdnr = 0") },
+                {"arben",       new SearchRecordDefinition("ael", whereQuery: (row) => SqlFuncString.SqlWhere(row.Field<string>("arben"), !string.IsNullOrWhiteSpace(ExeStart.DDws._wsdateninsprache) ? "aspben" : "arben", lctrim: true)) },
+                {"kkkat",       new SearchRecordDefinition("ael", whereQuery: (row) => SqlFuncString.SqlWhere(row.Field<string>("kkkat"), "aelka.kkkat", lctrim: true) + " AND aelka.kklfdnr = 0") },
                 {"kkkat2",      new SearchRecordDefinition("ael") },
                 {"kkkat3",      new SearchRecordDefinition("ael") },
                 {"argesber",    new SearchRecordDefinition("ael") },
@@ -402,10 +402,10 @@ WHERE lfnummer = {1} AND lfmankey = {2}", DDTabJoin.InnerJoin_Lief_Adressen,
 
             if (!string.IsNullOrWhiteSpace(sqlWhere))
             {
-                sqlWhere = "(" + SqlFuncString.SqlWhere(value, "patelint1");
-                sqlWhere += " OR " + SqlFuncString.SqlWhere(value, "patelint2");
-                sqlWhere += " OR " + SqlFuncString.SqlWhere(value, "patelint3");
-                sqlWhere += " OR " + SqlFuncString.SqlWhere(value, "patelint4");
+                sqlWhere = "(" + SqlFuncString.SqlWhere(value, "patelint1", lctrim: true);
+                sqlWhere += " OR " + SqlFuncString.SqlWhere(value, "patelint2", lctrim: true);
+                sqlWhere += " OR " + SqlFuncString.SqlWhere(value, "patelint3", lctrim: true);
+                sqlWhere += " OR " + SqlFuncString.SqlWhere(value, "patelint4", lctrim: true);
                 sqlWhere += ")";
             }
 
@@ -505,9 +505,9 @@ AND armankey = {ExeStart.DDman.nAel}), '') AS xArtNr";
         {
             return row.GetStringAllTrimmed("prkat") != "*" ?
                 @"(
-" + SqlFuncString.SqlWhere(row.Field<string>("prkat1"), "prkat1") + @" OR
-" + SqlFuncString.SqlWhere(row.Field<string>("prkat1"), "prkat2") + @" OR
-" + SqlFuncString.SqlWhere(row.Field<string>("prkat1"), "prkat3") + ")" : string.Empty;
+" + SqlFuncString.SqlWhere(row.Field<string>("prkat1"), "prkat1", lctrim: true) + @" OR
+" + SqlFuncString.SqlWhere(row.Field<string>("prkat1"), "prkat2", lctrim: true) + @" OR
+" + SqlFuncString.SqlWhere(row.Field<string>("prkat1"), "prkat3", lctrim: true) + ")" : string.Empty;
         }
     }
     #endregion

@@ -565,7 +565,7 @@ namespace dnView.Converters
                                             if (!string.IsNullOrWhiteSpace(formname))
                                             {
                                                 controlObject.ReferenceTableName = formname;
-                                                controlObject.AdditionalTextControl.Target = controlObject;
+                                                controlObject.Target = controlObject.AdditionalTextControl;
 
                                                 // Form names starting with "su", in any case, are
                                                 // mapped to their main table before the reader is

@@ -46,6 +46,9 @@ namespace dnView.Views
         public static readonly DependencyProperty ErrorMessageProperty = DependencyProperty.Register(nameof(ErrorMessage), typeof(string), typeof(BaseCaptionControlView));
         public string ErrorMessage { get => GetValue(ErrorMessageProperty) as string; set => SetValue(ErrorMessageProperty, value); }
 
+        public static readonly DependencyProperty CanShowValidationErrorProperty = DependencyProperty.Register(nameof(CanShowValidationError), typeof(bool), typeof(BaseCaptionControlView), new PropertyMetadata(true));
+        public bool CanShowValidationError { get => (bool)GetValue(CanShowValidationErrorProperty); set => SetValue(CanShowValidationErrorProperty, value); }
+
         /// <summary>
         /// Defaults to true: the control takes part in tab navigation unless it is turned off.
         /// </summary>

@@ -629,11 +629,12 @@ CREATE TABLE dbo.aellago (
 )
 GO
 
--- writer DDWaellief (001_pelveRel/src/DDWrite/DDWTab/DDWaellief.cs:10)
+-- writer DDWaellief (001_pelveRel/src/DDWrite/DDWTab/DDWaellief.cs:10); albestnr from the statements at 001_pelveRel/src/BfEk.6.cs:125, 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:497
 CREATE TABLE dbo.aellief (
     alidnr int NOT NULL DEFAULT 0,
     allnummer int NOT NULL DEFAULT 0,
     almankey int NOT NULL DEFAULT 0,
+    albestnr varchar(40) NULL DEFAULT '',
     CONSTRAINT PK_aellief PRIMARY KEY (alidnr, allnummer, almankey)
 )
 GO
@@ -4295,7 +4296,7 @@ CREATE TABLE dbo.kundssp (
 )
 GO
 
--- writer DDWlief (001_pelveRel/src/DDWrite/DDWTab/DDWlief.cs:9); entity Lieferant (004_garraTro/src/Models/Mention/Lieferant.cs:11); lfbnummer from the read at 001_pelveRel/src/Wiedervorlage.cs:182
+-- writer DDWlief (001_pelveRel/src/DDWrite/DDWTab/DDWlief.cs:9); entity Lieferant (004_garraTro/src/Models/Mention/Lieferant.cs:11); lfbnummer from the read at 001_pelveRel/src/Wiedervorlage.cs:182; lfdsgvo, lfadvdokidnr, lfdsedokidnr, lfkreditdt from the search at 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:336; lfdistrib from 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:497
 CREATE TABLE dbo.lief (
     lfnummer int NOT NULL DEFAULT 0,
     lfmankey int NOT NULL DEFAULT 0,
@@ -4305,6 +4306,11 @@ CREATE TABLE dbo.lief (
     lfoprg numeric(19,4) NULL DEFAULT 0,
     lfoprgfael numeric(19,4) NULL DEFAULT 0,
     lfbnummer int NULL DEFAULT 0,
+    lfdsgvo tinyint NULL DEFAULT 0,
+    lfadvdokidnr int NULL DEFAULT 0,
+    lfdsedokidnr int NULL DEFAULT 0,
+    lfkreditdt datetime NULL,
+    lfdistrib varchar(15) NULL DEFAULT '',
     CONSTRAINT PK_lief PRIMARY KEY (lfnummer, lfmankey)
 )
 GO
@@ -6597,10 +6603,12 @@ CREATE TABLE dbo.aelonline (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDTabJoin.cs:128, 001_pelveRel/src/Historie.cs:244, 001_pelveRel/src/Readitab.cs:251
+-- inferred from the statements at 001_pelveRel/src/DorteRex/DDTabJoin.cs:128, 001_pelveRel/src/Historie.cs:244, 001_pelveRel/src/Readitab.cs:251, 001_pelveRel/src/Readitab.cs:280
 CREATE TABLE dbo.aelpprs (
     anidnr int NULL DEFAULT 0,
-    anwaehrung varchar(254) NULL DEFAULT ''
+    anwaehrung varchar(254) NULL DEFAULT '',
+    anmankey int NULL DEFAULT 0,
+    anpid int NULL DEFAULT 0
 )
 GO
 
@@ -6997,7 +7005,7 @@ CREATE TABLE dbo.prfu (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVbevkntlist.cs:209, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVinekdvorb.cs:37, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVinekdvorb.cs:39
+-- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVbevkntlist.cs:209, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVinekdvorb.cs:37, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVinekdvorb.cs:39, 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:475
 CREATE TABLE dbo.prl (
     prben varchar(254) NULL DEFAULT '',
     prbestand varchar(254) NULL DEFAULT '',
@@ -7007,7 +7015,11 @@ CREATE TABLE dbo.prl (
     prekpreis numeric(15,3) NULL DEFAULT 0,
     prherstnr int NULL DEFAULT 0,
     prsatzid int NULL DEFAULT 0,
-    prwszeit varchar(4) NULL DEFAULT ''
+    prwszeit varchar(4) NULL DEFAULT '',
+    prerwben varchar(max) NULL DEFAULT '',
+    prkat1 varchar(254) NULL DEFAULT '',
+    prkat2 varchar(254) NULL DEFAULT '',
+    prkat3 varchar(254) NULL DEFAULT ''
 )
 GO
 

@@ -41,7 +41,7 @@ static class TypeText
             "tinyint" => new(SqlKind.TinyInt),
             "bigint" => BigInt,
             "bit" => Bit,
-            "decimal" or "numeric" => Decimal(Arg(0, 18), Arg(1, 0)),
+            "decimal" or "dec" or "numeric" => Decimal(Arg(0, 18), Arg(1, 0)),
             "float" or "double" => Float,
             "real" => new(SqlKind.Real),
             "money" or "smallmoney" => new(SqlKind.Money),

@@ -1131,7 +1131,7 @@ ORDER BY xsatzid";
 
             Global.StandardVerkaufsPreisId = new Lazy<int>(delegate
             {
-                var ttWithAvk = Global.VerkaufsPreise.Value.Rows;
+                var ttWithAvk = Global.VerkaufsPreise.Value?.Rows;
                 int rtnInt = 1;
                 if (ttWithAvk != null && ttWithAvk.Count > 0)
                 {

@@ -304,6 +304,28 @@ namespace Enterprise.Tests.pelveRel
             Assert.All(rows, r => Assert.Equal(lfnummer, r.Field<int>("lbliefnr")));
         }
 
+        [Fact]
+        public void PurchaseOverviewListsTheStockArticlesOnly()
+        {
+            int nr = NeueNummer();
+            int Artikel(bool lagerware) => Convert.ToInt32(Ausfuehren(
+                "INSERT INTO ael (armankey, artyp, aranummer, arben, arlagware) VALUES (@man, 'A', @nr, @ben, @lager) SELECT SCOPE_IDENTITY()",
+                ("@man", ExeStart.DDman.nAel), ("@nr", (lagerware ? nr : nr + 1).ToString()), ("@ben", "Andslip " + nr), ("@lager", lagerware)));
+            int lager = Artikel(true), ohneLager = Artikel(false);
+
+            // The purchase overview with its lookup "stock articles" set: the article conditions after armankey.
+            var list = DDFactoryReadSelect.CreateReadSelect("ekuebers").fSelectRows(new Dictionary<string, object>
+            {
+                ["Lagerware"] = true,
+                ["Standort"] = "1",
+            });
+
+            Assert.True(list.elOk, list.ecMessage);
+            var ids = list.fGetDataTable().AsEnumerable().Select(r => Convert.ToInt32(r["aridnr"])).ToList();
+            Assert.Contains(lager, ids);
+            Assert.DoesNotContain(ohneLager, ids);
+        }
+
         private static DataRow Suchzeile(string adname2, bool mitAnschriften)
         {
             var searchRow = new DataTable("suche");
@@ -360,9 +382,9 @@ namespace Enterprise.Tests.pelveRel
         /// </summary>
         [Theory]
         [InlineData("Suin", "patelint1", "kdnummer")]
-        [InlineData("Sulf", "patelint1", "lfnummer", Skip = "schema: lief lacks lfdsgvo, lfadvdokidnr, lfdsedokidnr, lfkreditdt")]
-        [InlineData("Sule", "arben,kkkat", "aranummer", Skip = "schema: aelpprs lacks anmankey, anpid; an empty veprpar fails StandardVerkaufsPreisId")]
-        [InlineData("Supr", "prkat1", "prbestnr", Skip = "schema: prl lacks prerwben, prkat1..3; aellief albestnr; lief lfdistrib")]
+        [InlineData("Sulf", "patelint1", "lfnummer")]
+        [InlineData("Sule", "arben,kkkat", "aranummer")]
+        [InlineData("Supr", "prkat1", "prbestnr")]
         public void SearchFindsTheRowByTheSearchClassesOwnCondition(string suche, string felder, string schluessel)
         {
             int nr = NeueNummer();
@@ -382,6 +404,18 @@ namespace Enterprise.Tests.pelveRel
                 var aridnr = Convert.ToInt32(Ausfuehren("INSERT INTO ael (armankey, artyp, aranummer, arben) VALUES (@man, 'L', @nr, @ben) SELECT SCOPE_IDENTITY()",
                     ("@man", ExeStart.DDman.nAel), ("@nr", nr.ToString()), ("@ben", wert)));
                 Ausfuehren("INSERT INTO aelka (kklfdnr, kkidnr, kkkat) VALUES (0, @idnr, @kat)", ("@idnr", aridnr), ("@kat", wert));
+                // The search reads every joined column, none may be NULL: the item's purchase and
+                // sales price rows and its category.
+                Ausfuehren("INSERT INTO aelek (aeidnr, aemankey) VALUES (@idnr, @man)", ("@idnr", aridnr), ("@man", ExeStart.DDman.nAktiverMandant));
+                Ausfuehren("INSERT INTO aelpwah (awidnr, awmankey, awwaehrung) VALUES (@idnr, @man, @wae)",
+                    ("@idnr", aridnr), ("@man", ExeStart.DDman.nAvk), ("@wae", ExeStart.DDve._ve006Waehrungskuerzel));
+                var kategorien = DDFactoryRead.CreateRead("kokatar");
+                var kategorie = kategorien.fSelectLeer().fGetDataTable().Rows.Add();
+                kategorie["kakat"] = wert;
+                kategorie["kamankey"] = ExeStart.DDman.nKatArtikel;
+                kategorie["katext"] = "Kategorie " + wert;
+                var saved = DDFactoryWrite.CreateWrite("kokatar").fIfExistsUpdateElseInsert(kategorien.fRowToPrimKey(kategorie), kategorie);
+                Assert.True(saved.elOk, saved.ecMessage);
             }
             else
             {

@@ -80,7 +80,7 @@ FROM ael WITH(NOLOCK)
 {DDTabJoin.LeftJoin_Ael_Aellager} AND mllager = {SqlFuncString.CharExp(tLagerMandKey)} 
 {tsKategorietableJoin} 
 WHERE armankey = {ExeStart.DDman.nAel} 
-{tSuchbedingungList.JoinToAnd()} 
+{tSuchbedingungList.JoinToAnd(true)} 
 ORDER BY aridnr";
 
             var aelFilterResult = DDRFreeSelect.bSuchToDataTable(tsAelFilterSelect);
@@ -144,7 +144,7 @@ FROM ael WITH(NOLOCK)
 {DDTabJoin.LeftJoin_Ael_Koherst} 
 {tsKategorietableJoin} 
 WHERE armankey = {ExeStart.DDman.nAel} 
-{tSuchbedingungList.JoinToAnd()} 
+{tSuchbedingungList.JoinToAnd(true)} 
 {SqlFuncString.SqlWhereDatum("bsdatum", vecPeriodStart, vecPeriodEnd)} 
 AND bpbeltyp IN ('G', 'F', 'M', 'N') AND bpgrund IN(' ', '+') 
 {tsLagerWhere} 

@@ -7019,7 +7019,10 @@ CREATE TABLE dbo.prl (
     prerwben varchar(max) NULL DEFAULT '',
     prkat1 varchar(254) NULL DEFAULT '',
     prkat2 varchar(254) NULL DEFAULT '',
-    prkat3 varchar(254) NULL DEFAULT ''
+    prkat3 varchar(254) NULL DEFAULT '',
+    preancode varchar(254) NULL DEFAULT '',
+    prkatalnr varchar(254) NULL DEFAULT '',
+    prherst varchar(254) NULL DEFAULT ''
 )
 GO
 

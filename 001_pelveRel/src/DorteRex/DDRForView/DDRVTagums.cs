@@ -353,9 +353,10 @@ namespace pelveRel.DorteRex.DDRForView
             var coll = new List<DataRow>();
             coll.AddRange(oTableSums.SelectFields(finalSort)); // zusammengefasste Bearbeiter
             coll.AddRange(oTableSums1.SelectFields(finalSort)); // Summe aller Bearbeiter
-            // The condition here does not check the branch flag that guards line 267.
+            // The same condition as the branch totals above, which exist only then.
             if (string.IsNullOrWhiteSpace(xml)
-                && string.IsNullOrWhiteSpace(GetBranchFilterFromSearchTerms(ecSuchBegriffe)))
+                && string.IsNullOrWhiteSpace(GetBranchFilterFromSearchTerms(ecSuchBegriffe))
+                && ExeStart.DDfil.LFILIALENDA)
             {
                 coll.AddRange(oTableSumFil.SelectFields(finalSort)); // Summe aller Filialen
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Threading;
 using fenvoBex.Models;
@@ -11,6 +10,7 @@ using global::pelveRel.DDFactory;
 using global::pelveRel.DDWrite.DDWTab;
 using global::pelveRel.DorteRex.DDRTab;
 using Xunit;
+using static Enterprise.Tests.pelveRel.Daten;
 
 namespace Enterprise.Tests.pelveRel
 {
@@ -72,25 +72,9 @@ namespace Enterprise.Tests.pelveRel
             Assert.True(result.elOk, result.ecMessage);
         }
 
-        /// <summary>
-        /// Rows no writer of the program stores as the reads need them (DDWlief has no lfadnummer,
-        /// DDWbestlp and DDWkundenan never run fInit; the article as bare as a position needs it):
-        /// bfSql's connection, with parameters. Gives the first value the statement selects.
-        /// </summary>
-        private static object Ausfuehren(string sql, params (string Name, object Wert)[] parameter)
-        {
-            var sqlWrite = new BfSqlWrite("oTran");
-            Assert.True(sqlWrite.bConnect().elOk);
-            object result;
-            using (var command = new SqlCommand(sql, sqlWrite.oConn))
-            {
-                foreach (var (name, wert) in parameter)
-                    command.Parameters.AddWithValue(name, wert);
-                result = command.ExecuteScalar();
-            }
-            sqlWrite.bDisConnect();
-            return result;
-        }
+        // Rows no writer of the program stores as the reads need them (DDWlief has no lfadnummer,
+        // DDWbestlp and DDWkundenan never run fInit; the article as bare as a position needs it) are
+        // written with parameters on bfSql's connection (Daten.Sql).
 
         /// <summary>
         /// A row of the form kdkatkon for customer shipping accounts (type "V", so the form opens
@@ -234,8 +218,8 @@ namespace Enterprise.Tests.pelveRel
         {
             int lfnummer = NeueNummer();
             int adnummer = AdresseAnlegen("Jobsa Lieferant " + lfnummer);
-            Ausfuehren("INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@nr, @man, @ad)",
-                ("@nr", lfnummer), ("@man", ExeStart.DDman.nLief), ("@ad", adnummer));
+            Sql("INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@p0, @p1, @p2)",
+                lfnummer, ExeStart.DDman.nLief, adnummer);
             foreach (var (belid, name) in new[] { (belnr, "Jobsa"), (NeueNummer(), "Jobsa Anderer") })
             {
                 var bestlk = DDFactoryRead.CreateRead("bestlk");
@@ -251,10 +235,10 @@ namespace Enterprise.Tests.pelveRel
                 var saved = DDFactoryWrite.CreateWrite("bestlk").fIfExistsUpdateElseInsert(bestlk.fRowToPrimKey(row), row);
                 Assert.True(saved.elOk, saved.ecMessage);
 
-                var aridnr = Convert.ToInt32(Ausfuehren("INSERT INTO ael (armankey, artyp, aranummer, arben) VALUES (@man, 'L', @nr, @ben) SELECT SCOPE_IDENTITY()",
-                    ("@man", ExeStart.DDman.nAel), ("@nr", "J" + belid), ("@ben", name + " Artikel " + belnr)));
-                Ausfuehren("INSERT INTO bestlp (lpmankey, lpbeltyp, lpbelnr, lpbelid, lpposnr, lpidnr, lpstueck) VALUES (@man, 'B', @nr, @nr, 1, @idnr, 2)",
-                    ("@man", ExeStart.DDman.nAktiverMandant), ("@nr", belid), ("@idnr", aridnr));
+                var aridnr = Convert.ToInt32(Wert("INSERT INTO ael (armankey, artyp, aranummer, arben) VALUES (@p0, 'L', @p1, @p2) SELECT SCOPE_IDENTITY()",
+                    ExeStart.DDman.nAel, "J" + belid, name + " Artikel " + belnr));
+                Sql("INSERT INTO bestlp (lpmankey, lpbeltyp, lpbelnr, lpbelid, lpposnr, lpidnr, lpstueck) VALUES (@p0, 'B', @p1, @p1, 1, @p2, 2)",
+                    ExeStart.DDman.nAktiverMandant, belid, aridnr);
             }
             return lfnummer;
         }
@@ -308,9 +292,9 @@ namespace Enterprise.Tests.pelveRel
         public void PurchaseOverviewListsTheStockArticlesOnly()
         {
             int nr = NeueNummer();
-            int Artikel(bool lagerware) => Convert.ToInt32(Ausfuehren(
-                "INSERT INTO ael (armankey, artyp, aranummer, arben, arlagware) VALUES (@man, 'A', @nr, @ben, @lager) SELECT SCOPE_IDENTITY()",
-                ("@man", ExeStart.DDman.nAel), ("@nr", (lagerware ? nr : nr + 1).ToString()), ("@ben", "Andslip " + nr), ("@lager", lagerware)));
+            int Artikel(bool lagerware) => Convert.ToInt32(Wert(
+                "INSERT INTO ael (armankey, artyp, aranummer, arben, arlagware) VALUES (@p0, 'A', @p1, @p2, @p3) SELECT SCOPE_IDENTITY()",
+                ExeStart.DDman.nAel, (lagerware ? nr : nr + 1).ToString(), "Andslip " + nr, lagerware));
             int lager = Artikel(true), ohneLager = Artikel(false);
 
             // The purchase overview with its lookup "stock articles" set: the article conditions after armankey.
@@ -361,8 +345,8 @@ namespace Enterprise.Tests.pelveRel
             int kdnummer = NeueNummer();
             KundeAnlegen(kdnummer, AdresseAnlegen("Jobsa Haupt " + kdnummer));
             // DDWkundenan never runs fInit, so its key conditions lack the table name (".krnummer = ..."): bfSql.
-            Ausfuehren("INSERT INTO kundenan (krnummer, krlfdnr, krmankey, kradnummer) VALUES (@nr, 1, @man, @ad)",
-                ("@nr", kdnummer), ("@man", ExeStart.DDman.nKunden), ("@ad", AdresseAnlegen("Jobsa Lager " + kdnummer)));
+            Sql("INSERT INTO kundenan (krnummer, krlfdnr, krmankey, kradnummer) VALUES (@p0, 1, @p1, @p2)",
+                kdnummer, ExeStart.DDman.nKunden, AdresseAnlegen("Jobsa Lager " + kdnummer));
 
             var without = Suchen(Suchzeile("jobsa lager " + kdnummer, false));
             var with = Suchen(Suchzeile("jobsa lager " + kdnummer, true));
@@ -392,23 +376,23 @@ namespace Enterprise.Tests.pelveRel
             if (suche == "Suin" || suche == "Sulf")
             {
                 int adnummer = AdresseAnlegen("Andslip " + nr);
-                Ausfuehren("INSERT INTO adresspa (panummer, palfdnr, patelint3) VALUES (@ad, 2, @tel)", ("@ad", adnummer), ("@tel", wert));
-                Ausfuehren(suche == "Suin" ? "INSERT INTO inter (kdnummer, kdmankey, kdadnummer) VALUES (@nr, @man, @ad)"
-                                           : "INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@nr, @man, @ad)",
-                    ("@nr", nr), ("@man", suche == "Suin" ? ExeStart.DDman.nKunden : ExeStart.DDman.nLief), ("@ad", adnummer));
+                Sql("INSERT INTO adresspa (panummer, palfdnr, patelint3) VALUES (@p0, 2, @p1)", adnummer, wert);
+                Sql(suche == "Suin" ? "INSERT INTO inter (kdnummer, kdmankey, kdadnummer) VALUES (@p0, @p1, @p2)"
+                                    : "INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@p0, @p1, @p2)",
+                    nr, suche == "Suin" ? ExeStart.DDman.nKunden : ExeStart.DDman.nLief, adnummer);
             }
             else if (suche == "Sule")
             {
                 // The program's start (GlobalInit): the service item search joins the standard sales price.
                 DDFactoryRead.CreateExeinit().InitializeGlobals();
-                var aridnr = Convert.ToInt32(Ausfuehren("INSERT INTO ael (armankey, artyp, aranummer, arben) VALUES (@man, 'L', @nr, @ben) SELECT SCOPE_IDENTITY()",
-                    ("@man", ExeStart.DDman.nAel), ("@nr", nr.ToString()), ("@ben", wert)));
-                Ausfuehren("INSERT INTO aelka (kklfdnr, kkidnr, kkkat) VALUES (0, @idnr, @kat)", ("@idnr", aridnr), ("@kat", wert));
+                var aridnr = Convert.ToInt32(Wert("INSERT INTO ael (armankey, artyp, aranummer, arben) VALUES (@p0, 'L', @p1, @p2) SELECT SCOPE_IDENTITY()",
+                    ExeStart.DDman.nAel, nr.ToString(), wert));
+                Sql("INSERT INTO aelka (kklfdnr, kkidnr, kkkat) VALUES (0, @p0, @p1)", aridnr, wert);
                 // The search reads every joined column, none may be NULL: the item's purchase and
                 // sales price rows and its category.
-                Ausfuehren("INSERT INTO aelek (aeidnr, aemankey) VALUES (@idnr, @man)", ("@idnr", aridnr), ("@man", ExeStart.DDman.nAktiverMandant));
-                Ausfuehren("INSERT INTO aelpwah (awidnr, awmankey, awwaehrung) VALUES (@idnr, @man, @wae)",
-                    ("@idnr", aridnr), ("@man", ExeStart.DDman.nAvk), ("@wae", ExeStart.DDve._ve006Waehrungskuerzel));
+                Sql("INSERT INTO aelek (aeidnr, aemankey) VALUES (@p0, @p1)", aridnr, ExeStart.DDman.nAktiverMandant);
+                Sql("INSERT INTO aelpwah (awidnr, awmankey, awwaehrung) VALUES (@p0, @p1, @p2)",
+                    aridnr, ExeStart.DDman.nAvk, ExeStart.DDve._ve006Waehrungskuerzel);
                 var kategorien = DDFactoryRead.CreateRead("kokatar");
                 var kategorie = kategorien.fSelectLeer().fGetDataTable().Rows.Add();
                 kategorie["kakat"] = wert;
@@ -419,7 +403,7 @@ namespace Enterprise.Tests.pelveRel
             }
             else
             {
-                Ausfuehren("INSERT INTO prl (prben, prbestnr, prkat2) VALUES (@ben, @nr, @kat)", ("@ben", "Andslip " + nr), ("@nr", nr), ("@kat", wert));
+                Sql("INSERT INTO prl (prben, prbestnr, prkat2) VALUES (@p0, @p1, @p2)", "Andslip " + nr, nr, wert);
             }
 
             var searchRow = new DataTable("suche");

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
-using System.IO;
 using System.Linq;
 using ExeStart;
 using fenvoBex.Models;
@@ -10,6 +8,8 @@ using global::pelveRel;
 using global::pelveRel.DDFactory;
 using global::pelveRel.Logistik;
 using Xunit;
+using static Enterprise.Tests.pelveRel.Daten;
+using static Enterprise.Tests.pelveRel.Settings;
 using Resources = dnI18n.Properties.Resources;
 
 namespace Enterprise.Tests.pelveRel
@@ -24,56 +24,6 @@ namespace Enterprise.Tests.pelveRel
     [Collection("AppGlob")]
     public class DataJobTestsB
     {
-        private static readonly Random Zufall = new Random();
-
-        /// <summary>A number no earlier run has used, for keys of the rows a test writes.</summary>
-        private static int Neu(int von, int bis)
-        {
-            lock (Zufall)
-                return Zufall.Next(von, bis);
-        }
-
-        private static string NeuerKey(string anfang, int laenge) =>
-            anfang + string.Concat(Enumerable.Range(0, laenge - anfang.Length).Select(_ => (char)('A' + Neu(0, 26))));
-
-        /// <summary>
-        /// The example settings, with the given entries added to their sections (e.g. a right of the
-        /// user in _vbkenn or a setting in _ve).
-        /// </summary>
-        private static void Init(params (string section, string entry, string value)[] extras)
-        {
-            var directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(directory.FullName, "example", "settings.xml")))
-                directory = directory.Parent;
-            var settings = File.ReadAllText(Path.Combine(directory.FullName, "example", "settings.xml"));
-            foreach (var (section, entry, value) in extras)
-                settings = settings.Replace($"</{section}>", $"<{section}.{entry}>{value}</{section}.{entry}></{section}>");
-            AppGlob.Instance.VfpDotNetXmlInit(settings);
-        }
-
-        /// <summary>A statement with parameters @p0, @p1, ... on bfSql's own connection.</summary>
-        private static DataTable Sql(string statement, params object[] values)
-        {
-            var sql = new BfSqlWrite("oTran");
-            var connect = sql.bConnect();
-            Assert.True(connect.elOk, connect.ecMessage);
-            try
-            {
-                using (var command = new SqlCommand(statement, sql.oConn))
-                {
-                    for (var i = 0; i < values.Length; i++)
-                        command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-                    var table = new DataTable();
-                    new SqlDataAdapter(command).Fill(table);
-                    return table;
-                }
-            }
-            finally
-            {
-                sql.bDisConnect();
-            }
-        }
-
         /// <summary>
         /// A new row as a table form holds it: the read's empty table (fSelectLeer), text empty, numbers 0, dates empty,
         /// then the given values.
@@ -112,15 +62,6 @@ namespace Enterprise.Tests.pelveRel
         {
             Stammsatz("kobea", ("kobnummer", 1), ("kobname", DDbea.KOBNAME));
             Stammsatz("hdbea", ("hbbnummer", 1));
-        }
-
-        /// <summary>A customer with its address, written with parameters (the writers of kunden and adressen give no edit right).</summary>
-        private static int Kunde(string name)
-        {
-            var adnummer = Convert.ToInt32(Sql("INSERT INTO adressen (adname2) VALUES (@p0); SELECT CAST(SCOPE_IDENTITY() AS int) AS id", name).Rows[0]["id"]);
-            var kdnummer = Neu(100000, 999999999);
-            Sql("INSERT INTO kunden (kdnummer, kdmankey, kdadnummer) VALUES (@p0, @p1, @p2)", kdnummer, DDman.nKunden, adnummer);
-            return kdnummer;
         }
 
         #region running numbers
@@ -231,16 +172,19 @@ namespace Enterprise.Tests.pelveRel
 
         #region stock removal
 
-        [Fact]
-        public void StockIsTakenFromTheLocationWithTheLowestQuantityFirst()
+        /// <summary>
+        /// A new article booked into the locations A and B of an outgoing zone in store HL, with the given removal method
+        /// (setting 1851; rights 788 and 330 let the user edit location types and locations), and its removal of 7 for a
+        /// delivery note position, ready to book: the booking's table gets a row for each location it takes from.
+        /// </summary>
+        private static (int idNr, BuchenBestaendeJeLagerOrt abbuchen) Auslagerung(string methode, decimal mengeA, decimal mengeB)
         {
-            // Method 1 of setting 1851: the lowest quantity first; rights 788 and 330 let the user edit location types and locations.
-            Init(("_ve", "1851", "1"), ("_vbkenn", "788", "1"), ("_vbkenn", "330", "1"));
+            Init(("_ve", "1851", methode), ("_vbkenn", "788", "1"), ("_vbkenn", "330", "1"));
             Stammsatz("kolagp", ("lpplvstype", 91), ("lppdesc", "Auslagerzone"), ("lppfunc", 1), ("lppprio", 1), ("lppkomm", 1));
             Stammsatz("kolago", ("kolago1", "A"), ("kolagob", "Regal A"), ("kolvstype", 91));
             Stammsatz("kolago", ("kolago1", "B"), ("kolagob", "Regal B"), ("kolvstype", 91));
             var idNr = Neu(900000, 2000000000);
-            foreach (var (lagerort, menge) in new[] { ("A", 5m), ("B", 8m) })
+            foreach (var (lagerort, menge) in new[] { ("A", mengeA), ("B", mengeB) })
             {
                 var einbuchen = new BuchenBestaendeJeLagerOrt();
                 einbuchen.Bestand0();
@@ -254,11 +198,8 @@ namespace Enterprise.Tests.pelveRel
                 Assert.True(gebucht.elOk, gebucht.ecMessage);
             }
             var protokoll = new DataTable();
-            protokoll.Columns.Add("boidnr", typeof(int));
-            protokoll.Columns.Add("boposnr", typeof(int));
-            protokoll.Columns.Add("bostueck", typeof(decimal));
-            protokoll.Columns.Add("bolager", typeof(string));
-            protokoll.Columns.Add("bolago1", typeof(string));
+            foreach (var (name, type) in new[] { ("boidnr", typeof(int)), ("boposnr", typeof(int)), ("bostueck", typeof(decimal)), ("bolager", typeof(string)), ("bolago1", typeof(string)) })
+                protokoll.Columns.Add(name, type);
             var abbuchen = new BuchenBestaendeJeLagerOrt();
             abbuchen.Bestand0();
             abbuchen.BookInventory.Control = "LAGBUC";
@@ -269,6 +210,15 @@ namespace Enterprise.Tests.pelveRel
             abbuchen.BookInventory.BelNr = 1;
             abbuchen.BookInventory.PosNr = 1;
             abbuchen.BookInventory.Table = protokoll;
+            return (idNr, abbuchen);
+        }
+
+        [Fact]
+        public void StockIsTakenFromTheLocationWithTheLowestQuantityFirst()
+        {
+            // Method 1 of setting 1851: the lowest quantity first.
+            var (idNr, abbuchen) = Auslagerung("1", 5m, 8m);
+            var protokoll = abbuchen.BookInventory.Table;
 
             var result = abbuchen.BBL(null);
 
@@ -284,38 +234,10 @@ namespace Enterprise.Tests.pelveRel
         public void StockIsTakenFromTheLocationItCameInFirst()
         {
             // Method 2 of setting 1851: first in, first out.
-            Init(("_ve", "1851", "2"), ("_vbkenn", "788", "1"), ("_vbkenn", "330", "1"));
-            Stammsatz("kolagp", ("lpplvstype", 91), ("lppdesc", "Auslagerzone"), ("lppfunc", 1), ("lppprio", 1), ("lppkomm", 1));
-            Stammsatz("kolago", ("kolago1", "A"), ("kolagob", "Regal A"), ("kolvstype", 91));
-            Stammsatz("kolago", ("kolago1", "B"), ("kolagob", "Regal B"), ("kolvstype", 91));
-            var idNr = Neu(900000, 2000000000);
+            var (idNr, abbuchen) = Auslagerung("2", 8m, 5m);
+            var protokoll = abbuchen.BookInventory.Table;
             // A's 8 came in yesterday, B's 5 today: the lowest quantity would be B.
-            foreach (var (lagerort, menge) in new[] { ("A", 8m), ("B", 5m) })
-            {
-                var einbuchen = new BuchenBestaendeJeLagerOrt();
-                einbuchen.Bestand0();
-                einbuchen.BookInventory.Control = "BUCHEN";
-                einbuchen.BookInventory.IdNr = idNr;
-                einbuchen.BookInventory.Lager = "HL";
-                einbuchen.BookInventory.Lago1 = lagerort;
-                einbuchen.BookInventory.Menge = menge;
-                einbuchen.BookInventory.ManKey = DDman.nAktiverMandant;
-                Assert.True(einbuchen.BBL(null).elOk);
-            }
             Sql("UPDATE aellagm SET amdate = @p1 WHERE amaokey IN (SELECT aokey FROM aellago WHERE aoidnr = @p0 AND aolago1 = 'A')", idNr, DateTime.Today.AddDays(-1));
-            var protokoll = new DataTable();
-            foreach (var (name, type) in new[] { ("boidnr", typeof(int)), ("boposnr", typeof(int)), ("bostueck", typeof(decimal)), ("bolager", typeof(string)), ("bolago1", typeof(string)) })
-                protokoll.Columns.Add(name, type);
-            var abbuchen = new BuchenBestaendeJeLagerOrt();
-            abbuchen.Bestand0();
-            abbuchen.BookInventory.Control = "LAGBUC";
-            abbuchen.BookInventory.IdNr = idNr;
-            abbuchen.BookInventory.Lager = "HL";
-            abbuchen.BookInventory.Menge = 7;
-            abbuchen.BookInventory.BelTyp = "L";
-            abbuchen.BookInventory.BelNr = 1;
-            abbuchen.BookInventory.PosNr = 1;
-            abbuchen.BookInventory.Table = protokoll;
 
             var result = abbuchen.BBL(null);
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
-using System.IO;
 using System.Linq;
 using ExeStart;
 using global::pelveRel;
@@ -10,6 +8,8 @@ using global::pelveRel.CalneRio.CalneRioForView;
 using global::pelveRel.DDFactory;
 using global::pelveRel.DorteRex.DDRForView;
 using Xunit;
+using static Enterprise.Tests.pelveRel.Daten;
+using static Enterprise.Tests.pelveRel.Settings;
 
 namespace Enterprise.Tests.pelveRel
 {
@@ -25,60 +25,15 @@ namespace Enterprise.Tests.pelveRel
     [Collection("AppGlob")]
     public class NewReadsTests
     {
-        private static readonly Random Zufall = new Random();
-
-        /// <summary>A number no earlier run has used, for keys of the rows a test writes.</summary>
-        private static int Neu() => Zufall.Next(100000, 999999999);
-
-        private static string NeuerKey(string anfang, int laenge) =>
-            anfang + string.Concat(Enumerable.Range(0, laenge - anfang.Length).Select(_ => (char)('A' + Zufall.Next(26))));
-
-        /// <summary>The example settings, with the given entries added to their sections (e.g. a setting in _ve).</summary>
-        private static void Init(params (string section, string entry, string value)[] extras)
-        {
-            var directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(directory.FullName, "example", "settings.xml")))
-                directory = directory.Parent;
-            var settings = File.ReadAllText(Path.Combine(directory.FullName, "example", "settings.xml"));
-            foreach (var (section, entry, value) in extras)
-                settings = settings.Replace($"</{section}>", $"<{section}.{entry}>{value}</{section}.{entry}></{section}>");
-            AppGlob.Instance.VfpDotNetXmlInit(settings);
-        }
-
-        /// <summary>A statement with parameters @p0, @p1, ... on bfSql's own connection; the first column of its first row.</summary>
-        private static object Sql(string statement, params object[] values)
-        {
-            var sql = new BfSqlWrite("oTran");
-            var connect = sql.bConnect();
-            Assert.True(connect.elOk, connect.ecMessage);
-            using (var command = new SqlCommand(statement, sql.oConn))
-            {
-                for (var i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
-                var wert = command.ExecuteScalar();
-                sql.bDisConnect();
-                return wert;
-            }
-        }
-
-        private static int Adresse(string name) => Convert.ToInt32(Sql("INSERT INTO adressen (adname2) VALUES (@p0); SELECT CAST(SCOPE_IDENTITY() AS int)", name));
-
-        private static int Kunde(string name, int kdnummer = 0)
-        {
-            kdnummer = kdnummer == 0 ? Neu() : kdnummer;
-            Sql("INSERT INTO kunden (kdnummer, kdmankey, kdadnummer) VALUES (@p0, @p1, @p2)", kdnummer, DDman.nKunden, Adresse(name));
-            return kdnummer;
-        }
-
         private static int Artikel() =>
-            Convert.ToInt32(Sql("INSERT INTO ael (aranummer, arben) VALUES (@p0, 'Schraube'); SELECT CAST(SCOPE_IDENTITY() AS int)", NeuerKey("A", 20)));
+            Convert.ToInt32(Wert("INSERT INTO ael (aranummer, arben) VALUES (@p0, 'Schraube'); SELECT CAST(SCOPE_IDENTITY() AS int)", NeuerKey("A", 20)));
 
         /// <summary>A sales document (kopf rechkk or bestkk) with one position (rechkp or bestkp) of the item; its number.</summary>
         private static int Beleg(string kopf, string typ, int kunde, DateTime datum, int artikel, int posnr = 1, int belnr = 0, int stbear = 0)
         {
             belnr = belnr == 0 ? Neu() : belnr;
-            var belid = Sql($"SELECT bsbelid FROM {kopf} WHERE bsbelnr = @p0 AND bsbeltyp = @p1", belnr, typ)
-                ?? Sql($"INSERT INTO {kopf} (bsbeltyp, bsbelnr, bskundennr, bskdmankey, bsdatum, bsedatum, bsmankey, bsstbear) VALUES (@p0, @p1, @p2, @p3, @p4, @p4, @p5, @p6); SELECT CAST(SCOPE_IDENTITY() AS int)",
+            var belid = Wert($"SELECT bsbelid FROM {kopf} WHERE bsbelnr = @p0 AND bsbeltyp = @p1", belnr, typ)
+                ?? Wert($"INSERT INTO {kopf} (bsbeltyp, bsbelnr, bskundennr, bskdmankey, bsdatum, bsedatum, bsmankey, bsstbear) VALUES (@p0, @p1, @p2, @p3, @p4, @p4, @p5, @p6); SELECT CAST(SCOPE_IDENTITY() AS int)",
                     typ, belnr, kunde, DDman.nKunden, datum, DDman.nAktiverMandant, stbear);
             Sql($"INSERT INTO {(kopf == "rechkk" ? "rechkp" : "bestkp")} (bpbelid, bpbeltyp, bpbelnr, bpposnr, bpidnr, bpmankey, bpvkpreis, bpekpreis) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 200, 150)",
                 belid, typ, belnr, posnr, artikel, DDman.nAktiverMandant);
@@ -121,7 +76,7 @@ namespace Enterprise.Tests.pelveRel
         public void ContactsOfTheCustomersOfOneCustomerOrAll()
         {
             Init();
-            var erster = Kunde("Erster", Zufall.Next(100000, 500000000));
+            var erster = Kunde("Erster", Neu(100000, 500000000));
             var zweiter = Kunde("Zweiter", erster + 1);
             foreach (var (kunde, lfdnr, name, noaktiv) in new[] { (erster, 2, "E2", 0), (erster, 1, "E1", 0), (erster, 3, "Alt", 1), (zweiter, 1, "Z1", 0) })
                 Sql("INSERT INTO adresspa (panummer, palfdnr, paname1, panoaktiv) SELECT kdadnummer, @p1, @p2, @p3 FROM kunden WHERE kdnummer = @p0", kunde, lfdnr, name, noaktiv);

@@ -4,6 +4,7 @@ using System.Linq;
 using global::pelveRel;
 using global::pelveRel.DorteRex.DDRTab;
 using Xunit;
+using static Enterprise.Tests.pelveRel.Daten;
 using Resources = global::dnI18n.Properties.Resources;
 
 namespace Enterprise.Tests.pelveRel
@@ -19,7 +20,7 @@ namespace Enterprise.Tests.pelveRel
         /// <summary>A table of this run's own, created through bfSql (connect, transaction, statement, commit).</summary>
         private static string CreateTable(string columns)
         {
-            var table = "sqltest_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var table = NeuerKey("sqltest_", 16);
             var created = new BfSqlWrite().bTranConnExecCommit($"CREATE TABLE {table} ({columns})");
             Assert.True(created.elOk, created.ecMessage);
             return table;
@@ -76,7 +77,7 @@ namespace Enterprise.Tests.pelveRel
         public void EfQueryWithParametersFindsTheRow()
         {
             Settings.Init();
-            var tag = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var tag = NeuerKey("T", 9);
             var written = new BfSqlWrite().bTranConnExecCommit(
                 "IF OBJECT_ID(N'hashtag') IS NULL CREATE TABLE hashtag (xsatzid int IDENTITY(1,1) NOT NULL PRIMARY KEY, httab varchar(10) NULL, htmankey int NOT NULL, " +
                 "htkey varchar(20) NULL, hthashtag varchar(20) NULL, htwsname varchar(10) NULL, xTime datetime NULL, xUser varchar(40) NULL) " +

@@ -23,10 +23,6 @@ namespace Enterprise.Tests.zaldeTra
         private const string Password = "erptest-pw";
         private const string UploadDirectory = "/home/erptest/upload";
 
-        // FluentFTP 33 waits for a data socket's read on the thread pool's I/O completion; under
-        // Mono, with the pool's threads held by earlier tests, that wait now and then ran out.
-        static ServerClientTests() => ThreadPool.SetMinThreads(64, 64);
-
         [Fact]
         public async Task ImapFindsAndDeletesThePersonsMailsOnly()
         {

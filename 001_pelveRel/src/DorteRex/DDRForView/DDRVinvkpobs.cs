@@ -7,12 +7,21 @@ namespace pelveRel.DorteRex.DDRForView
     /// Kundenpositionen (invkpobs): die Rechnungs- und Gutschriftspositionen eines Artikels im
     /// gewählten Zeitraum, auf Wunsch nur die eines Kunden.
     /// </summary>
-    internal sealed class DDRVinvkpobs : DDRV000
+    internal class DDRVinvkpobs : DDRV000
     {
         public DDRVinvkpobs()
         {
             aSqlTabellen = new string[] { "rechkp", "rechkk", "ael", "adressen", "fffelder" };
         }
+
+        /// <summary>The parameter that holds the customer number.</summary>
+        protected virtual int nKdNummerParameter => 4;
+
+        /// <summary>The columns shown beside the invoice fields.</summary>
+        protected virtual string cZusatzFelder => "bpgrundgr, bpaltern,";
+
+        /// <summary>Rechnung, Werkrechnung, Gutschrift und Werkgutschrift.</summary>
+        protected virtual string fBelTypen() => "'F', 'M', 'G', 'N'";
 
         /*
          * 1	Artikel-Id (aridnr)
@@ -22,7 +31,7 @@ namespace pelveRel.DorteRex.DDRForView
         protected override string fBuildSqlSelect()
         {
             int nArIdNr = fGetParameterValue<int>(1);
-            int nKdNummer = fGetParameterValue<int>(4);
+            int nKdNummer = fGetParameterValue<int>(nKdNummerParameter);
             string cDatumFeld = ExeStart.DDve._ve655VKSuchenBelegeEdatum ? "bsedatum" : "bsdatum";
 
             List<string> lstWhere = new();
@@ -37,7 +46,7 @@ namespace pelveRel.DorteRex.DDRForView
             }
 
             string sSql = $@"
-SELECT bpbelid, bpbelnr, bpbeltyp, bpposnr, bsdatum, bsedatum, bsbeakz, bpgrund, bpgrundgr, bpaltern,
+SELECT bpbelid, bpbelnr, bpbeltyp, bpposnr, bsdatum, bsedatum, bsbeakz, bpgrund, {cZusatzFelder}
 bpstueck, {DDTabIsnull.Ael_Ardez}, bpvkpreis, {DDTabIsnull.Ael_Arvkdez}, bpwaehrung,
 bpekpreis AS xEkpreis,
 CAST(CASE WHEN bpvkpreis = 0 THEN 0 ELSE ROUND((bpvkpreis - bpekpreis) * 100 / bpvkpreis, 2) END AS DECIMAL(15, 2)) AS xRohProz,
@@ -49,7 +58,7 @@ FROM rechkp WITH(NOLOCK)
 {DDTabJoin.LeftJoin_Kunden_Adressen}
 WHERE bpidnr = {SqlFuncString.CharExp(nArIdNr)}
 AND bpmankey = {ExeStart.DDman.cAktiverMandant}
-AND bpbeltyp IN ('F', 'M', 'G', 'N')
+AND bpbeltyp IN ({fBelTypen()})
 AND bsstbear = 0
 {lstWhere.JoinToAnd(true)}
 ORDER BY {cDatumFeld} DESC, bpbelnr DESC, bpposnr";

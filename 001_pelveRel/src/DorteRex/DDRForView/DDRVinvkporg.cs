@@ -1,63 +1,26 @@
-using System;
-using System.Collections.Generic;
-
 namespace pelveRel.DorteRex.DDRForView
 {
     /// <summary>
     /// Verkaufspositionen eines Artikels (invkporg): die Rechnungspositionen im gewählten
-    /// Zeitraum, auf Wunsch mit Gutschriften und nur die eines Kunden.
+    /// Zeitraum, auf Wunsch mit Gutschriften und nur die eines Kunden. Die Abfrage ist die der
+    /// Kundenpositionen (invkpobs).
     /// </summary>
-    internal sealed class DDRVinvkporg : DDRV000
+    /*
+     * 1	Artikel-Id (aridnr)
+     * 2	Kundennummer, 0 = alle Kunden
+     * Suchfelder: DatumVon, DatumBis, xAlleKunden, xMitGutschriften
+     */
+    internal sealed class DDRVinvkporg : DDRVinvkpobs
     {
-        public DDRVinvkporg()
+        protected override int nKdNummerParameter => 2;
+
+        protected override string cZusatzFelder => "";
+
+        // Rechnung und Werkrechnung, mit Gutschriften auch Gutschrift und Werkgutschrift
+        protected override string fBelTypen()
         {
-            aSqlTabellen = new string[] { "rechkp", "rechkk", "ael", "adressen", "fffelder" };
-        }
-
-        /*
-         * 1	Artikel-Id (aridnr)
-         * 2	Kundennummer, 0 = alle Kunden
-         * Suchfelder: DatumVon, DatumBis, xAlleKunden, xMitGutschriften
-         */
-        protected override string fBuildSqlSelect()
-        {
-            int nArIdNr = fGetParameterValue<int>(1);
-            int nKdNummer = fGetParameterValue<int>(2);
-            string cDatumFeld = ExeStart.DDve._ve655VKSuchenBelegeEdatum ? "bsedatum" : "bsdatum";
-
-            List<string> lstWhere = new();
-            fGetLookUpValueIfValid("DatumVon", out DateTime? vonDatum);
-            fGetLookUpValueIfValid("DatumBis", out DateTime? bisDatum);
-            lstWhere.Add(SqlFuncString.SqlWhereDatum(cDatumFeld, vonDatum, bisDatum, false, true));
-
-            fGetLookUpValueIfValid("xAlleKunden", out bool alleKunden);
-            if (nKdNummer != 0 && !alleKunden)
-            {
-                lstWhere.Add($"bskundennr = {SqlFuncString.CharExp(nKdNummer)}");
-            }
-
-            // Rechnung und Werkrechnung, mit Gutschriften auch Gutschrift und Werkgutschrift
             fGetLookUpValueIfValid("xMitGutschriften", out bool mitGutschriften);
-            string cBelTypen = mitGutschriften ? "'F', 'M', 'G', 'N'" : "'F', 'M'";
-
-            string sSql = $@"
-SELECT bpbelid, bpbelnr, bpbeltyp, bpposnr, bsdatum, bsedatum, bsbeakz, bpgrund,
-bpstueck, {DDTabIsnull.Ael_Ardez}, bpvkpreis, {DDTabIsnull.Ael_Arvkdez}, bpwaehrung,
-bpekpreis AS xEkpreis,
-CAST(CASE WHEN bpvkpreis = 0 THEN 0 ELSE ROUND((bpvkpreis - bpekpreis) * 100 / bpvkpreis, 2) END AS DECIMAL(15, 2)) AS xRohProz,
-bskundennr, ISNULL(adname2, '') AS adname2
-FROM rechkp WITH(NOLOCK)
-{DDTabJoin.InnerJoin_Rechkp_Rechkk}
-{DDTabJoin.LeftJoin_Rechkp_Ael}
-{DDTabJoin.LeftJoin_Rechkk_Kunden}
-{DDTabJoin.LeftJoin_Kunden_Adressen}
-WHERE bpidnr = {SqlFuncString.CharExp(nArIdNr)}
-AND bpmankey = {ExeStart.DDman.cAktiverMandant}
-AND bpbeltyp IN ({cBelTypen})
-AND bsstbear = 0
-{lstWhere.JoinToAnd(true)}
-ORDER BY {cDatumFeld} DESC, bpbelnr DESC, bpposnr";
-            return sSql;
+            return mitGutschriften ? base.fBelTypen() : "'F', 'M'";
         }
     }
 }

@@ -25,6 +25,16 @@ namespace Enterprise.Tests.dnForm
             Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, png.Take(4).ToArray());
         }
 
+        [Fact]
+        public void GetMentionAssembliesInfo_lists_the_programs_own_assemblies_and_no_stand_in()
+        {
+            string[] lines = _handler.GetMentionAssembliesInfo().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+
+            Assert.Contains("dnView 1.0.0.0", lines);
+            Assert.Contains("pelveRel 1.0.0.0", lines);
+            Assert.DoesNotContain(lines, line => line.StartsWith("VFPToolkit") || line.StartsWith("log4net"));
+        }
+
         [Theory]
         [InlineData("")]
         [InlineData("  ")]

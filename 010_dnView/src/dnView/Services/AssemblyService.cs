@@ -112,7 +112,7 @@ namespace dnView.Services
             var assemblies = GetAllExistingAssemblies();
 
             // Own assemblies are picked by the CompanyName in their file version info.
-            var firmAssemblies = GetAssembliesInformationStringList(assemblies.Where(x => FileVersionInfo.GetVersionInfo(x.Location).CompanyName == "mention Software GmbH"));
+            var firmAssemblies = GetAssembliesInformationStringList(assemblies.Where(x => FileVersionInfo.GetVersionInfo(x.Location).CompanyName == Config.MentionCompanyName));
             firmAssemblies.ToList().ForEach(item => infoBuilder.AppendLine(item));
 
             if (includeThirdParty)

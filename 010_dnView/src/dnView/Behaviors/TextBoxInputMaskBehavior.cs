@@ -968,4 +968,50 @@ namespace dnView.Behaviors
     }
   }
   #endregion // TextBoxTextBlockSwitchBehavior
+
+  #region TextBlockTextBoxSwitchBehavior
+  /// <summary>
+  /// Counterpart of TextBoxTextBlockSwitchBehavior: a click on the text block shows and focuses
+  /// its text box in its place
+  /// </summary>
+  public class TextBlockTextBoxSwitchBehavior : Behavior<TextBlock>
+  {
+    public static readonly DependencyProperty TextBoxElementProperty =
+      DependencyProperty.Register(nameof(TextBoxElement), typeof(UIElement), typeof(TextBlockTextBoxSwitchBehavior));
+
+    public TextBox TextBoxElement
+    {
+      get { return GetValue(TextBoxElementProperty) as TextBox; }
+      set { SetValue(TextBoxElementProperty, value); }
+    }
+
+    protected override void OnAttached()
+    {
+      base.OnAttached();
+      AssociatedObject.MouseLeftButtonDown += AssociatedObjectMouseLeftButtonDown;
+    }
+
+    protected override void OnDetaching()
+    {
+      base.OnDetaching();
+      AssociatedObject.MouseLeftButtonDown -= AssociatedObjectMouseLeftButtonDown;
+    }
+
+    /// <summary>
+    /// The text block is collapsed and the text box shown and focused, so its LostFocus switches
+    /// back. TextBoxElement must be set, or this throws. The click is not marked handled, so the
+    /// grid still selects the row.
+    /// </summary>
+    private void AssociatedObjectMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+    {
+      var textBlock = sender as TextBlock;
+      if (textBlock != null)
+      {
+        textBlock.Visibility = Visibility.Collapsed;
+        TextBoxElement.Visibility = Visibility.Visible;
+        TextBoxElement.Focus();
+      }
+    }
+  }
+  #endregion // TextBlockTextBoxSwitchBehavior
 }

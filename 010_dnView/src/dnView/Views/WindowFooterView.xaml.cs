@@ -47,7 +47,7 @@ namespace dnView.Views
         /// that name.
         /// </summary>
         public static readonly DependencyProperty ControlsPropery = DependencyProperty.Register(nameof(Controls), typeof(IList<ControlModel>), typeof(WindowFooterView));
-        public static readonly DependencyProperty FocusOnConfirmProperty = DependencyProperty.Register(nameof(FocusOnConfirmProperty), typeof(bool), typeof(WindowFooterView));
+        public static readonly DependencyProperty FocusOnConfirmProperty = DependencyProperty.Register(nameof(FocusOnConfirm), typeof(bool), typeof(WindowFooterView));
         public static readonly DependencyProperty CaptionStyleProperty = DependencyProperty.Register(nameof(CaptionStyle), typeof(Style), typeof(WindowFooterView));
         public static readonly DependencyProperty CaptionTextBlockStyleProperty = DependencyProperty.Register(nameof(CaptionTextBlockStyle), typeof(Style), typeof(WindowFooterView));
 

@@ -172,10 +172,10 @@ namespace dnView.Views
             new PropertyMetadata(ErrorListProperty_Changed));
 
         /// <summary>
-        /// Rebuilds error state from scratch. Every named control is cleared, then marked by
-        /// matching ColumnName to the control's Name, and the first marked control in Controls
-        /// order takes focus. Only a List&lt;ErrorModel&gt; is read, so any other value, null
-        /// included, leaves every control cleared. Controls without a Name never show an error. The
+        /// Rebuilds error state from scratch. Every control with an Id is cleared, then marked by
+        /// matching ColumnName to the control's Id (its column, set by the converter), and the
+        /// first marked control in Controls order takes focus. Only a List&lt;ErrorModel&gt; is read, so any other value, null
+        /// included, leaves every control cleared. Controls without an Id never show an error. The
         /// callback runs only when a different list instance is assigned, so editing the current
         /// list in place shows nothing.
         /// </summary>
@@ -185,7 +185,7 @@ namespace dnView.Views
             {
                 bool focused = false;
 
-                var controlViews = captionDetailView.Controls.OfType<BaseCaptionControlView>().Where(c => !string.IsNullOrWhiteSpace(c.Name));
+                var controlViews = captionDetailView.Controls.OfType<BaseCaptionControlView>().Where(c => !string.IsNullOrWhiteSpace(c.Id));
 
                 foreach (var controlView in controlViews)
                 {
@@ -193,7 +193,7 @@ namespace dnView.Views
                     controlView.ErrorMessage = string.Empty;
 
                     // With several errors for one column, the first one wins.
-                    var error = (e.NewValue as List<ErrorModel>)?.FirstOrDefault(x => x.ColumnName == controlView.Name);
+                    var error = (e.NewValue as List<ErrorModel>)?.FirstOrDefault(x => x.ColumnName == controlView.Id);
 
                     if (error != null)
                     {

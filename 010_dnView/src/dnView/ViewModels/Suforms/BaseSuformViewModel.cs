@@ -853,8 +853,8 @@ namespace dnView.ViewModels.Suforms
                     {
                         bool? result = this.ValidateDirectSearchResult(this.Table.DataView.Table);
                         // Either the derived view confirms the result or a single row is accepted
-                        // as a direct hit.
-                        if ((result.HasValue && result.Value) || (this.CanViewShowIfSingleRow && this.Table.DataView.Count == 1))
+                        // as a direct hit, unless parameter 1 lets a single row show in the list.
+                        if ((result.HasValue && result.Value) || (!this.CanViewShowIfSingleRow && this.Table.DataView.Count == 1))
                         {
                             wasOneResult = true;
                         }

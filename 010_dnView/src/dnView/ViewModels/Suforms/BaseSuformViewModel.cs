@@ -838,11 +838,11 @@ namespace dnView.ViewModels.Suforms
                     if (fieldNames.Any())
                     {
                         this.SetSearchValueAndLookUpComposite(fieldNames, this.SearchTerm);
-                        // A single hit on an indicator search opens the record, yet this path
-                        // still returns false, so LoadTable goes on with its normal setup.
-                        if (this.Table.DataView is {Count: 1})
+                        // A single hit on an indicator search is a direct hit as well.
+                        if (!this.CanViewShowIfSingleRow && this.Table.DataView is {Count: 1})
                         {
                             this.SelectCommand_Execute(null);
+                            wasOneResult = true;
                         }
                     }
                 }

@@ -195,6 +195,8 @@ namespace dnView.ViewModels.Suforms
             this.ExternCommand = new DelegateCommand(this.ExternCommand_Execute);
             this.ResetSearchInputCommand = new DelegateCommand(this.ResetSearchInputCommand_Execute);
             this.TagValueChangedCommand = new DelegateCommand(this.TagValueChangedCommand_Execute);
+            // Ctrl+S shows the search panel again after a hit hid it, Ctrl+F hides it.
+            this.AddKeyBindings(new List<KeyGesture> { new KeyGesture(Key.S, ModifierKeys.Control), new KeyGesture(Key.F, ModifierKeys.Control) });
         }
 
         /// <summary>

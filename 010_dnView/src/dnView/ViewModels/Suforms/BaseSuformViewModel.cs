@@ -195,6 +195,8 @@ namespace dnView.ViewModels.Suforms
             this.ExternCommand = new DelegateCommand(this.ExternCommand_Execute);
             this.ResetSearchInputCommand = new DelegateCommand(this.ResetSearchInputCommand_Execute);
             this.TagValueChangedCommand = new DelegateCommand(this.TagValueChangedCommand_Execute);
+            // Ctrl+S shows the search panel again after a hit hid it, Ctrl+F hides it.
+            this.AddKeyBindings(new List<KeyGesture> { new KeyGesture(Key.S, ModifierKeys.Control), new KeyGesture(Key.F, ModifierKeys.Control) });
         }
 
         /// <summary>
@@ -838,11 +840,11 @@ namespace dnView.ViewModels.Suforms
                     if (fieldNames.Any())
                     {
                         this.SetSearchValueAndLookUpComposite(fieldNames, this.SearchTerm);
-                        // A single hit on an indicator search opens the record, yet this path
-                        // still returns false, so LoadTable goes on with its normal setup.
-                        if (this.Table.DataView is {Count: 1})
+                        // A single hit on an indicator search is a direct hit as well.
+                        if (!this.CanViewShowIfSingleRow && this.Table.DataView is {Count: 1})
                         {
                             this.SelectCommand_Execute(null);
+                            wasOneResult = true;
                         }
                     }
                 }
@@ -853,8 +855,8 @@ namespace dnView.ViewModels.Suforms
                     {
                         bool? result = this.ValidateDirectSearchResult(this.Table.DataView.Table);
                         // Either the derived view confirms the result or a single row is accepted
-                        // as a direct hit.
-                        if ((result.HasValue && result.Value) || (this.CanViewShowIfSingleRow && this.Table.DataView.Count == 1))
+                        // as a direct hit, unless parameter 1 lets a single row show in the list.
+                        if ((result.HasValue && result.Value) || (!this.CanViewShowIfSingleRow && this.Table.DataView.Count == 1))
                         {
                             wasOneResult = true;
                         }

@@ -141,10 +141,17 @@ namespace dnView.Converters
 
             switch (searchModel.ControlType)
             {
+                // The text kinds the search forms give (Text is the model's default) and Integer,
+                // whose search row column holds text, as String.
                 case ControlTypeCode.DateTime:
                 case ControlTypeCode.Decimal:
                 case ControlTypeCode.Float:
                 case ControlTypeCode.String:
+                case ControlTypeCode.Text:
+                case ControlTypeCode.TextBox:
+                case ControlTypeCode.LongTextBolded:
+                case ControlTypeCode.RefinedSearch:
+                case ControlTypeCode.Integer:
                     {
                         var captionControl = new CaptionTextBoxView()
                         {
@@ -215,7 +222,9 @@ namespace dnView.Converters
                         returnValue = StackPanel;
                         break;
                     }
+                // CheckBox's search row column holds a bool.
                 case ControlTypeCode.Boolean:
+                case ControlTypeCode.CheckBox:
                     {
                         var captionControl = new CaptionCheckBoxView();
                         // Checkbox changes update the source at once instead of waiting for lost

@@ -50,11 +50,11 @@ namespace dnView.Services
             var dt = new DataTable();
             var feldDef = new pelveRel.DDtabFelderDef();
 
-            // Controls inside a layout group become flat columns of the same table. The group
-            // itself gets no column.
+            // Controls inside a layout group, or any other container, become flat columns of the
+            // same table. The container itself gets no column.
             foreach (ControlModel c in controls.GetValidRowControls())
             {
-                if (c.ControlType == ControlTypeCode.LayoutGroup)
+                if (c.ControlType == ControlTypeCode.LayoutGroup || c.Controls?.Count > 0)
                 {
                     foreach (ControlModel child in c.Controls.GetValidRowControls())
                     {
@@ -565,11 +565,12 @@ namespace dnView.Services
 
         internal static void SetDefaultValuesToDataRow(DataRow row, IList<ControlModel> viewControls)
         {
-            // Only non-null defaults are written. Layout groups pass their children's defaults
-            // down, and a group with no children is handled like a normal control.
+            // Only non-null defaults are written. Layout groups and other containers pass their
+            // children's defaults down, and a group with no children is handled like a normal
+            // control.
             foreach (ControlModel control in viewControls)
             {
-                if (control.ControlType == ControlTypeCode.LayoutGroup && control.Controls?.Count > 0)
+                if (control.Controls?.Count > 0)
                 {
                     //group-children
                     control.Controls

@@ -197,19 +197,47 @@ namespace dnView.Converters
             ExeStart.AppZeitmessung.Start(componentName, "DataRowToControlConverter." + controlModel.Name + ".CreateControl");
             switch (controlModel.ControlType)
             {
+                // A model that holds child controls is a panel under whatever kind the form names
+                // it (Panel1, GroupBox, StackPanel, Calendarstart, ... or none).
                 case ControlTypeCode.Panel:
+                case ControlTypeCode _ when controlModel.Controls?.Count > 0:
                     controlObject = dnView.Factories.ControlFactory.CreatePanel(controlModel);
                     break;
                 case ControlTypeCode.Button:
+                case ControlTypeCode.button:
+                case ControlTypeCode.BU:
+                case ControlTypeCode.BtnSuccess:
+                case ControlTypeCode.ButtonBorderless:
+                case ControlTypeCode.ChoosePathButton:
+                case ControlTypeCode.CommandButton:
+                case ControlTypeCode.PushButton:
+                case ControlTypeCode.ToggleButton:
+                case ControlTypeCode.footerButton:
                     controlObject = dnView.Factories.ControlFactory.CreateButton(controlModel);
                     break;
                 case ControlTypeCode.Link:
+                case ControlTypeCode.Ink:
+                case ControlTypeCode.Hyperlink when !dataColumns.Contains(controlModel.Name):
                     controlObject = dnView.Factories.ControlFactory.CreateLink(controlModel);
                     break;
                 case ControlTypeCode.Placeholder:
+                case ControlTypeCode.PlaceHolder:
+                case ControlTypeCode.Spacer:
                     controlObject = dnView.Factories.ControlFactory.CreatePlaceholder();
                     break;
+                // Separators, headings and labels that are no column show their text.
                 case ControlTypeCode.CaptionSeparator:
+                case ControlTypeCode.Separator:
+                case ControlTypeCode.SeparatorText:
+                case ControlTypeCode.Seperator:
+                case ControlTypeCode.separator:
+                case ControlTypeCode.GroupBox:
+                case ControlTypeCode.GroupHeader:
+                case ControlTypeCode.Header:
+                case ControlTypeCode.Heading:
+                case ControlTypeCode.LabelHeight:
+                case ControlTypeCode.ddTsgLiteral:
+                case ControlTypeCode.Label when !dataColumns.Contains(controlModel.Name):
                     controlObject = new CaptionSeparatorView() { Caption = controlModel.Name };
                     break;
                 default:

@@ -6,6 +6,7 @@ using System.Collections;
 using System;
 using dnView.Controls;
 using System.Collections.Generic;
+using solvaFen.Enums;
 
 namespace dnView.Views
 {
@@ -108,6 +109,23 @@ namespace dnView.Views
             get => GetValue(CaptionControlsProperty) as IEnumerable<Control>;
             set => SetValue(CaptionControlsProperty, value);
         }
+
+        /// <summary>
+        /// The field's size (ControlModel.ControlSize): Small, Medium and Large give the combo box
+        /// the width the size names (60, 120, 200) and align it left, as the text box view's sizes
+        /// do; Auto leaves it stretched.
+        /// </summary>
+        public ControlSizeCode Size
+        {
+            get => _size;
+            set
+            {
+                _size = value;
+                ComboBox.Width = value switch { ControlSizeCode.Small => 60, ControlSizeCode.Medium => 120, ControlSizeCode.Large => 200, _ => double.NaN };
+                ComboBox.HorizontalAlignment = value == ControlSizeCode.Auto ? HorizontalAlignment.Stretch : HorizontalAlignment.Left;
+            }
+        }
+        private ControlSizeCode _size;
 
         public CaptionComboBoxView()
         {

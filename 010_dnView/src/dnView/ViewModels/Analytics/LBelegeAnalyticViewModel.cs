@@ -196,8 +196,6 @@ namespace dnView.ViewModels.Analytics
                 foreach (var selectedBelegTyp in selectedItems)
                 {
                     string namenItem = BelegService.GetNameByBelegKennzeichen(selectedBelegTyp);
-                    // Count gives an int; the cast to decimal below then fails, so counts only
-                    // work when unboxing succeeds.
                     object value = isNumber ? belegeInfos.Where(x => x.BelegTyp == selectedBelegTyp).Count() :
                         belegeInfos.Where(x => x.BelegTyp == selectedBelegTyp).Select(y => y.NettoGesVkPreis).Sum();
 
@@ -212,11 +210,11 @@ namespace dnView.ViewModels.Analytics
                         && new [] { "G", "N" }.Contains(selectedBelegTyp)
                         && !isNumber))
                     {
-                        gesamtsumme += (decimal)value;
+                        gesamtsumme += Convert.ToDecimal(value);
                     }
                     else
                     {
-                        gesamtsumme -= (decimal)value;
+                        gesamtsumme -= Convert.ToDecimal(value);
                     }
                 }
 

@@ -226,6 +226,25 @@ namespace dnView.Converters
             => (bool)value ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
     }
 
+    [ValueConversion(typeof(object), typeof(string))]
+    public class NumberToTextConverter : ConverterMarkupExtension<NumberToTextConverter>
+    {
+        /// <summary>
+        /// Shows a number as text; the edited text goes back as an int when the parameter is
+        /// typeof(int), otherwise as a decimal, so an object-typed value keeps its kind. Text that
+        /// does not parse leaves the value as it is.
+        /// </summary>
+        public override object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+            => System.Convert.ToString(value, culture);
+
+        public override object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (parameter as Type == typeof(int))
+                return int.TryParse(value as string, NumberStyles.Integer, culture, out var whole) ? whole : System.Windows.DependencyProperty.UnsetValue;
+            return decimal.TryParse(value as string, NumberStyles.Number, culture, out var number) ? number : System.Windows.DependencyProperty.UnsetValue;
+        }
+    }
+
 
     [ValueConversion(typeof(int), typeof(string))]
     public class CountBracketsConverter : ConverterMarkupExtension<CountBracketsConverter>

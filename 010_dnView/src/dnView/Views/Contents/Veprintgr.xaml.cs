@@ -139,14 +139,14 @@ namespace dnView.Views.Contents
         #region METHODS
 
         /// <summary>
-        /// Splits Controls at the first item of type H and drops that marker. With five items and H
-        /// at index 2, FirstInputs gets items 0–1 and SecondInputs gets the former items 3–4. A
-        /// list without H throws. The marker is removed from the bound list itself, so a second
-        /// call on a list holding only one H throws too.
+        /// Splits Controls at the first separator and drops that marker. With five items and the
+        /// separator at index 2, FirstInputs gets items 0–1 and SecondInputs gets the former items
+        /// 3–4. A list without a separator throws. The marker is removed from the bound list
+        /// itself, so a second call on a list holding only one separator throws too.
         /// </summary>
         private void SetInputControls()
         {
-            int h = Controls.FindIndex(x => x.ControlType == ControlTypeCode.H);
+            int h = Controls.FindIndex(x => x.ControlType == ControlTypeCode.separator);
             Controls.RemoveAt(h);
             FirstInputs.ItemsSource = Controls.GetRange(0, h);
             SecondInputs.ItemsSource = Controls.GetRange(h, Controls.Count - h);
@@ -168,12 +168,12 @@ namespace dnView.Views.Contents
         }
 
         /// <summary>
-        /// Same split for Buttons: items before the H marker go under the user list, the rest under
+        /// Same split for Buttons: items before the separator go under the user list, the rest under
         /// the group list.
         /// </summary>
         private void SetButtons()
         {
-            int h = Buttons.FindIndex(x => x.ControlType == ControlTypeCode.H);
+            int h = Buttons.FindIndex(x => x.ControlType == ControlTypeCode.separator);
             Buttons.RemoveAt(h);
             FirstButtons.ItemsSource = Buttons.GetRange(0, h);
             SecondButtons.ItemsSource = Buttons.GetRange(h, Buttons.Count - h);
@@ -232,8 +232,8 @@ namespace dnView.Views.Contents
         }
 
         /// <summary>
-        /// Needs SetInputControls to have run and at least one input before the H marker; otherwise
-        /// First throws.
+        /// Needs SetInputControls to have run and at least one input before the separator;
+        /// otherwise First throws.
         /// </summary>
         public object AssignedUser()
         {
@@ -241,7 +241,7 @@ namespace dnView.Views.Contents
         }
 
         /// <summary>
-        /// Needs at least one input after the H marker; otherwise First throws.
+        /// Needs at least one input after the separator; otherwise First throws.
         /// </summary>
         public object AssignedGroup()
         {
@@ -487,8 +487,8 @@ namespace dnView.Views.Contents
 
         /// <summary>
         /// Note the inversion: the button rows are enabled exactly when the inputs are disabled.
-        /// Items of type B inside the input lists render as buttons through the same selector but
-        /// follow the input state instead.
+        /// Items of type button inside the input lists render as buttons through the same selector
+        /// but follow the input state instead.
         /// </summary>
         private void SetDisablingStateOnButtons(bool disable)
         {
@@ -589,8 +589,8 @@ namespace dnView.Views.Contents
     }
 
     /// <summary>
-    /// Type B becomes a button bound to ButtonCommand, and any other ControlModel becomes a text
-    /// box. Other items get null and WPF's default presentation.
+    /// Type button becomes a button bound to ButtonCommand, and any other ControlModel becomes a
+    /// text box. Other items get null and WPF's default presentation.
     /// </summary>
     class ContentTemplateSelector : System.Windows.Controls.DataTemplateSelector
     {
@@ -606,7 +606,7 @@ namespace dnView.Views.Contents
             ControlModel bc = item as ControlModel;
             if (bc != null)
             {
-                template = bc.ControlType == ControlTypeCode.B ? ButtonTemplate : TextTemplate;
+                template = bc.ControlType == ControlTypeCode.button ? ButtonTemplate : TextTemplate;
             }
 
             return template;

@@ -252,7 +252,7 @@ namespace dnView.ViewModels
             CommitRowChangesCommand = new DelegateCommand(CommitRowChangesCommand_Execute);
             RefreshCommand = new DelegateCommand(RefreshCommand_Execute);
             // The keys KeyCommand_Execute handles reach it through the window's input bindings.
-            AddKeyBindings(new List<KeyGesture> { new KeyGesture(Key.F1), new KeyGesture(Key.Return) });
+            AddKeyBindings(new List<KeyGesture> { new KeyGesture(Key.F1), new KeyGesture(Key.Return), new KeyGesture(Key.Escape) });
 
             // Global startup runs once per process, on the first non-dialog view model built while
             // the data assembly (pelveRel) is present. The flag is set only after InitializeGlobals

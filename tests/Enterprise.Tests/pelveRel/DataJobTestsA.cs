@@ -407,7 +407,6 @@ namespace Enterprise.Tests.pelveRel
             }
 
             var searchRow = new DataTable("suche");
-            searchRow.Columns.Add("prkat", typeof(string));
             foreach (var feld in felder.Split(','))
                 searchRow.Columns.Add(feld, typeof(string)).DefaultValue = wert.ToLower();
             var row = searchRow.Rows.Add();

@@ -498,12 +498,12 @@ WHERE albestnr = prbestnr AND lfdistrib = prdistrib AND arherstnr = prherstnr
 AND armankey = {ExeStart.DDman.nAel}), '') AS xArtNr";
         }
         /// <summary>
-        /// When prkat is "*", no category filter is applied. Otherwise the prkat1 value may match
+        /// When prkat1 is "*", no category filter is applied. Otherwise the prkat1 value may match
         /// any of prkat1, prkat2 or prkat3.
         /// </summary>
         private string GetKategorieWhere(DataRow row)
         {
-            return row.GetStringAllTrimmed("prkat") != "*" ?
+            return row.GetStringAllTrimmed("prkat1") != "*" ?
                 @"(
 " + SqlFuncString.SqlWhere(row.Field<string>("prkat1"), "prkat1", lctrim: true) + @" OR
 " + SqlFuncString.SqlWhere(row.Field<string>("prkat1"), "prkat2", lctrim: true) + @" OR

@@ -305,7 +305,7 @@ namespace dnView.ViewModels
                             }
                             else if (User.CanSelect)
                             {
-                                SelectCommand_Execute(parameter);
+                                SelectCommand.Execute(parameter);
                             }
                             else if (!User.CanCancel &&
                                      this is BaseInformViewModel &&

@@ -675,6 +675,7 @@ namespace dnView.Converters
                 controlView.PreviewRows = controlModel.PreviewRows;
                 controlView.IsHidden = !controlModel.IsVisible;
                 controlView.IsDisabled = controlModel.IsDisabled;
+                controlView.SetBinding(BaseCaptionControlView.IsReadOnlyProperty, new Binding(nameof(CaptionDetailView.IsReadOnly)) { RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor, typeof(CaptionDetailView), 1) });
                 if (bindableRowPropertyName == "LookupRow")
                     controlObject.CanShowValidationError = false;
             }

@@ -100,9 +100,20 @@ namespace dnView.ViewModels.Tables
 
         public DelegateCommand NextCommand { get; set; }
 
+        /// <summary>
+        /// The detail takes typing only while a row can be saved (new, edit, copy) or search values
+        /// are entered; otherwise CurrentRow is the grid's row. WindowView binds the detail's
+        /// IsReadOnly to it.
+        /// </summary>
+        public bool IsDetailReadOnly => !User.CanSave && !_isInLookup;
+
         #region contructor
 
-        protected BaseTabViewModel() => Window.ViewType = ViewTypeCode.View;
+        protected BaseTabViewModel()
+        {
+            Window.ViewType = ViewTypeCode.View;
+            User.PropertyChanged += (sender, e) => OnPropertyChanged(nameof(IsDetailReadOnly));
+        }
 
         #endregion
 
@@ -726,6 +737,7 @@ namespace dnView.ViewModels.Tables
             User.IsAllowedToEdit = DorteRex.elBerEditVorhanden;
             User.IsAllowedToAdd = User.IsAllowedToEdit;
             User.CanFilter = true;
+            User.CanNew = true;
 
             var controlsWithCaptionProperty = ViewControls?.LastOrDefault(c => c.IsAdditionalContentCaption);
             if (controlsWithCaptionProperty != null)
@@ -1092,6 +1104,7 @@ namespace dnView.ViewModels.Tables
                 cachedTable.Rows.Add(CurrentRow);
                 CurrentRow.AcceptChanges();
             }
+            OnPropertyChanged(nameof(IsDetailReadOnly));
         }
 
         private void DeactivateLookupInDetailView()
@@ -1114,6 +1127,7 @@ namespace dnView.ViewModels.Tables
             // Leaving search mode shows the selected grid row again, or null when nothing is
             // selected.
             CurrentRow = _selectedRowView?.Row;
+            OnPropertyChanged(nameof(IsDetailReadOnly));
         }
 
         /// <summary>

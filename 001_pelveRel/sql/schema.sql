@@ -4261,14 +4261,14 @@ CREATE TABLE dbo.kundminderkz (
 )
 GO
 
--- writer DDWkundpoid (001_pelveRel/src/DDWrite/DDWTab/DDWtab.cs:137)
+-- writer DDWkundpoid (001_pelveRel/src/DDWrite/DDWTab/DDWtab.cs:137); kupbenutzer and kupkennwort hold the encrypted bytes of 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvekundpoid.cs
 CREATE TABLE dbo.kundpoid (
     kupkdnummer int NOT NULL DEFAULT 0,
     kuppgpoid int NOT NULL DEFAULT 0,
     kupkdmankey int NULL DEFAULT 0,
     kupleitcodierung bit NULL DEFAULT 0,
-    kupbenutzer varchar(100) NULL DEFAULT '',
-    kupkennwort varchar(100) NULL DEFAULT '',
+    kupbenutzer varbinary(254) NULL,
+    kupkennwort varbinary(254) NULL,
     kupcontact varchar(100) NULL DEFAULT '',
     kupaccountno varchar(10) NULL DEFAULT '',
     kupsendrefno varchar(50) NULL DEFAULT '',

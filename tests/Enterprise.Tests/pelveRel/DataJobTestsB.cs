@@ -437,5 +437,35 @@ namespace Enterprise.Tests.pelveRel
         }
 
         #endregion
+
+        #region customer portal access
+
+        [Fact]
+        public void PortalUserAndPasswordAreSavedEncryptedAndReadBack()
+        {
+            Init();
+            var kunde = Neu();
+            // As VekundpoidViewModel loads a customer without a row: a new row of the read's table,
+            // added and accepted, then the user and password typed.
+            var free = DDFactoryFree.Create("vekundpoid");
+            var table = free.fSelect("11", kunde.ToString()).fGetDataTable();
+            var row = table.NewRow();
+            table.Rows.Add(row);
+            table.AcceptChanges();
+            row["xbenutzer"] = "Benutzer";
+            row["xkennwort"] = "Geheim";
+
+            var result = free.fSpeichern("11", row);
+
+            Assert.True(result.elOk, result.ecMessage);
+            // Stored encrypted, not as the plain text.
+            var gespeichert = Assert.IsType<byte[]>(Wert("SELECT kupkennwort FROM kundpoid WHERE kupkdnummer = @p0", kunde));
+            Assert.DoesNotContain("Geheim", System.Text.Encoding.UTF8.GetString(gespeichert));
+            var gelesen = DDFactoryFree.Create("vekundpoid").fSelect("11", kunde.ToString()).fGetTopOne();
+            Assert.Equal("Benutzer", gelesen["xbenutzer"]);
+            Assert.Equal("Geheim", gelesen["xkennwort"]);
+        }
+
+        #endregion
     }
 }

@@ -64,9 +64,9 @@ namespace pelveRel.CalneRio.CalneRioForView
                 return ddRet;
 
             // The values are padded to 50 before encryption, which is why the read path applies
-            // TrimEnd after decrypting. A null xbenutzer or xkennwort throws here.
-            oRow.SetField( "kupBenutzer", Cryptography.DsEncryptToByteArray( oRow.Field<string>( "xbenutzer" ).PadRight( 50 ) ) );
-            oRow.SetField( "kupKennwort", Cryptography.DsEncryptToByteArray( oRow.Field<string>( "xkennwort" ).PadRight( 50 ) ) );
+            // TrimEnd after decrypting. A null xbenutzer or xkennwort (a new row) is saved empty.
+            oRow.SetField( "kupBenutzer", Cryptography.DsEncryptToByteArray( ( oRow.Field<string>( "xbenutzer" ) ?? "" ).PadRight( 50 ) ) );
+            oRow.SetField( "kupKennwort", Cryptography.DsEncryptToByteArray( ( oRow.Field<string>( "xkennwort" ) ?? "" ).PadRight( 50 ) ) );
 
             var whereKlause = KundpoidWhere + " AND kuppgpoid = " + SqlFuncString.CharExp( key );
 

@@ -391,13 +391,13 @@ namespace dnView.Services
 		{
 			if (source.ValueType == typeof(decimal))
 			{
-				// In der Oberfläche wird die Auswahl eines Quantity boxes oder Index Boxes als int dargestellt.
+				// In der Oberfläche wird die Auswahl eines Quantity boxes oder Index Boxes (jeder Liste) als int dargestellt.
 				// Jedoch muss der 1-basierte Wert zu einem 0-basierten gewandelt werden.
-				if (target.ControlType == ControlTypeCode.NumericBox || target.ControlType == ControlTypeCode.IndexBox)
+				if (target.ControlType == ControlTypeCode.NumericBox || target.ControlType == ControlTypeCode.IndexBox || target.ListValues != null)
 				{
 					target.ValueType = typeof(int);
 					var convertedValue = System.Convert.ToInt32(source.Value);
-					if (target.ControlType == ControlTypeCode.IndexBox && target.FoxProStartIndex)
+					if ((target.ControlType == ControlTypeCode.IndexBox || target.ListValues != null) && target.FoxProStartIndex)
 					{
 						// With one-based FoxPro indexes, 3 becomes 2. Values of 0 or below are
 						// kept as they are.

@@ -227,11 +227,11 @@ namespace dnView.ViewModels.Veforms
             {
                 var ct = veModel.ControlType;
                 // hole für Controlgroup die veModels
-                if (ct == ControlTypeCode.Groupframe ||
+                if (veModel.Controls?.Count > 0 ||
                     ct == ControlTypeCode.GroupRadio)
                 {
-                    // A group frame passes its children on recursively. A radio group skips its
-                    // direct children and initializes their children instead.
+                    // A container of any kind passes its children on recursively. A radio group
+                    // skips its direct children and initializes their children instead.
                     foreach (VEControlModel innerVeModel in veModel.Controls)
                         if (veModel.ControlType != ControlTypeCode.GroupRadio)
                             // rekursiver Aufruf
@@ -574,7 +574,7 @@ namespace dnView.ViewModels.Veforms
                         ID = x.VEID,
                         ValueType = x.ValueType,
                         Value =
-                            x.ControlType == ControlTypeCode.IndexBox &&
+                            (x.ControlType == ControlTypeCode.IndexBox || x.ListValues != null) &&
                             x.FoxProStartIndex ?
                                 (int)x.Value + 1 :
                                 x.Value,
@@ -804,36 +804,31 @@ namespace dnView.ViewModels.Veforms
             {
                 if (menu.Presets?.Count > 0)
                     foreach (VEControlModel innerVeModel in menu.Presets)
-                    {
-                        var ct = innerVeModel.ControlType;
-                        // hole für Controlgroup die veModels
-                        if (ct == ControlTypeCode.Groupframe ||
-                            ct == ControlTypeCode.GroupRadio)
-                        {
-                            foreach (VEControlModel innerInnerVeModel in innerVeModel.Controls)
-                            {
-                                if (innerVeModel.ControlType != ControlTypeCode.GroupRadio)
-                                    SetPresetValues(innerVeModel.VEID);
-                                else if (innerInnerVeModel.Controls != null)
-                                    foreach (VEControlModel innerInnerInnerVeModel in innerInnerVeModel.Controls)
-                                        SetPresetValues(innerVeModel.VEID);
-                            }
-                        }
-                        else SetPresetValues(innerVeModel.VEID);
-                    }
+                        SetPresetValues(innerVeModel);
 
                 // gibt es ein Untermodel, rufe diese Funktion rekursiv auf
                 if (menu.SubMenues?.Count > 0 && menu.SubMenues is List<VEMenuModel> subList)
                     InitPresetListForCompletionCheck(subList);
             }
         }
-        // füge dem Kollektionsobjekt die neue Presetsid hinzu.
-        private void SetPresetValues(int vEID)
+        // füge dem Kollektionsobjekt die neue Presetsid hinzu, für Controlgroups die ihrer veModels
+        // (wie InitializeVeModel sie initialisiert).
+        private void SetPresetValues(VEControlModel veModel)
         {
+            if (veModel.Controls?.Count > 0 ||
+                veModel.ControlType == ControlTypeCode.GroupRadio)
+            {
+                foreach (VEControlModel innerVeModel in veModel.Controls)
+                    if (veModel.ControlType != ControlTypeCode.GroupRadio)
+                        SetPresetValues(innerVeModel);
+                    else if (innerVeModel.Controls != null)
+                        foreach (VEControlModel innerInnerVeModel in innerVeModel.Controls)
+                            SetPresetValues(innerInnerVeModel);
+            }
             // An ID that occurs more than once is counted only once, so a single completion marks
             // it as loaded.
-            if (!_presetsIdList.Keys.Contains(vEID))
-                _ = _presetsIdList.TryAdd(vEID, false);
+            else if (!_presetsIdList.Keys.Contains(veModel.VEID))
+                _ = _presetsIdList.TryAdd(veModel.VEID, false);
         }
         private void SetDisableStateOnAllControls(bool disable)
         {   // bereits deaktivierte Controls bleiben beim Freigeben deaktiviert

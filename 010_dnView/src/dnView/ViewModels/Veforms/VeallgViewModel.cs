@@ -203,6 +203,8 @@ namespace dnView.ViewModels.Veforms
             else if (veModel.Name == AbbildungsName || (veModel.Caption?.Contains(Resources._tsg_693) ?? false))
             {
                 UpdateAbbildungValue(veModel);
+                // The pictures are saved as setting 1794 by its own save function.
+                if (!ValueService.IsValueEqual(veModel.Value, veModel.BackupValue, veModel.ValueType)) User.CanSave = true;
             }
             else if (veModel.VEID.In
             (
@@ -415,11 +417,12 @@ namespace dnView.ViewModels.Veforms
                 {
                     // Only controls whose caption, after removing the prefix and a space, parses
                     // as an integer are mapped; the number is 1-based, so caption number 3 reads
-                    // and writes character index 2.
+                    // and writes character index 2. The backup is set first, so the loaded value
+                    // offers no save.
                     if (int.TryParse(abbildungsControl.Caption.Replace(Resources._tsg_693 + " ", String.Empty), out int idx))
                     {
-                        abbildungsControl.Value = abbildungen[idx - 1] == '1';
-                        abbildungsControl.BackupValue = abbildungsControl.Value;
+                        abbildungsControl.BackupValue = abbildungen[idx - 1] == '1';
+                        abbildungsControl.Value = abbildungsControl.BackupValue;
                     }
                 });
             }

@@ -662,12 +662,12 @@ namespace dnView.ViewModels.Veforms
             // count as equal.
             var isValueUnChanged = this.IsValueEqual(veModel.Value, veModel.BackupValue);
 
-            // A name is added once, the first time its value differs from the loaded one. A value
+            // A name is held with its current value while it differs from the loaded one. A value
             // edited back to the loaded number removes the name, so _idsToSave only holds names
             // whose value currently differs.
-            if (!_idsToSave.ContainsKey(veModel.Name) && isValueUnChanged == false)
+            if (isValueUnChanged == false)
             {
-                _idsToSave.Add(veModel.Name, veModel.Value);
+                _idsToSave[veModel.Name] = veModel.Value;
             }
 
             else if (_idsToSave.ContainsKey(veModel.Name) & isValueUnChanged)

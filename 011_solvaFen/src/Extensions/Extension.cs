@@ -90,14 +90,14 @@ namespace solvaFen.Extensions
         /// </summary>
         public static Type ToDataType(this ControlTypeCode flag)
         {
-            // Date and DateTime map to DateTime, and List, Int and Ael map to int; unlisted codes
-            // give string.
+            // Date and DateTime map to DateTime, and List, Int, Ael and ForeignKeyList map to int;
+            // unlisted codes give string.
             return flag switch
             {
                 ControlTypeCode.Date or ControlTypeCode.DateTime => typeof(DateTime),
-                ControlTypeCode.List or ControlTypeCode.Int or ControlTypeCode.Ael => typeof(int),
+                ControlTypeCode.List or ControlTypeCode.Int or ControlTypeCode.Ael or ControlTypeCode.ForeignKeyList => typeof(int),
                 ControlTypeCode.Decimal => typeof(decimal),
-                ControlTypeCode.Bit => typeof(bool),
+                ControlTypeCode.Bit or ControlTypeCode.CheckBox => typeof(bool),
                 _ => typeof(string),
             };
         }

@@ -142,7 +142,7 @@ namespace dnView.Converters
             switch (searchModel.ControlType)
             {
                 // The text kinds the search forms give (Text is the model's default) and Integer,
-                // whose search row column holds text, as String.
+                // whose search row column holds an int, as a text box of the column's type.
                 case ControlTypeCode.DateTime:
                 case ControlTypeCode.Decimal:
                 case ControlTypeCode.Float:

@@ -176,7 +176,6 @@ namespace dnView.Services
             };
             switch (searchModel.ControlType)
             {
-                case ControlTypeCode.NumericUpDown:
                 case ControlTypeCode.ForeignKeyList:
                     dc.DataType = typeof(int);
                     dc.DefaultValue = 0;
@@ -366,7 +365,6 @@ namespace dnView.Services
 
             switch (typeCode)
             {
-                case ControlTypeCode.NumericUpDown:
                 case ControlTypeCode.ForeignKeyList:
                     feld = new pelveRel.DDfeldDef
                               ("I",

@@ -1,6 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using fenvoBex.Models;
+using solvaFen.Enums;
+using solvaFen.Extensions;
 using solvaFen.Models;
 using Xunit;
 using SearchPreset = global::pelveRel.Voreinstellungen.SearchPreset;
@@ -52,6 +56,25 @@ namespace Enterprise.Tests.dnView
 
             Assert.Equal(new[] { "aranummer", "arben" }, SearchPreset.GetPresetColumns(PresetColumnTypeClassification.Ael).Where(column => column.IsDefaultEnabled).Select(column => column.FieldName));
             Assert.Empty(SearchPreset.GetPresetColumns(PresetColumnTypeClassification.General));
+        }
+
+        // A row built from a form's kinds (TableDataService.CreateDataColumn types each column by
+        // ToDataType) takes the form's typed reads: notizneu's bea (CmnInt), bexkwaeh's tukurs
+        // (VbDecimal), invkpobs's xAlleKunden (Checkbox) and wvoreing's wvam (Calendar).
+        [Fact]
+        public void A_row_built_from_a_forms_kinds_takes_the_forms_typed_reads()
+        {
+            var table = new DataTable();
+            table.Columns.Add("bea", ControlTypeCode.CmnInt.ToDataType());
+            table.Columns.Add("tukurs", ControlTypeCode.VbDecimal.ToDataType());
+            table.Columns.Add("xAlleKunden", ControlTypeCode.Checkbox.ToDataType());
+            table.Columns.Add("wvam", ControlTypeCode.Calendar.ToDataType());
+            DataRow row = table.Rows.Add(7, 1.25m, true, new DateTime(2026, 12, 13));
+
+            Assert.Equal(7, row.Field<int>("bea"));
+            Assert.Equal(1.25m, row.Field<decimal>("tukurs"));
+            Assert.True(row.Field<bool>("xAlleKunden"));
+            Assert.Equal(new DateTime(2026, 12, 13), row.Field<DateTime>("wvam"));
         }
     }
 }

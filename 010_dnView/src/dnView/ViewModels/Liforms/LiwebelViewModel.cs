@@ -171,7 +171,7 @@ namespace dnView.ViewModels.Liforms {
 
                     // The supplier filter is copied into the lookup row and accepted, so it counts
                     // as the starting value rather than a user edit.
-                    LookupRow.SetField<string>("tLief", Table.FilterValue2);
+                    LookupRow.SetField("tLief", string.IsNullOrEmpty(Table.FilterValue2) ? 0 : Table.FilterValue2.ToInt());
                     LookupRow.AcceptChanges();
                 }
             };

@@ -590,7 +590,7 @@ CREATE TABLE dbo.aellager (
     mlcopupd datetime NULL,
     mlherabatt numeric(15,2) NULL DEFAULT 0,
     mlsosrefid varchar(5) NULL DEFAULT '',
-    mlinvsperr int NULL DEFAULT 0,
+    mlinvsperr tinyint NULL DEFAULT 0,
     mlinventbew numeric(15,3) NULL DEFAULT 0,
     mlrgabest numeric(15,3) NULL DEFAULT 0,
     CONSTRAINT PK_aellager PRIMARY KEY (mllager, mlidnr, mlmankey)
@@ -4463,7 +4463,7 @@ GO
 
 -- writer DDWprbest (001_pelveRel/src/DDWrite/DDWTab/DDWprbest.cs:10); entity BestandsAenderung (004_garraTro/src/Models/Mention/garraTro.Models.Mention.BestandsAenderung.cs:15)
 CREATE TABLE dbo.prbest (
-    besatzid int NOT NULL DEFAULT 0,
+    besatzid int NOT NULL IDENTITY(1,1),
     bemankey int NULL DEFAULT 0,
     bekey varchar(3) NULL DEFAULT '',
     bewsdatum datetime NULL,

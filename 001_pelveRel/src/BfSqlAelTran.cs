@@ -1341,7 +1341,7 @@ AND mllager = {lager.CharExp(false)})
 
         internal DDretBool Insert_AelEk(int arIdNr, int manKeyToInsert)
         {
-            DDretBool selbstVerbunden = new DDretBool(true);
+            DDretBool selbstVerbunden = new DDretBool(false);
             DDretBool cDBResult = new DDretBool(true);
             if (!IsConnectionOpen())
             {

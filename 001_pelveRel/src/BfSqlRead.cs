@@ -1,4 +1,5 @@
 using System.Data;
+using System.Data.SqlClient;
 
 namespace pelveRel
 {
@@ -17,7 +18,8 @@ namespace pelveRel
 									 string cIntoName = "",
 									 string cUseAlias = "",
 									 bool lAsyn = false,
-									 object oIntoSuch = null) {
+									 object oIntoSuch = null,
+									 SqlParameter[] parameter = null) {
 			var oRetErrSucheAnzahl = new DDretInt(-1);
 			var oRetOk = new DDretBool(false);
 			var loConnOpen = false;
@@ -37,7 +39,7 @@ namespace pelveRel
 			if (oRetOk) {
 				if (cIntoKey == "ARRAY" || cIntoKey == "SLIST") {
 				} else {
-					oRetOk = bSelect(cSql, cIntoKey, cIntoName);
+					oRetOk = bSelect(cSql, cIntoKey, cIntoName, parameter: parameter);
 				}
 				if (oRetOk)
 					oRetErrSucheAnzahl.enIntValue = nTally;
@@ -88,7 +90,7 @@ namespace pelveRel
 			return oRetCount;
 		} //bSuchenCount
 
-		private DDretBool bSelect(string cSql, string cIntoKey = "", string cIntoName = "", object oIntoSuch = null) {
+		private DDretBool bSelect(string cSql, string cIntoKey = "", string cIntoName = "", object oIntoSuch = null, SqlParameter[] parameter = null) {
 			var oRetOk = new DDretBool(false);
 			nTally = 0;
 
@@ -97,7 +99,7 @@ namespace pelveRel
 			switch (cIntoKey) {
 				case "DATATABLE":
 					if (cIntoName == "") cIntoName = "tmpResult";
-					oRetOk = bExec(cSql, cIntoKey, cIntoName);
+					oRetOk = bExec(cSql, cIntoKey, cIntoName, parameter: parameter);
 					break; // DATATABLE
 				case "DATASET":
 					if (cIntoName == "") cIntoName = "tmpResult";
@@ -114,8 +116,8 @@ namespace pelveRel
 			return oRetOk;
 		}
 
-		internal DDretDataTable bSuchToDataTable(string cSql, string cIntoName = "") {
-			var oRetSuchen = bSuchSelect(cSql, "DATATABLE", cIntoName);
+		internal DDretDataTable bSuchToDataTable(string cSql, string cIntoName = "", params SqlParameter[] parameter) {
+			var oRetSuchen = bSuchSelect(cSql, "DATATABLE", cIntoName, parameter: parameter);
 			if (oRetSuchen >= 0)
 				return new DDretDataTable((int)oRetSuchen, oReturnDataTable);
 			else

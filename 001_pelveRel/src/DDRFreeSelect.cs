@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 
 namespace pelveRel
 {
@@ -13,8 +14,11 @@ namespace pelveRel
 			return oRet;
 		}
 
-		internal static DDretDataTable bSuchToDataTable(string cSql, string cIntoName = "") {
-			var oRet = new BfSqlRead().bSuchToDataTable(cSql, cIntoName);
+		/// <summary>
+		///     Values go in as the parameters the statement names (@name).
+		/// </summary>
+		internal static DDretDataTable bSuchToDataTable(string cSql, string cIntoName = "", params SqlParameter[] parameter) {
+			var oRet = new BfSqlRead().bSuchToDataTable(cSql, cIntoName, parameter);
 			return oRet;
 		}
 

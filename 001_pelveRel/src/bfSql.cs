@@ -231,7 +231,7 @@ namespace pelveRel
 
             return ol;
         }
-        internal DDretBool bExec(string cSqlExec, string cIntoKey = "", string cCursorname = "", bool lMitPrepare = false, bool lBlockiertePruefen = false, bool lNur1Sekunde = false, int nSperreTimeOutSekunden = 0)
+        internal DDretBool bExec(string cSqlExec, string cIntoKey = "", string cCursorname = "", bool lMitPrepare = false, bool lBlockiertePruefen = false, bool lNur1Sekunde = false, int nSperreTimeOutSekunden = 0, SqlParameter[] parameter = null)
         {
             DDretBool ol = new DDretBool(false, "", "", 0);
             SqlDataAdapter SqlAdap;
@@ -372,6 +372,7 @@ namespace pelveRel
 
                     SqlAdap = new SqlDataAdapter(cSqlExec, oConn);
                     SqlAdap.SelectCommand.CommandTimeout = nTimeOut;
+                    if (parameter != null) SqlAdap.SelectCommand.Parameters.AddRange(parameter);
                     oReturnDataTable = new DataTable(cCursorname);
 
                     olTimeSpan = DateTime.Now;

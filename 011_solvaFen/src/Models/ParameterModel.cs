@@ -11,4 +11,6 @@ public class ParameterModel
     public string Nr { get; set; }
     [XmlText]
     public string Value { get; set; }
+    /// <summary>A parameter's text is its value.</summary>
+    public override string ToString() => Value;
 }

@@ -739,6 +739,7 @@ namespace dnView.ViewModels.Freeforms
             if(LokaleDatenTabelle)
             {
                 SelectedValue = NotizTabelle.ToXmlString();
+                DialogResult = true;
             }
             Window.CanClose = true;
         }

@@ -342,7 +342,7 @@ namespace dnView.ViewModels.Freeforms
                 // Parameters are built only after both text checks pass, so the caller never gets
                 // an empty name or value.
                 SelectedValue = GetSelectedValue();
-
+                DialogResult = true;
                 Window.CanClose = true;
             }
         }

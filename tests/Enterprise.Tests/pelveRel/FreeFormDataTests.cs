@@ -1,0 +1,106 @@
+using System.Data;
+using System.Linq;
+using ExeStart;
+using global::pelveRel.DDFactory;
+using Xunit;
+using static Enterprise.Tests.pelveRel.Daten;
+
+namespace Enterprise.Tests.pelveRel
+{
+    /// <summary>
+    /// The data classes of the free forms menmitarbeiter, zaltavel and manbest on the SQL Server
+    /// stand-in, created through DDFactoryFree as their view models create them and called with the
+    /// keys and rows the view models hand over.
+    /// </summary>
+    [Collection("AppGlob")]
+    [Trait("Category", "DataJob")]
+    public class FreeFormDataTests
+    {
+        public FreeFormDataTests() => Settings.Init();
+
+        [Fact]
+        public void EmployeeRowIsSavedAndReadBack()
+        {
+            int nummer = Neu();
+            Sql("INSERT INTO kobea (kobnummer, kobmankey, kobname) VALUES (@p0, @p1, 'Muster')", nummer, DDman.nBearbeiter);
+
+            // An employee without a row opens with a new one, which the save inserts.
+            var row = DDFactoryFree.Create("menmitarbeiter").fSelect(null, nummer.ToString()).fGetTopOne();
+            row["komenmekommentar"] = "Teilzeit";
+            row["komemeistraucher"] = true;
+            var saved = DDFactoryFree.Create("menmitarbeiter").fSpeichern("SPEICHERN", row);
+            var back = DDFactoryFree.Create("menmitarbeiter").fSelect(null, nummer.ToString());
+
+            Assert.True(saved.elOk, saved.ecMessage);
+            Assert.Equal(1, back.enCount);
+            Assert.Equal("Teilzeit", back.fGetTopOne().Field<string>("komenmekommentar"));
+            Assert.True(back.fGetTopOne().Field<bool>("komemeistraucher"));
+        }
+
+        [Fact]
+        public void ParcelOfADocumentIsSavedAndReadBack()
+        {
+            int belnr = Neu();
+
+            var saved = DDFactoryFree.Create("zaltavel").fSpeichern("", "F", belnr.ToString(), "4711", "3", "1Z999", 2.5m.ToString(), 4.9m.ToString(), "Buecher", "UPS");
+
+            Assert.True(saved.elOk, saved.ecMessage);
+            var paket = Sql("SELECT udpaketnr, udgewicht, udgeb, udcontent, udcarrier, udnummer, udvsnr FROM vsupsdat "
+                + "INNER JOIN vsupsdbn ON ubintnr = udintnr WHERE ubbeltyp = 'F' AND ubbelnr = @p0 AND ubmankey = @p1", belnr, DDman.nAktiverMandant).Rows.Cast<DataRow>().Single();
+            Assert.Equal("1Z999", paket.Field<string>("udpaketnr").Trim());
+            Assert.Equal(2.5m, paket.Field<decimal>("udgewicht"));
+            Assert.Equal(4.9m, paket.Field<decimal>("udgeb"));
+            Assert.Equal("Buecher", paket.Field<string>("udcontent").Trim());
+            Assert.Equal("UPS", paket.Field<string>("udcarrier").Trim());
+            Assert.Equal(4711, paket.Field<int>("udnummer"));
+            Assert.Equal(3, paket.Field<int>("udvsnr"));
+        }
+
+        [Fact]
+        public void StockQuantityIsMovedToAnotherWarehouse()
+        {
+            int idNr = (int)Wert("INSERT INTO ael (armankey, artyp, aranummer, arben, ardez) VALUES (@p0, 'A', @p1, 'Umlagerartikel', 0); SELECT CAST(SCOPE_IDENTITY() AS int)",
+                DDman.nAel, "M" + Neu());
+            Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager, mlbestand) VALUES (@p0, @p1, 'HL', 10)", idNr, DDman.nAktiverMandant);
+            var free = DDFactoryFree.Create("manbest");
+
+            // The lookup row: the article in HL, to be moved to L2 (no second article).
+            var lookup = new DataTable();
+            lookup.Columns.Add("taridnrvon", typeof(int));
+            lookup.Columns.Add("mllager", typeof(string));
+            lookup.Columns.Add("taridnrnach", typeof(int));
+            lookup.Columns.Add("mllager1", typeof(string));
+            var lookupRow = lookup.Rows.Add(idNr, "HL", 0, "L2");
+            var vorher = free.fSelect("SELECT_VON", lookupRow);
+
+            // The form's row: 3 of the free stock of HL (10 to 7) go to L2 (0 to 3).
+            var form = new DataTable();
+            foreach (var feld in new[] { "Best", "Best2", "Bestwe", "MBV", "MBF", "MBD", "MBR", "MBE", "MBA" })
+                foreach (var name in new[] { "tMan", "tOld" })
+                {
+                    form.Columns.Add(name + feld, typeof(decimal)).DefaultValue = 0m;
+                    form.Columns.Add(name + feld + "1", typeof(decimal)).DefaultValue = 0m;
+                }
+            form.Columns.Add("bebem", typeof(string));
+            form.Columns.Add("kombkey", typeof(string)).DefaultValue = "";
+            var row = form.Rows.Add();
+            row["tOldBest"] = 10m;
+            row["tManBest"] = 7m;
+            row["tManBest1"] = 3m;
+            row["bebem"] = "Umlagerung";
+
+            var ersteZeile = free.fSpeichern("FIRST_ROW", lookupRow);
+            var saved = free.fSpeichern("", row);
+            var nachher = free.fSelect("SELECT_VON", lookupRow);
+
+            Assert.Equal(1, vorher.enCount);
+            Assert.Equal(10m, ((DataRow)vorher.fGetDataTable().ExtendedProperties["oRowLg"]).Field<decimal>("mlbestand"));
+            Assert.True(ersteZeile.elOk);
+            Assert.True(saved.elOk, saved.ecMessage);
+            var lg = (DataRow)nachher.fGetDataTable().ExtendedProperties["oRowLg"];
+            Assert.Equal(7m, lg.Field<decimal>("mlbestand"));
+            Assert.Equal(3m, lg.Field<decimal>("mlbestand1"));
+            Assert.Equal(2, (int)Wert("SELECT COUNT(*) FROM prbest WHERE beidnr = @p0 AND bebem = 'Umlagerung'", idNr));
+        }
+    }
+}

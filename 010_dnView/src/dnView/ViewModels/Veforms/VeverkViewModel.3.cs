@@ -144,12 +144,13 @@ namespace dnView.ViewModels.Veforms
                             // A stored value that is not a number parses as 0.
                             var ibanIndexAsFromList = 0;
                             int.TryParse(veModel.Value?.ToString() ?? string.Empty, out ibanIndexAsFromList);
+                            // The list comes only now, after the value was loaded, so the stored
+                            // 1-based entry becomes the 0-based index here, as for any list preset.
                             // For formats above 1 the list built by
-                            // KontoauszugBuchungstextListeAendern has only six entries (indexes 0
-                            // to 5) and lacks the extra format-0 entry, so any stored index over 6
+                            // KontoauszugBuchungstextListeAendern has only six entries (stored 1
+                            // to 6) and lacks the extra format-0 entry, so any stored entry over 6
                             // is reset to the first entry.
-                            if (listenFormatValue > 1 && ibanIndexAsFromList > 6)
-                                veModel.Value = 0;
+                            veModel.Value = listenFormatValue > 1 && ibanIndexAsFromList > 6 ? 0 : Math.Max(ibanIndexAsFromList - 1, 0);
                         }
                         break;
                     }
@@ -255,6 +256,14 @@ namespace dnView.ViewModels.Veforms
                         ChangeDisableStateOnWeRuecksendung(veModel);
                         break;
                     }
+                case 0:
+                    {
+                        // The required fields (919), the workshop statuses and the payment terms
+                        // for new customers have no preset of their own; their save functions
+                        // write them, so a change offers Speichern.
+                        if (!zaldeTra.Services.ValueService.IsValueEqual(veModel.Value, veModel.BackupValue, veModel.ValueType)) User.CanSave = true;
+                        break;
+                    }
             }
         }
         #endregion
@@ -355,8 +364,8 @@ namespace dnView.ViewModels.Veforms
                     // reads character index 2 of the stored flag string; a non-numeric name throws
                     // here.
                     int index = int.Parse(model.Name);
-                    model.Value = data[index - 1] == '1';
-                    model.BackupValue = model.Value;
+                    model.BackupValue = data[index - 1] == '1';
+                    model.Value = model.BackupValue;
                 }
             }
         }

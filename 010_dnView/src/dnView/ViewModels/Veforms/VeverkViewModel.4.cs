@@ -32,7 +32,8 @@ namespace dnView.ViewModels.Veforms
                     int ven = int.Parse(keyControl.Name);
                     PresetChangerModel ve = Voreinstellung.GetVe(ven);
                     // The control takes its values from the stored preset before it is registered,
-                    // so both start out in sync.
+                    // so both start out in sync; the backup first, so the load offers no save.
+                    keyControl.BackupValue = ve.Value;
                     ControlModelService.ApplyValuesFromPresetChangerModelToVeModel(ve, keyControl);
 
                     // Dictionary.Add throws on a duplicate key, so two group controls with the
@@ -44,7 +45,7 @@ namespace dnView.ViewModels.Veforms
         }
 
         /// <summary>
-        /// Zahlungsbedingung überprüft und setzt Value im CustomControl ist kein Service also nicht RoomCod bzw. nicht "Dynamic Preset Room Configuration"
+        /// Zahlungsbedingung überprüft und setzt Value in den Property-Feldern, ist kein Service also nicht RoomCod bzw. nicht "Dynamic Preset Room Configuration"
         /// </summary>
         private class ZahlungsbedingungAenderung : BaseVeAenderung
         {
@@ -54,9 +55,9 @@ namespace dnView.ViewModels.Veforms
 
             protected override Dictionary<int, (VEControlModel controlModel, PresetChangerModel veModel)> InitializeAenderung(VEControlModel model)
             {
-                // Only CustomControl children count as preset controls; other child types are left
-                // out of the map.
-                IEnumerable<VEControlModel> keyControls = ((ControlModel)model).Controls.Where(x => x.ControlType == ControlTypeCode.CustomControl).Cast<VEControlModel>();
+                // Only the Property children (the slots) count as preset controls; the button is
+                // left out of the map.
+                IEnumerable<VEControlModel> keyControls = ((ControlModel)model).Controls.Where(x => x.ControlType == ControlTypeCode.Property).Cast<VEControlModel>();
 
                 Dictionary<int, (VEControlModel controlModel, PresetChangerModel veModel)> dic = new();
                 foreach (var keyControl in keyControls)
@@ -65,6 +66,7 @@ namespace dnView.ViewModels.Veforms
                     // a repeated number makes Add throw.
                     int ven = int.Parse(keyControl.Name);
                     PresetChangerModel ve = Voreinstellung.GetVe(int.Parse(keyControl.Name));
+                    keyControl.BackupValue = ve.Value;
                     ControlModelService.ApplyValuesFromPresetChangerModelToVeModel(ve, keyControl);
                     dic.Add(ven, (keyControl, ve));
                 }

@@ -33,11 +33,11 @@ namespace dnView.ViewModels.Veforms
 
 		/// <summary>
 		/// Every read scans VeMenues again. Single throws unless exactly one menu has the
-		/// _funk3Caption caption, and First throws if that menu has no OptionGroup preset.
+		/// _funk3Caption caption, and First throws if that menu has no ButtonGroup preset.
 		/// </summary>
 		private VEControlModel GueltigeStatiWerkstattmontagenZusammenfassung =>
 			VeMenues.Single(x => x.Caption == _funk3Caption)
-				.Presets.First(x => x.ControlType == ControlTypeCode.OptionGroup);
+				.Presets.First(x => x.ControlType == ControlTypeCode.ButtonGroup);
 
 		private const string _zahlungsBedingungModelName = "ZBNEUKUNDENNAME";
 
@@ -53,10 +53,10 @@ namespace dnView.ViewModels.Veforms
 
 		/// <summary>
 		/// Single throws unless exactly one menu has the caption and it holds exactly one
-		/// OptionGroup preset. The menu lookup runs again on each read.
+		/// ButtonGroup preset. The menu lookup runs again on each read.
 		/// </summary>
 		private IEnumerable<ControlModel> PflichtfelderModels => ControlModelService.GetGroupControlModels(
 			VeMenues.Single(x => x.Caption == Resources._tpbwerkst2)
-				.Presets.Single(x => x.ControlType == ControlTypeCode.OptionGroup));
+				.Presets.Single(x => x.ControlType == ControlTypeCode.ButtonGroup));
 	}
 }

@@ -657,12 +657,13 @@ namespace dnView.ViewModels.Veforms
                 // pairs with 316, and 317 pairs with 318.
                 var versandControl = FindVeModel(versandKostenControl.VEID + 1);
                 // The amount is editable only for modes 1 and 2. Mode 1 shows "%", and mode 2
-                // shows the value of preset 319 as the suffix.
+                // shows the value of preset 319 as the suffix (none while 319 is not loaded yet:
+                // the presets load in parallel).
                 versandControl.IsDisabled = liefer is not 1 and not 2;
                 versandControl.AdditionalText = liefer switch
                 {
                     1 => "%",
-                    2 => FindVeModel(319).Value.ToString(),
+                    2 => FindVeModel(319).Value?.ToString(),
                     _ => string.Empty
                 };
             }

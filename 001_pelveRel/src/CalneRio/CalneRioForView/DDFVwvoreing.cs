@@ -579,7 +579,7 @@ wvum = {wvum.CharExp()}";
 
             if(!string.IsNullOrWhiteSpace(_stammTyp))
             {
-                var nummer = parameter[1];
+                var nummer = parameter[0];
 
                 int control;
                 
@@ -641,9 +641,9 @@ SELECT aridnr FROM ael WITH(NOLOCK)
 
                             if (!string.IsNullOrWhiteSpace(nummer))
                             {
-                                int.TryParse(parameter[2], out int bearbeiter);
+                                int.TryParse(parameter[1], out int bearbeiter);
 
-                                var notizen = parameter[3];
+                                var notizen = parameter[2];
 
                                 var notizInsert = new Bf.NotizenInsert
                                 {

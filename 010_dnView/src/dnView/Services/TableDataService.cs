@@ -306,20 +306,19 @@ namespace dnView.Services
         }
 
         /// <summary>
-        /// Buttons, headings and labels carry no data. Leaving them out keeps columns from being
-        /// made for them.
+        /// Buttons and headings carry no data. Leaving them out keeps columns from being made for
+        /// them. A label is a column: the forms write the text it shows into the row.
         /// </summary>
         private static IEnumerable<ControlModel> GetValidRowControls(this IEnumerable<ControlModel> controls)
         {
             foreach (var control in controls)
             {
-                //Überschriften und Info-TextBlöcke (Label) sind keine richtige Daten und müssen daher abgefangen werden,
+                //Überschriften sind keine richtige Daten und müssen daher abgefangen werden,
                 //damit nicht ungültige DataRows entstehen
                 switch (control.ControlType)
                 {
                     case ControlTypeCode.Button:
                     case ControlTypeCode.Heading:
-                    case ControlTypeCode.Label:
                         continue;
 
                     default:

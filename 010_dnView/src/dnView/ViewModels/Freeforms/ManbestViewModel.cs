@@ -94,31 +94,31 @@ namespace dnView.ViewModels.Freeforms
 
 			ViewControls = new List<ControlModel>(){
 			new ControlModel(
-				name: Resources._tgbbest, type: ControlTypeCode.Label, tabIndex: 0
+				name: Resources._tgbbest, type: ControlTypeCode.Heading, tabIndex: 0
 			),
 
 			new ControlModel(
-				name: Resources._tsg_418 + " " + Resources._tsg_359, type: ControlTypeCode.Label, cellColumn: 1
+				name: Resources._tsg_418 + " " + Resources._tsg_359, type: ControlTypeCode.Heading, cellColumn: 1
 			),
 
 			new ControlModel(
-				name: Resources._tsg_384, type: ControlTypeCode.Label, cellColumn: 2
+				name: Resources._tsg_384, type: ControlTypeCode.Heading, cellColumn: 2
 			),
 
 			new ControlModel(
-				name: Resources._tgbbest, type: ControlTypeCode.Label, cellColumn: 3
+				name: Resources._tgbbest, type: ControlTypeCode.Heading, cellColumn: 3
 			),
 
 			new ControlModel(
-				name: Resources._tsg_418 + " nach", type: ControlTypeCode.Label, cellColumn: 4
+				name: Resources._tsg_418 + " nach", type: ControlTypeCode.Heading, cellColumn: 4
 			),
 
 			new ControlModel(
-				name: Resources._tsg_384, type: ControlTypeCode.Label, cellColumn: 5
+				name: Resources._tsg_384, type: ControlTypeCode.Heading, cellColumn: 5
 			),
 
 			new ControlModel(
-				name: "", type: ControlTypeCode.Label, cellColumn: 6
+				name: "", type: ControlTypeCode.Heading, cellColumn: 6
 			),
 
 			new ControlModel(
@@ -1315,8 +1315,8 @@ namespace dnView.ViewModels.Freeforms
 					if (!CurrentRow.IsFieldEmpty("cb_fix"))
 					{
 						_cb_fix = true;
-						_kombkey = (string)CurrentRow["kombkey"];
-						_bebem = (string)CurrentRow["bebem"];
+						_kombkey = CurrentRow.GetString("kombkey");
+						_bebem = CurrentRow.GetString("bebem");
 					}
 					else
 					{

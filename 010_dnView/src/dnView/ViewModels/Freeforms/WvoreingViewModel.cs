@@ -1049,7 +1049,7 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
         {
             string[] wsnotiz = { _wvorRow.Field<string>("wvnummer"),
                                  CurrentRow.Field<int>("wvbnummer").ToString(),
-                                 CurrentRow.Field<int>("wvErgebnis").ToString()};
+                                 CurrentRow.Field<string>("wvErgebnis")};
             ret = FreeSelect.fSpeichern("Notizen", wsnotiz);
         }
         #endregion

@@ -114,7 +114,7 @@ namespace dnView.ViewModels.Liforms
                     // Asks for a kg limit, clears all marks, then marks lines in table order while
                     // the running total stays within the limit.
                     case "#MARK#":
-                        if (dnView.Services.DialogService.ShowInputDialog("Kg", new List<ControlModel>(){new ControlModel("xMarkGewicht", ControlTypeCode.NumericBox)}, out DataRow grezwerte, Table.DataView.Table.Rows[SelectedRowIndex]))
+                        if (dnView.Services.DialogService.ShowInputDialog("Kg", new List<ControlModel>(){new ControlModel("xMarkGewicht", ControlTypeCode.Decimal)}, out DataRow grezwerte, Table.DataView.Table.Rows[SelectedRowIndex]))
                         {
                             dnView.Services.TableDataService.SetAllSelectionsToUnchecked(Table.DataView.Table);
                             KgMarkieren(grezwerte.Field<Decimal>("xMarkGewicht"));

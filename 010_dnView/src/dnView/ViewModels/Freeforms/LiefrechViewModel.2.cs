@@ -80,7 +80,7 @@ namespace dnView.ViewModels.Freeforms
 				new ControlModel("tnummer", ControlTypeCode.TextBox, Resources._tcblieferant, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, !_anzeigen && _beleg.LiefNr == 0, true, 0, "sulf", false, null, true, "", null, null, true, true, 0, null, null, false, false, "", default, 0),
 				new ControlModel("seingabe", ControlTypeCode.CheckBoxReadOnly, Resources._tsg_14, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, true, 0, null, null, false, false, "", default, 0),
 				new ControlModel("sfil", ControlTypeCode.Label, Resources._tsg_2589, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, true, 0, null, null, false, false, "", default, 0),
-				new ControlModel("cbbelegart", ControlTypeCode.ComboBox, Resources._tsg_240, "", null, false, new ListZeroIndexConverter("_aLiefRechBelegArt"), null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, "", ControlSizeCode.Small, 0),
+				new ControlModel("cbbelegart", ControlTypeCode.CmnCbo, Resources._tsg_240, "", null, false, new ListZeroIndexConverter("_aLiefRechBelegArt"), null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, "", ControlSizeCode.Small, 0),
 				new ControlModel("tlrbelegnr", ControlTypeCode.Label, Resources._tsg_240, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, !_anzeigen && _beleg.LiefNr > 0, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, "", null, false, false, "", default, 0),
 
 				new ControlModel("Betrag", ControlTypeCode.None, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
@@ -115,7 +115,7 @@ namespace dnView.ViewModels.Freeforms
 				new ControlModel("Mwst1", ControlTypeCode.None, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
 					new ControlModel("tlrmwst1", ControlTypeCode.NumericUpDown, Resources._tsg_535 + " 1", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0.00m, null, false, false, "", default, 0),
-					new ControlModel("ds_mwst1", _anzeigen ? ControlTypeCode.Label : ControlTypeCode.ComboBox, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, "%", default, 0),
+					new ControlModel("ds_mwst1", _anzeigen ? ControlTypeCode.Label : ControlTypeCode.CmnCbo, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, "%", default, 0),
 					new ControlModel("smwst1richtig", ControlTypeCode.Label, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, false, "", null, null, true, true, 0, null, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("Netto2", ControlTypeCode.None, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
@@ -126,7 +126,7 @@ namespace dnView.ViewModels.Freeforms
 				new ControlModel("Mwst2", ControlTypeCode.None, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
 					new ControlModel("tlrmwst2", ControlTypeCode.NumericUpDown, Resources._tsg_535 + " 2", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0.00m, null, false, false, "", default, 0),
-					new ControlModel("Ds_mwst2", _anzeigen ? ControlTypeCode.Label : ControlTypeCode.ComboBox, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, "%", default, 0),
+					new ControlModel("Ds_mwst2", _anzeigen ? ControlTypeCode.Label : ControlTypeCode.CmnCbo, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, "%", default, 0),
 					new ControlModel("smwst2richtig", ControlTypeCode.Label, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, false, "", null, null, true, true, 0, null, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("tlrtext", ControlTypeCode.TextBoxMultipleLines, Resources._tsg_273, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, _anzeigen, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
@@ -158,8 +158,8 @@ namespace dnView.ViewModels.Freeforms
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("FaelligNetto", ControlTypeCode.None, null, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
-					new ControlModel("tlfzbart", _anzeigen ? ControlTypeCode.Label : ControlTypeCode.ComboBox, Resources._tsg_338, "", null, false, _anzeigen ? null : (IValueConverter)new ListZeroIndexConverter("_aKzCtrl1"), null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, Resources._tsg_118 + " =", default, 0),
-					new ControlModel("tlrfaellign", ControlTypeCode.TextBox, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, Resources._tsg_118 + " =", default, 0),
+					new ControlModel("tlfzbart", _anzeigen ? ControlTypeCode.Label : ControlTypeCode.CmnCbo, Resources._tsg_338, "", null, false, _anzeigen ? null : (IValueConverter)new ListZeroIndexConverter("_aKzCtrl1"), null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, Resources._tsg_118 + " =", default, 0),
+					new ControlModel("tlrfaellign", ControlTypeCode.Integer, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, Resources._tsg_118 + " =", default, 0),
 					new ControlModel("tlrfaellig", ControlTypeCode.DateBox, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, DBNull.Value, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("datev", ControlTypeCode.None, null, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
@@ -168,7 +168,7 @@ namespace dnView.ViewModels.Freeforms
 					new ControlModel("cbfaelldatev", ControlTypeCode.CheckBox, "für Datev übernehmen", "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, picrc, "", null, null, true, _anzeigen, 0, null, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("tlropk", ControlTypeCode.Label, Resources._tsg_350, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "koopk", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, "", ControlSizeCode.Regular, 0),
-				new ControlModel("tlrbnummer", ControlTypeCode.TextBox, Resources._tsg_60, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "subank", false, null, true, "", null, new object[] { true }, true, _anzeigen, 0, null, null, false, false, "", ControlSizeCode.Regular, 0),
+				new ControlModel("tlrbnummer", ControlTypeCode.Integer, Resources._tsg_60, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "subank", false, null, true, "", null, new object[] { true }, true, _anzeigen, 0, null, null, false, false, "", ControlSizeCode.Regular, 0),
 				new ControlModel("tlrzanummer", ControlTypeCode.TextBoxWithButton, Resources._tsg_672, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, "lilfan", false, false, "", ControlSizeCode.Small, 0),
 				new ControlModel("InterneBelegNr", ControlTypeCode.None, null, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
@@ -177,7 +177,7 @@ namespace dnView.ViewModels.Freeforms
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("BelegTypUndSuchenBtn", ControlTypeCode.None, null, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
-					new ControlModel("cbbelegtyp", ControlTypeCode.ComboBox, Resources._tsg_340, "", null, false, new ListZeroIndexConverter("_aLiefWeBelegArt"), null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
+					new ControlModel("cbbelegtyp", ControlTypeCode.CmnCbo, Resources._tsg_340, "", null, false, new ListZeroIndexConverter("_aLiefWeBelegArt"), null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 					new ControlModel("ds_belnr", ControlTypeCode.ComboBox, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, false, 0, null, null, false, false, "", ControlSizeCode.Small, 0),
 					new ControlModel("btnsuchen", ControlTypeCode.Button, Resources._tpbsuchen, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, "SUCH", true, false, 0, null, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),

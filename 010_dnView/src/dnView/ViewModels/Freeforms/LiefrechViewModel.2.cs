@@ -76,8 +76,8 @@ namespace dnView.ViewModels.Freeforms
 
 			ViewControls =
 			[
-				new ControlModel("tlrbeakz", ControlTypeCode.TextBox, Resources._tsg_12, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "kobea", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, "", default, 0),
-				new ControlModel("tnummer", ControlTypeCode.TextBox, Resources._tcblieferant, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, !_anzeigen && _beleg.LiefNr == 0, true, 0, "sulf", false, null, true, "", null, null, true, true, 0, null, null, false, false, "", default, 0),
+				new ControlModel("tlrbeakz", ControlTypeCode.Integer, Resources._tsg_12, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "kobea", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, "", default, 0),
+				new ControlModel("tnummer", ControlTypeCode.Integer, Resources._tcblieferant, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, !_anzeigen && _beleg.LiefNr == 0, true, 0, "sulf", false, null, true, "", null, null, true, true, 0, null, null, false, false, "", default, 0),
 				new ControlModel("seingabe", ControlTypeCode.CheckBoxReadOnly, Resources._tsg_14, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, true, 0, null, null, false, false, "", default, 0),
 				new ControlModel("sfil", ControlTypeCode.Label, Resources._tsg_2589, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, true, 0, null, null, false, false, "", default, 0),
 				new ControlModel("cbbelegart", ControlTypeCode.CmnCbo, Resources._tsg_240, "", null, false, new ListZeroIndexConverter("_aLiefRechBelegArt"), null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, "", ControlSizeCode.Small, 0),
@@ -90,26 +90,26 @@ namespace dnView.ViewModels.Freeforms
 					new ControlModel("sve61", ControlTypeCode.Label, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, true, 0, null, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("twaehrung", ControlTypeCode.TextBoxWithButton, Resources._tsg_101, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, "liwaeh", false, false, "", ControlSizeCode.Regular, 0),
-				new ControlModel("tlrkrekto", ControlTypeCode.TextBox, Resources._tsg_740, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0),
+				new ControlModel("tlrkrekto", ControlTypeCode.Integer, Resources._tsg_740, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0),
 				new ControlModel("Versand", ControlTypeCode.None, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
 					new ControlModel("tlrversend", ControlTypeCode.NumericUpDown, Resources._tsg_111, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0.00m, null, false, false, "", default, 0),
-					new ControlModel("tlrkversand", ControlTypeCode.TextBox, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0)
+					new ControlModel("tlrkversand", ControlTypeCode.Integer, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("Verpack", ControlTypeCode.None, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
 					new ControlModel("tlrverpack", ControlTypeCode.NumericUpDown, Resources._tsg_112, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0.00m, null, false, false, "", default, 0),
-					new ControlModel("tlrkverpack", ControlTypeCode.TextBox, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0)
+					new ControlModel("tlrkverpack", ControlTypeCode.Integer, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("Versich", ControlTypeCode.None, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
 					new ControlModel("tlrversich", ControlTypeCode.NumericUpDown, Resources._tsg_113, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0.00m, null, false, false, "", default, 0),
-					new ControlModel("tlrkversich", ControlTypeCode.TextBox, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0)
+					new ControlModel("tlrkversich", ControlTypeCode.Integer, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("Netto1", ControlTypeCode.None, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
 					new ControlModel("tlrnetto1", ControlTypeCode.NumericUpDown, Resources._tsg_162 + " 1", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0.00m, null, false, false, "", default, 0),
-					new ControlModel("tlrknetto1", ControlTypeCode.TextBox, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0),
+					new ControlModel("tlrknetto1", ControlTypeCode.Integer, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0),
 					new ControlModel("cbrcpos", ControlTypeCode.CheckBox, "RC-Position", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, picrc, "", null, null, true, _anzeigen, 0, false, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("Mwst1", ControlTypeCode.None, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
@@ -121,7 +121,7 @@ namespace dnView.ViewModels.Freeforms
 				new ControlModel("Netto2", ControlTypeCode.None, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
 					new ControlModel("tlrnetto2", ControlTypeCode.NumericUpDown, Resources._tsg_162 + " 2", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0.00m, null, false, false, "", default, 0),
-					new ControlModel("tlrknetto2", ControlTypeCode.TextBox, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0)
+					new ControlModel("tlrknetto2", ControlTypeCode.Integer, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("Mwst2", ControlTypeCode.None, null, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
@@ -152,7 +152,7 @@ namespace dnView.ViewModels.Freeforms
 				new ControlModel("cb_lrumsrelev", ControlTypeCode.CheckBox, Resources._tsg_4103, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, lrumsrelevVisibility, "", null, null, true, _anzeigen, 0, false, null, false, false, "", default, 0),
 				new ControlModel("Skonto", ControlTypeCode.None, null, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
-					new ControlModel("tlrskfae", ControlTypeCode.TextBox, Resources._tsg_119, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, Resources._tsg_118 + " =", default, 0),
+					new ControlModel("tlrskfae", ControlTypeCode.Integer, Resources._tsg_119, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, Resources._tsg_118 + " =", default, 0),
 					new ControlModel("tlrskfaed", ControlTypeCode.DateBox, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, DBNull.Value, null, false, false, "", default, 0),
 					new ControlModel("tlrskprz", ControlTypeCode.NumericUpDown, "_", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, "%", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
@@ -164,7 +164,7 @@ namespace dnView.ViewModels.Freeforms
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("datev", ControlTypeCode.None, null, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
-					new ControlModel("tzbdatev", ControlTypeCode.TextBox, "ZB Datev", "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, ExeStart.DDdspath.LizLeft("Valtara"), "", null, null, true, _anzeigen, 0, null, null, false, false, "", default, 0),
+					new ControlModel("tzbdatev", ControlTypeCode.Integer, "ZB Datev", "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, ExeStart.DDdspath.LizLeft("Valtara"), "", null, null, true, _anzeigen, 0, null, null, false, false, "", default, 0),
 					new ControlModel("cbfaelldatev", ControlTypeCode.CheckBox, "für Datev übernehmen", "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, picrc, "", null, null, true, _anzeigen, 0, null, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("tlropk", ControlTypeCode.Label, Resources._tsg_350, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "koopk", false, null, true, "", null, null, true, _anzeigen, 0, null, null, false, false, "", ControlSizeCode.Regular, 0),
@@ -172,7 +172,7 @@ namespace dnView.ViewModels.Freeforms
 				new ControlModel("tlrzanummer", ControlTypeCode.TextBoxWithButton, Resources._tsg_672, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, null, "lilfan", false, false, "", ControlSizeCode.Small, 0),
 				new ControlModel("InterneBelegNr", ControlTypeCode.None, null, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false,
 				[
-					new ControlModel("tlrintbelnr", ControlTypeCode.TextBox, Resources._tsg_668, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0),
+					new ControlModel("tlrintbelnr", ControlTypeCode.Integer, Resources._tsg_668, "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, true, "", null, null, true, _anzeigen, 0, 0, null, false, false, "", default, 0),
 					new ControlModel("btnelo", !_anzeigen || string.IsNullOrWhiteSpace(ExeStart.DDve._ve530EloPfad) || string.IsNullOrWhiteSpace(ExeStart.DDve._ve1994EloDokumentAnzeigenBelegExtern) ? ControlTypeCode.ButtonBorderless : ControlTypeCode.Button, "ELO", "", null, false, null, null, null, 0, 1, 1, 1, false, true, false, false, false, true, 0, "", false, null, false, "", null, "BTNELO", true, false, 0, null, null, false, false, "", default, 0)
 				], true, "", null, null, true, false, 0, null, null, false, false, "", default, 0),
 				new ControlModel("BelegTypUndSuchenBtn", ControlTypeCode.None, null, "", null, false, null, null, null, 1, 1, 1, 1, false, true, false, false, false, true, 0, "", false,

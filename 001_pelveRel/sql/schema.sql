@@ -5096,9 +5096,9 @@ CREATE TABLE dbo.rechkverpackf (
 )
 GO
 
--- writer DDWrechlk (001_pelveRel/src/DDWrite/DDWTab/DDWrechlk.cs:9)
+-- writer DDWrechlk (001_pelveRel/src/DDWrite/DDWTab/DDWrechlk.cs:9); lrbelid is the identity that DDFVliefrech.cs:1278 reads back with SCOPE_IDENTITY()
 CREATE TABLE dbo.rechlk (
-    lrbelid int NOT NULL DEFAULT 0,
+    lrbelid int NOT NULL IDENTITY(1,1),
     lrmankey int NULL DEFAULT 0,
     lrliefnr int NULL DEFAULT 0,
     lrbelegtyp varchar(1) NULL DEFAULT '',
@@ -7080,10 +7080,10 @@ CREATE TABLE dbo.rechlkdr (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1009, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1307, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1320
+-- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1009, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1307, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1320; brknetto is the cost account, an int as LiefrechViewModel.4.cs:112 reads it
 CREATE TABLE dbo.rechlkmwst (
     brbelid int NULL DEFAULT 0,
-    brknetto numeric(15,3) NULL DEFAULT 0,
+    brknetto int NULL DEFAULT 0,
     brmwst numeric(15,3) NULL DEFAULT 0,
     brmwstid int NULL DEFAULT 0,
     brnetto numeric(15,3) NULL DEFAULT 0

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using ExeStart;
@@ -8,7 +9,7 @@ using static Enterprise.Tests.pelveRel.Daten;
 namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
-    /// The data classes of the free forms menmitarbeiter, zaltavel and manbest on the SQL Server
+    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest and liefrech on the SQL Server
     /// stand-in, created through DDFactoryFree as their view models create them and called with the
     /// keys and rows the view models hand over.
     /// </summary>
@@ -101,6 +102,51 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(7m, lg.Field<decimal>("mlbestand"));
             Assert.Equal(3m, lg.Field<decimal>("mlbestand1"));
             Assert.Equal(2, (int)Wert("SELECT COUNT(*) FROM prbest WHERE beidnr = @p0 AND bebem = 'Umlagerung'", idNr));
+        }
+
+        [Fact]
+        public void SupplierInvoiceIsSavedAndItsVatLineReadBack()
+        {
+            int lief = Neu();
+            var free = DDFactoryFree.Create("liefrech");
+            free.ecSuchbegriffe = new[] { lief.ToString(), "", "0" };
+            // No goods receipt linked: the form hands over the empty rechlkwe table.
+            free.fSelect("", free.fSelect("RechlkWe", "").fGetDataTable());
+
+            // The form's row, with the column types its control kinds give (CmnCbo and Integer
+            // int, NumericUpDown decimal, DateBox DateTime, CheckBox bool, the rest text).
+            var form = new DataTable();
+            foreach (var name in new[] { "cbbelegart", "tnummer", "tlrbeakz", "tlrskfae", "tlrfaellign", "tlrbnummer", "tlrintbelnr", "tlrkversand",
+                "tlrkverpack", "tlrkversich", "tlrkrekto", "tlrknetto1", "tlrknetto2", "ds_mwst1", "ds_mwst2" })
+                form.Columns.Add(name, typeof(int)).DefaultValue = 0;
+            foreach (var name in new[] { "tlrbrutto", "tlrversend", "tlrverpack", "tlrversich", "tlrskprz", "tukurs", "ueinh", "tlrnetto1", "tlrnetto2", "tlrmwst1", "tlrmwst2" })
+                form.Columns.Add(name, typeof(decimal)).DefaultValue = 0m;
+            form.Columns.Add("tlrdatum", typeof(DateTime));
+            form.Columns.Add("tlrfaellig", typeof(DateTime));
+            foreach (var name in new[] { "cbustdatum", "cbrc" })
+                form.Columns.Add(name, typeof(bool)).DefaultValue = false;
+            foreach (var name in new[] { "tlrtext", "tlrbelegnr", "tlropk", "tlrzanummer", "twaehrung", "projekt" })
+                form.Columns.Add(name, typeof(string)).DefaultValue = "";
+            var row = form.Rows.Add();
+            row["tnummer"] = lief;
+            row["tlrbelegnr"] = "RE" + lief;
+            row["tlrdatum"] = DateTime.Today;
+            row["twaehrung"] = "EUR";
+            row["tlrbrutto"] = 119m;
+            row["tlrnetto1"] = 100m;
+            row["tlrmwst1"] = 19m;
+            row["tlrknetto1"] = 3400;
+
+            var saved = free.fSpeichern("TRANSBEGIN", row);
+
+            Assert.True(saved.elOk, saved.ecMessage);
+            var kopf = Sql("SELECT lrbelid, lrbrutto FROM rechlk WHERE lrliefnr = @p0 AND lrbelegnr = @p1", lief, "RE" + lief).Rows.Cast<DataRow>().Single();
+            Assert.Equal(119m, kopf.Field<decimal>("lrbrutto"));
+            // Display mode reads the VAT line back as the form does: the rate, tax and cost account.
+            var mwst = free.fSelect("MWST_RECHLK", kopf.Field<int>("lrbelid").ToString()).fGetTopOne();
+            Assert.Equal(1, mwst.Field<int>("brmwstid"));
+            Assert.Equal(19m, mwst.Field<decimal>("brmwst"));
+            Assert.Equal(3400, mwst.Field<int>("brknetto"));
         }
     }
 }

@@ -4296,7 +4296,7 @@ CREATE TABLE dbo.kundssp (
 )
 GO
 
--- writer DDWlief (001_pelveRel/src/DDWrite/DDWTab/DDWlief.cs:9); entity Lieferant (004_garraTro/src/Models/Mention/Lieferant.cs:11); lfbnummer from the read at 001_pelveRel/src/Wiedervorlage.cs:182; lfdsgvo, lfadvdokidnr, lfdsedokidnr, lfkreditdt from the search at 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:336; lfdistrib from 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:497
+-- writer DDWlief (001_pelveRel/src/DDWrite/DDWTab/DDWlief.cs:9); entity Lieferant (004_garraTro/src/Models/Mention/Lieferant.cs:11); lfbnummer from the read at 001_pelveRel/src/Wiedervorlage.cs:182; lfdsgvo, lfadvdokidnr, lfdsedokidnr, lfkreditdt from the search at 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:336; lfdistrib from 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:497; the supplier's terms from the read at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:196
 CREATE TABLE dbo.lief (
     lfnummer int NOT NULL DEFAULT 0,
     lfmankey int NOT NULL DEFAULT 0,
@@ -4311,6 +4311,14 @@ CREATE TABLE dbo.lief (
     lfdsedokidnr int NULL DEFAULT 0,
     lfkreditdt datetime NULL,
     lfdistrib varchar(15) NULL DEFAULT '',
+    lfmwstkz int NULL DEFAULT 0,
+    lfsktage int NULL DEFAULT 0,
+    lfskproz numeric(5,2) NULL DEFAULT 0,
+    lfnetage int NULL DEFAULT 0,
+    lfzanummer int NULL DEFAULT 0,
+    lfwae varchar(3) NULL DEFAULT '',
+    lfzahlart int NULL DEFAULT 0,
+    lfzbart tinyint NULL DEFAULT 0,
     CONSTRAINT PK_lief PRIMARY KEY (lfnummer, lfmankey)
 )
 GO

@@ -148,5 +148,23 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(19m, mwst.Field<decimal>("brmwst"));
             Assert.Equal(3400, mwst.Field<int>("brknetto"));
         }
+
+        // Choosing a supplier takes over his terms, read as the form reads them
+        // (LiefrechViewModel.4.cs 386-467).
+        [Fact]
+        public void SupplierTermsAreReadForTheInvoice()
+        {
+            int lief = Neu();
+            Sql("INSERT INTO lief (lfnummer, lfmankey, lfadnummer, lfsktage, lfskproz, lfnetage, lfzbart, lfwae) VALUES (@p0, @p1, @p2, 14, 2.5, 30, 1, 'USD')",
+                lief, DDman.nLief, Adresse("Lieferant"));
+
+            var terms = DDFactoryFree.Create("liefrech").fSelect("LIEF", lief.ToString()).fGetTopOne();
+
+            Assert.Equal(14, terms.Field<int>("lfsktage"));
+            Assert.Equal(2.5m, terms.Field<decimal>("lfskproz"));
+            Assert.Equal(30, terms.Field<int>("lfnetage"));
+            Assert.Equal(1, terms.Field<byte>("lfzbart"));
+            Assert.Equal("USD", terms.Field<string>("lfwae").Trim());
+        }
     }
 }

@@ -152,7 +152,7 @@ namespace dnView.Services
             {
                 Nr = nr.ToString(),
                 Name = name,
-                Value = value as string
+                Value = value is bool boolean ? boolean ? "1" : "0" : $"{ value }"
             };
         }
 

@@ -573,9 +573,10 @@ namespace dnView.ViewModels.Freeforms
                             if(InList(dbfIdxKey, 12, 13, 14, 15))
                             {
                                 RowValues.Add(fp.Von.Name, filter.VonStr);
-                                // For list operators both inputs get VonStr; the "bis" input stays
-                                // hidden unless the operator is 3 or 16.
+                                // For list operators both inputs are text and get VonStr; the "bis"
+                                // input stays hidden unless the operator is 3 or 16.
                                 RowValues.Add(fp.Bis.Name, filter.VonStr);
+                                fp.Bis.ControlType = ControlTypeCode.TextBox;
                             }
                             else if (columnType == ControlTypeCode.DateBox)
                             {
@@ -708,8 +709,8 @@ namespace dnView.ViewModels.Freeforms
                                 }
                                 else if (userSql.Contains("FILT_C1"))
                                 {
-                                    RowValues.Add(fp.Von.Name, "");
-                                    RowValues.Add(fp.Bis.Name, "");
+                                    RowValues.Add(fp.Von.Name, DBNull.Value);
+                                    RowValues.Add(fp.Bis.Name, DBNull.Value);
                                 }
                                 #endregion interner Filter kann auch von der AppView befüllt werden, ist daher in diesem Menü nicht gelistet
 

@@ -50,6 +50,16 @@ namespace Enterprise.Tests.dnView
             Assert.Equal(number == 1 || ((ParameterModel[])formParameter).Length >= number, ParameterService.HasParameterNr(formParameter, number));
         }
 
+        // A confirm hands its answers back as named parameters (starstapmer: text, yes/no and
+        // numbers); each carries its value as text, which RequestHandler writes into <dnparams>.
+        [Fact]
+        public void A_confirms_answers_carry_yes_no_and_numbers_as_text()
+        {
+            Assert.Equal("Regal", ParameterService.CreateParameter(1, "Bezeichnung", "Regal").Value);
+            Assert.Equal("1", ParameterService.CreateParameter(3, "Preisschilder_drucken", true).Value);
+            Assert.Equal("2", ParameterService.CreateParameter(4, "Preisschilder_Reihenfolge", 2).Value);
+        }
+
         [Fact]
         public void A_multi_select_returns_only_rows_marked_with_1_though_every_non_zero_mark_is_counted()
         {

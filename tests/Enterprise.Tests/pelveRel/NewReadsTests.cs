@@ -14,7 +14,7 @@ using static Enterprise.Tests.pelveRel.Settings;
 namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
-    /// The reads of the list and information forms likdan, insnsuch, invkpobs, invkpoia, invkverf,
+    /// The reads of the list and information forms likdan, insnsuch, invkpobs, invkpoia, inmischek, invkverf,
     /// invsstatus, inaelmerk and invkporg, reached through the factory by the name the form's table
     /// carries and run as LoadTable runs them on the SQL Server stand-in (127.0.0.1:1433, database
     /// mention with 001_pelveRel/sql/schema.sql applied), with the example settings (client 1): the
@@ -158,6 +158,21 @@ namespace Enterprise.Tests.pelveRel
             var zeilen = Zeilen(DDFactoryReadSelect.CreateReadSelect("invkpoia").fSelectRows(artikel.ToString(), ""), "bpbelnr", "bpposnr", "adname2");
 
             Assert.Equal(new[] { $"{frueher} 1 Kunde", $"{spaeter} 1 Kunde", $"{spaeter} 2 Kunde" }, zeilen);
+        }
+
+        [Fact]
+        public void StockPostingsOfAnItemNameTheirDocumentByItsNumber()
+        {
+            Init();
+            var artikel = Artikel();
+            var belnr = Neu();
+            Sql("INSERT INTO prbest (bemankey, bekey, bewsdatum, beidnr, beform, bebeltyp, bebelnr, bemenge) VALUES (@p0, 'EKR', @p1, @p2, 'beekanz', 'L', @p3, 5)",
+                DDman.nAktiverMandant, new DateTime(2026, 5, 1), artikel, belnr);
+
+            // The seven terms as inmischek hands them on: the item, the posting key third, the decimals of quantities fifth and of values seventh.
+            var zeilen = Zeilen(DDFactoryReadSelect.CreateReadSelect("inmischek").fSelectRows(artikel.ToString(), "", "EKR", "", "3", "", "2"), "xBelBez");
+
+            Assert.EndsWith(" " + belnr, Assert.Single(zeilen));
         }
 
         [Theory]

@@ -77,7 +77,7 @@ namespace pelveRel.DorteRex.DDRForView
 
 					oRow["xBelBez"] = bfBelKalk.BelBez (oRow.Field<string> ("bekey").Substring (0, 1),
 						oRow.Field<string> ("bebeltyp"), " ", string.Empty).BelegName + " " +
-						(oRow.Field<int> ("bebelnr") == 0 ? string.Empty : (oRow.Field<int> ("bebelnr").ToString () + 9.ToString ()));
+						(oRow.Field<int> ("bebelnr") == 0 ? string.Empty : oRow.Field<int> ("bebelnr").ToString ());
 
 					int nSt = fGetParameterValue<int> (5);
 					int nWt = fGetParameterValue<int> (7);

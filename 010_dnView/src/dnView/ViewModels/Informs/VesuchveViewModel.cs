@@ -42,6 +42,8 @@ namespace dnView.ViewModels.Informs
 
             Table = new TableModel(Window.Id)
             {
+                // The empty table has no rows to filter until AfterTableIsLoaded replaces it.
+                IsFilterEnabled = false,
                 Columns = new List<TableColumnModel>
                 {
                 }

@@ -82,10 +82,10 @@ namespace dnView.ViewModels.Informs
                     if (SelectedRowView == null)
                         return;
 
-                    // The selected row must exist; its added-columns string is followed directly
-                    // by bpbelnr inside the quotes, and bpbelid is passed after the comma.
-                    base.ButtonCommand_Execute($"form: bevkanz '{SelectedRowView.Row.JoinColumnsAsString()}" +
-                                               $"{SelectedRowView["bpbelnr"]}', {SelectedRowView["bpbelid"]}");
+                    // The row's own document: its type and number inside the quotes, its id after
+                    // the comma.
+                    base.ButtonCommand_Execute($"form: bevkanz '{SelectedRowView.Row.JoinColumnsAsString("bsbeltyp", "bsbelnr")}'" +
+                                               $", {SelectedRowView["bsbelid"]}");
                 }
             }
         }

@@ -40,7 +40,7 @@ namespace dnView.ViewModels.Informs
 
                     new TableColumnModel("bszb", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true),
                     new TableColumnModel("bpgrund", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true),
-                    new TableColumnModel("bpstueck", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true, valueFunc: (DataRow oRow) => pelveRel.FuncString.RowNtocG(oRow, "bpstueck", "arddez", false, false, false)),
+                    new TableColumnModel("bpstueck", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true, valueFunc: (DataRow oRow) => pelveRel.FuncString.RowNtocG(oRow, "bpstueck", "ardez", false, false, false)),
                     new TableColumnModel("bskundennr", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true),
                     new TableColumnModel("adname2", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true),
 

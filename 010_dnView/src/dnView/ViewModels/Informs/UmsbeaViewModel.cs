@@ -108,10 +108,10 @@ namespace dnView.ViewModels.Informs
                     // the click does nothing.
                     if (this.Table.DataView != null && this.SelectedRowView != null && this.LookupRow != null)
                     {
-                        // Positions 2 and 3 are read as the from and to values. The header passed
+                        // Positions 1 and 2 are read as the from and to values. The header passed
                         // to print reads "<from text> sVon <to text> sBis".
-                        string sVon = this.LookupRow[2] != null ? this.LookupRow[2].ToString() : string.Empty;
-                        string sBis = this.LookupRow[3] != null ? this.LookupRow[3].ToString() : string.Empty;
+                        string sVon = this.LookupRow[1] != null ? this.LookupRow[1].ToString() : string.Empty;
+                        string sBis = this.LookupRow[2] != null ? this.LookupRow[2].ToString() : string.Empty;
                         string param = dnI18n.Properties.Resources._tsg_359 + " " + sVon + " " + dnI18n.Properties.Resources._tsg_1092 + " " + sBis;
                         // The header goes inside single quotes in the backend call, so a quote in
                         // the text would end the argument early.

@@ -47,7 +47,7 @@ namespace dnView.ViewModels.Informs
                 [
                     ExeStart.DDve._ve054AnzeigeEKBestellungenNameLief
                         ? new TableColumnModel("lbliefnr","", ControlTypeCode.Text, HorizontalAlignment.Stretch)
-                        : new TableColumnModel("bsbeakz", "", ControlTypeCode.Text, HorizontalAlignment.Stretch),
+                        : new TableColumnModel("lbbeakz", "", ControlTypeCode.Text, HorizontalAlignment.Stretch),
                     ExeStart.DDve._ve054AnzeigeEKBestellungenNameLief
                         ? new TableColumnModel("adname2", "", ControlTypeCode.Text, HorizontalAlignment.Stretch)
                         : new TableColumnModel("lbbearb", "", ControlTypeCode.Text, HorizontalAlignment.Stretch),

@@ -95,7 +95,7 @@ namespace dnView.ViewModels.Informs
                         (Table.Columns as List<TableColumnModel>).AddRange(new List<TableColumnModel>
                         {
                             new TableColumnModel("zastdatum"),
-                            new TableColumnModel("gstorno"),
+                            new TableColumnModel("qstorno"),
                             new TableColumnModel("zastbear")
                         });
                         // Cancelled rows are highlighted with the accent background.

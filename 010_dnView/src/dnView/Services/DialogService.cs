@@ -163,6 +163,8 @@ namespace dnView.Services
 
             var viewModel = DialogViewModelFactory.Create("ColorPicker", colorPicker.Brush) as ColorPickerViewModel;
             viewModel.ColorPicker = colorPicker;
+            // The caller's model gets the starting colour, so OK without a new pick keeps it.
+            viewModel.ClickCommand_GetSelectedBrushItem_execute(colorPicker.Brush);
 
             ShowDialog(owner, new WindowView
             {

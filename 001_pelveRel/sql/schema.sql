@@ -928,7 +928,7 @@ CREATE TABLE dbo.bestkk (
     bsincodet varchar(30) NULL DEFAULT '',
     bsekrein numeric(15,2) NULL DEFAULT 0,
     bsliefdat datetime NULL,
-    bspgpoid int NULL DEFAULT 0,
+    bspgpoid tinyint NULL DEFAULT 0,
     bsdirekt varchar(1) NULL DEFAULT '',
     bscardnr varchar(20) NULL DEFAULT '',
     bscarddat datetime NULL,
@@ -4866,7 +4866,7 @@ CREATE TABLE dbo.rechkk (
     bsincodet varchar(30) NULL DEFAULT '',
     bsekrein numeric(15,2) NULL DEFAULT 0,
     bsliefdat datetime NULL,
-    bspgpoid int NULL DEFAULT 0,
+    bspgpoid tinyint NULL DEFAULT 0,
     bsdirekt varchar(1) NULL DEFAULT '',
     bscardnr varchar(20) NULL DEFAULT '',
     bscarddat datetime NULL,
@@ -7116,21 +7116,21 @@ GO
 CREATE TABLE dbo.rechsamm (
     babelid int NULL DEFAULT 0,
     babelnr int NULL DEFAULT 0,
-    badate datetime NULL,
+    badate numeric(15,3) NULL DEFAULT 0,
     balfdpaknr int NULL DEFAULT 0,
     balfdpalet varchar(254) NULL DEFAULT '',
     bamankey int NULL DEFAULT 0,
-    bapakbreit varchar(254) NULL DEFAULT '',
+    bapakbreit numeric(15,3) NULL DEFAULT 0,
     bapakgew numeric(15,3) NULL DEFAULT 0,
-    bapakhoehe varchar(254) NULL DEFAULT '',
-    bapaklaeng varchar(254) NULL DEFAULT '',
+    bapakhoehe numeric(15,3) NULL DEFAULT 0,
+    bapaklaeng numeric(15,3) NULL DEFAULT 0,
     bapalgew numeric(15,3) NULL DEFAULT 0,
     bapbelnr int NULL DEFAULT 0,
     bapbeltyp varchar(1) NULL DEFAULT '',
     baposnr int NULL DEFAULT 0,
     bastueck numeric(15,3) NULL DEFAULT 0,
     batyp varchar(254) NULL DEFAULT '',
-    baverpein varchar(254) NULL DEFAULT ''
+    baverpein int NULL DEFAULT 0
 )
 GO
 

@@ -167,7 +167,7 @@ namespace pelveRel.DorteRex.DDRForView
 										qLKZB = rows.Field<string>("qLKZB"),
 										qSachverh = rows.Field<string>("qSachverh"),
 										qlkzU = rows.Field<string>("qlkzU"),
-										qbmustid = rows.Field<string>("bmmwstid")
+										qbmustid = rows.Field<int>("bmmwstid")
 									})
 									.Select(groupRow => new
 									{

@@ -146,7 +146,7 @@ namespace dnView.ViewModels.Freeforms
                             break;
 
                     case _artikelEtParameter:// Button "Artikel ET"
-                        var pgrAkt_bpbestnr = pgrAkt.Field<int>("bpbestnr");
+                        var pgrAkt_bpbestnr = pgrAkt.Field<string>("bpbestnr");
                         var pgrAkt_bpdistrib = pgrAkt.Field<string>("bpdistrib");
                         var pgrAkt_bpidnr = pgrAkt.Field<int>("bpidnr");
                         var pgrAkt_bpbelid = pgrAkt.Field<int>("bpbelid");

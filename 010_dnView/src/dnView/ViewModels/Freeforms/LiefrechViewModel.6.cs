@@ -489,7 +489,7 @@ namespace dnView.ViewModels.Freeforms
                         if (ES.DDve._ve2056EKGleicheIntBelegnrUnzulaessig)
                         {
                             Dialog.Warning = _t1362_interne_belegnr_bereits_erfasst + "\r\n"
-                                      + $"((Beleg {obj1.Field<string>("lrbelegtyp")}{obj1.Field<int>("lrbelegnr")} "
+                                      + $"((Beleg {obj1.Field<string>("lrbelegtyp")}{obj1.Field<string>("lrbelegnr")} "
                                       + $"Lieferant: {obj1.Field<int>("lrliefnr")}" + ")";
                             blRet.elOk = false;
                         }
@@ -497,7 +497,7 @@ namespace dnView.ViewModels.Freeforms
                         {
                             blRet.elOk = DialogService.Show(null,
                                 $"{_t1362_interne_belegnr_bereits_erfasst}\r\n" +
-                                $"((Beleg {obj1.Field<string>("lrbelegtyp")}{obj1.Field<int>("lrbelegnr")} " +
+                                $"((Beleg {obj1.Field<string>("lrbelegtyp")}{obj1.Field<string>("lrbelegnr")} " +
                                 $"Lieferant: {obj1.Field<int>("lrliefnr")})\r\n{_t0749_3_weiter}", DialogTypeCode.Hint) == true;
                         }
                     }

@@ -109,7 +109,7 @@ namespace dnView.ViewModels.Informs
 		{
 			// The detail button needs a selected row; otherwise nothing happens.
 			if (Table.DataView.Count > 0 && SelectedRowView != null) {
-				if(SelectedRowView.Row.Field<string>("qctrl") == "0" && string.IsNullOrWhiteSpace(SelectedRowView.Row.Field<string>("bsbelid"))) {
+				if(SelectedRowView.Row.Field<string>("qctrl") == "0" && SelectedRowView.Row.Field<int>("bsbelid") == 0) {
 					// The form command is built from document type and number followed by the
 					// document id, e.g. type "L" and number "100" with id "7" give "form: bevkanz
 					// 'L100',7".

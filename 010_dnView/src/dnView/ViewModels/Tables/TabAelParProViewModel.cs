@@ -38,10 +38,10 @@ namespace dnView.ViewModels.Tables
             };
 
             // A second "aranummer" column is appended after the list above, and its text is the
-            // type prefix followed by the integer number, e.g. "A" and 1234 give "A1234".
+            // type prefix followed by the article number, e.g. "A" and "1234" give "A1234".
             Table.Columns.Add(new TableColumnModel("aranummer")
             {
-                ValueSelector = row => row.Field<string>("artyp") + row.Field<int>("aranummer")
+                ValueSelector = row => row.Field<string>("artyp") + row.Field<string>("aranummer")
             });
 
             ViewControls = new System.Collections.Generic.List<ControlModel>()

@@ -1133,6 +1133,7 @@ CREATE TABLE dbo.bestkp (
     bporderid varchar(50) NULL DEFAULT '',
     bplifergnr int NULL DEFAULT 0,
     bplifergpos int NULL DEFAULT 0,
+    bpparpro int NULL DEFAULT 0,
     CONSTRAINT PK_bestkp PRIMARY KEY (xsatzid)
 )
 GO
@@ -4638,6 +4639,10 @@ CREATE TABLE dbo.prpreislist (
     pplkdnr int NULL DEFAULT 0,
     pplvkpreis numeric(15,2) NULL DEFAULT 0,
     pplvkohnekoop numeric(15,2) NULL DEFAULT 0,
+    pplidnr int NULL DEFAULT 0,
+    pplkdmankey int NULL DEFAULT 0,
+    pplvkmankey int NULL DEFAULT 0,
+    pplsatzid int NOT NULL IDENTITY(1,1),
     CONSTRAINT PK_prpreislist PRIMARY KEY (pplschema, ppluser)
 )
 GO
@@ -4946,6 +4951,7 @@ CREATE TABLE dbo.rechkk (
     bsintkostm numeric(9,2) NULL DEFAULT 0,
     bsintkostu numeric(9,2) NULL DEFAULT 0,
     bsstornkz varchar(10) NULL DEFAULT '',
+    bsustfernvk tinyint NULL DEFAULT 0,
     CONSTRAINT PK_rechkk PRIMARY KEY (bsbelid)
 )
 GO
@@ -5087,6 +5093,7 @@ CREATE TABLE dbo.rechkp (
     bporderid varchar(50) NULL DEFAULT '',
     bplifergnr int NULL DEFAULT 0,
     bplifergpos int NULL DEFAULT 0,
+    bpparpro int NULL DEFAULT 0,
     CONSTRAINT PK_rechkp PRIMARY KEY (xsatzid)
 )
 GO
@@ -6857,7 +6864,9 @@ CREATE TABLE dbo.lagerk (
     aklager varchar(254) NULL DEFAULT '',
     aksammstat varchar(254) NULL DEFAULT '',
     akwsname varchar(10) NULL DEFAULT '',
-    akwszeit varchar(4) NULL DEFAULT ''
+    akwszeit varchar(4) NULL DEFAULT '',
+    akstbear int NULL DEFAULT 0,
+    akzulager varchar(10) NULL DEFAULT ''
 )
 GO
 
@@ -7046,7 +7055,8 @@ CREATE TABLE dbo.prlago (
     bllago1 varchar(20) NULL DEFAULT '',
     blwsdatum datetime NULL,
     blwszeit varchar(4) NULL DEFAULT '',
-    blwsname varchar(10) NULL DEFAULT ''
+    blwsname varchar(10) NULL DEFAULT '',
+    xsatzid int NOT NULL IDENTITY(1,1)
 )
 GO
 

@@ -928,7 +928,7 @@ CREATE TABLE dbo.bestkk (
     bsincodet varchar(30) NULL DEFAULT '',
     bsekrein numeric(15,2) NULL DEFAULT 0,
     bsliefdat datetime NULL,
-    bspgpoid int NULL DEFAULT 0,
+    bspgpoid tinyint NULL DEFAULT 0,
     bsdirekt varchar(1) NULL DEFAULT '',
     bscardnr varchar(20) NULL DEFAULT '',
     bscarddat datetime NULL,
@@ -1133,6 +1133,7 @@ CREATE TABLE dbo.bestkp (
     bporderid varchar(50) NULL DEFAULT '',
     bplifergnr int NULL DEFAULT 0,
     bplifergpos int NULL DEFAULT 0,
+    bpparpro int NULL DEFAULT 0,
     CONSTRAINT PK_bestkp PRIMARY KEY (xsatzid)
 )
 GO
@@ -4638,6 +4639,10 @@ CREATE TABLE dbo.prpreislist (
     pplkdnr int NULL DEFAULT 0,
     pplvkpreis numeric(15,2) NULL DEFAULT 0,
     pplvkohnekoop numeric(15,2) NULL DEFAULT 0,
+    pplidnr int NULL DEFAULT 0,
+    pplkdmankey int NULL DEFAULT 0,
+    pplvkmankey int NULL DEFAULT 0,
+    pplsatzid int NOT NULL IDENTITY(1,1),
     CONSTRAINT PK_prpreislist PRIMARY KEY (pplschema, ppluser)
 )
 GO
@@ -4866,7 +4871,7 @@ CREATE TABLE dbo.rechkk (
     bsincodet varchar(30) NULL DEFAULT '',
     bsekrein numeric(15,2) NULL DEFAULT 0,
     bsliefdat datetime NULL,
-    bspgpoid int NULL DEFAULT 0,
+    bspgpoid tinyint NULL DEFAULT 0,
     bsdirekt varchar(1) NULL DEFAULT '',
     bscardnr varchar(20) NULL DEFAULT '',
     bscarddat datetime NULL,
@@ -4946,6 +4951,7 @@ CREATE TABLE dbo.rechkk (
     bsintkostm numeric(9,2) NULL DEFAULT 0,
     bsintkostu numeric(9,2) NULL DEFAULT 0,
     bsstornkz varchar(10) NULL DEFAULT '',
+    bsustfernvk tinyint NULL DEFAULT 0,
     CONSTRAINT PK_rechkk PRIMARY KEY (bsbelid)
 )
 GO
@@ -5087,6 +5093,7 @@ CREATE TABLE dbo.rechkp (
     bporderid varchar(50) NULL DEFAULT '',
     bplifergnr int NULL DEFAULT 0,
     bplifergpos int NULL DEFAULT 0,
+    bpparpro int NULL DEFAULT 0,
     CONSTRAINT PK_rechkp PRIMARY KEY (xsatzid)
 )
 GO
@@ -6857,7 +6864,9 @@ CREATE TABLE dbo.lagerk (
     aklager varchar(254) NULL DEFAULT '',
     aksammstat varchar(254) NULL DEFAULT '',
     akwsname varchar(10) NULL DEFAULT '',
-    akwszeit varchar(4) NULL DEFAULT ''
+    akwszeit varchar(4) NULL DEFAULT '',
+    akstbear int NULL DEFAULT 0,
+    akzulager varchar(10) NULL DEFAULT ''
 )
 GO
 
@@ -7046,7 +7055,8 @@ CREATE TABLE dbo.prlago (
     bllago1 varchar(20) NULL DEFAULT '',
     blwsdatum datetime NULL,
     blwszeit varchar(4) NULL DEFAULT '',
-    blwsname varchar(10) NULL DEFAULT ''
+    blwsname varchar(10) NULL DEFAULT '',
+    xsatzid int NOT NULL IDENTITY(1,1)
 )
 GO
 
@@ -7116,21 +7126,21 @@ GO
 CREATE TABLE dbo.rechsamm (
     babelid int NULL DEFAULT 0,
     babelnr int NULL DEFAULT 0,
-    badate datetime NULL,
+    badate numeric(15,3) NULL DEFAULT 0,
     balfdpaknr int NULL DEFAULT 0,
     balfdpalet varchar(254) NULL DEFAULT '',
     bamankey int NULL DEFAULT 0,
-    bapakbreit varchar(254) NULL DEFAULT '',
+    bapakbreit numeric(15,3) NULL DEFAULT 0,
     bapakgew numeric(15,3) NULL DEFAULT 0,
-    bapakhoehe varchar(254) NULL DEFAULT '',
-    bapaklaeng varchar(254) NULL DEFAULT '',
+    bapakhoehe numeric(15,3) NULL DEFAULT 0,
+    bapaklaeng numeric(15,3) NULL DEFAULT 0,
     bapalgew numeric(15,3) NULL DEFAULT 0,
     bapbelnr int NULL DEFAULT 0,
     bapbeltyp varchar(1) NULL DEFAULT '',
     baposnr int NULL DEFAULT 0,
     bastueck numeric(15,3) NULL DEFAULT 0,
     batyp varchar(254) NULL DEFAULT '',
-    baverpein varchar(254) NULL DEFAULT ''
+    baverpein int NULL DEFAULT 0
 )
 GO
 

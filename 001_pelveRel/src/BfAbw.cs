@@ -487,7 +487,7 @@ bpprojyy,bpzwsumtyp,bpzwsumbez,bpzusatzxml,bpfreigok,bprabbetr,bpustfrei,bplifer
 				if (koopRow != null)
 				{
 					koopKz = koopRow.Field<string>("kookz");
-					koopTyp = koopRow.Field<int>("koonurek");
+					koopTyp = koopRow.Field<byte>("koonurek");
 					koopProz = koopRow.Field<decimal>("kooproz");
 				}
 			}

@@ -659,24 +659,24 @@ ORDER BY kolago1", ExeStart.DDman.nMandantLagerorte, eigenschaft.CharExp());
                     {
                         case 8:
                             validStockRowCount = GetValidStockRowCount(
-                                    (row) => row.Field<int>("lppfunc") == 8);
+                                    (row) => row.Field<byte>("lppfunc") == 8);
                             break;
                         case 1:
                             validStockRowCount = GetValidStockRowCount(
-                                    (row) => row.Field<int>("lppfunc") == 0
-                                          || row.Field<int>("lppfunc") == 1);
+                                    (row) => row.Field<byte>("lppfunc") == 0
+                                          || row.Field<byte>("lppfunc") == 1);
                             break;
                         case 3:
                             validStockRowCount = GetValidStockRowCount(
-                                    (row) => row.Field<int>("lppfunc") == 3);
+                                    (row) => row.Field<byte>("lppfunc") == 3);
                             break;
                         case 4:
                             validStockRowCount = GetValidStockRowCount(
-                                    (row) => row.Field<int>("lppfunc") == 4);
+                                    (row) => row.Field<byte>("lppfunc") == 4);
                             break;
                         case 7:
                             validStockRowCount = GetValidStockRowCount(
-                                    (row) => row.Field<int>("lppfunc") == 7);
+                                    (row) => row.Field<byte>("lppfunc") == 7);
                             break;
                         case -1:
                             validStockRowCount = GetValidStockRowCount();

@@ -1564,7 +1564,7 @@ AND kernoaktiv = 0";
 
                         if (ereigBedingung)
                         {
-                            if (!string.IsNullOrWhiteSpace(row.Field<string>("kerbeakz")) || !string.IsNullOrWhiteSpace(row.Field<string>("kerbeaw")))
+                            if (row.Field<int>("kerbeakz") != 0 || !string.IsNullOrWhiteSpace(row.Field<string>("kerbeaw")))
                             {
                                 string betreff = row.Field<string>("kerbetreff").TrimAll();
                                 string ereignis = row.Field<string>("kertext");

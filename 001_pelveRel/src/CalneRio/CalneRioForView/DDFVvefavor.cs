@@ -153,7 +153,7 @@ namespace pelveRel.CalneRio.CalneRioForView
 , arow.Field<int>("mtxsort")
 , SqlFuncString.CharExp(arow.Field<string>("mfvpicture"))
 , arow.Field<int>("mfvsepar")
-, arow.Field<int>("mfvalin")
+, SqlFuncString.CharExp(arow.Field<string>("mfvalin"))
 , arow.Field<int>("mfvflex")
 , arow.Field<int>("mfvwidth")
 , arow.Field<byte>("mfvbottom"));

@@ -1122,7 +1122,7 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
         // followed by a right-aligned number nine characters wide. Recno points to the chosen
         // entry.
         Wvor.Value.Art = Strings.Left(_wvorRow.Field<string>("wvkenn"), 2);
-        Wvor.Value.StammNr = _wvorRow.Field<int>("wvnummer").ToString();
+        Wvor.Value.StammNr = _wvorRow.Field<string>("wvnummer");
         Wvor.Value.BelegNr = string.IsNullOrWhiteSpace(_wvorRow.Field<string>("wvbeltyp")) ? string.Empty : _wvorRow.Field<string>("wvbeltyp") + Strings.Str(_wvorRow.Field<int>("wvbelnr"), 9, 0);
         Wvor.Value.PaLfdNr = 0;
         Wvor.Value.Ansprech = _wvorRow.Field<string>("wvansprech");
@@ -1134,7 +1134,7 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
     private void Antworten_Click()
     {
         Wvor.Value.Art = Strings.Left(_wvorRow.Field<string>("wvkenn"), 2);
-        Wvor.Value.StammNr = _wvorRow.Field<int>("wvnummer").ToString();
+        Wvor.Value.StammNr = _wvorRow.Field<string>("wvnummer");
         Wvor.Value.BelegNr = string.IsNullOrWhiteSpace(_wvorRow.Field<string>("wvbeltyp")) ? string.Empty : _wvorRow.Field<string>("wvbeltyp") + Strings.Str(_wvorRow.Field<int>("wvbelnr"), 9, 0);
         Wvor.Value.PaLfdNr = 0;
         Wvor.Value.Ansprech = _wvorRow.Field<string>("wvansprech");

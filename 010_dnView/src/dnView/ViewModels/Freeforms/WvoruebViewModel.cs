@@ -265,7 +265,7 @@ namespace dnView.ViewModels.Freeforms
                             if (String.IsNullOrWhiteSpace(kennzeichen) == false)
                             {
                                 Global.Wvor.Value.Art = kennzeichen;
-                                Global.Wvor.Value.StammNr = SelectedRowView.Row.Field<int>("wvnummer").ToString();
+                                Global.Wvor.Value.StammNr = SelectedRowView.Row.Field<string>("wvnummer");
                                 // The document number is the type prefix followed by the number,
                                 // for example "R" and 123 give "R123". It is empty when no type is
                                 // stored.

@@ -60,9 +60,11 @@ namespace Enterprise.Tests.pelveRel
         [Fact]
         public void StockQuantityIsMovedToAnotherWarehouse()
         {
-            int idNr = (int)Wert("INSERT INTO ael (armankey, artyp, aranummer, arben, ardez) VALUES (@p0, 'A', @p1, 'Umlagerartikel', 0); SELECT CAST(SCOPE_IDENTITY() AS int)",
+            int idNr = (int)Wert("INSERT INTO ael (armankey, artyp, aranummer, arben, ardez, arekdez) VALUES (@p0, 'A', @p1, 'Umlagerartikel', 0, 2); SELECT CAST(SCOPE_IDENTITY() AS int)",
                 DDman.nAel, "M" + Neu());
-            Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager, mlbestand) VALUES (@p0, @p1, 'HL', 10)", idNr, DDman.nAktiverMandant);
+            // HL's stock has a purchase price, so the booking works out the mixed price of each warehouse.
+            Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager, mlbestand, mlekpreis) VALUES (@p0, @p1, 'HL', 10, 4.50)", idNr, DDman.nAktiverMandant);
+            Sql("INSERT INTO vemand (vmlmankey, vmllager, vmlek) VALUES (@p0, 'HL', 1), (@p0, 'L2', 1)", DDman.nAktiverMandant);
             var free = DDFactoryFree.Create("manbest");
 
             // The lookup row: the article in HL, to be moved to L2 (no second article).
@@ -102,6 +104,7 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(7m, lg.Field<decimal>("mlbestand"));
             Assert.Equal(3m, lg.Field<decimal>("mlbestand1"));
             Assert.Equal(2, (int)Wert("SELECT COUNT(*) FROM prbest WHERE beidnr = @p0 AND bebem = 'Umlagerung'", idNr));
+            Assert.Equal(4.50m, (decimal)Wert("SELECT mlekpreis FROM aellager WHERE mlidnr = @p0 AND mllager = 'L2'", idNr));
         }
 
         [Fact]

@@ -7193,7 +7193,7 @@ GO
 -- inferred from the statements at 001_pelveRel/src/BfEk.2.cs:514, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:186, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:350
 CREATE TABLE dbo.vemand (
     vmlandkz varchar(254) NULL DEFAULT '',
-    vmlek varchar(254) NULL DEFAULT '',
+    vmlek int NULL DEFAULT 0,
     vmlfil varchar(254) NULL DEFAULT '',
     vmllagbez varchar(254) NULL DEFAULT '',
     vmllager varchar(254) NULL DEFAULT '',

@@ -60,7 +60,9 @@ namespace Enterprise.Tests.dnView
 
         // A row built from a form's kinds (TableDataService.CreateDataColumn types each column by
         // ToDataType) takes the form's typed reads: notizneu's bea (CmnInt), bexkwaeh's tukurs
-        // (VbDecimal), invkpobs's xAlleKunden (Checkbox) and wvoreing's wvam (Calendar).
+        // (VbDecimal), invkpobs's xAlleKunden (Checkbox) and wvoreing's wvam (Calendar); auswoss's
+        // beleg (YesNoCheckBox), ekaufschl's grp (CheckBoxList), ekuebers's Einkaeufer (IntLookup),
+        // vemandlag's xallemandanten (Bool) and ProduktAuswahl's options (RadioButton).
         [Fact]
         public void A_row_built_from_a_forms_kinds_takes_the_forms_typed_reads()
         {
@@ -69,12 +71,22 @@ namespace Enterprise.Tests.dnView
             table.Columns.Add("tukurs", ControlTypeCode.VbDecimal.ToDataType());
             table.Columns.Add("xAlleKunden", ControlTypeCode.Checkbox.ToDataType());
             table.Columns.Add("wvam", ControlTypeCode.Calendar.ToDataType());
-            DataRow row = table.Rows.Add(7, 1.25m, true, new DateTime(2026, 12, 13));
+            table.Columns.Add("beleg", ControlTypeCode.YesNoCheckBox.ToDataType());
+            table.Columns.Add("grp", ControlTypeCode.CheckBoxList.ToDataType());
+            table.Columns.Add("Einkaeufer", ControlTypeCode.IntLookup.ToDataType());
+            table.Columns.Add("xallemandanten", ControlTypeCode.Bool.ToDataType());
+            table.Columns.Add("CBX_E_A", ControlTypeCode.RadioButton.ToDataType());
+            DataRow row = table.Rows.Add(7, 1.25m, true, new DateTime(2026, 12, 13), true, 2, 5, true, true);
 
             Assert.Equal(7, row.Field<int>("bea"));
             Assert.Equal(1.25m, row.Field<decimal>("tukurs"));
             Assert.True(row.Field<bool>("xAlleKunden"));
             Assert.Equal(new DateTime(2026, 12, 13), row.Field<DateTime>("wvam"));
+            Assert.True((bool)row["beleg"]);
+            Assert.Equal(2, row.Field<int>("grp"));
+            Assert.Equal(5, row.Field<int>("Einkaeufer"));
+            Assert.True(row.Field<bool>("xallemandanten"));
+            Assert.True(row.Field<bool>("CBX_E_A"));
         }
     }
 }

@@ -50,7 +50,7 @@ namespace pelveRel.DorteRex.DDRForView
 
 			//Grundselekt für alle Saldenanteile/Quelldaten
 			string SqlBasis = string.Format(" select '0' as qctrl, bsbelid, bsbeltyp, bsbelnr, bskundennr, bsustfernvk, bszusatzxml, bsdatum, bsustid,\r\n" +
-									"SPACE(4) as qLKZB, SPACE(4) as qlkzU, SPACE(30) as qUstidU, 0 as qSachverh,\r\n " +
+									"SPACE(4) as qLKZB, SPACE(4) as qlkzU, SPACE(30) as qUstidU, '0' as qSachverh,\r\n " +
 									"bmmwstid, bmustproz,bmvkpreis+ bmversand as qNetto, bmmwst as qsteuer \r\n " +
 									"from rechkk with(nolock)\r\n " +
 									"inner join rechkkmwst with(nolock) on bsbelid = bmbelid \r\n " +

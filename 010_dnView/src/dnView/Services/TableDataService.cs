@@ -306,8 +306,9 @@ namespace dnView.Services
         }
 
         /// <summary>
-        /// Buttons and headings carry no data. Leaving them out keeps columns from being made for
-        /// them. A label is a column: the forms write the text it shows into the row.
+        /// Buttons and headings carry no data, nor does a caption (a group box without children, a
+        /// LabelHeight). Leaving them out keeps columns from being made for them. A label is a
+        /// column: the forms write the text it shows into the row.
         /// </summary>
         private static IEnumerable<ControlModel> GetValidRowControls(this IEnumerable<ControlModel> controls)
         {
@@ -319,6 +320,8 @@ namespace dnView.Services
                 {
                     case ControlTypeCode.Button:
                     case ControlTypeCode.Heading:
+                    case ControlTypeCode.LabelHeight:
+                    case ControlTypeCode.GroupBox when !(control.Controls?.Count > 0):
                         continue;
 
                     default:

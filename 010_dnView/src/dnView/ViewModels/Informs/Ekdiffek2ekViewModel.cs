@@ -42,7 +42,7 @@ namespace dnView.ViewModels.Informs
                         new ControlModel("DatumVon", ControlTypeCode.DatePicker, dnI18n.Properties.Resources._tsg_275, initialValue: DateTime.Now.AddDays(-1000)),
                         new ControlModel("DatumBis", ControlTypeCode.DatePicker, dnI18n.Properties.Resources._tsg_276),
                     }),
-                new ControlModel("grp", ControlTypeCode.Combobox, dnI18n.Properties.Resources._tsg_1544, "", null, false, null, null,
+                new ControlModel("grp", ControlTypeCode.CmnCbo, dnI18n.Properties.Resources._tsg_1544, "", null, false, null, null,
                     dnI18n.DDlistCap.GetListCap("_KatergorienArtikelUndArtikel"), 2, initialValue: 0),
             };
 
@@ -66,7 +66,7 @@ namespace dnView.ViewModels.Informs
                 // keys, so captions in the list and these resources have to stay identical. If
                 // neither matches, the column set in use stays unchanged.
                 int index = LookupRow.Field<int>("grp");
-                string mark = dnI18n.DDlistCap.GetListCapByIndex("_kategorienMitLieferanten", index);
+                string mark = dnI18n.DDlistCap.GetListCapByIndex("_KatergorienArtikelUndArtikel", index);
 
                 if (mark == kategorien)
                     (Table.Columns as MentionTableList).CurrentActivatedId = _kategorien;

@@ -30,7 +30,7 @@ namespace dnView.ViewModels.Freeforms
                 new ControlModel("panel", ControlTypeCode.Panel,
                     controls: new List<ControlModel>
                     {
-                        new ControlModel("cb_menus", ControlTypeCode.Combobox, dnI18n.Properties.Resources._tsg_1710),
+                        new ControlModel("cb_menus", ControlTypeCode.CmnCbo, dnI18n.Properties.Resources._tsg_1710),
                         new ControlModel("tbKopieren", ControlTypeCode.TextboxSimple,dnI18n.Properties.Resources._tcbkopierenin),
                         new ControlModel("btnKopieren", ControlTypeCode.Button,dnI18n.Properties.Resources._tpbcopy, commandParameter:"#KOPIEREN#"),
                         new ControlModel("btnLoeschen", ControlTypeCode.Button, dnI18n.Properties.Resources._tpbloesch,commandParameter:"#KLOESCHEN#")

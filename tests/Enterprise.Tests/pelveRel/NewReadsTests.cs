@@ -14,8 +14,8 @@ using static Enterprise.Tests.pelveRel.Settings;
 namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
-    /// The reads of the list and information forms likdan, insnsuch, invkpobs, invkpoia, inmischek, invkverf,
-    /// invsstatus, inaelmerk and invkporg, reached through the factory by the name the form's table
+    /// The reads of the list and information forms likdan, insnsuch, invkpobs, invkpoia, inmischek, liprlago,
+    /// invkverf, invsstatus, inaelmerk and invkporg, reached through the factory by the name the form's table
     /// carries and run as LoadTable runs them on the SQL Server stand-in (127.0.0.1:1433, database
     /// mention with 001_pelveRel/sql/schema.sql applied), with the example settings (client 1): the
     /// form's search terms to fSelectRows, or, for a form with search fields, to fGetVirtualTable and
@@ -173,6 +173,22 @@ namespace Enterprise.Tests.pelveRel
             var zeilen = Zeilen(DDFactoryReadSelect.CreateReadSelect("inmischek").fSelectRows(artikel.ToString(), "", "EKR", "", "3", "", "2"), "xBelBez");
 
             Assert.EndsWith(" " + belnr, Assert.Single(zeilen));
+        }
+
+        [Fact]
+        public void StockMovementsOfAnItemShowTheirQuantities()
+        {
+            Init();
+            var artikel = Artikel();
+            foreach (var (key, menge) in new[] { ("MAN", 5.5m), ("KBU", 3m) })
+                Sql("INSERT INTO prlago (blkey, blbeltyp, blbelnr, blidnr, blmankey, blmenge, blwszeit) VALUES (@p0, 'L', 42, @p1, @p2, @p3, '1405')", key, artikel, DDman.nAktiverMandant, menge);
+            var read = DDFactoryReadSelect.CreateReadSelect("liprlago");
+            read.fGetVirtualTable(new[] { artikel.ToString(), "", "", "" });
+
+            var zeilen = Zeilen(read.fSelectRows(new Dictionary<string, object> { ["xLagerOrt"] = "", ["xLagerArt"] = "" }), "blkey", "xMenge");
+
+            // A KBU booking is shown as outgoing.
+            Assert.Equal(new[] { "KBU -3.000", "MAN 5.500" }, zeilen);
         }
 
         [Theory]

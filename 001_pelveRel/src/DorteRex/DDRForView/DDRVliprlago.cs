@@ -55,12 +55,12 @@ namespace pelveRel.DorteRex.DDRForView
         /// </summary>
         protected override void fTableKalkulieren(ref DataTable oTable)
         {
-            int menge;
+            decimal menge;
             string hinweis;
 
             foreach (DataRow row in oTable.Rows)
             {
-                menge = row.GetInt("xMenge");
+                menge = row.GetDec("xMenge");
                 // "BDB" and "KBU" bookings are stored as positive amounts but shown as outgoing,
                 // so their sign is flipped.
                 if (row.GetStringTrimmedInUpperCase("blkey").In("BDB", "KBU"))

@@ -15,7 +15,7 @@ namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
     /// The reads of the list and information forms likdan, insnsuch, invkpobs, invkpoia, inmischek, liprlago,
-    /// invkverf, invsstatus, inaelmerk and invkporg, reached through the factory by the name the form's table
+    /// inupsr, invkverf, invsstatus, inaelmerk and invkporg, reached through the factory by the name the form's table
     /// carries and run as LoadTable runs them on the SQL Server stand-in (127.0.0.1:1433, database
     /// mention with 001_pelveRel/sql/schema.sql applied), with the example settings (client 1): the
     /// form's search terms to fSelectRows, or, for a form with search fields, to fGetVirtualTable and
@@ -189,6 +189,25 @@ namespace Enterprise.Tests.pelveRel
 
             // A KBU booking is shown as outgoing.
             Assert.Equal(new[] { "KBU -3.000", "MAN 5.500" }, zeilen);
+        }
+
+        [Fact]
+        public void ShippingInformationOfAnInvoiceTotalsItsPackingRows()
+        {
+            Init();
+            var belnr = Neu();
+            var belid = Wert("INSERT INTO rechkk (bsbeltyp, bsbelnr, bsmankey) VALUES ('F', @p0, @p1); SELECT CAST(SCOPE_IDENTITY() AS int)", belnr, DDman.nAktiverMandant);
+            Sql("INSERT INTO rechkd (bdbelid, bdbeltyp, bdbelnr, bdubelnr) VALUES (@p0, 'F', @p1, 0)", belid, belnr);
+            foreach (var (posnr, stueck) in new[] { (1, 10m), (2, 2m) })
+                Sql("INSERT INTO rechsamm (batyp, babelnr, baposnr, bamankey, bapbeltyp, balfdpaknr, bapakgew, bastueck, baverpein) VALUES ('F', @p0, @p1, @p2, '', 1, 12.5, @p3, 4)", belnr, posnr, DDman.nAktiverMandant, stueck);
+
+            // The terms as inupsr hands them on: the kind of shipment, the document, no packing list.
+            var read = DDFactoryReadSelect.CreateReadSelect("inupsr").fSelectRows("KV", $"F{belnr}", "", "0");
+
+            Assert.True(read.elOk, read.ecMessage);
+            var info = (DataRow)read.fGetDataTable().ExtendedProperties["SendungsInformationen"];
+            // One parcel of 12.5 kg; the parcel count starts at the first parcel number and adds pieces per packing unit (10/4 + 2/4).
+            Assert.Equal("12.5 4 0", $"{info.GetDec("GesGewicht"):0.###} {info.GetDec("Pakete"):0.###} {info.GetInt("Paletten")}");
         }
 
         [Theory]

@@ -34,8 +34,8 @@ namespace pelveRel.DorteRex.DDRForView
         /// <summary>
         /// Every private helper reports success by returning null and failure by returning the
         /// failing result table, so a non-null result here means a query failed.
-        /// Select_Packliste_vsupsdat must run first because it fills tmpBeleg, tmpSend, tmpSendWD
-        /// and tmpRechsamm, which the later steps read.
+        /// Select_Packliste_vsupsdat must run first because it fills tmpBeleg, tmpSend and
+        /// tmpSendWD, which the later steps read.
         /// </summary>
         protected override DDretDataTable fBuildAndSelect()
         {
@@ -491,7 +491,7 @@ namespace pelveRel.DorteRex.DDRForView
                         AND bamankey = {ExeStart.DDman.nAktiverMandant}
                         ";
 
-                        tmpTally = DDRFreeSelect.bSuchToDataTable(xSelectSql);
+                        tmpTally = tmpRechsamm = DDRFreeSelect.bSuchToDataTable(xSelectSql);
 
                         if (tmpTally.elOk && tmpTally.enCount > 0)
                         {

@@ -82,11 +82,10 @@ namespace dnView.ViewModels.Liforms
             {
                 // Builds a form command whose first argument is the quoted document key, type
                 // followed by the number padded by FormatNumberToString(9), then the row's
-                // document id. It reads the lp fields of the row even though the columns shown use
-                // bp names.
+                // document id.
                 var bCommand = "form: bevkanz '"
-                    + SelectedRowView["lpbeltyp"].ToString().Trim()
-                    + $"{((decimal)SelectedRowView["lpbelnr"]).FormatNumberToString(9)}'"
+                    + SelectedRowView["bpbeltyp"].ToString().Trim()
+                    + $"{((int)SelectedRowView["bpbelnr"]).FormatNumberToString(9)}'"
                     + $", {SelectedRowView["bpbelid"]}";
                 // The built command re-enters this method as a string other than "bevkanz", so it
                 // skips this branch. The original "bevkanz" parameter is still passed to the base

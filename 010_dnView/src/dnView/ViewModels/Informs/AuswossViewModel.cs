@@ -109,11 +109,11 @@ namespace dnView.ViewModels.Informs
 		{
 			// The detail button needs a selected row; otherwise nothing happens.
 			if (Table.DataView.Count > 0 && SelectedRowView != null) {
-				if(SelectedRowView.Row.Field<string>("qctrl") == "0" && SelectedRowView.Row.Field<int>("bsbelid") == 0) {
+				if(SelectedRowView.Row.Field<string>("qctrl") == "0" && SelectedRowView.Row.Field<int>("bsbelid") != 0) {
 					// The form command is built from document type and number followed by the
 					// document id, e.g. type "L" and number "100" with id "7" give "form: bevkanz
 					// 'L100',7".
-					base.ButtonCommand_Execute(string.Format("form: bevkanz '{0}{1}',{2}", SelectedRowView["bsbeltyp"], SelectedRowView["lpbelnr"], SelectedRowView["bsbelid"]));
+					base.ButtonCommand_Execute(string.Format("form: bevkanz '{0}{1}',{2}", SelectedRowView["bsbeltyp"], SelectedRowView["bsbelnr"], SelectedRowView["bsbelid"]));
 				}
 			}
 		}

@@ -771,7 +771,7 @@ namespace dnView.ViewModels.Freeforms
                         }
                     }
 
-                    if (returnValue && !string.IsNullOrWhiteSpace(tag.GetString("tdoHerst")) && tag.Field<int>("aranummer") > 0)
+                    if (returnValue && !string.IsNullOrWhiteSpace(tag.GetString("tdoHerst")) && tag.GetInt("aranummer") > 0)
                     {
                         var ret = FreeSelect.fSelect("Herst", tag.GetInt("aranummer").ToString());
                         if (ret.elOk && ret.enCount == 1 && ret.fGetTopOne() is DataRow btn && btn.GetString("arkzselekt").Trim() != tag.GetString("tdoHerst").Trim())

@@ -33,7 +33,7 @@ namespace dnView.ViewModels.Freeforms
 			{
 				new ControlModel("panel", ControlTypeCode.panelGroup,  controls: new List<ControlModel>()
 				{
-					new ControlModel("cb_menus", ControlTypeCode.combobox, Resources._tsg_1710),
+					new ControlModel("cb_menus", ControlTypeCode.CmnCbo, Resources._tsg_1710),
 					new ControlModel("tbKopieren", ControlTypeCode.textbox, Resources._tcbkopierenin),
 					new ControlModel("btnKopieren", ControlTypeCode.button, Caption: Resources._tpbcopy, method: "#KOPIEREN#"),
 					new ControlModel("btnLoeschen", ControlTypeCode.button, Caption: Resources._tpbloesch, method: "#KLOESCHEN#"),

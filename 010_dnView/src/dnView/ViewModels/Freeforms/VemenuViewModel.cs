@@ -23,7 +23,7 @@ namespace dnView.ViewModels.Freeforms
 
             LookupControls = new List<ControlModel>
             {
-                new ControlModel("cb_menus", ControlTypeCode.ComboBox, dnI18n.Properties.Resources._tsg_1710, validate:1, initialOnLoad:1),
+                new ControlModel("cb_menus", ControlTypeCode.CmnCbo, dnI18n.Properties.Resources._tsg_1710, validate:1, initialOnLoad:1),
                 new ControlModel("tbKopieren", caption: dnI18n.Properties.Resources._tcbkopierenin),
                 new ControlModel("btnKopieren", ControlTypeCode.Button, dnI18n.Properties.Resources._tpbcopy, buttonCommandParameter:"#KOPIEREN#"),
             };

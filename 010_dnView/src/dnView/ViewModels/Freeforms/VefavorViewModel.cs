@@ -105,8 +105,8 @@ namespace dnView.ViewModels.Freeforms
 			if (ret.elOk)
 			{
 				var list = ret.fGetList();
-				GetControl("cb_menus", "panel").ValueConverter = new ListZeroIndexConverter();
-				(GetControl("cb_menus", "panel").ValueConverter as ListZeroIndexConverter).ListValues = list.ToArray();
+				GetControl("cb_menus", "panel", true).ValueConverter = new ListZeroIndexConverter();
+				(GetControl("cb_menus", "panel", true).ValueConverter as ListZeroIndexConverter).ListValues = list.ToArray();
 				// Selects the first menu set after each rebuild of the list, including after a
 				// copy or set delete.
 				LookupRow.SetField("cb_menus", 0);

@@ -121,9 +121,9 @@ namespace dnView.ViewModels.Freeforms
             string KopierenZu = LookupRow.Field<string>("tbKopieren");
             if (string.IsNullOrWhiteSpace(KopierenZu))
             {
-                // The caption comes from the "tbKopieren" control inside "panel", so the message
-                // names the field that must be filled.
-                var control = LookupControls.First(p => p.Name == "panel").Controls.First(c => c.Name == "tbKopieren");
+                // The caption comes from the "tbKopieren" lookup control, so the message names the
+                // field that must be filled.
+                var control = LookupControls.First(c => c.Name == "tbKopieren");
                 Dialog.Message = dnI18n.Properties.Resources._t0010_eingabe_ungueltig + " \r\n " + control.Caption;
                 return;
             }
@@ -172,7 +172,7 @@ namespace dnView.ViewModels.Freeforms
             if (mListInit.elOk)
             {
                 var mList = mListInit.fGetList();
-                GetControl("cb_menus", "panel").ValueConverter = new ListZeroIndexConverter("")
+                GetControl("cb_menus", inLookUp: true).ValueConverter = new ListZeroIndexConverter("")
                 {
                     ListValues = mList.ToArray(),
 

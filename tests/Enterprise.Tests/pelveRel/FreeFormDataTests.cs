@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using ExeStart;
+using fenvoBex.Interfaces;
 using global::pelveRel.DDFactory;
 using Xunit;
 using static Enterprise.Tests.pelveRel.Daten;
@@ -9,7 +10,7 @@ using static Enterprise.Tests.pelveRel.Daten;
 namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
-    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest and liefrech on the SQL Server
+    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest, liefrech and vefavor on the SQL Server
     /// stand-in, created through DDFactoryFree as their view models create them and called with the
     /// keys and rows the view models hand over.
     /// </summary>
@@ -168,6 +169,26 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(30, terms.Field<int>("lfnetage"));
             Assert.Equal(1, terms.Field<byte>("lfzbart"));
             Assert.Equal("USD", terms.Field<string>("lfwae").Trim());
+        }
+
+        // vefavor's copy: the area shown (0, the standard favourites) goes into a new area, which
+        // then exists and is listed (VefavorViewModel.KopierenIn_Click, MenueBereichInit).
+        [Fact]
+        public void FavouritesAreCopiedIntoANewArea()
+        {
+            string bereich = NeuerKey("F", 10);
+            var free = DDFactoryFree.Create("vefavor");
+            var lookup = new DataTable();
+            lookup.Columns.Add("cb_menus", typeof(int));
+            var favoriten = free.fSelect("", lookup.Rows.Add(0)).fGetDataTable();
+            favoriten.ExtendedProperties["bereich"] = bereich;
+
+            var saved = free.fSpeichern("", favoriten);
+
+            Assert.True(saved.elOk, saved.ecMessage);
+            Assert.True(free.fSpeichern("K", bereich).elOk);
+            Assert.Contains(bereich, ((IListValueInit<string>)free).GetList("").fGetList());
+            Assert.Equal(6, (int)Wert("SELECT mfvsort FROM vefavor WHERE mfvkz = @p0 AND mfvlink = 'vfps:CRM{kdnummer}'", bereich));
         }
     }
 }

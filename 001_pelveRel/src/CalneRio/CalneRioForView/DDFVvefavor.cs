@@ -125,9 +125,9 @@ namespace pelveRel.CalneRio.CalneRioForView
                 var destination = oTable.ExtendedProperties["bereich"].ToString();
 
                 // This copies the rows into the area named by the "bereich" property and only
-                // appends; existing rows there stay in place. Rows with an empty mtxlink are
-                // skipped, and the sort value comes from mtxsort.
-                foreach (DataRow arow in oTable.AsEnumerable().Where(row => !string.IsNullOrWhiteSpace(row.Field<string>("mtxlink" ))))
+                // appends; existing rows there stay in place. Rows with an empty mfvlink are
+                // skipped, and the sort value comes from mfvsort.
+                foreach (DataRow arow in oTable.AsEnumerable().Where(row => !string.IsNullOrWhiteSpace(row.Field<string>("mfvlink" ))))
                 {
                     aSqlString += string.Format(@"
  INSERT INTO vefavor 
@@ -150,7 +150,7 @@ namespace pelveRel.CalneRio.CalneRioForView
 , SqlFuncString.CharExp(arow.Field<string>("mfvlink"))
 , SqlFuncString.CharExp(arow.Field<string>("mfvtooltip"))
 , arow.Field<byte>("mfvnoaktiv")
-, arow.Field<int>("mtxsort")
+, arow.Field<int>("mfvsort")
 , SqlFuncString.CharExp(arow.Field<string>("mfvpicture"))
 , arow.Field<int>("mfvsepar")
 , SqlFuncString.CharExp(arow.Field<string>("mfvalin"))
@@ -175,7 +175,7 @@ namespace pelveRel.CalneRio.CalneRioForView
 
             if (key == "K") //key = K = Kopie
             {
-                ret = DDRFreeSelect.bSuchVorhanden("vefavor", "mtxkz = " + SqlFuncString.CharExp(parameter[0]));
+                ret = DDRFreeSelect.bSuchVorhanden("vefavor", "mfvkz = " + SqlFuncString.CharExp(parameter[0]));
             }
             else
             {

@@ -142,11 +142,11 @@ namespace dnView.ViewModels.Freeforms
 			var chind = new List<string>()
 			{
 				LookupRow.Field<int>("cb_menus").ToString(),
-				CurrentRow.Field<string>("mtxart"),
-				CurrentRow.Field<string>("mtxlink"),
-				CurrentRow.Field<string>("mtxcaption"),
-				CurrentRow.Field<byte>("mtxnoaktiv").ToString(),
-				CurrentRow.Field<int>("mtxsort").ToString(),
+				CurrentRow.Field<string>("mfvart"),
+				CurrentRow.Field<string>("mfvlink"),
+				CurrentRow.Field<string>("mfvtooltip"),
+				CurrentRow.Field<byte>("mfvnoaktiv").ToString(),
+				CurrentRow.Field<int>("mfvsort").ToString(),
 				CurrentRow.Field<string>("mfvpicture"),
 				CurrentRow.Field<int>("mfvsepar").ToString(),
 				CurrentRow.Field<int>("cb_Alin").ToString(),

@@ -7214,7 +7214,14 @@ GO
 
 -- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemenu.cs:131, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemenu.cs:168, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemenu.cs:171
 CREATE TABLE dbo.vemenu (
-    mnkkz varchar(254) NULL DEFAULT ''
+    mnkkz varchar(254) NULL DEFAULT '',
+    mtxkz varchar(10) NULL DEFAULT '',
+    mtxart varchar(2) NULL DEFAULT '',
+    mtxlink varchar(254) NULL DEFAULT '',
+    mtxcaption varchar(254) NULL DEFAULT '',
+    mtxnoaktiv tinyint NULL DEFAULT 0,
+    mtxsort int NULL DEFAULT 0,
+    xsatzid int NOT NULL IDENTITY(1,1)
 )
 GO
 

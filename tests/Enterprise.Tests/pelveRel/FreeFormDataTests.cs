@@ -10,7 +10,7 @@ using static Enterprise.Tests.pelveRel.Daten;
 namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
-    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest, liefrech and vefavor on the SQL Server
+    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest, liefrech, vefavor and vemenu on the SQL Server
     /// stand-in, created through DDFactoryFree as their view models create them and called with the
     /// keys and rows the view models hand over.
     /// </summary>
@@ -178,9 +178,7 @@ namespace Enterprise.Tests.pelveRel
         {
             string bereich = NeuerKey("F", 10);
             var free = DDFactoryFree.Create("vefavor");
-            var lookup = new DataTable();
-            lookup.Columns.Add("cb_menus", typeof(int));
-            var favoriten = free.fSelect("", lookup.Rows.Add(0)).fGetDataTable();
+            var favoriten = free.fSelect("", Bereich(0)).fGetDataTable();
             favoriten.ExtendedProperties["bereich"] = bereich;
 
             var saved = free.fSpeichern("", favoriten);
@@ -189,6 +187,46 @@ namespace Enterprise.Tests.pelveRel
             Assert.True(free.fSpeichern("K", bereich).elOk);
             Assert.Contains(bereich, ((IListValueInit<string>)free).GetList("").fGetList());
             Assert.Equal(6, (int)Wert("SELECT mfvsort FROM vefavor WHERE mfvkz = @p0 AND mfvlink = 'vfps:CRM{kdnummer}'", bereich));
+        }
+
+        // vemenu opens on area 0: the catalog of the standard menu items, whose columns its table
+        // shows (VemenuViewModel.Init; CreateTable wants the extended properties).
+        [Fact]
+        public void MenuFormOpensOnTheStandardMenuCatalog()
+        {
+            var katalog = DDFactoryFree.Create("vemenu").fSelect("", Bereich(0));
+
+            Assert.True(katalog.elOk, katalog.ecMessage);
+            Assert.Equal(1, katalog.fGetTopOne().Field<int>("xId"));
+            Assert.NotEmpty(katalog.fGetDataTable().ExtendedProperties);
+        }
+
+        // vemenu's copy: an area's entries go into a new area, which then exists, is listed and
+        // loads them (VemenuViewModel.KopierenIn_Click, MenueBereichInit, Table_ColumnChanging).
+        [Fact]
+        public void MenuEntriesAreCopiedIntoANewArea()
+        {
+            string von = NeuerKey("M", 10), nach = NeuerKey("M", 10);
+            Sql("INSERT INTO vemenu (mtxkz, mtxart, mtxlink, mtxcaption, mtxnoaktiv, mtxsort) VALUES (@p0, 'KD', 'vfps:KD{kdnummer}', 'Kunde', 0, 1)", von);
+            var free = DDFactoryFree.Create("vemenu");
+            var bereiche = (IListValueInit<string>)free;
+            var eintraege = free.fSelect("", Bereich(bereiche.GetList("").fGetList().IndexOf(von))).fGetDataTable();
+            eintraege.ExtendedProperties["bereich"] = nach;
+
+            var saved = free.fSpeichern("", eintraege);
+
+            Assert.True(saved.elOk, saved.ecMessage);
+            Assert.True(free.fSpeichern("K", nach).elOk);
+            var kopie = free.fSelect("", Bereich(bereiche.GetList("").fGetList().IndexOf(nach)));
+            Assert.Equal("vfps:KD{kdnummer}", kopie.fGetTopOne().Field<string>("mtxlink").Trim());
+        }
+
+        /// <summary>The lookup row of vefavor and vemenu: the area combo cb_menus at an index.</summary>
+        private static DataRow Bereich(int index)
+        {
+            var lookup = new DataTable();
+            lookup.Columns.Add("cb_menus", typeof(int));
+            return lookup.Rows.Add(index);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace pelveRel.CalneRio.CalneRioForView
          // Position 0 is the leading resource text that GetList puts in front, not a real area, so
          // no area query is built for it.
          if (bereichIndex == 0)
-            aSelect = DDRFreeSelect.bSuchToDataTable("");
+            aSelect = this.InitMenuTable();
          else
          {
             // ElementAt throws if the index is past the end of the list, for example when the
@@ -175,11 +175,11 @@ namespace pelveRel.CalneRio.CalneRioForView
       }
 
       /// <summary>
-      /// Builds the area list for the combo, one entry per distinct mnkkz, sorted by key.
+      /// Builds the area list for the combo, one entry per distinct mtxkz, sorted by key.
       /// </summary>
       public DDretList<string> GetList(string key, params string[] parameter)
       {
-         DDretDataTable aSelect = DDRFreeSelect.bSuchToDataTable("SELECT mnkkz FROM vemenu WITH(NOLOCK) GROUP by mnkkz ORDER by mnkkz");
+         DDretDataTable aSelect = DDRFreeSelect.bSuchToDataTable("SELECT mtxkz FROM vemenu WITH(NOLOCK) GROUP by mtxkz ORDER by mtxkz");
 
          // On failure the previous _bereichKeylist is kept, and the error is passed on in the
          // returned list.
@@ -190,7 +190,7 @@ namespace pelveRel.CalneRio.CalneRioForView
             this._bereichKeylist = new List<string>{ Resources._tsg_354 };
             // Keys are trimmed, so padding spaces from the database are not part of the keys used
             // later in the SQL.
-            this._bereichKeylist.AddRange(aSelect.fGetDataTable().AsEnumerable().Select(x => x.Field<string>("mnkkz").Trim()).ToList());
+            this._bereichKeylist.AddRange(aSelect.fGetDataTable().AsEnumerable().Select(x => x.Field<string>("mtxkz").Trim()).ToList());
 
             return new DDretList<string>(this._bereichKeylist);
          }

@@ -333,7 +333,7 @@ namespace dnView.ViewModels.Freeforms
 			User.CanExport = hacontent;
 
 
-			SetDisablingState(!hamenuset,"btnLoeschen", "panel");
+			SetDisablingState(!hamenuset,"btnLoeschen", "panel", true);
 		}
 
 		protected override 	void CancelCommand_Execute(object parameter)

@@ -33,7 +33,7 @@ namespace dnView.ViewModels.Freeforms
 			{
 				new ControlModel("panel", ControlTypeCode.panelGroup,  controls: new List<ControlModel>()
 				{
-					new ControlModel("cb_menus", ControlTypeCode.combobox, Resources._tsg_1710),
+					new ControlModel("cb_menus", ControlTypeCode.CmnCbo, Resources._tsg_1710),
 					new ControlModel("tbKopieren", ControlTypeCode.textbox, Resources._tcbkopierenin),
 					new ControlModel("btnKopieren", ControlTypeCode.button, Caption: Resources._tpbcopy, method: "#KOPIEREN#"),
 					new ControlModel("btnLoeschen", ControlTypeCode.button, Caption: Resources._tpbloesch, method: "#KLOESCHEN#"),
@@ -105,8 +105,8 @@ namespace dnView.ViewModels.Freeforms
 			if (ret.elOk)
 			{
 				var list = ret.fGetList();
-				GetControl("cb_menus", "panel").ValueConverter = new ListZeroIndexConverter();
-				(GetControl("cb_menus", "panel").ValueConverter as ListZeroIndexConverter).ListValues = list.ToArray();
+				GetControl("cb_menus", "panel", true).ValueConverter = new ListZeroIndexConverter();
+				(GetControl("cb_menus", "panel", true).ValueConverter as ListZeroIndexConverter).ListValues = list.ToArray();
 				// Selects the first menu set after each rebuild of the list, including after a
 				// copy or set delete.
 				LookupRow.SetField("cb_menus", 0);
@@ -142,11 +142,11 @@ namespace dnView.ViewModels.Freeforms
 			var chind = new List<string>()
 			{
 				LookupRow.Field<int>("cb_menus").ToString(),
-				CurrentRow.Field<string>("mtxart"),
-				CurrentRow.Field<string>("mtxlink"),
-				CurrentRow.Field<string>("mtxcaption"),
-				CurrentRow.Field<byte>("mtxnoaktiv").ToString(),
-				CurrentRow.Field<int>("mtxsort").ToString(),
+				CurrentRow.Field<string>("mfvart"),
+				CurrentRow.Field<string>("mfvlink"),
+				CurrentRow.Field<string>("mfvtooltip"),
+				CurrentRow.Field<byte>("mfvnoaktiv").ToString(),
+				CurrentRow.Field<int>("mfvsort").ToString(),
 				CurrentRow.Field<string>("mfvpicture"),
 				CurrentRow.Field<int>("mfvsepar").ToString(),
 				CurrentRow.Field<int>("cb_Alin").ToString(),
@@ -333,7 +333,7 @@ namespace dnView.ViewModels.Freeforms
 			User.CanExport = hacontent;
 
 
-			SetDisablingState(!hamenuset,"btnLoeschen", "panel");
+			SetDisablingState(!hamenuset,"btnLoeschen", "panel", true);
 		}
 
 		protected override 	void CancelCommand_Execute(object parameter)

@@ -5184,6 +5184,8 @@ CREATE TABLE dbo.rechw (
     bwdatum datetime NULL,
     bwwszeit varchar(max) NULL DEFAULT '',
     bwwsname varchar(10) NULL DEFAULT '',
+    bwausr int NULL DEFAULT 0,
+    bwausrtyp varchar(1) NULL DEFAULT '',
     CONSTRAINT PK_rechw PRIMARY KEY (xsatzid)
 )
 GO

@@ -15,7 +15,7 @@ namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
     /// The reads of the list and information forms likdan, insnsuch, invkpobs, invkpoia, inmischek, liprlago,
-    /// inupsr, invkverf, invsstatus, inaelmerk and invkporg, reached through the factory by the name the form's table
+    /// inupsr, invkverf, invsstatus, inaelmerk, invkporg and likdrg, reached through the factory by the name the form's table
     /// carries and run as LoadTable runs them on the SQL Server stand-in (127.0.0.1:1433, database
     /// mention with 001_pelveRel/sql/schema.sql applied), with the example settings (client 1): the
     /// form's search terms to fSelectRows, or, for a form with search fields, to fGetVirtualTable and
@@ -260,6 +260,34 @@ namespace Enterprise.Tests.pelveRel
             var zeilen = Zeilen(DDFactoryReadSelect.CreateReadSelect("inaelmerk").fSelectRows(artikel.ToString(), ""), "kmmkz", "ammwert");
 
             Assert.Equal(expected, string.Join(", ", zeilen.Select(z => merkmale[z.Split(' ')[0]] + " " + z.Split(' ')[1])));
+        }
+
+        [Fact]
+        public void InvoiceLinesOfACustomerForOneDocumentWithTheirReturns()
+        {
+            Init();
+            var kunde = Kunde("Kunde");
+            Sql("IF NOT EXISTS (SELECT * FROM ael WHERE aridnr = 68) BEGIN SET IDENTITY_INSERT ael ON; INSERT INTO ael (aridnr, aranummer) VALUES (68, 'A68'); SET IDENTITY_INSERT ael OFF END");
+            var belnr = 0;
+            foreach (var typ in new[] { "F", "F", "M" })
+            {
+                var nr = Neu();
+                belnr = belnr == 0 ? nr : belnr;
+                var belid = Wert("INSERT INTO rechkk (bsbeltyp, bsbelnr, bskundennr, bsdatum, bsmankey, bsstbear) VALUES (@p0, @p1, @p2, @p3, @p4, 0); SELECT CAST(SCOPE_IDENTITY() AS int)", typ, nr, kunde, new DateTime(2026, 6, 1), DDman.nAktiverMandant);
+                // 68 is the item the read lists; the return (M) gives back one piece of the first invoice's position 1.
+                Sql("INSERT INTO rechkp (bpbelid, bpbeltyp, bpbelnr, bpposnr, bpidnr, bpmankey, bpkundennr, bpgrund, bpstueck, bpvkpreis, bpuposnr) VALUES (@p0, @p1, @p2, 1, @p3, @p4, @p5, @p6, @p7, 12.35, 1)",
+                    belid, typ, nr, typ == "M" ? 0 : 68, DDman.nAktiverMandant, kunde, typ == "M" ? "R" : " ", typ == "M" ? 1 : 3);
+                if (typ == "M")
+                    Sql("INSERT INTO rechw (bwbelid, bwmankey, bwausr, bwausrtyp) VALUES (@p0, @p1, @p2, 'F')", belid, DDman.nAktiverMandant, belnr);
+            }
+            var read = DDFactoryReadSelect.CreateReadSelect("likdrg");
+            // The three parameters as LikdrgViewModel hands them on: the customer, the title's text, the document number.
+            read.fGetVirtualTable(new[] { kunde.ToString(), "Kunde", belnr.ToString() });
+
+            var result = read.fSelectRows(new Dictionary<string, object> { ["DatumAb"] = DBNull.Value });
+
+            Assert.Equal(new[] { $"F {belnr} 1 3.000 1.000" }, Zeilen(result, "bpbeltyp", "bpbelnr", "bpposnr", "bpstueck", "xWerkRg"));
+            Assert.All(new[] { "bpbelid", "bsdatum", "bsgara", "ardez", "arvkdez", "bpvkpreis", "bpwaehrung", "bpmgut", "bsversend", "bszb" }, c => Assert.True(result.fGetDataTable().Columns.Contains(c), c));
         }
 
         [Fact]

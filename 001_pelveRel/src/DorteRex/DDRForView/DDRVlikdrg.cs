@@ -21,7 +21,7 @@ namespace pelveRel.DorteRex.DDRForView {
         /// </summary>
         protected override string fBuildSqlSelect() {
             int elKundenNr = fGetParameterValue<int>(1);
-            dynamic oBelNr = fGetParameterValue<object>(3);
+            dynamic oBelNr = fGetParameterValue<int>(3);
             string ceBelIds = string.Empty;
 
             DateTime dDatumAb;
@@ -37,7 +37,7 @@ namespace pelveRel.DorteRex.DDRForView {
             // xWerkRg and xWerkWa add up quantities of open M and L documents whose reference
             // points to this invoice and position; ISNULL turns no match into 0.
             string ceSel = "\r\n SELECT bpbeltyp, bpbelnr, bpbelid, bsgara, bsdatum, bsversend, bszb, bpstueck, bpmgut, "
-                + "\r\n bpvkpreis, bpwaehrung, bpposnr, ardez, arvkdez, ISNULL((SELECT sum(bpstueck) as xCount"
+                + "\r\n bpvkpreis, bpwaehrung, bpposnr, bpgrund, bpgrundgr, arben as xArben, ardez, arvkdez, ISNULL((SELECT sum(bpstueck) as xCount"
                 + "\r\n FROM rechkk as xWaK WITH(NOLOCK)"
                 + "\r\n INNER JOIN rechkp as xWaP WITH(NOLOCK) ON xWaK.bsbelid = xWaP.bpbelid"
                 + "\r\n INNER JOIN rechw as xWaW WITH(NOLOCK) ON xWaK.bsbelid = xWaW.bwbelid"
@@ -61,7 +61,7 @@ namespace pelveRel.DorteRex.DDRForView {
                 + "\r\n AND xWaK.bsstbear = 0"
                 + "\r\n AND xWaP.bpuposnr = rechkp.bpposnr"
                 + "\r\n ), 0) as xWerkWa,"
-                + "\r\n cast(Null as decimal) as XGESAMMTPREIS --GesammtPreis"
+                + "\r\n cast(0 as decimal) as XGESAMMTPREIS --GesammtPreis"
                 + "\r\n FROM rechkp WITH(NOLOCK)"
                 + "\r\n " + DDTabJoin.InnerJoin_Rechkp_Rechkk
                 + "\r\n " + DDTabJoin.LeftJoin_Rechkp_Ael
@@ -79,7 +79,7 @@ namespace pelveRel.DorteRex.DDRForView {
                 foreach (DataRow oRow in oRt.fGetDataTable().AsEnumerable()) {
                     // Row values are recalculated after the select; for example price 12.345 times
                     // 3 pieces gives 37.04 in XGESAMMTPREIS.
-                    oRow["xWerkRg"] = oRow.Field<string>("xWerkRg") + oRow.Field<string>("xWerkWa");
+                    oRow["xWerkRg"] = oRow.Field<decimal>("xWerkRg") + oRow.Field<decimal>("xWerkWa");
                     oRow["xArben"] = ("+-U".Contains(oRow.Field<string>("bpgrund")) ? ExeStart.DDws._wskompzug.ToString() : string.Empty)
                                    + ("+".Contains(oRow.Field<string>("bpgrundgr")) ? ExeStart.DDws._wskompzug.ToString() : string.Empty)
                                    + oRow.Field<string>("xArben");

@@ -24,8 +24,8 @@ sealed class Scope(Scope parent)
 {
     public Scope Parent = parent;
     public List<Source> Sources = [];
-    /// <summary>The select list's aliases, which ORDER BY may name.</summary>
-    public List<string> OutputNames;
+    /// <summary>The select list's columns, whose names ORDER BY may name.</summary>
+    public List<ColumnInfo> OutputColumns;
 }
 
 /// <summary>The translated query: SQL and result columns.</summary>
@@ -157,7 +157,7 @@ sealed class Translator(Session session)
         var src = new Source { Alias = "__q" };
         foreach (var c in inner.Columns) src.Columns.Add((c.Name, c.Type));
         scope.Sources.Add(src);
-        scope.OutputNames = inner.Columns.Select(c => c.Name).ToList();
+        scope.OutputColumns = inner.Columns;
         string sql = "SELECT * FROM (" + inner.Sql + ") AS \"__q\"" + OrderBy(q.OrderByClause, scope) + Limit(null, q.OffsetClause, scope);
         return new Query(sql, inner.Columns);
     }
@@ -170,10 +170,9 @@ sealed class Translator(Session session)
         {
             string sql;
             if (e.Expression is IntegerLiteral) sql = e.Expression is IntegerLiteral i ? i.Value : "";
-            else if (e.Expression is ColumnReferenceExpression c && c.MultiPartIdentifier?.Identifiers.Count == 1 && scope.OutputNames != null
-                     && scope.OutputNames.Any(n => n.Equals(c.MultiPartIdentifier.Identifiers[0].Value, StringComparison.OrdinalIgnoreCase))
-                     && !scope.Sources.Any(s => s.Columns.Any(col => col.Name.Equals(c.MultiPartIdentifier.Identifiers[0].Value, StringComparison.OrdinalIgnoreCase))))
-                sql = Quote(c.MultiPartIdentifier.Identifiers[0].Value);
+            else if (e.Expression is ColumnReferenceExpression c && c.MultiPartIdentifier?.Identifiers.Count == 1
+                     && scope.OutputColumns?.Where(n => n.Name.Equals(c.MultiPartIdentifier.Identifiers[0].Value, StringComparison.OrdinalIgnoreCase)).ToList() is [var output])
+                sql = Quote(output.Name) + (TypeText.IsString(output.Type) ? " COLLATE TSQL" : "");
             else
             {
                 var x = Expr(e.Expression, scope);
@@ -249,7 +248,7 @@ sealed class Translator(Session session)
                     throw Unsupported(element);
             }
         }
-        scope.OutputNames = columns.Select(c => c.Name).ToList();
+        scope.OutputColumns = columns;
         var sql = new StringBuilder("SELECT ");
         if (s.UniqueRowFilter == UniqueRowFilter.Distinct) sql.Append("DISTINCT ");
         sql.Append(string.Join(", ", items)).Append(from);
@@ -543,6 +542,7 @@ sealed class Translator(Session session)
                 type = TypeText.Decimal(p, s);
             }
         }
+        if (op == BinaryExpressionType.BitwiseXor) return new X($"(({l} | {r}) - ({l} & {r}))", type);
         string sqlOp = op switch
         {
             BinaryExpressionType.Add => "+", BinaryExpressionType.Subtract => "-", BinaryExpressionType.Multiply => "*",

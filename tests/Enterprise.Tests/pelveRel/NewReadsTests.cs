@@ -15,7 +15,7 @@ namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
     /// The reads of the list and information forms likdan, insnsuch, invkpobs, invkpoia, inmischek, liprlago,
-    /// inupsr, invkverf, invsstatus, inaelmerk, invkporg and likdrg, reached through the factory by the name the form's table
+    /// inupsr, invkverf, invsstatus, inaelmerk, invkporg, likdrg and livkposmark, of the search bsvkkopf and of the table form tabeigbest, reached through the factory by the name the form's table
     /// carries and run as LoadTable runs them on the SQL Server stand-in (127.0.0.1:1433, database
     /// mention with 001_pelveRel/sql/schema.sql applied), with the example settings (client 1): the
     /// form's search terms to fSelectRows, or, for a form with search fields, to fGetVirtualTable and
@@ -310,6 +310,22 @@ namespace Enterprise.Tests.pelveRel
 
             Assert.Equal(new[] { "B 3.000", "EK 7.000", "A 7.000" }, zeilen);
             Assert.Equal(termin, read.ZusatzWert);
+        }
+
+        [Fact]
+        public void OwnPostingsOfTheItemTheTableFormOpensFor()
+        {
+            Init();
+            int artikel = Artikel(), anderer = Artikel(), einheit = Neu();
+            // The list shows each item's unit (kome), so the items get one.
+            Sql("INSERT INTO kome (komnummer, kommankey, komabk) VALUES (@p0, @p1, 'Stk'); UPDATE ael SET arme = @p0 WHERE aridnr IN (@p2, @p3)", einheit, DDman.nMengenEinheiten, artikel, anderer);
+            foreach (var idnr in new[] { artikel, anderer })
+                Sql("INSERT INTO eigbest (ebidnr, ebdatum, ebmenge, ebmankey) VALUES (@p0, @p1, 2, @p2)", idnr, new DateTime(2026, 7, 1), DDman.nAktiverMandant);
+
+            // The filter as TabEigbestViewModel builds it: the item's id.
+            var zeilen = Zeilen(DDFactoryRead.CreateRead("eigbest", artikel.ToString(), "").fSelectAll("", false), "ebidnr");
+
+            Assert.Equal(new[] { artikel.ToString() }, zeilen);
         }
     }
 }

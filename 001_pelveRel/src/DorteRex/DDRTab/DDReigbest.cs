@@ -11,6 +11,9 @@ namespace pelveRel.DorteRex.DDRTab
     //Bestellung (Access:eigbestff2) bzw. Kostenstelle
     internal sealed class DDReigbest : DDR000
     {
+        // The factory applies the article filter through the write class it hands to fInit.
+        public DDReigbest(string cFilterWert) : this() { }
+
         public DDReigbest()
             : base("")
         {

@@ -7,6 +7,9 @@ namespace pelveRel.DorteRex.DDRTab
     /// </summary>
     internal sealed class DDRtestbest : DDR000
     {
+        // The factory applies the article filter through the write class it hands to fInit.
+        public DDRtestbest(string cFilterWert) : this() { }
+
         public DDRtestbest()
             : base("", "", "")
         {

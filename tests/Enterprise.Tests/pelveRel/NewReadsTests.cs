@@ -327,5 +327,22 @@ namespace Enterprise.Tests.pelveRel
 
             Assert.Equal(new[] { artikel.ToString() }, zeilen);
         }
+
+        [Fact]
+        public void MarkableLinesOfADocumentHandedOnAsXml()
+        {
+            Init();
+            var artikel = Artikel();
+            var kategorie = NeuerKey("K", 10);
+            Sql("INSERT INTO aelka (kkidnr, kklfdnr, kkkat) VALUES (@p0, 0, @p1)", artikel, kategorie);
+            string Zeile(int posnr, string stueck) => $"<curpos><bpposnr>{posnr}</bpposnr><bpidnr>{artikel}</bpidnr><bplager>L1</bplager><bpstueck>{stueck}</bpstueck><bpvkpreis>12.50</bpvkpreis>"
+                + "<bpzusben></bpzusben><arben>Schraube</arben><artyp>A</artyp><aranummer>A-1</aranummer><bpzuspos></bpzuspos><xlfdnr>0</xlfdnr><bpaltern>1</bpaltern>"
+                + "<posmark>false</posmark><xxmlael></xxmlael><xArKat></xArKat><aolago1></aolago1></curpos>";
+
+            // The lines as LivkposmarkViewModel hands them on: the XML as the first term, FilterValue2 empty.
+            var zeilen = Zeilen(DDFactoryReadSelect.CreateReadSelect("livkposmark").fSelectRows($"<VFPData>{Zeile(1, "2")}{Zeile(2, "1.500")}</VFPData>", ""), "bpposnr", "xPosition", "xGesammtpreis", "xArKat");
+
+            Assert.Equal(new[] { $"1 A 25.00 {kategorie}", $"2 A 18.75 {kategorie}" }, zeilen);
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace pelveRel.DorteRex.DDRForView
 
                 cInForm.DataTable.Update(row => { row["xArKat"] = ""; row["aolago1"] = ""; });
 
-                string xTmpIn = cInForm.DataTable.ToInList("bpidnr", row => row.Field<int>("bpidnr") > 0);
+                string xTmpIn = cInForm.DataTable.ToInList("bpidnr", row => row.GetInt("bpidnr") > 0);
 
                 string cSql = string.Format(@"
  SELECT kkidnr,
@@ -51,7 +51,7 @@ namespace pelveRel.DorteRex.DDRForView
                 if (tmpKat.elOk && tmpKat.enCount > 0)
                 {
                     var qryKat = from rowTmpKat in tmpKat.DataTable.AsEnumerable()
-                                 join rowcInForm in cInForm.DataTable.AsEnumerable() on rowTmpKat.Field<int>("kkidnr") equals rowcInForm.Field<int>("bpidnr")
+                                 join rowcInForm in cInForm.DataTable.AsEnumerable() on rowTmpKat.Field<int>("kkidnr") equals rowcInForm.GetInt("bpidnr")
                                  select new { rowTmpKat, rowcInForm };
 
                     foreach (var x in qryKat)
@@ -88,7 +88,7 @@ namespace pelveRel.DorteRex.DDRForView
                         var qryLag = from rowTmpLag in tmpLag.DataTable.AsEnumerable()
                                      join rowcInForm in cInForm.DataTable.AsEnumerable()
                                      on new { Idnr = rowTmpLag.Field<int>("aoidnr"), Lager = rowTmpLag.Field<string>("aolager") }
-                                     equals new { Idnr = rowcInForm.Field<int>("bpidnr"), Lager = rowcInForm.Field<string>("bplager") }
+                                     equals new { Idnr = rowcInForm.GetInt("bpidnr"), Lager = rowcInForm.Field<string>("bplager") }
                                      select new { rowTmpLag, rowcInForm };
 
                         foreach (var x in qryLag)
@@ -121,11 +121,11 @@ namespace pelveRel.DorteRex.DDRForView
                 {
                     row["xArben"] = (string.IsNullOrWhiteSpace(row.Field<string>("bpzusben"))) ? row.Field<string>("arben") : row.Field<string>("bpzusben");
                     //Gesammtpreis
-                    row["xGesammtpreis"] = Math.Round(row.Field<decimal>("bpvkpreis") * row.Field<decimal>("bpstueck"), decimals: 2, mode: MidpointRounding.AwayFromZero);
+                    row["xGesammtpreis"] = Math.Round(row.GetDec("bpvkpreis") * row.GetDec("bpstueck"), decimals: 2, mode: MidpointRounding.AwayFromZero);
                     // artyp + aranummer
                     row["xArtyparaNummer"] = row.Field<string>("artyp") + row.Field<string>("aranummer");
                     // feld mit Zusposition ersetzen
-                    row["xPosition"] = !string.IsNullOrWhiteSpace(row.Field<string>("bpzuspos")) ? row.Field<string>("bpzuspos") : row.Field<int>("xlfdnr") != 0 ? row.Field<int>("xlfdnr").ToString() : " AO".Substring(row.Field<int>("bpaltern"), 1);
+                    row["xPosition"] = !string.IsNullOrWhiteSpace(row.Field<string>("bpzuspos")) ? row.Field<string>("bpzuspos") : row.GetInt("xlfdnr") != 0 ? row.GetInt("xlfdnr").ToString() : " AO".Substring(row.GetInt("bpaltern"), 1);
 
                     row["xselect"] = row.Field<bool>("posmark");
 
@@ -163,7 +163,7 @@ namespace pelveRel.DorteRex.DDRForView
 
                     if (decimal.TryParse(FuncString.XmlGetElem(_xGewUm, "argewicht").Result, System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out decimal outGew))
                     {
-                        row["xMarkGewicht"] = Math.Round(outGew * row.Field<decimal>("bpstueck"), decimals: 2, mode: MidpointRounding.AwayFromZero);
+                        row["xMarkGewicht"] = Math.Round(outGew * row.GetDec("bpstueck"), decimals: 2, mode: MidpointRounding.AwayFromZero);
                     }
                 }
             }

@@ -329,6 +329,23 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void SalesDocumentSearchByItemListsTheDocumentsOfItsLines()
+        {
+            Init();
+            var artikel = Artikel();
+            var belnr = Beleg("rechkk", "F", Kunde("Kunde"), new DateTime(2026, 7, 1), artikel);
+            // The search shows the stock of the line's store.
+            Sql("INSERT INTO aellager (mlidnr, mllager, mlmankey) VALUES (@p0, '', @p1)", artikel, DDman.nAktiverMandant);
+
+            // As the search form bsvkkopf opened from the sales form: its structure, then the search by item.
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            var read = DDFactoryReadSelect.CreateReadSelect("bsvkkopf");
+            read.fGetVirtualTable(new[] { "_avBelegArt", "BSVK" });
+
+            Assert.Equal(new[] { belnr.ToString() }, Zeilen(read.fSelectRows(new Dictionary<string, object> { ["cb_Beleg"] = false, ["tmanummer"] = artikel }), "bsbelnr"));
+        }
+
+        [Fact]
         public void MarkableLinesOfADocumentHandedOnAsXml()
         {
             Init();

@@ -667,7 +667,7 @@ namespace pelveRel.DorteRex.DDRForView
                         // Ael-Table
                         kopfTabelle = "ael";
 
-                        unionTab = "ael WITH(NOLOCK) " + DDTabJoin.LeftJoin_Bestkp_Ael.Replace("ael", tabelleP) + " " + joinLager + " " + DDTabJoin.LeftJoin_Bestkp_Bestkk.Replace("bestkk", tabelle) + joinKopfKunden;
+                        unionTab = "ael WITH(NOLOCK) " + DDTabJoin.LeftJoin_Bestkp_Ael.Replace("ael", tabelleP) + " " + joinLager + " " + DDTabJoin.LeftJoin_Bestkp_Bestkk.Replace("bestkk", tabelle) + " " + joinKopfKunden;
 
                         lScEins = true;
                     }
@@ -689,14 +689,14 @@ namespace pelveRel.DorteRex.DDRForView
                         // Aelka-Table
                         kopfTabelle = "aelka";
 
-                        unionTab = "aelka WITH(NOLOCK)" + DDTabJoin.LeftJoin_Ael_Aelka.Replace("aelka", "ael") + " " + DDTabJoin.LeftJoin_Bestkp_Ael.Replace("ael", tabelleP) + " " + joinLager + " " + DDTabJoin.LeftJoin_Bestkp_Bestkk.Replace("bestkk", tabelle) + joinKopfKunden;
+                        unionTab = "aelka WITH(NOLOCK)" + DDTabJoin.LeftJoin_Ael_Aelka.Replace("aelka", "ael") + " " + DDTabJoin.LeftJoin_Bestkp_Ael.Replace("ael", tabelleP) + " " + joinLager + " " + DDTabJoin.LeftJoin_Bestkp_Bestkk.Replace("bestkk", tabelle) + " " + joinKopfKunden;
 
                         if (!lSql1Statt2)
                         {
                             if (!String.IsNullOrWhiteSpace(tabelle2))
                             {
                                 // Join fürs UNION
-                                unionTabRecheKp = "aelka WITH(NOLOCK)" + DDTabJoin.LeftJoin_Ael_Aelka.Replace("aelka", "ael") + " " + DDTabJoin.LeftJoin_Bestkp_Ael.Replace("ael", tabelle2P) + " " + joinLager + " " + DDTabJoin.LeftJoin_Bestkp_Bestkk.Replace("bestkk", tabelle2) + joinKopfKunden;
+                                unionTabRecheKp = "aelka WITH(NOLOCK)" + DDTabJoin.LeftJoin_Ael_Aelka.Replace("aelka", "ael") + " " + DDTabJoin.LeftJoin_Bestkp_Ael.Replace("ael", tabelle2P) + " " + joinLager + " " + DDTabJoin.LeftJoin_Bestkp_Bestkk.Replace("bestkk", tabelle2) + " " + joinKopfKunden;
                             }
                         }
                     }
@@ -705,14 +705,14 @@ namespace pelveRel.DorteRex.DDRForView
                         // Ael-Table
                         kopfTabelle = "ael";
 
-                        unionTab = "ael WITH(NOLOCK)" + DDTabJoin.LeftJoin_Ael_Aelka + " " + DDTabJoin.LeftJoin_Bestkp_Ael.Replace("ael", tabelleP) + " " + joinLager + " " + DDTabJoin.LeftJoin_Bestkp_Bestkk.Replace("bestkk", tabelle) + joinKopfKunden;
+                        unionTab = "ael WITH(NOLOCK)" + DDTabJoin.LeftJoin_Ael_Aelka + " " + DDTabJoin.LeftJoin_Bestkp_Ael.Replace("ael", tabelleP) + " " + joinLager + " " + DDTabJoin.LeftJoin_Bestkp_Bestkk.Replace("bestkk", tabelle) + " " + joinKopfKunden;
 
                         if (!lSql1Statt2)
                         {
                             if (!String.IsNullOrWhiteSpace(tabelle2))
                             {
                                 // Join fürs UNION
-                                unionTabRecheKp = "ael WITH(NOLOCK)" + DDTabJoin.LeftJoin_Ael_Aelka + " " + DDTabJoin.LeftJoin_Bestkp_Ael.Replace("ael", tabelle2P) + " " + joinLager + " " + DDTabJoin.LeftJoin_Bestkp_Bestkk.Replace("bestkk", tabelle2) + joinKopfKunden;
+                                unionTabRecheKp = "ael WITH(NOLOCK)" + DDTabJoin.LeftJoin_Ael_Aelka + " " + DDTabJoin.LeftJoin_Bestkp_Ael.Replace("ael", tabelle2P) + " " + joinLager + " " + DDTabJoin.LeftJoin_Bestkp_Bestkk.Replace("bestkk", tabelle2) + " " + joinKopfKunden;
                             }
                         }
                     }

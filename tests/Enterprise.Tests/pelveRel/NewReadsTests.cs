@@ -15,7 +15,7 @@ namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
     /// The reads of the list and information forms likdan, insnsuch, invkpobs, invkpoia, inmischek, liprlago,
-    /// inupsr, invkverf, invsstatus, inaelmerk, invkporg and likdrg, reached through the factory by the name the form's table
+    /// inupsr, invkverf, invsstatus, inaelmerk, invkporg, likdrg and livkposmark, of the search bsvkkopf and of the table form tabeigbest, reached through the factory by the name the form's table
     /// carries and run as LoadTable runs them on the SQL Server stand-in (127.0.0.1:1433, database
     /// mention with 001_pelveRel/sql/schema.sql applied), with the example settings (client 1): the
     /// form's search terms to fSelectRows, or, for a form with search fields, to fGetVirtualTable and
@@ -310,6 +310,56 @@ namespace Enterprise.Tests.pelveRel
 
             Assert.Equal(new[] { "B 3.000", "EK 7.000", "A 7.000" }, zeilen);
             Assert.Equal(termin, read.ZusatzWert);
+        }
+
+        [Fact]
+        public void OwnPostingsOfTheItemTheTableFormOpensFor()
+        {
+            Init();
+            int artikel = Artikel(), anderer = Artikel(), einheit = Neu();
+            // The list shows each item's unit (kome), so the items get one.
+            Sql("INSERT INTO kome (komnummer, kommankey, komabk) VALUES (@p0, @p1, 'Stk'); UPDATE ael SET arme = @p0 WHERE aridnr IN (@p2, @p3)", einheit, DDman.nMengenEinheiten, artikel, anderer);
+            foreach (var idnr in new[] { artikel, anderer })
+                Sql("INSERT INTO eigbest (ebidnr, ebdatum, ebmenge, ebmankey) VALUES (@p0, @p1, 2, @p2)", idnr, new DateTime(2026, 7, 1), DDman.nAktiverMandant);
+
+            // The filter as TabEigbestViewModel builds it: the item's id.
+            var zeilen = Zeilen(DDFactoryRead.CreateRead("eigbest", artikel.ToString(), "").fSelectAll("", false), "ebidnr");
+
+            Assert.Equal(new[] { artikel.ToString() }, zeilen);
+        }
+
+        [Fact]
+        public void SalesDocumentSearchByItemListsTheDocumentsOfItsLines()
+        {
+            Init();
+            var artikel = Artikel();
+            var belnr = Beleg("rechkk", "F", Kunde("Kunde"), new DateTime(2026, 7, 1), artikel);
+            // The search shows the stock of the line's store.
+            Sql("INSERT INTO aellager (mlidnr, mllager, mlmankey) VALUES (@p0, '', @p1)", artikel, DDman.nAktiverMandant);
+
+            // As the search form bsvkkopf opened from the sales form: its structure, then the search by item.
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            var read = DDFactoryReadSelect.CreateReadSelect("bsvkkopf");
+            read.fGetVirtualTable(new[] { "_avBelegArt", "BSVK" });
+
+            Assert.Equal(new[] { belnr.ToString() }, Zeilen(read.fSelectRows(new Dictionary<string, object> { ["cb_Beleg"] = false, ["tmanummer"] = artikel }), "bsbelnr"));
+        }
+
+        [Fact]
+        public void MarkableLinesOfADocumentHandedOnAsXml()
+        {
+            Init();
+            var artikel = Artikel();
+            var kategorie = NeuerKey("K", 10);
+            Sql("INSERT INTO aelka (kkidnr, kklfdnr, kkkat) VALUES (@p0, 0, @p1)", artikel, kategorie);
+            string Zeile(int posnr, string stueck) => $"<curpos><bpposnr>{posnr}</bpposnr><bpidnr>{artikel}</bpidnr><bplager>L1</bplager><bpstueck>{stueck}</bpstueck><bpvkpreis>12.50</bpvkpreis>"
+                + "<bpzusben></bpzusben><arben>Schraube</arben><artyp>A</artyp><aranummer>A-1</aranummer><bpzuspos></bpzuspos><xlfdnr>0</xlfdnr><bpaltern>1</bpaltern>"
+                + "<posmark>false</posmark><xxmlael></xxmlael><xArKat></xArKat><aolago1></aolago1></curpos>";
+
+            // The lines as LivkposmarkViewModel hands them on: the XML as the first term, FilterValue2 empty.
+            var zeilen = Zeilen(DDFactoryReadSelect.CreateReadSelect("livkposmark").fSelectRows($"<VFPData>{Zeile(1, "2")}{Zeile(2, "1.500")}</VFPData>", ""), "bpposnr", "xPosition", "xGesammtpreis", "xArKat");
+
+            Assert.Equal(new[] { $"1 A 25.00 {kategorie}", $"2 A 18.75 {kategorie}" }, zeilen);
         }
     }
 }

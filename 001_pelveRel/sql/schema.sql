@@ -774,7 +774,7 @@ CREATE TABLE dbo.bestaa (
 )
 GO
 
--- writer DDWbestkk (001_pelveRel/src/DDWrite/DDWTab/DDWbestkk.cs:13); entity LaufenderKundenVorgang (004_garraTro/src/Models/Mention/LaufenderKundenVorgang.cs:10)
+-- writer DDWbestkk (001_pelveRel/src/DDWrite/DDWTab/DDWbestkk.cs:13); entity LaufenderKundenVorgang (004_garraTro/src/Models/Mention/LaufenderKundenVorgang.cs:10); bstermstart, bstermfertig, bstermversand, bslangfrbem from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVbsvkkopf.cs:896
 CREATE TABLE dbo.bestkk (
     bsbelid int NOT NULL IDENTITY(1,1),
     bsbeltyp varchar(1) NULL DEFAULT '',
@@ -1008,6 +1008,10 @@ CREATE TABLE dbo.bestkk (
     bsintkostm numeric(9,2) NULL DEFAULT 0,
     bsintkostu numeric(9,2) NULL DEFAULT 0,
     bsstornkz varchar(10) NULL DEFAULT '',
+    bstermstart datetime NULL,
+    bstermfertig datetime NULL,
+    bstermversand datetime NULL,
+    bslangfrbem varchar(254) NULL DEFAULT '',
     CONSTRAINT PK_bestkk PRIMARY KEY (bsbelid)
 )
 GO
@@ -4717,7 +4721,7 @@ CREATE TABLE dbo.rechkd (
 )
 GO
 
--- writer DDWrechkk (001_pelveRel/src/DDWrite/DDWTab/DDWrechkk.cs:14); entity Rechnung (004_garraTro/src/Models/Mention/Rechnung.cs:9)
+-- writer DDWrechkk (001_pelveRel/src/DDWrite/DDWTab/DDWrechkk.cs:14); entity Rechnung (004_garraTro/src/Models/Mention/Rechnung.cs:9); bstermstart, bstermfertig, bstermversand, bslangfrbem from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVbsvkkopf.cs:896
 CREATE TABLE dbo.rechkk (
     bsbelid int NOT NULL IDENTITY(1,1),
     bsbeltyp varchar(1) NULL DEFAULT '',
@@ -4952,6 +4956,10 @@ CREATE TABLE dbo.rechkk (
     bsintkostu numeric(9,2) NULL DEFAULT 0,
     bsstornkz varchar(10) NULL DEFAULT '',
     bsustfernvk tinyint NULL DEFAULT 0,
+    bstermstart datetime NULL,
+    bstermfertig datetime NULL,
+    bstermversand datetime NULL,
+    bslangfrbem varchar(254) NULL DEFAULT '',
     CONSTRAINT PK_rechkk PRIMARY KEY (bsbelid)
 )
 GO

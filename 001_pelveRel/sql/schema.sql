@@ -629,12 +629,18 @@ CREATE TABLE dbo.aellago (
 )
 GO
 
--- writer DDWaellief (001_pelveRel/src/DDWrite/DDWTab/DDWaellief.cs:10); albestnr from the statements at 001_pelveRel/src/BfEk.6.cs:125, 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:497
+-- writer DDWaellief (001_pelveRel/src/DDWrite/DDWTab/DDWaellief.cs:10); albestnr from the statements at 001_pelveRel/src/BfEk.6.cs:125, 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:497; the others from those at 001_pelveRel/src/DorteRex/DDRForView/DDRVekkouebers.cs:94, 001_pelveRel/src/BfEk.2.cs:235, 001_pelveRel/src/CalneRio/CalneRioForView/CalneRioForView.General.cs:385
 CREATE TABLE dbo.aellief (
     alidnr int NOT NULL DEFAULT 0,
     allnummer int NOT NULL DEFAULT 0,
     almankey int NOT NULL DEFAULT 0,
     albestnr varchar(40) NULL DEFAULT '',
+    aldatum datetime NULL,
+    alekpreis numeric(15,2) NULL DEFAULT 0,
+    alwaehrung varchar(4) NULL DEFAULT '',
+    alzollproz numeric(9,2) NULL DEFAULT 0,
+    alfrachtpr numeric(9,2) NULL DEFAULT 0,
+    updtime datetime NULL DEFAULT GETDATE(),
     CONSTRAINT PK_aellief PRIMARY KEY (alidnr, allnummer, almankey)
 )
 GO
@@ -4980,7 +4986,7 @@ CREATE TABLE dbo.rechkkmwst (
 )
 GO
 
--- writer DDWrechkp (001_pelveRel/src/DDWrite/DDWTab/DDWrechkp.cs:14); entity RechnungsPosition (004_garraTro/src/Models/Mention/RechnungsPosition.cs:19)
+-- writer DDWrechkp (001_pelveRel/src/DDWrite/DDWTab/DDWrechkp.cs:14); entity RechnungsPosition (004_garraTro/src/Models/Mention/RechnungsPosition.cs:19); bpsellout, bpsiprojxml from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVekdiffek2ek.cs:89
 CREATE TABLE dbo.rechkp (
     xsatzid int NOT NULL IDENTITY(1,1),
     bpbeltyp varchar(1) NULL DEFAULT '',
@@ -5102,6 +5108,8 @@ CREATE TABLE dbo.rechkp (
     bplifergnr int NULL DEFAULT 0,
     bplifergpos int NULL DEFAULT 0,
     bpparpro int NULL DEFAULT 0,
+    bpsellout numeric(15,2) NULL DEFAULT 0,
+    bpsiprojxml varchar(max) NULL DEFAULT '',
     CONSTRAINT PK_rechkp PRIMARY KEY (xsatzid)
 )
 GO
@@ -7002,8 +7010,14 @@ GO
 
 -- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVinerrcon.cs:21, 001_pelveRel/src/DorteRex/DDRForView/DDRVliinerrcon.cs:14
 CREATE TABLE dbo.prerrconn (
+    xsatzid int NOT NULL IDENTITY(1,1),
+    pecapp varchar(254) NULL DEFAULT '',
     pecart varchar(254) NULL DEFAULT '',
-    pecttime datetime NULL
+    pecmodul varchar(254) NULL DEFAULT '',
+    pecrechner varchar(254) NULL DEFAULT '',
+    pecttime datetime NULL,
+    pecuser varchar(254) NULL DEFAULT '',
+    CONSTRAINT PK_prerrconn PRIMARY KEY (xsatzid)
 )
 GO
 
@@ -7264,6 +7278,13 @@ GO
 -- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:383
 CREATE TABLE dbo.vevela (
     vllager varchar(254) NULL DEFAULT ''
+)
+GO
+
+-- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVvkwaehlen.cs:59
+CREATE TABLE dbo.vevevk (
+    vvkenn1 varbinary(255) NULL,
+    vvpid int NULL DEFAULT 0
 )
 GO
 

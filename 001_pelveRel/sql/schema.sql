@@ -132,7 +132,7 @@ CREATE TABLE dbo.adresspa (
     pafrfeld1 int NULL DEFAULT 0,
     pafrfeld2 int NULL DEFAULT 0,
     paerin int NULL DEFAULT 0,
-    paokennwrt varbinary(254) NULL,
+    paokennwrt varbinary(254) NULL DEFAULT 0x,
     pafremdid int NULL DEFAULT 0,
     palimit numeric(15,2) NULL DEFAULT 0,
     pazemail varchar(100) NULL DEFAULT '',
@@ -5821,11 +5821,11 @@ CREATE TABLE dbo.vevezb (
     vymain varchar(254) NULL DEFAULT '',
     vyfina varchar(254) NULL DEFAULT '',
     xsatzid int NOT NULL IDENTITY(1,1),
-    vykenn1 varbinary(255) NULL,
-    vykenn2 varbinary(255) NULL,
-    vykenn3 varbinary(255) NULL,
-    vykenn4 varbinary(255) NULL,
-    vykenn5 varbinary(255) NULL,
+    vykenn1 varbinary(255) NULL DEFAULT 0x,
+    vykenn2 varbinary(255) NULL DEFAULT 0x,
+    vykenn3 varbinary(255) NULL DEFAULT 0x,
+    vykenn4 varbinary(255) NULL DEFAULT 0x,
+    vykenn5 varbinary(255) NULL DEFAULT 0x,
     CONSTRAINT PK_vevezb PRIMARY KEY (xsatzid)
 )
 GO

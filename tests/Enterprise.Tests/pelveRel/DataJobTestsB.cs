@@ -467,5 +467,35 @@ namespace Enterprise.Tests.pelveRel
         }
 
         #endregion
+
+        #region approval contacts
+
+        [Fact]
+        public void ContactOfANewAddressIsListedForApproval()
+        {
+            Init();
+            // A new address as the master-data writer saves it, with its first contact (palfdnr 1).
+            var adresse = DDFactoryRead.CreateRead("adressen").fSelectLeer().fGetDataTable().Rows.Add();
+            adresse["adname2"] = "Freigabe GmbH";
+            var tran = new BfSqlWrite("oTran");
+            Assert.True(tran.bConnect().elOk);
+            Assert.True(tran.bTranBegin().elOk);
+            var adnummer = ((global::pelveRel.DDWrite.DDWTab.DDWadressen)DDFactoryWrite.CreateWrite("adressen")).fInsertAdressStammUndGetIdentity(tran, adresse);
+            Assert.True(adnummer.enIntValue > 0, adnummer.ecMessage);
+            Assert.True(tran.bTranCommit().elOk);
+            tran.bDisConnect();
+            var kunde = Neu();
+            Sql("INSERT INTO kunden (kdnummer, kdmankey, kdadnummer) VALUES (@p0, @p1, @p2)", kunde, DDman.nKunden, adnummer.enIntValue);
+
+            var liste = DDFactoryReadSelect.CreateReadSelect("lifreigabeap").fSelectRows(kunde.ToString(), "");
+
+            Assert.True(liste.elOk, liste.ecMessage);
+            var kontakt = Assert.Single(liste.fGetDataTable().AsEnumerable());
+            Assert.Equal("KD", kontakt.Field<string>("xTyp"));
+            Assert.Equal(adnummer.enIntValue, kontakt.Field<int>("panummer"));
+            Assert.Equal(1, kontakt.Field<int>("palfdnr"));
+        }
+
+        #endregion
     }
 }

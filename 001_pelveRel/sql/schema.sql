@@ -5258,7 +5258,7 @@ CREATE TABLE dbo.serien (
 )
 GO
 
--- writer DDWserqual (001_pelveRel/src/DDWrite/DDWTab/DDWserqual.cs:13)
+-- writer DDWserqual (001_pelveRel/src/DDWrite/DDWTab/DDWserqual.cs:13); cqbeltyp, cqbelnr and cqlpid as 001_pelveRel/src/DorteRex/DDRForView/DDRVinchanzqual.cs reads them
 CREATE TABLE dbo.serqual (
     cqidnr int NULL DEFAULT 0,
     cqcharge varchar(40) NULL DEFAULT '',
@@ -5269,6 +5269,9 @@ CREATE TABLE dbo.serqual (
     xtime datetime NULL,
     xuser varchar(40) NULL DEFAULT '',
     xsatzid int NOT NULL IDENTITY(1,1),
+    cqbeltyp varchar(1) NULL DEFAULT '',
+    cqbelnr int NULL DEFAULT 0,
+    cqlpid int NULL DEFAULT 0,
     CONSTRAINT PK_serqual PRIMARY KEY (xsatzid)
 )
 GO
@@ -7259,16 +7262,18 @@ CREATE TABLE dbo.vevela (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.2.cs:820, 001_pelveRel/src/DorteRex/DDRForView/DDRVinchanzqual.cs:56
+-- inferred from the statements at 001_pelveRel/src/BfEk.2.cs:820, 001_pelveRel/src/DorteRex/DDRForView/DDRVinchanzqual.cs:56; the values, processor and stamp typed as serqual's, which the read shows in the same columns
 CREATE TABLE dbo.webestqk (
-    lqbea varchar(254) NULL DEFAULT '',
+    lqbea int NULL DEFAULT 0,
     lqbelid int NULL DEFAULT 0,
     lqbez varchar(254) NULL DEFAULT '',
     lqid int NULL DEFAULT 0,
     lqidnr int NULL DEFAULT 0,
     lqlpid int NULL DEFAULT 0,
     lqposnr int NULL DEFAULT 0,
-    lqwert numeric(15,3) NULL DEFAULT 0
+    lqwert varchar(100) NULL DEFAULT '',
+    xtime datetime NULL,
+    xuser varchar(40) NULL DEFAULT ''
 )
 GO
 

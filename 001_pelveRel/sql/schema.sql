@@ -5323,7 +5323,6 @@ CREATE TABLE dbo.testbest (
     tbdatum datetime NULL,
     tbrdatum datetime NULL,
     tbbeakz int NULL DEFAULT 0,
-    kobname varchar(20) NULL DEFAULT '',
     tbwszeit varchar(4) NULL DEFAULT '',
     tbnotizen varchar(max) NULL DEFAULT '',
     tbsatzid int NOT NULL IDENTITY(1,1),
@@ -5331,7 +5330,6 @@ CREATE TABLE dbo.testbest (
     tbzeit varchar(4) NULL DEFAULT '',
     tbwsname varchar(10) NULL DEFAULT '',
     tbwsdatum datetime NULL,
-    arben varchar(150) NULL DEFAULT '',
     CONSTRAINT PK_testbest PRIMARY KEY (tbsatzid)
 )
 GO

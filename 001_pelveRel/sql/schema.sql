@@ -6857,10 +6857,11 @@ CREATE TABLE dbo.kundennt (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDTabJoin.cs:419, 001_pelveRel/src/DorteRex/DDTabJoin.cs:420, 001_pelveRel/src/Dsprod.cs:119
+-- inferred from the statements at 001_pelveRel/src/DorteRex/DDTabJoin.cs:419, 001_pelveRel/src/DorteRex/DDTabJoin.cs:420, 001_pelveRel/src/Dsprod.cs:119; akbelid is the identity that Dsprod.lagerk_speichern takes as the line's apbelid
 CREATE TABLE dbo.lagerk (
-    akbeakz varchar(254) NULL DEFAULT '',
-    akbelid int NULL DEFAULT 0,
+    akmankey int NULL DEFAULT 0,
+    akbeakz int NULL DEFAULT 0,
+    akbelid int NOT NULL IDENTITY(1,1),
     akbelnr int NULL DEFAULT 0,
     akbeltyp varchar(1) NULL DEFAULT '',
     akdatum datetime NULL,
@@ -6987,9 +6988,38 @@ CREATE TABLE dbo.prbumb (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.7.cs:455
+-- inferred from the statements at 001_pelveRel/src/BfEk.7.cs:455, typed as its parameters' comments (BfEk.7.cs:383) describe them
 CREATE TABLE dbo.prekupd (
-    pkey varchar(254) NULL DEFAULT ''
+    pkey varchar(254) NULL DEFAULT '',
+    pidnr int NULL DEFAULT 0,
+    plager varchar(10) NULL DEFAULT '',
+    pbestand numeric(10,3) NULL DEFAULT 0,
+    pekpreisa numeric(15,2) NULL DEFAULT 0,
+    pekpreisn numeric(15,2) NOT NULL DEFAULT 0,
+    pekpreis2a numeric(15,2) NULL DEFAULT 0,
+    pekpreis2n numeric(15,2) NULL DEFAULT 0,
+    pekpreis3a numeric(15,2) NULL DEFAULT 0,
+    pekpreis3n numeric(15,2) NULL DEFAULT 0,
+    pekpr2pa numeric(15,2) NULL DEFAULT 0,
+    pekpr2pn numeric(15,2) NULL DEFAULT 0,
+    pekpr2ta datetime NULL,
+    pekpr2tn datetime NULL,
+    pedatum datetime NULL,
+    pekpreisfw numeric(15,2) NULL DEFAULT 0,
+    pewaehrung varchar(3) NULL DEFAULT '',
+    peukurs numeric(10,5) NULL DEFAULT 0,
+    peueinh numeric(10,5) NULL DEFAULT 0,
+    pareink numeric(15,3) NOT NULL DEFAULT 0,
+    peukey varchar(15) NOT NULL DEFAULT '',
+    peukey2 varchar(15) NOT NULL DEFAULT '',
+    pebelegnr varchar(20) NOT NULL DEFAULT '',
+    pbemerk varchar(154) NOT NULL DEFAULT '',
+    pbeltyp varchar(1) NULL DEFAULT '',
+    pbelnr int NULL DEFAULT 0,
+    pwsdatum datetime NULL,
+    pwszeit varchar(4) NULL DEFAULT '',
+    pwsname varchar(10) NULL DEFAULT '',
+    pmankey int NULL DEFAULT 0
 )
 GO
 
@@ -7079,7 +7109,8 @@ GO
 
 -- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVinvkausgl.cs:170
 CREATE TABLE dbo.prvkausgl (
-    pjausgl varchar(254) NULL DEFAULT '',
+    pjmankey int NULL DEFAULT 0,
+    pjausgl numeric(15,3) NULL DEFAULT 0,
     pjbetrag numeric(15,3) NULL DEFAULT 0,
     pjwsdatum datetime NULL,
     pjwsname varchar(10) NULL DEFAULT '',

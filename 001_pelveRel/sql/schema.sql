@@ -132,7 +132,7 @@ CREATE TABLE dbo.adresspa (
     pafrfeld1 int NULL DEFAULT 0,
     pafrfeld2 int NULL DEFAULT 0,
     paerin int NULL DEFAULT 0,
-    paokennwrt varbinary(254) NULL,
+    paokennwrt varbinary(254) NULL DEFAULT 0x,
     pafremdid int NULL DEFAULT 0,
     palimit numeric(15,2) NULL DEFAULT 0,
     pazemail varchar(100) NULL DEFAULT '',
@@ -5274,7 +5274,7 @@ CREATE TABLE dbo.serien (
 )
 GO
 
--- writer DDWserqual (001_pelveRel/src/DDWrite/DDWTab/DDWserqual.cs:13)
+-- writer DDWserqual (001_pelveRel/src/DDWrite/DDWTab/DDWserqual.cs:13); cqbeltyp, cqbelnr and cqlpid as 001_pelveRel/src/DorteRex/DDRForView/DDRVinchanzqual.cs reads them
 CREATE TABLE dbo.serqual (
     cqidnr int NULL DEFAULT 0,
     cqcharge varchar(40) NULL DEFAULT '',
@@ -5285,6 +5285,9 @@ CREATE TABLE dbo.serqual (
     xtime datetime NULL,
     xuser varchar(40) NULL DEFAULT '',
     xsatzid int NOT NULL IDENTITY(1,1),
+    cqbeltyp varchar(1) NULL DEFAULT '',
+    cqbelnr int NULL DEFAULT 0,
+    cqlpid int NULL DEFAULT 0,
     CONSTRAINT PK_serqual PRIMARY KEY (xsatzid)
 )
 GO
@@ -5336,7 +5339,6 @@ CREATE TABLE dbo.testbest (
     tbdatum datetime NULL,
     tbrdatum datetime NULL,
     tbbeakz int NULL DEFAULT 0,
-    kobname varchar(20) NULL DEFAULT '',
     tbwszeit varchar(4) NULL DEFAULT '',
     tbnotizen varchar(max) NULL DEFAULT '',
     tbsatzid int NOT NULL IDENTITY(1,1),
@@ -5344,7 +5346,6 @@ CREATE TABLE dbo.testbest (
     tbzeit varchar(4) NULL DEFAULT '',
     tbwsname varchar(10) NULL DEFAULT '',
     tbwsdatum datetime NULL,
-    arben varchar(150) NULL DEFAULT '',
     CONSTRAINT PK_testbest PRIMARY KEY (tbsatzid)
 )
 GO
@@ -5837,11 +5838,11 @@ CREATE TABLE dbo.vevezb (
     vymain varchar(254) NULL DEFAULT '',
     vyfina varchar(254) NULL DEFAULT '',
     xsatzid int NOT NULL IDENTITY(1,1),
-    vykenn1 varbinary(255) NULL,
-    vykenn2 varbinary(255) NULL,
-    vykenn3 varbinary(255) NULL,
-    vykenn4 varbinary(255) NULL,
-    vykenn5 varbinary(255) NULL,
+    vykenn1 varbinary(255) NULL DEFAULT 0x,
+    vykenn2 varbinary(255) NULL DEFAULT 0x,
+    vykenn3 varbinary(255) NULL DEFAULT 0x,
+    vykenn4 varbinary(255) NULL DEFAULT 0x,
+    vykenn5 varbinary(255) NULL DEFAULT 0x,
     CONSTRAINT PK_vevezb PRIMARY KEY (xsatzid)
 )
 GO
@@ -6872,10 +6873,11 @@ CREATE TABLE dbo.kundennt (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDTabJoin.cs:419, 001_pelveRel/src/DorteRex/DDTabJoin.cs:420, 001_pelveRel/src/Dsprod.cs:119
+-- inferred from the statements at 001_pelveRel/src/DorteRex/DDTabJoin.cs:419, 001_pelveRel/src/DorteRex/DDTabJoin.cs:420, 001_pelveRel/src/Dsprod.cs:119; akbelid is the identity that Dsprod.lagerk_speichern takes as the line's apbelid
 CREATE TABLE dbo.lagerk (
-    akbeakz varchar(254) NULL DEFAULT '',
-    akbelid int NULL DEFAULT 0,
+    akmankey int NULL DEFAULT 0,
+    akbeakz int NULL DEFAULT 0,
+    akbelid int NOT NULL IDENTITY(1,1),
     akbelnr int NULL DEFAULT 0,
     akbeltyp varchar(1) NULL DEFAULT '',
     akdatum datetime NULL,
@@ -7002,9 +7004,38 @@ CREATE TABLE dbo.prbumb (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.7.cs:455
+-- inferred from the statements at 001_pelveRel/src/BfEk.7.cs:455, typed as its parameters' comments (BfEk.7.cs:383) describe them
 CREATE TABLE dbo.prekupd (
-    pkey varchar(254) NULL DEFAULT ''
+    pkey varchar(254) NULL DEFAULT '',
+    pidnr int NULL DEFAULT 0,
+    plager varchar(10) NULL DEFAULT '',
+    pbestand numeric(10,3) NULL DEFAULT 0,
+    pekpreisa numeric(15,2) NULL DEFAULT 0,
+    pekpreisn numeric(15,2) NOT NULL DEFAULT 0,
+    pekpreis2a numeric(15,2) NULL DEFAULT 0,
+    pekpreis2n numeric(15,2) NULL DEFAULT 0,
+    pekpreis3a numeric(15,2) NULL DEFAULT 0,
+    pekpreis3n numeric(15,2) NULL DEFAULT 0,
+    pekpr2pa numeric(15,2) NULL DEFAULT 0,
+    pekpr2pn numeric(15,2) NULL DEFAULT 0,
+    pekpr2ta datetime NULL,
+    pekpr2tn datetime NULL,
+    pedatum datetime NULL,
+    pekpreisfw numeric(15,2) NULL DEFAULT 0,
+    pewaehrung varchar(3) NULL DEFAULT '',
+    peukurs numeric(10,5) NULL DEFAULT 0,
+    peueinh numeric(10,5) NULL DEFAULT 0,
+    pareink numeric(15,3) NOT NULL DEFAULT 0,
+    peukey varchar(15) NOT NULL DEFAULT '',
+    peukey2 varchar(15) NOT NULL DEFAULT '',
+    pebelegnr varchar(20) NOT NULL DEFAULT '',
+    pbemerk varchar(154) NOT NULL DEFAULT '',
+    pbeltyp varchar(1) NULL DEFAULT '',
+    pbelnr int NULL DEFAULT 0,
+    pwsdatum datetime NULL,
+    pwszeit varchar(4) NULL DEFAULT '',
+    pwsname varchar(10) NULL DEFAULT '',
+    pmankey int NULL DEFAULT 0
 )
 GO
 
@@ -7100,7 +7131,8 @@ GO
 
 -- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVinvkausgl.cs:170
 CREATE TABLE dbo.prvkausgl (
-    pjausgl varchar(254) NULL DEFAULT '',
+    pjmankey int NULL DEFAULT 0,
+    pjausgl numeric(15,3) NULL DEFAULT 0,
     pjbetrag numeric(15,3) NULL DEFAULT 0,
     pjwsdatum datetime NULL,
     pjwsname varchar(10) NULL DEFAULT '',
@@ -7288,16 +7320,18 @@ CREATE TABLE dbo.vevevk (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.2.cs:820, 001_pelveRel/src/DorteRex/DDRForView/DDRVinchanzqual.cs:56
+-- inferred from the statements at 001_pelveRel/src/BfEk.2.cs:820, 001_pelveRel/src/DorteRex/DDRForView/DDRVinchanzqual.cs:56; the values, processor and stamp typed as serqual's, which the read shows in the same columns
 CREATE TABLE dbo.webestqk (
-    lqbea varchar(254) NULL DEFAULT '',
+    lqbea int NULL DEFAULT 0,
     lqbelid int NULL DEFAULT 0,
     lqbez varchar(254) NULL DEFAULT '',
     lqid int NULL DEFAULT 0,
     lqidnr int NULL DEFAULT 0,
     lqlpid int NULL DEFAULT 0,
     lqposnr int NULL DEFAULT 0,
-    lqwert numeric(15,3) NULL DEFAULT 0
+    lqwert varchar(100) NULL DEFAULT '',
+    xtime datetime NULL,
+    xuser varchar(40) NULL DEFAULT ''
 )
 GO
 

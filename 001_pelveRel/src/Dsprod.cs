@@ -105,7 +105,7 @@ DELETE FROM lagerp WHERE apbelid = " + SqlFuncString.CharExp(lagerkabelid) + @"
                 // The check covers only the same voucher type and client. The same number under a
                 // different akbeltyp is allowed.
                 DDretBool SuchRet = oS.bSuchVorhanden("lagerk", "akbelnr = " + SqlFuncString.CharExp(nakbelnr) + " and akbeltyp = " + SqlFuncString.CharExp(pcBelTyp) + " and akmankey = " + ExeStart.DDman.nAktiverMandant);
-                if (!SuchRet.elOk)
+                if (SuchRet.elOk)
                 {
                     cErrMessage = Resources._t0036_1_die_autom_nummern_vergabe_hat_eine + "<br />" +
                                   Resources._t0036_2_bereits_gespeicherte_nummer_ermittelt + " " + Resources._t0036_3_bitte_die_laufenden_nummern_ueberpruefen;

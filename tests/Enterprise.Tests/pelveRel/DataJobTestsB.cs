@@ -436,6 +436,28 @@ namespace Enterprise.Tests.pelveRel
             Assert.EndsWith($"({mellaVio.Properties.Resources._t0316_sernr_aus_erfasst})", zweite.GetColumnError("ebseriennr"));
         }
 
+        [Fact]
+        public void OwnStockOfASetArticleInCollectiveHandlingWritesItsStockVoucher()
+        {
+            Init(("_vbkenn", "97", "1"));
+            Bearbeiter();
+            var idNr = Convert.ToInt32(Sql("INSERT INTO ael (armankey, aranummer, arben, artyp, arohnebest, armwstsatz) VALUES (@p0, @p1, 'Werkzeugset', 'L', 0, 1); "
+                + "SELECT CAST(SCOPE_IDENTITY() AS int) AS id", DDman.nAel, "SET-" + Neu()).Rows[0]["id"]);
+            Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager, mlbestand, mlekpreis) VALUES (@p0, @p1, 'HL', 5, 70)", idNr, DDman.nAktiverMandant);
+            var (row, write) = EigenbestandZeile(idNr, "");
+            row["artyp"] = "L";
+            row.Table.ExtendedProperties["lSammelabwicklung"] = true;
+            row.Table.ExtendedProperties["lMeldungFrage"] = true;
+
+            var result = write.fRowPruefen(row);
+
+            Assert.True(result.elOk, result.ecMessage + " " + string.Join(", ", row.GetColumnsInError().Select(c => c.ColumnName + ": " + row.GetColumnError(c))));
+            var beleg = Sql("SELECT akbelnr, apidnr, apstueck, apubelnr FROM lagerk INNER JOIN lagerp ON apbelid = akbelid WHERE akbeltyp = 'E' AND apidnr = @p0", idNr).Rows.Cast<DataRow>().Single();
+            Assert.True(beleg.Field<int>("akbelnr") > 0);
+            Assert.Equal(1m, beleg.Field<decimal>("apstueck"));
+            Assert.Equal(row.Field<int>("ebbelnr"), beleg.Field<int>("apubelnr"));
+        }
+
         #endregion
 
         #region customer portal access

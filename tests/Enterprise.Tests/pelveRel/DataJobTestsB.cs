@@ -460,6 +460,35 @@ namespace Enterprise.Tests.pelveRel
 
         #endregion
 
+        #region purchase cost overview
+
+        [Fact]
+        public void PurchaseCostOverviewGivesTheColumnsItsFormShows()
+        {
+            Init();
+            var idNr = Convert.ToInt32(Wert("INSERT INTO ael (armankey, aranummer, arben, artyp, argruppe, ararchiv) VALUES (@p0, @p1, 'Kabeltrommel', 'A', ' ', 0); "
+                + "SELECT CAST(SCOPE_IDENTITY() AS int)", DDman.nAel, "EKK-" + Neu()));
+            Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager, mlbestand) VALUES (@p0, @p1, '', 4)", idNr, DDman.nAktiverMandant);
+            Sql("INSERT INTO aelek (aeidnr, aemankey, aeekpreis) VALUES (@p0, @p1, 100)", idNr, DDman.nAktiverMandant);
+            // Bought at 100 plus 10 % customs and 5 % freight: 15 above the reference price.
+            Sql("INSERT INTO aellief (alidnr, allnummer, almankey, alekpreis, alwaehrung, alzollproz, alfrachtpr) VALUES (@p0, 1, @p1, 100, @p2, 10, 5)",
+                idNr, DDman.nLief, DDve._ve006Waehrungskuerzel);
+
+            var list = DDFactoryReadSelect.CreateReadSelect("ekkouebers").fSelectRows(new Dictionary<string, object>());
+
+            Assert.True(list.elOk, list.ecMessage);
+            var row = list.fGetDataTable().AsEnumerable().Single(r => Convert.ToInt32(r["aridnr"]) == idNr);
+            // The columns of EkkouebersViewModel.
+            Assert.Equal(4m, row["sumbestand"]);
+            Assert.Equal(15m, row["zollfracht"]);
+            Assert.Equal(15m, row["zollfrproz"]);
+            Assert.Equal(60m, row["sumzollfr"]);
+            Assert.Equal("", row["arkzselekt"]);
+            Assert.EndsWith(row.Field<string>("aranummer"), row.Field<string>("xArtypAranummer"));
+        }
+
+        #endregion
+
         #region customer portal access
 
         [Fact]

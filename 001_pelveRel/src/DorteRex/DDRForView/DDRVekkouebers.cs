@@ -133,11 +133,11 @@ WHERE " + queryString.JoinToAnd();
                         koheink = c.c.grpRow.Max(x => x.Field<int>("koheink")),
                         kobname = c.c.grpRow.Max(x => x.Field<string>("kobname")),
                         kohtext = c.c.grpRow.Max(x => x.Field<string>("kohtext")),
-                        kkkat = c.c.grpRow.Max(x => x.Field<string>("arkzselekt")),
+                        arkzselekt = c.c.grpRow.Max(x => x.Field<string>("arkzselekt")),
                         aridnr = c.c.grpRow.Max(x => x.Field<int>("aridnr")),
                         artyp = c.c.grpRow.Max(x => x.Field<string>("artyp")),
                         aranummer = c.c.grpRow.Max(x => x.Field<string>("aranummer")),
-                        arbez = c.c.grpRow.Max(x => x.Field<string>("xArtypAranummer")),
+                        xArtypAranummer = c.c.grpRow.Max(x => x.Field<string>("xArtypAranummer")),
                         arben = c.c.grpRow.Max(x => x.Field<string>("arben")),
                         aeekpreis = c.c.grpRow.Max(x => x.Field<decimal>("aeekpreis")),
                         aeekpreis2 = c.c.grpRow.Max(x => x.Field<decimal>("aeekpreis2")),
@@ -151,10 +151,10 @@ WHERE " + queryString.JoinToAnd();
                         alfrachtpr = c.c.grpRow.Max(x => x.Field<decimal>("alfrachtpr")),
                         lfnummer = c.c.grpRow.Max(x => x.Field<int>("lfnummer")),
                         adname2 = c.c.grpRow.Max(x => x.Field<string>("adname2")),
-                        bestand = c.sumbestand,
-                        ekgrundpreis = (c.c.lastRow.Field<decimal>("alekpreis") == 0M || c.c.lastRow.Field<decimal>("aeekpreis") == 0M) ? 0M : Math.Round(c.ekkost - c.c.lastRow.Field<decimal>("aeekpreis"), 2, MidpointRounding.AwayFromZero),
-                        prczurvk = (c.c.lastRow.Field<decimal>("alekpreis") == 0M || c.c.lastRow.Field<decimal>("aeekpreis") == 0M) ? 0M : Math.Round((c.ekkost - c.c.lastRow.Field<decimal>("aeekpreis")) / c.c.lastRow.Field<decimal>("aeekpreis"), 2, MidpointRounding.AwayFromZero) * 100M,
-                        zvakum = (c.c.lastRow.Field<decimal>("alekpreis") == 0M || c.c.lastRow.Field<decimal>("aeekpreis") == 0M) ? 0M : Math.Round((c.ekkost - c.c.lastRow.Field<decimal>("aeekpreis")) * c.sumbestand, 2, MidpointRounding.AwayFromZero)
+                        c.sumbestand,
+                        zollfracht = (c.c.lastRow.Field<decimal>("alekpreis") == 0M || c.c.lastRow.Field<decimal>("aeekpreis") == 0M) ? 0M : Math.Round(c.ekkost - c.c.lastRow.Field<decimal>("aeekpreis"), 2, MidpointRounding.AwayFromZero),
+                        zollfrproz = (c.c.lastRow.Field<decimal>("alekpreis") == 0M || c.c.lastRow.Field<decimal>("aeekpreis") == 0M) ? 0M : Math.Round((c.ekkost - c.c.lastRow.Field<decimal>("aeekpreis")) / c.c.lastRow.Field<decimal>("aeekpreis"), 2, MidpointRounding.AwayFromZero) * 100M,
+                        sumzollfr = (c.c.lastRow.Field<decimal>("alekpreis") == 0M || c.c.lastRow.Field<decimal>("aeekpreis") == 0M) ? 0M : Math.Round((c.ekkost - c.c.lastRow.Field<decimal>("aeekpreis")) * c.sumbestand, 2, MidpointRounding.AwayFromZero)
                     });
 
 

@@ -7071,6 +7071,12 @@ CREATE TABLE dbo.prfu (
     pfwsdatum datetime NULL,
     pfwszeit varchar(4) NULL DEFAULT '',
     pfmankey int NULL DEFAULT 0,
+    pfkdnummer int NULL DEFAULT 0,
+    pfbeltyp varchar(1) NULL DEFAULT '',
+    pfbelnr int NULL DEFAULT 0,
+    pfidnr int NULL DEFAULT 0,
+    pfposnr int NULL DEFAULT 0,
+    pfprotnr int NULL DEFAULT 0,
     pfval1 varchar(254) NULL DEFAULT '',
     pfval2 varchar(254) NULL DEFAULT '',
     CONSTRAINT PK_prfu PRIMARY KEY (pfsatzid)

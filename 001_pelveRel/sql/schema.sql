@@ -6340,9 +6340,9 @@ CREATE TABLE dbo.vsvorein (
 )
 GO
 
--- writer DDWwebestlp (001_pelveRel/src/DDWrite/DDWTab/DDWwebestlp.cs:8)
+-- writer DDWwebestlp (001_pelveRel/src/DDWrite/DDWTab/DDWwebestlp.cs:8); lpid is the identity, since the split copy at 001_pelveRel/src/BfEk.3.cs:82 leaves it to the database
 CREATE TABLE dbo.webestlp (
-    lpid int NOT NULL DEFAULT 0,
+    lpid int NOT NULL IDENTITY(1,1),
     lpliefnr int NULL DEFAULT 0,
     lpbelid int NULL DEFAULT 0,
     lpbelnr int NULL DEFAULT 0,

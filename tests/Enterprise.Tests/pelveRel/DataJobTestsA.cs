@@ -487,5 +487,24 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(typeof(int), ve.ValueType);
             Assert.Equal(wert, ve.Value);
         }
+
+        // 5. Lists of a document or a customer, read as their forms read them
+
+        [Fact]
+        public void InvoiceListShowsTheOpenAmountOrTheCreditMark()
+        {
+            int kunde = Kunde("Jobsa Offen");
+            foreach (var (belnr, opk) in new[] { (1, ""), (2, "K") })
+                Sql("INSERT INTO rechkk (bsbeltyp, bsbelnr, bskundennr, bskdmankey, bsdatum, bsmankey, bsoffen, bsbrutto, bsgezahlt, bsopk) VALUES ('F', @p0, @p1, @p2, @p3, @p4, 'R', 119, 19, @p5)",
+                    belnr, kunde, ExeStart.DDman.nKunden, DateTime.Today, ExeStart.DDman.nAktiverMandant, opk);
+
+            // As InvkbelViewModel: the criteria handed over as the first value, here the customer's invoices.
+            var list = DDFactoryReadSelect.CreateReadSelect("invkbel").fSelectRows(
+                FuncString.XmlExp("bsbeltyp", "F") + FuncString.XmlExp("WhereZusatz", " and bskundennr = " + kunde), null);
+
+            Assert.True(list.elOk, list.ecMessage);
+            var offene = list.fGetDataTable().AsEnumerable().OrderBy(r => r.Field<int>("bsbelnr")).Select(r => r.Field<string>("xoffene")).ToList();
+            Assert.Equal(new[] { 100.00m.ToString(), "K" }, offene);
+        }
     }
 }

@@ -226,7 +226,7 @@ namespace pelveRel.DorteRex.DDRForView
                     }
                     else
                     {
-                        if (rrecRealBest.Field<string>(nameof(rechkk.bsopk)) == "")
+                        if (rrecRealBest.Field<string>(nameof(rechkk.bsopk)) != "")
                         {
                             rrecRealBest["xoffene"] = rrecRealBest.Field<string>(nameof(rechkk.bsopk));
                         }

@@ -506,5 +506,20 @@ namespace Enterprise.Tests.pelveRel
             var offene = list.fGetDataTable().AsEnumerable().OrderBy(r => r.Field<int>("bsbelnr")).Select(r => r.Field<string>("xoffene")).ToList();
             Assert.Equal(new[] { 100.00m.ToString(), "K" }, offene);
         }
+
+        [Fact]
+        public void ContactListOfACustomersFurtherAddressListsItsContacts()
+        {
+            int kdnummer = NeueNummer(), haupt = Adresse("Jobsa Haupt"), lager = Adresse("Jobsa Lager");
+            Sql("INSERT INTO kunden (kdnummer, kdmankey, kdadnummer) VALUES (@p0, @p1, @p2)", kdnummer, ExeStart.DDman.nKunden, haupt);
+            Sql("INSERT INTO kundenan (krnummer, krlfdnr, krmankey, kradnummer) VALUES (@p0, 1, @p1, @p2)", kdnummer, ExeStart.DDman.nKunden, lager);
+            Sql("INSERT INTO adresspa (panummer, palfdnr, paname2) VALUES (@p0, 1, 'Meier'), (@p1, 1, 'Schulz')", haupt, lager);
+
+            // As LiansprViewModel's INIT read for the customer's address 1.
+            var result = DDFactoryReadSelect.CreateReadSelect("lianspr").fSelectRows("INIT", kdnummer.ToString(), "1", "kunden", "");
+
+            Assert.True(result.elOk, result.ecMessage);
+            Assert.Equal("Schulz", Assert.Single(result.fGetDataTable().AsEnumerable()).Field<string>("paname2").Trim());
+        }
     }
 }

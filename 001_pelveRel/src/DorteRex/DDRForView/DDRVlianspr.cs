@@ -63,7 +63,7 @@ namespace pelveRel.DorteRex.DDRForView
                     dbiWhereExpression = $@"kdnummer =  {SqlFuncString.CharExp(kundenLieferantenNummer)} AND kdmankey = {ExeStart.DDman.cKunden}";
                     // Auswahl Kunden/Kundenan nach Anschrift
                     if (anschriftNummer == 0) tSQLString = "kunden WITH(NOLOCK) " + DDTabJoin.InnerJoin_Kunden_Adressen;
-                    else tSQLString = "kunden WITH(NOLOCK) " + DDTabJoin.InnerJoin_Kunden_Kundenan + @" AND krlfdnr = " + SqlFuncString.CharExp(kundenLieferantenNummer) + @" " + DDTabJoin.InnerJoin_Kundenan_Adressen;
+                    else tSQLString = "kunden WITH(NOLOCK) " + DDTabJoin.InnerJoin_Kunden_Kundenan + @" AND krlfdnr = " + SqlFuncString.CharExp(anschriftNummer) + @" " + DDTabJoin.InnerJoin_Kundenan_Adressen;
                     break;
                 case "inter":
                     kobezug = "kdnummer";

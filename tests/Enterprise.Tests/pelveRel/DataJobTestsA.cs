@@ -521,5 +521,17 @@ namespace Enterprise.Tests.pelveRel
             Assert.True(result.elOk, result.ecMessage);
             Assert.Equal("Schulz", Assert.Single(result.fGetDataTable().AsEnumerable()).Field<string>("paname2").Trim());
         }
+
+        [Fact]
+        public void PriceGroupChoiceWithoutAGroupOfTheWorkstationGivesAnEmptyList()
+        {
+            // A workstation no price group is assigned to (signed in as the administrator, as on Azure).
+            Settings.Init(workStation: "J" + Neu(100000, 999999), azure: "1");
+
+            var list = DDFactoryReadSelect.CreateReadSelect("vkwaehlen").fSelectRows("6", null);
+
+            Assert.True(list.elOk, list.ecMessage);
+            Assert.Equal(0, list.enCount);
+        }
     }
 }

@@ -18,8 +18,8 @@ namespace pelveRel.DorteRex.DDRForView
 
         protected override DDretDataTable fBuildAndSelect()
         {
-            // LesenBerechtigung returns a result only when a read fails. Otherwise it returns null
-            // and fills _vkIdListe.
+            // LesenBerechtigung returns the failed read's result when a read fails. Otherwise it
+            // returns an empty table, kept when no offer matches, and fills _vkIdListe.
             DDretDataTable? theResults = LesenBerechtigung();
             if (_vkIdListe.Count > 0)
             {
@@ -89,7 +89,7 @@ order by aaorder
                 .GroupBy(grup => grup.Field<int>("vvpid"))
                 .Select(x => x.Key)
                 .ToList();
-            return null;
+            return new DDretDataTable(0, new DataTable());
         }
     }
 }

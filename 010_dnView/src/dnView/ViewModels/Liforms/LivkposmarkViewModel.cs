@@ -94,7 +94,7 @@ namespace dnView.ViewModels.Liforms
                     silenceMode = true;
                     if (pelveRel.Extensions.TrimAll(e.Row.Field<string>("bpgrund")).Contains("G"))
                     {
-                        ReplaceAll(e.Row.Field<int>("bpgrposnr"), e.Row.Field<int>("xselect"));
+                        ReplaceAll(pelveRel.Extensions.GetInt(e.Row, "bpgrposnr"), e.Row.Field<int>("xselect"));
                     }
                     silenceMode = false;
                 }
@@ -148,14 +148,14 @@ namespace dnView.ViewModels.Liforms
             // selected, and its branch store is empty, equal to bplager, or bplager appears quoted
             // in the all-stores list.
             DataTable gewicht = Table.DataView.Table.AsEnumerable().Where(row =>
-                        row.Field<int>("bpgara") == 0
+                        pelveRel.Extensions.GetInt(row, "bpgara") == 0
                         && pelveRel.Extensions.TrimAll(row.Field<string>("bpgrund")).Contains("G")
                         && row.Field<string>("bpreserv") == ""
                         && row.Field<int>("xselect") > 0
                         && (string.IsNullOrWhiteSpace(row.Field<string>("bpfillager"))
                         || row.Field<string>("bpfillager") == row.Field<string>("bplager")
                         || _cFILALLELAGER.ToLower().IndexOf(CharExp(row.Field<string>("bplager").ToLower())) >= 0)
-                        && (row.Field<string>("bpgrund").Contains("G") || row.Field<decimal>("xGKompRes") == 0.0M))
+                        && (row.Field<string>("bpgrund").Contains("G") || pelveRel.Extensions.GetDec(row, "xGKompRes") == 0.0M))
                         .GroupBy(row => 1)
                         .Select(groups => new { xMarkGewicht = groups.Sum(r => r.Field<decimal>("xmarkgewicht")) }).ToDataTable();
 
@@ -177,7 +177,7 @@ namespace dnView.ViewModels.Liforms
         /// </summary>
         private void NurLieferbareMarkieren()
         {
-            foreach (DataRow row in Table.DataView.Table.AsEnumerable().Where(x => x.Field<int>("bpgara") == 0 && pelveRel.Extensions.TrimAll(x.Field<string>("bpgrund")).Contains("G") && x.Field<string>("bpreserv") == "" && (string.IsNullOrWhiteSpace(x.Field<string>("bpfillager")) || x.Field<string>("bpfillager") == x.Field<string>("bplager") || _cFILALLELAGER.ToLower().IndexOf(CharExp(x.Field<string>("bplager").ToLower())) >= 0) && (x.Field<string>("bpgrund").Contains("G") || x.Field<decimal>("xGKompRes") == 0.0M)))
+            foreach (DataRow row in Table.DataView.Table.AsEnumerable().Where(x => pelveRel.Extensions.GetInt(x, "bpgara") == 0 && pelveRel.Extensions.TrimAll(x.Field<string>("bpgrund")).Contains("G") && x.Field<string>("bpreserv") == "" && (string.IsNullOrWhiteSpace(x.Field<string>("bpfillager")) || x.Field<string>("bpfillager") == x.Field<string>("bplager") || _cFILALLELAGER.ToLower().IndexOf(CharExp(x.Field<string>("bplager").ToLower())) >= 0) && (x.Field<string>("bpgrund").Contains("G") || pelveRel.Extensions.GetDec(x, "xGKompRes") == 0.0M)))
             {
                 row["xselect"] = 1;
                 // SelectionCount is raised for every matching row, including rows already marked.
@@ -211,13 +211,13 @@ namespace dnView.ViewModels.Liforms
                     // Unlike the other filters, lines with an empty bpgrund also qualify here, and
                     // xGKompRes is only checked when bpgrund is exactly "G".
                     bValid
-                           = row.Field<int>("bpgara") == 0
+                           = pelveRel.Extensions.GetInt(row, "bpgara") == 0
                            && (pelveRel.Extensions.TrimAll(row.Field<string>("bpgrund")).Contains("G") || row.Field<string>("bpgrund") == "")
                            && row.Field<string>("bpreserv") == ""
                            && (string.IsNullOrWhiteSpace(row.Field<string>("bpfillager"))
                            || row.Field<string>("bpfillager") == row.Field<string>("bplager")
                            || _cFILALLELAGER.ToLower().IndexOf(CharExp(row.Field<string>("bplager").ToLower())) >= 0)
-                           && (row.Field<string>("bpgrund") != "G" || row.Field<decimal>("xGKompRes") == 0.0M);
+                           && (row.Field<string>("bpgrund") != "G" || pelveRel.Extensions.GetDec(row, "xGKompRes") == 0.0M);
 
                     if (bValid)
                     {
@@ -241,7 +241,7 @@ namespace dnView.ViewModels.Liforms
                                     row["xselect"] = 1;
                                     // Only the last marked group number is remembered, so only
                                     // that group is completed after the loop.
-                                    bpgrposnr = row.Field<int>("bpgrposnr");
+                                    bpgrposnr = pelveRel.Extensions.GetInt(row, "bpgrposnr");
                                     bpgrposnrSet = true;
                                 }
 
@@ -261,7 +261,7 @@ namespace dnView.ViewModels.Liforms
 
         private void ReplaceAll(int bpgrposnr, int xselect)
         {
-            foreach (DataRow item in Table.DataView.Table.AsEnumerable().Where(x => x.Field<int>("bpgrposnr") == bpgrposnr))
+            foreach (DataRow item in Table.DataView.Table.AsEnumerable().Where(x => pelveRel.Extensions.GetInt(x, "bpgrposnr") == bpgrposnr))
                 item["xselect"] = xselect;
         }
 

@@ -487,5 +487,51 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(typeof(int), ve.ValueType);
             Assert.Equal(wert, ve.Value);
         }
+
+        // 5. Lists of a document or a customer, read as their forms read them
+
+        [Fact]
+        public void InvoiceListShowsTheOpenAmountOrTheCreditMark()
+        {
+            int kunde = Kunde("Jobsa Offen");
+            foreach (var (belnr, opk) in new[] { (1, ""), (2, "K") })
+                Sql("INSERT INTO rechkk (bsbeltyp, bsbelnr, bskundennr, bskdmankey, bsdatum, bsmankey, bsoffen, bsbrutto, bsgezahlt, bsopk) VALUES ('F', @p0, @p1, @p2, @p3, @p4, 'R', 119, 19, @p5)",
+                    belnr, kunde, ExeStart.DDman.nKunden, DateTime.Today, ExeStart.DDman.nAktiverMandant, opk);
+
+            // As InvkbelViewModel: the criteria handed over as the first value, here the customer's invoices.
+            var list = DDFactoryReadSelect.CreateReadSelect("invkbel").fSelectRows(
+                FuncString.XmlExp("bsbeltyp", "F") + FuncString.XmlExp("WhereZusatz", " and bskundennr = " + kunde), null);
+
+            Assert.True(list.elOk, list.ecMessage);
+            var offene = list.fGetDataTable().AsEnumerable().OrderBy(r => r.Field<int>("bsbelnr")).Select(r => r.Field<string>("xoffene")).ToList();
+            Assert.Equal(new[] { 100.00m.ToString(), "K" }, offene);
+        }
+
+        [Fact]
+        public void ContactListOfACustomersFurtherAddressListsItsContacts()
+        {
+            int kdnummer = NeueNummer(), haupt = Adresse("Jobsa Haupt"), lager = Adresse("Jobsa Lager");
+            Sql("INSERT INTO kunden (kdnummer, kdmankey, kdadnummer) VALUES (@p0, @p1, @p2)", kdnummer, ExeStart.DDman.nKunden, haupt);
+            Sql("INSERT INTO kundenan (krnummer, krlfdnr, krmankey, kradnummer) VALUES (@p0, 1, @p1, @p2)", kdnummer, ExeStart.DDman.nKunden, lager);
+            Sql("INSERT INTO adresspa (panummer, palfdnr, paname2) VALUES (@p0, 1, 'Meier'), (@p1, 1, 'Schulz')", haupt, lager);
+
+            // As LiansprViewModel's INIT read for the customer's address 1.
+            var result = DDFactoryReadSelect.CreateReadSelect("lianspr").fSelectRows("INIT", kdnummer.ToString(), "1", "kunden", "");
+
+            Assert.True(result.elOk, result.ecMessage);
+            Assert.Equal("Schulz", Assert.Single(result.fGetDataTable().AsEnumerable()).Field<string>("paname2").Trim());
+        }
+
+        [Fact]
+        public void PriceGroupChoiceWithoutAGroupOfTheWorkstationGivesAnEmptyList()
+        {
+            // A workstation no price group is assigned to (signed in as the administrator, as on Azure).
+            Settings.Init(workStation: "J" + Neu(100000, 999999), azure: "1");
+
+            var list = DDFactoryReadSelect.CreateReadSelect("vkwaehlen").fSelectRows("6", null);
+
+            Assert.True(list.elOk, list.ecMessage);
+            Assert.Equal(0, list.enCount);
+        }
     }
 }

@@ -5190,7 +5190,7 @@ CREATE TABLE dbo.rechlk (
 )
 GO
 
--- entity WerkstattUmsatz (004_garraTro/src/Models/Mention/WerkstattUmsatz.cs:11)
+-- entity WerkstattUmsatz (004_garraTro/src/Models/Mention/WerkstattUmsatz.cs:11); bweingnr, bwhist and bwsammrmanr as in bestw, which BfAbw.cs:324 copies from rechw and DDRVbsvkkopf.cs:827 searches
 CREATE TABLE dbo.rechw (
     xsatzid int NOT NULL IDENTITY(1,1),
     bwmankey int NULL DEFAULT 0,
@@ -5202,6 +5202,9 @@ CREATE TABLE dbo.rechw (
     bwwsname varchar(10) NULL DEFAULT '',
     bwausr int NULL DEFAULT 0,
     bwausrtyp varchar(1) NULL DEFAULT '',
+    bweingnr varchar(25) NULL DEFAULT '',
+    bwhist int NULL DEFAULT 0,
+    bwsammrmanr varchar(20) NULL DEFAULT '',
     CONSTRAINT PK_rechw PRIMARY KEY (xsatzid)
 )
 GO
@@ -7140,17 +7143,19 @@ CREATE TABLE dbo.prvkausgl (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVbsvkkopf.cs:265
+-- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVbsvkkopf.cs:265; btdrscheck is the cheque number the search by cheque (DDRVbsvkkopf.cs:524) reads as 15 characters
 CREATE TABLE dbo.rechkkdr (
     btdrmankey int NULL DEFAULT 0,
-    btdrnummer int NULL DEFAULT 0
+    btdrnummer int NULL DEFAULT 0,
+    btdrscheck varchar(15) NULL DEFAULT ''
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVbsekkopf.cs:363
+-- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVbsekkopf.cs:363; ltdrbeleg is the cheque number the search by cheque (DDRVbsekkopf.cs:362) reads as 15 characters
 CREATE TABLE dbo.rechlkdr (
     ltdrmankey int NULL DEFAULT 0,
-    ltdrnummer int NULL DEFAULT 0
+    ltdrnummer int NULL DEFAULT 0,
+    ltdrbeleg varchar(15) NULL DEFAULT ''
 )
 GO
 

@@ -361,5 +361,80 @@ namespace Enterprise.Tests.pelveRel
 
             Assert.Equal(new[] { $"1 A 25.00 {kategorie}", $"2 A 18.75 {kategorie}" }, zeilen);
         }
+
+        [Theory]
+        [InlineData("tschecknr", false)]
+        [InlineData("tKdArtNr", false)]
+        [InlineData("tEingNr", false)]
+        [InlineData("tEingNr", true)]
+        public void SalesDocumentSearchFindsTheInvoiceByItsChequeCustomerItemOrIntakeNumber(string feld, bool mitArtikel)
+        {
+            Init();
+            var artikel = Artikel();
+            var kunde = Kunde("Kunde");
+            var belnr = Beleg("rechkk", "F", kunde, new DateTime(2026, 7, 1), artikel);
+            var belid = Wert("SELECT bsbelid FROM rechkk WHERE bsbelnr = @p0 AND bsbeltyp = 'F'", belnr);
+            var wert = NeuerKey("S", 15);
+            // The invoice's cheque, its line's customer item number and its workshop intake number, all the same key.
+            Sql("UPDATE rechkk SET bsdrnummer = @p0 WHERE bsbelid = @p0; UPDATE rechkp SET bpkundennr = @p1 WHERE bpbelid = @p0", belid, kunde);
+            Sql("INSERT INTO rechkkdr (btdrnummer, btdrmankey, btdrscheck) VALUES (@p0, @p1, @p2)", belid, DDman.nAktiverMandant, wert);
+            Sql("INSERT INTO kdartnum (kaaridnr, kakdnummer, kamankey, kakdartnr) VALUES (@p0, @p1, @p2, @p3)", artikel, kunde, DDman.nAktiverMandant, wert);
+            Sql("INSERT INTO rechw (bwbelid, bwbeltyp, bwbelnr, bwmankey, bweingnr, bwhist) VALUES (@p0, 'F', @p1, @p2, @p3, 0)", belid, belnr, DDman.nAktiverMandant, wert);
+            Sql("INSERT INTO aellager (mlidnr, mllager, mlmankey) VALUES (@p0, '', @p1)", artikel, DDman.nAktiverMandant);
+
+            // As the search form bsvkkopf opened from the sales form, searching invoices (F) by the field.
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            var read = DDFactoryReadSelect.CreateReadSelect("bsvkkopf");
+            read.fGetVirtualTable(new[] { "_avBelegArt", "BSVK" });
+            var suche = new Dictionary<string, object> { ["cb_Beleg"] = true, ["cb_BelegArt"] = "F", [feld] = wert };
+            if (mitArtikel)
+                suche["tmanummer"] = artikel;
+
+            Assert.Equal(new[] { belnr.ToString() }, Zeilen(read.fSelectRows(suche), "bsbelnr"));
+        }
+
+        [Theory]
+        [InlineData("B", "tUrbelegNr")]
+        [InlineData("B", "tSerNr")]
+        [InlineData("R", "tBeakz")]
+        [InlineData("R", "tNummer")]
+        [InlineData("R", "cb_DatumT")]
+        [InlineData("R", "cb_EDatum")]
+        [InlineData("R", "tschecknr")]
+        public void PurchaseDocumentSearchFindsTheOrderOrTheSupplierInvoiceBySearchField(string belegArt, string feld)
+        {
+            Init();
+            var artikel = Artikel();
+            int lieferant = Neu(), belnr = Neu(), beakz = Neu(1, 30000), urbelnr = Neu();
+            var serie = NeuerKey("S", 20);
+            // A day of its own, so that the search by date finds only this run's invoice.
+            var tag = new DateTime(2000, 1, 1).AddDays(Neu(0, 30000));
+            // The item is of the first kind of the form's list of kinds of lines.
+            Sql("UPDATE ael SET artyp = @p0 WHERE aridnr = @p1", global::dnI18n.DDlistCap.ListStringKeysForListCaption["_ahPosArt"][0], artikel);
+            Sql("INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@p0, @p1, @p2)", lieferant, DDman.nLief, Adresse("Lieferant"));
+            // An order with its original document (the first kind of the form's list), one line and its serial number.
+            var urbeltyp = global::dnI18n.DDlistCap.ListStringKeysForListCaption["_aeUrBelegart"][0];
+            Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbmankey, lbliefnr, lblfmankey, lbdatum, lbubeltyp, lbubelnr) VALUES (@p0, 'B', @p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                belnr, DDman.nAktiverMandant, lieferant, DDman.nLief, tag, urbeltyp, urbelnr);
+            Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lpmankey) VALUES (@p0, 'B', @p0, 1, @p1, @p2)", belnr, artikel, DDman.nAktiverMandant);
+            Sql("INSERT INTO serien (sebelnr, sebeltyp, sekltyp, seposnr, semankey, sesernr, seidnr) VALUES (@p0, 'B', 'L', 1, @p1, @p2, @p3)", belnr, DDman.nAktiverMandant, serie, artikel);
+            // A supplier invoice with its processor, date and cheque.
+            Sql("INSERT INTO rechlk (lrmankey, lrliefnr, lrbelegtyp, lrbelegnr, lrdatum, lrbeakz, lrdrnummer) VALUES (@p0, @p1, 'R', @p2, @p3, @p4, @p2)",
+                DDman.nAktiverMandant, lieferant, belnr, tag, beakz);
+            Sql("INSERT INTO rechlkdr (ltdrnummer, ltdrmankey, ltdrbeleg) VALUES (@p0, @p1, @p2)", belnr, DDman.nAktiverMandant, serie.Substring(0, 15));
+            var werte = new Dictionary<string, object> { ["tUrbelegNr"] = urbelnr, ["tSerNr"] = serie, ["tBeakz"] = beakz, ["tNummer"] = lieferant, ["tschecknr"] = serie.Substring(0, 15), ["cb_DatumT"] = true, ["cb_EDatum"] = true };
+
+            // As the search form bsekkopf opens: its list of kinds, then the lookup row with the kind and the field.
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            var read = DDFactoryReadSelect.CreateReadSelect("bsekkopf");
+            read.fGetVirtualTable(new[] { "_aeBelegArtRg", "" });
+            var suche = new Dictionary<string, object>
+            {
+                ["cb_Beleg"] = true, ["cb_BelegArt"] = belegArt, ["cb_UrbelegArt"] = 0, ["cb_makat"] = 0, ["cb_KdBelTyp"] = 0, [feld] = werte[feld],
+                ["tDatumV"] = tag, ["tDatumB"] = tag, ["tEdatumV"] = tag, ["tEdatumB"] = tag, ["tDatTerminV"] = tag, ["tDatTerminB"] = tag,
+            };
+
+            Assert.Equal(new[] { belnr.ToString() }, Zeilen(read.fSelectRows(suche), "lbbelnr").Select(z => z.Trim()).Distinct());
+        }
     }
 }

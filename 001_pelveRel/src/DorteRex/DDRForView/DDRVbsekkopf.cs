@@ -119,7 +119,7 @@ namespace pelveRel.DorteRex.DDRForView
                   if (!string.IsNullOrWhiteSpace(xBelegArt))
                      Where.Add("lbstatkz = " + SqlFuncString.CharExp(xBelegArt));
                   if (!string.IsNullOrWhiteSpace(lbUrTyp))
-                     urBelegWhere = $"lbubelnr = {lbUrNr} and lbubeltyp = {SqlFuncString.CharExp(lbUrTyp)}";
+                     urBelegWhere = $"and lbubelnr = {lbUrNr} and lbubeltyp = {SqlFuncString.CharExp(lbUrTyp)}";
                   if (tbeakz > 0)
                      Where.Add($"lbbeakz = {tbeakz}");
                   if (cb_Datumt)
@@ -140,7 +140,7 @@ namespace pelveRel.DorteRex.DDRForView
                                     string.IsNullOrWhiteSpace(tSernr) && string.IsNullOrWhiteSpace(tHerst) &&
                                     string.IsNullOrWhiteSpace(tmakat) && string.IsNullOrWhiteSpace(tRmaNr);
                // This joins serial numbers of the positions, restricted to rows with sekltyp 'L'.
-               var TNOrzel = DDTabJoin.InnerJoin_Bestlp_Serien + "and sekltyp = 'L'";
+               var TNOrzel = DDTabJoin.InnerJoin_Bestlp_Serien + " and sekltyp = 'L'";
 
                // 3 is the line search that starts from the article table and also returns the
                // invoice number per position. 4 starts from the order header.
@@ -193,7 +193,7 @@ bestlk WITH(NOLOCK)
                   // The serial join is added only if the FROM part does not already contain it, so
                   // the table is never joined twice.
                   if (!venstage.ToLower().Contains("serien"))
-                     venstage += TNOrzel;
+                     venstage += " " + TNOrzel;
                }
 
                Where.Add(SqlWhereBelegArt(lbBeleg));
@@ -307,15 +307,15 @@ bestlk WITH(NOLOCK)
             if (fGetLookUpValueIfValid("tbelegnrstr", out string tbelegnrstr))
                Where.Add(SqlFuncString.SqlWhere(tbelegnrstr, "lrbelegnr"));
             if (tbeakz > 0)
-               Where.Add($"lbbeakz = {tbeakz}");
+               Where.Add($"lrbeakz = {tbeakz}");
 
             if (cb_Datumt)
-               Where.Add(SqlWhereDate("tdatumv", "tdatumb", "lbdatum"));
+               Where.Add(SqlWhereDate("tdatumv", "tdatumb", "lrdatum"));
             if (cb_Edatum)
-               Where.Add(SqlWhereDate("tEdatumv", "tEdatumb", "lbedatum"));
+               Where.Add(SqlWhereDate("tEdatumv", "tEdatumb", "lrdatum"));
 
             if (fGetLookUpValueIfValid("tNummer", out int tNummer))
-               Where.Add("lbliefnr = " + SqlFuncString.CharExp(tNummer));
+               Where.Add("lrliefnr = " + SqlFuncString.CharExp(tNummer));
 
             // The invoice search needs line level (9) only when an article filter is set.
             // Otherwise the header-only form (8) is used.

@@ -738,10 +738,10 @@ namespace pelveRel.DorteRex.DDRForView
                 if (!String.IsNullOrWhiteSpace(tkdartnr))
                 {
                     // Einfügen by Kundenartikelnummer
-                    unionTab = $"{unionTab}" + " INNER JOIN kdartnum WITH(NOLOCK) on kaaridnr = " + tabelleP + ".bpidnr and kakdnummer = " + tabelleP + ".bskundennr " + $"and kamankey = {ExeStart.DDman.nAktiverMandant} ";
+                    unionTab = $"{unionTab}" + " INNER JOIN kdartnum WITH(NOLOCK) on kaaridnr = " + tabelleP + ".bpidnr and kakdnummer = " + tabelleP + ".bpkundennr " + $"and kamankey = {ExeStart.DDman.nAktiverMandant} ";
                     if (!String.IsNullOrWhiteSpace(tabelle2))
                     {
-                        unionTabRecheKp = $"{unionTabRecheKp}" + " INNER JOIN kdartnum WITH(NOLOCK) on kaaridnr = " + tabelle2P + ".bpidnr and kakdnummer = " + tabelle2P + ".bskundennr " + $"and kamankey = {ExeStart.DDman.nAktiverMandant} ";
+                        unionTabRecheKp = $"{unionTabRecheKp}" + " INNER JOIN kdartnum WITH(NOLOCK) on kaaridnr = " + tabelle2P + ".bpidnr and kakdnummer = " + tabelle2P + ".bpkundennr " + $"and kamankey = {ExeStart.DDman.nAktiverMandant} ";
                     }
                 }
 
@@ -971,7 +971,7 @@ namespace pelveRel.DorteRex.DDRForView
                                        $"\r\nFROM {kopfTabelle} WITH(NOLOCK) " +
                                        $"\r\n{joinKopfKunden}" +
                                        $"\r\n{DDTabJoin.LeftJoin_Rechkk_Rechkp}" +
-                                       $"\r\n{joinKopfAngebotBestWesuch}" +
+                                       $"\r\n{joinKopf1AngebotRechWesuch}" +
                                        $"\r\nwhere {where.JoinToAnd()}\r\n";
 
                         if (lSucheMitRechkd)
@@ -983,7 +983,7 @@ namespace pelveRel.DorteRex.DDRForView
                                            $"\r\n{joinKopfKunden}" +
                                            "\r\n INNER JOIN rechkd WITH(NOLOCK) on bsbelid = bdbelid" +
                                            $"\r\n{DDTabJoin.LeftJoin_Rechkk_Rechkp}" +
-                                           $"\r\n{joinKopfAngebotBestWesuch}" +
+                                           $"\r\n{joinKopf1AngebotRechWesuch}" +
                                            $"\r\nwhere {VFPToolkit.Strings.StrTran(VFPToolkit.Strings.StrTran(where.JoinToAnd(), "bsbestnr", "bdbestnr"), "bsubel", "bdubel")}\r\n";
                         }
                         where2_beleg += " ORDER BY bsdatum DESC, bsbeltyp DESC, bsbelnr DESC";
@@ -1078,7 +1078,7 @@ namespace pelveRel.DorteRex.DDRForView
                                    "\r\nINTO #tmpBsForm" +
                                    $"\r\nFROM {unionTab}" +
                                    $"\r\n{DDTabJoin.LeftJoin_Ael_Aelsprach}" +
-                                   $"\r\n{joinKopfAngebotBestWesuch}" +
+                                   $"\r\n{(tabelle == "rechkk" ? joinKopf1AngebotRechWesuch : joinKopfAngebotBestWesuch)}" +
                                    $"\r\nwhere {where.JoinToAnd()}" +
                                    $"\r\nORDER BY BSBELID --{orderBy}\r\n";
                 }
@@ -1140,7 +1140,7 @@ namespace pelveRel.DorteRex.DDRForView
                 retCon = oSuch.bExec("if object_id('tempdb..#tmpbsform') IS NOT NULL drop table #tmpbsform " + where2_beleg);
             }
 
-            DDretDataTable dt1 = new DDretDataTable();
+            DDretDataTable dt1 = retCon.elOk ? new DDretDataTable() : retCon.fErrToRetDataTable();
             if (retCon.elOk)
             {
                 // The temp table is session-scoped, so the header read and the later position

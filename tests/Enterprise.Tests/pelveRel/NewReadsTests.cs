@@ -15,7 +15,7 @@ namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
     /// The reads of the list and information forms likdan, insnsuch, invkpobs, invkpoia, inmischek, liprlago,
-    /// inupsr, invkverf, invsstatus, inaelmerk, invkporg, likdrg and livkposmark, of the search bsvkkopf and of the table form tabeigbest, reached through the factory by the name the form's table
+    /// inupsr, invkverf, invsstatus, inaelmerk, invkporg, likdrg and livkposmark, of the searches bsvkkopf and bsekkopf and of the table form tabeigbest, reached through the factory by the name the form's table
     /// carries and run as LoadTable runs them on the SQL Server stand-in (127.0.0.1:1433, database
     /// mention with 001_pelveRel/sql/schema.sql applied), with the example settings (client 1): the
     /// form's search terms to fSelectRows, or, for a form with search fields, to fGetVirtualTable and

@@ -310,24 +310,6 @@ namespace Enterprise.Tests.pelveRel
             Assert.DoesNotContain(ohneLager, ids);
         }
 
-        [Fact]
-        public void SalesDocumentSearchListsTheDocumentsOfTheCustomer()
-        {
-            int kunde = Kunde("Jobsa Beleg"), belnr = NeueNummer();
-            Sql("INSERT INTO rechkk (bsbeltyp, bsbelnr, bskundennr, bskdmankey, bsdatum, bsmankey) VALUES ('F', @p0, @p1, @p2, @p3, @p4)",
-                belnr, kunde, ExeStart.DDman.nKunden, new DateTime(2024, 5, 17), ExeStart.DDman.nAktiverMandant);
-
-            // As the search form bsvkkopf opened from the sales form, after the program's start (GlobalInit):
-            // its structure, then the search by customer.
-            DDFactoryRead.CreateExeinit().InitializeGlobals();
-            var read = DDFactoryReadSelect.CreateReadSelect("bsvkkopf");
-            read.fGetVirtualTable(new[] { "_avBelegArt", "BSVK" });
-            var list = read.fSelectRows(new Dictionary<string, object> { ["cb_Beleg"] = false, ["tNummer"] = kunde });
-
-            Assert.True(list.elOk, list.ecMessage);
-            Assert.Equal(belnr, Assert.Single(list.fGetDataTable().AsEnumerable()).Field<int>("bsbelnr"));
-        }
-
         private static DataRow Suchzeile(string adname2, bool mitAnschriften)
         {
             var searchRow = new DataTable("suche");

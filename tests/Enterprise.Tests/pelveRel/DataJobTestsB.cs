@@ -548,5 +548,25 @@ namespace Enterprise.Tests.pelveRel
         }
 
         #endregion
+
+        #region representatives
+
+        [Fact]
+        public void RepresentativeListShowsAWrittenRepresentativeWithItsArchiveFlagFlipped()
+        {
+            // Right 97 lets the user edit the processors.
+            Init(("_vbkenn", "97", "1"));
+            var nummer = Neu(1000, 9999);
+            Schreiben("kobea", ("kobnummer", nummer), ("kobname", "Vertreter " + nummer));
+
+            // The list form livert reads with its two empty filter values.
+            var list = DDFactoryReadSelect.CreateReadSelect("livert").fSelectRows("", "");
+
+            Assert.True(list.elOk, list.ecMessage);
+            var found = Assert.Single(list.fGetDataTable().AsEnumerable(), r => r.Field<int>("kobnummer") == nummer);
+            Assert.Equal(1, found.Field<int>("kobarchiv"));
+        }
+
+        #endregion
     }
 }

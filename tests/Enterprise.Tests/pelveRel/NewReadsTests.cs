@@ -329,6 +329,21 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void SalesDocumentSearchListsTheDocumentsOfTheCustomer()
+        {
+            Init();
+            var kunde = Kunde("Kunde");
+            var belnr = Beleg("rechkk", "F", kunde, new DateTime(2024, 5, 17), Artikel());
+
+            // As the search form bsvkkopf opened from the sales form: its structure, then the search by customer.
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            var read = DDFactoryReadSelect.CreateReadSelect("bsvkkopf");
+            read.fGetVirtualTable(new[] { "_avBelegArt", "BSVK" });
+
+            Assert.Equal(new[] { belnr.ToString() }, Zeilen(read.fSelectRows(new Dictionary<string, object> { ["cb_Beleg"] = false, ["tNummer"] = kunde }), "bsbelnr"));
+        }
+
+        [Fact]
         public void SalesDocumentSearchByItemListsTheDocumentsOfItsLines()
         {
             Init();

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using global::pelveRel;
-using global::pelveRel.DDFactory;
 using global::pelveRel.DorteRex.DDRTab;
 using Xunit;
 using static Enterprise.Tests.pelveRel.Daten;
@@ -88,32 +87,6 @@ namespace Enterprise.Tests.pelveRel
             var tags = DDRhashtag.GetHashTags("AD").ToList();
 
             Assert.Contains(tags, t => t.TagName == tag && t.IsClientDependent);
-        }
-
-        [Fact]
-        public void RepresentativeListShowsAWrittenRepresentativeWithItsArchiveFlagFlipped()
-        {
-            // Right 97 lets the user edit the processors.
-            Settings.Init(("_vbkenn", "97", "1"));
-            var nummer = Neu(1000, 9999);
-            var leer = DDFactoryRead.CreateRead("kobea").fSelectLeer();
-            Assert.True(leer.elOk, leer.ecMessage);
-            var row = leer.fGetDataTable().NewRow();
-            foreach (DataColumn column in row.Table.Columns)
-                row[column] = column.DataType == typeof(string) ? "" : column.DataType == typeof(DateTime) ? DBNull.Value
-                    : column.DataType == typeof(bool) ? false : Convert.ChangeType(0, column.DataType);
-            row["kobnummer"] = nummer;
-            row["kobname"] = "Vertreter " + nummer;
-            row.Table.Rows.Add(row);
-            var written = DDFactoryWrite.CreateWrite("kobea").fInsert(row);
-
-            // The list form livert reads with its two empty filter values.
-            var list = DDFactoryReadSelect.CreateReadSelect("livert").fSelectRows("", "");
-
-            Assert.True(written.elOk, written.ecMessage);
-            Assert.True(list.elOk, list.ecMessage);
-            var found = Assert.Single(list.fGetDataTable().AsEnumerable(), r => r.Field<int>("kobnummer") == nummer);
-            Assert.Equal(1, found.Field<int>("kobarchiv"));
         }
     }
 }

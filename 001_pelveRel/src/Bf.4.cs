@@ -349,30 +349,14 @@ PFFREIGABE,
 PFFUNCTION,
 PFWSDATUM,
 PFWSZEIT,
-PFMANKEY,
-{cF1},
-{cF2},
-{cF3},
-{cF4},
-{cF5},
-{cF6},
-{cF7},
-{cF8}
+PFMANKEY{string.Concat(new[] { cF1, cF2, cF3, cF4, cF5, cF6, cF7, cF8 }.Where(c => c.Length > 0).Select(c => ",\n" + c))}
 ) VALUES (
 {SqlFuncString.CharExp(ExeStart.DDdspath._dWorkStation, false)},
 {SqlFuncString.CharExp(cBenutzer, false)},
 {SqlFuncString.CharExp(nBerechtigung)},
 {DDsql.fSysDateC(false)},
 {DDsql.fSysTimeC(false)},
-{ExeStart.DDman.cAktiverMandant},
-{cpfkdnummer1},
-{cpfbeltyp1},
-{cpfbelnr1},
-{cpfidnr1},
-{cpfposnr1},
-{cpfprotnr1},
-{cpfval11},
-{cpfval21})";
+{ExeStart.DDman.cAktiverMandant}{string.Concat(new[] { cpfkdnummer1, cpfbeltyp1, cpfbelnr1, cpfidnr1, cpfposnr1, cpfprotnr1, cpfval11, cpfval21 }.Where(c => c.Length > 0).Select(c => ",\n" + c))})";
 
             // The insert runs and commits in its own transaction ("oTranPrfu"), independent of any
             // transaction the caller has open.
@@ -470,7 +454,7 @@ ORDER BY pfsatzid DESC";
                             lFreigabe = false;
                         else
                         {
-                            lFreigabe = fkennwort_pruefen_ob_eingabe_gleich(cpfval1, rw.GetString("pfval1"), cpfval2, rw.GetString("pfval2"));
+                            lFreigabe = !fkennwort_pruefen_ob_eingabe_gleich(cpfval1, rw.GetString("pfval1"), cpfval2, rw.GetString("pfval2"));
                             pruef_prot("bf.fKennwort...erforderlich", "2", $"FunktionNr={SqlFuncString.CharExp(nBerechtigung)};SchonGepruftWert1={SqlFuncString.CharExp(rw.GetString("pfval1"), false)};SchonGepruftWert2={SqlFuncString.CharExp(rw.GetString("pfval2"), false)};ZumPrufenWert1={SqlFuncString.CharExp(cpfval1)};ZumPrufenwert2={SqlFuncString.CharExp(cpfval2)};KennwortErforderlich={(lFreigabe ? "JA" : "NEIN")}");
                         }
                     }
@@ -486,7 +470,7 @@ ORDER BY pfsatzid DESC";
 SELECT TOP 1
 pfval1,
 pfval2
-FROM prf WITH(NOLOCK)
+FROM prfu WITH(NOLOCK)
 WHERE pffunction = {SqlFuncString.CharExp(nBerechtigung)}
 {cSQLUp2.JoinToAnd(true)}
 AND pfmankey = {ExeStart.DDman.cAktiverMandant}
@@ -501,7 +485,7 @@ ORDER BY pfsatzid DESC";
                                 lFreigabe = false;
                             else
                             {
-                                lFreigabe = fkennwort_pruefen_ob_eingabe_gleich(cpfval1, rw.GetString("pfval1"), cpfval2, rw.GetString("pfval2"));
+                                lFreigabe = !fkennwort_pruefen_ob_eingabe_gleich(cpfval1, rw.GetString("pfval1"), cpfval2, rw.GetString("pfval2"));
                                 pruef_prot("bf.fKennwort...erforderlich", "2", $"FunktionNr={SqlFuncString.CharExp(nBerechtigung)};SchonGepruftWert1={SqlFuncString.CharExp(rw.GetString("pfval1"), false)};SchonGepruftWert2={SqlFuncString.CharExp(rw.GetString("pfval2"), false)};ZumPrufenWert1={SqlFuncString.CharExp(cpfval1)};ZumPrufenwert2={SqlFuncString.CharExp(cpfval2)};KennwortErforderlich={(lFreigabe ? "JA" : "NEIN")}");
                             }
                         }
@@ -527,7 +511,7 @@ ORDER BY pfsatzid DESC";
                             };
 
                             cSQL = $@"
-SELECT TOP 3
+SELECT TOP 3 pfsatzid
 FROM prfu WITH(NOLOCK)
 {DDTabJoin.InnerJoin_prfu_prbel} AND prboper = 'bsp'
 WHERE pffunction = {SqlFuncString.CharExp(nBerechtigung)}
@@ -565,7 +549,7 @@ WHERE pffunction = {SqlFuncString.CharExp(nBerechtigung)}
                                         cSQLUp1.Add($"pfval2 = {SqlFuncString.CharExp(cpfval2)}");
 
                                     cSQL = $@"
-SELECT TOP 3
+SELECT TOP 3 pfsatzid
 FROM prfu WITH(NOLOCK)
 {DDTabJoin.InnerJoin_prfu_prbel} AND prboper = 'bsp'
 WHERE pffunction = {SqlFuncString.CharExp(nBerechtigung)}
@@ -599,7 +583,7 @@ WHERE pffunction = {SqlFuncString.CharExp(nBerechtigung)}
                             };
 
                             cSQL = $@"
-SELECT TOP 3
+SELECT TOP 3 pfsatzid
 FROM prfu WITH(NOLOCK)
 {DDTabJoin.InnerJoin_prfu_prbel} AND prboper = 'bsp'
 WHERE pffunction = {SqlFuncString.CharExp(nBerechtigung)}
@@ -631,7 +615,7 @@ WHERE pffunction = {SqlFuncString.CharExp(nBerechtigung)}
                                         cSQLUp2.Add($"pfval2 = {SqlFuncString.CharExp(cpfval2)}");
 
                                     cSQL = $@"
-SELECT TOP 3
+SELECT TOP 3 pfsatzid
 FROM prfu WITH(NOLOCK)
 {DDTabJoin.InnerJoin_prfu_prbel} AND prboper = 'bsp'
 WHERE pffunction = {SqlFuncString.CharExp(nBerechtigung)}
@@ -662,7 +646,7 @@ WHERE pffunction = {SqlFuncString.CharExp(nBerechtigung)}
                             if ((int)dt == 1)
                             {
                                 DataRow rw = dt.fGetTopOne();
-                                lFreigabe = fkennwort_pruefen_ob_eingabe_gleich(cpfval1, rw.GetString("pfval1"), cpfval2, rw.GetString("pfval2"));
+                                lFreigabe = !fkennwort_pruefen_ob_eingabe_gleich(cpfval1, rw.GetString("pfval1"), cpfval2, rw.GetString("pfval2"));
                                 pruef_prot("bf.fKennwort...erforderlich", "4", $"FunktionNr={SqlFuncString.CharExp(nBerechtigung)};SchonGepruftWert1={SqlFuncString.CharExp(rw.GetString("pfval1"), false)};SchonGepruftWert2={SqlFuncString.CharExp(rw.GetString("pfval2"), false)};ZumPrufenWert1={SqlFuncString.CharExp(cpfval1)};ZumPrufenWert2={SqlFuncString.CharExp(cpfval2)};KennwortErforderlich={(lFreigabe ? "JA" : "NEIN")}");
                             }
                         }

@@ -170,6 +170,51 @@ namespace Enterprise.Tests.pelveRel
 
         #endregion
 
+        #region password approvals
+
+        /// <summary>Whether the check of function 50 for this document and the change from "alt" to neu asks for the password, as BfService.fKennwort asks it.</summary>
+        private static bool KennwortErforderlich(int kunde, string belTyp, int belNr, string uBelTyp, int uBelNr, string neu = "neu")
+        {
+            var kennwort = DDFactoryBf.CreatefKennwortClass();
+            kennwort.fKennwortInit(50, "", "", true, kunde, belTyp, belNr, 0, 0, 0, "alt", neu, false, false, uBelTyp, uBelNr, false, false);
+            return kennwort.Pruefe_Eingabe_Erforderlich();
+        }
+
+        [Fact]
+        public void ApprovalOfAnOrderIsLoggedAndSparesThePasswordForItAndForDocumentsNamingItAsParent()
+        {
+            Init();
+            int kunde = Neu(), auftrag = Neu(), rechnung = Neu();
+            // Logged as after a right password: function, customer and document, no item, position or protocol number.
+            var kennwort = DDFactoryBf.CreatefKennwortClass();
+            kennwort.fKennwortInit(50, "", "", true, kunde, "B", auftrag, 0, 0, 0, "alt", "neu", false, false, "", 0, false, false);
+            var log = kennwort.Protokollieren();
+
+            Assert.True(log.elOk, log.ecMessage);
+            Assert.False(KennwortErforderlich(kunde, "B", auftrag, "", 0));
+            Assert.False(KennwortErforderlich(kunde, "R", rechnung, "B", auftrag));
+            // Another change of the same order, or a document of its own, still needs the password.
+            Assert.True(KennwortErforderlich(kunde, "B", auftrag, "", 0, "anders"));
+            Assert.True(KennwortErforderlich(kunde, "R", rechnung, "", 0));
+        }
+
+        [Fact]
+        public void ApprovalOfAProtocolLinkedToAnOrderSparesThePasswordOfItsDocumentRelatedCheck()
+        {
+            Init();
+            int kunde = Neu(), auftrag = Neu(), protokoll = Neu();
+            var kennwort = DDFactoryBf.CreatefKennwortClass();
+            kennwort.fKennwortInit(50, "", "", true, kunde, "B", 0, 0, 0, protokoll, "alt", "neu", true, false, "", 0, false, false);
+            Assert.True(kennwort.Protokollieren().elOk);
+            Sql("INSERT INTO prbel (prbid, prbprotnr, prbbelnr, prbbeltyp, prboper) VALUES (@p0, @p1, @p2, 'B', 'bsp')", Neu(), protokoll, auftrag);
+
+            kennwort.fKennwortInit(50, "", "", true, kunde, "B", auftrag, 0, 0, protokoll, "alt", "neu", true, false, "", 0, false, false);
+
+            Assert.False(kennwort.Pruefe_Eingabe_Erforderlich());
+        }
+
+        #endregion
+
         #region stock removal
 
         /// <summary>

@@ -413,7 +413,8 @@ namespace Enterprise.Tests.pelveRel
         [InlineData("B", "tSerNr")]
         [InlineData("R", "tBeakz")]
         [InlineData("R", "tNummer")]
-        [InlineData("R", "cb_DatumT")]
+        [InlineData("B", "cb_Datum")]
+        [InlineData("R", "cb_Datum")]
         [InlineData("R", "cb_EDatum")]
         [InlineData("R", "tschecknr")]
         public void PurchaseDocumentSearchFindsTheOrderOrTheSupplierInvoiceBySearchField(string belegArt, string feld)
@@ -432,12 +433,17 @@ namespace Enterprise.Tests.pelveRel
             Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbmankey, lbliefnr, lblfmankey, lbdatum, lbubeltyp, lbubelnr) VALUES (@p0, 'B', @p0, @p1, @p2, @p3, @p4, @p5, @p6)",
                 belnr, DDman.nAktiverMandant, lieferant, DDman.nLief, tag, urbeltyp, urbelnr);
             Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lpmankey) VALUES (@p0, 'B', @p0, 1, @p1, @p2)", belnr, artikel, DDman.nAktiverMandant);
+            // An order of the next day with the same item, outside the period.
+            var danach = Neu();
+            Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbmankey, lbliefnr, lblfmankey, lbdatum) VALUES (@p0, 'B', @p0, @p1, @p2, @p3, @p4)",
+                danach, DDman.nAktiverMandant, lieferant, DDman.nLief, tag.AddDays(1));
+            Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lpmankey) VALUES (@p0, 'B', @p0, 1, @p1, @p2)", danach, artikel, DDman.nAktiverMandant);
             Sql("INSERT INTO serien (sebelnr, sebeltyp, sekltyp, seposnr, semankey, sesernr, seidnr) VALUES (@p0, 'B', 'L', 1, @p1, @p2, @p3)", belnr, DDman.nAktiverMandant, serie, artikel);
             // A supplier invoice with its processor, date and cheque.
             Sql("INSERT INTO rechlk (lrmankey, lrliefnr, lrbelegtyp, lrbelegnr, lrdatum, lrbeakz, lrdrnummer) VALUES (@p0, @p1, 'R', @p2, @p3, @p4, @p2)",
                 DDman.nAktiverMandant, lieferant, belnr, tag, beakz);
             Sql("INSERT INTO rechlkdr (ltdrnummer, ltdrmankey, ltdrbeleg) VALUES (@p0, @p1, @p2)", belnr, DDman.nAktiverMandant, serie.Substring(0, 15));
-            var werte = new Dictionary<string, object> { ["tUrbelegNr"] = urbelnr, ["tSerNr"] = serie, ["tBeakz"] = beakz, ["tNummer"] = lieferant, ["tschecknr"] = serie.Substring(0, 15), ["cb_DatumT"] = true, ["cb_EDatum"] = true };
+            var werte = new Dictionary<string, object> { ["tUrbelegNr"] = urbelnr, ["tSerNr"] = serie, ["tBeakz"] = beakz, ["tNummer"] = lieferant, ["tschecknr"] = serie.Substring(0, 15), ["cb_Datum"] = true, ["cb_EDatum"] = true };
 
             // As the search form bsekkopf opens: its list of kinds, then the lookup row with the kind and the field.
             DDFactoryRead.CreateExeinit().InitializeGlobals();

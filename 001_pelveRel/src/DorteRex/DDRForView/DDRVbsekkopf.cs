@@ -82,7 +82,7 @@ namespace pelveRel.DorteRex.DDRForView
          var rechlkdrJoin = "";
 
          fGetLookUpValueIfValid("tbeakz", out int tbeakz);
-         fGetLookUpValueIfValid("cb_Datumt", out bool cb_Datumt);
+         fGetLookUpValueIfValid("cb_Datum", out bool cb_Datumt);
          fGetLookUpValueIfValid("cb_Edatum", out bool cb_Edatum);
          fGetLookUpValueIfValid("tmanummer", out int tmanummer);
          fGetLookUpValueIfValid("tmaname", out string tmaname);

@@ -342,6 +342,9 @@ namespace pelveRel
                 cpfval21 = SqlFuncString.CharExp(cpfVal2);
             }
             
+            // The given fields, each after its comma; the empty ones are left out.
+            static string Angegeben(params string[] teile) => string.Concat(teile.Where(t => t.Length > 0).Select(t => ",\n" + t));
+
             cCmd = $@"
 INSERT INTO prfu
 (PFBENUTZER,
@@ -349,14 +352,14 @@ PFFREIGABE,
 PFFUNCTION,
 PFWSDATUM,
 PFWSZEIT,
-PFMANKEY{string.Concat(new[] { cF1, cF2, cF3, cF4, cF5, cF6, cF7, cF8 }.Where(c => c.Length > 0).Select(c => ",\n" + c))}
+PFMANKEY{Angegeben(cF1, cF2, cF3, cF4, cF5, cF6, cF7, cF8)}
 ) VALUES (
 {SqlFuncString.CharExp(ExeStart.DDdspath._dWorkStation, false)},
 {SqlFuncString.CharExp(cBenutzer, false)},
 {SqlFuncString.CharExp(nBerechtigung)},
 {DDsql.fSysDateC(false)},
 {DDsql.fSysTimeC(false)},
-{ExeStart.DDman.cAktiverMandant}{string.Concat(new[] { cpfkdnummer1, cpfbeltyp1, cpfbelnr1, cpfidnr1, cpfposnr1, cpfprotnr1, cpfval11, cpfval21 }.Where(c => c.Length > 0).Select(c => ",\n" + c))})";
+{ExeStart.DDman.cAktiverMandant}{Angegeben(cpfkdnummer1, cpfbeltyp1, cpfbelnr1, cpfidnr1, cpfposnr1, cpfprotnr1, cpfval11, cpfval21)})";
 
             // The insert runs and commits in its own transaction ("oTranPrfu"), independent of any
             // transaction the caller has open.

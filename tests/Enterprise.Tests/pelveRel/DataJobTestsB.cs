@@ -172,12 +172,15 @@ namespace Enterprise.Tests.pelveRel
 
         #region password approvals
 
-        /// <summary>Whether the check of function 50 for this document and the change from "alt" to neu asks for the password, as BfService.fKennwort asks it.</summary>
-        private static bool KennwortErforderlich(int kunde, string belTyp, int belNr, string uBelTyp, int uBelNr, string neu = "neu")
+        /// <summary>
+        /// Function 50 for this document and the change from "alt" to neu, as BfService.fKennwort hands it on; a protocol number
+        /// makes the check document-related.
+        /// </summary>
+        private static IDDfKennwort Kennwort(int kunde, string belTyp, int belNr, int protokoll = 0, string uBelTyp = "", int uBelNr = 0, string neu = "neu")
         {
             var kennwort = DDFactoryBf.CreatefKennwortClass();
-            kennwort.fKennwortInit(50, "", "", true, kunde, belTyp, belNr, 0, 0, 0, "alt", neu, false, false, uBelTyp, uBelNr, false, false);
-            return kennwort.Pruefe_Eingabe_Erforderlich();
+            kennwort.fKennwortInit(50, "", "", true, kunde, belTyp, belNr, 0, 0, protokoll, "alt", neu, protokoll > 0, false, uBelTyp, uBelNr, false, false);
+            return kennwort;
         }
 
         [Fact]
@@ -186,16 +189,14 @@ namespace Enterprise.Tests.pelveRel
             Init();
             int kunde = Neu(), auftrag = Neu(), rechnung = Neu();
             // Logged as after a right password: function, customer and document, no item, position or protocol number.
-            var kennwort = DDFactoryBf.CreatefKennwortClass();
-            kennwort.fKennwortInit(50, "", "", true, kunde, "B", auftrag, 0, 0, 0, "alt", "neu", false, false, "", 0, false, false);
-            var log = kennwort.Protokollieren();
+            var log = Kennwort(kunde, "B", auftrag).Protokollieren();
 
             Assert.True(log.elOk, log.ecMessage);
-            Assert.False(KennwortErforderlich(kunde, "B", auftrag, "", 0));
-            Assert.False(KennwortErforderlich(kunde, "R", rechnung, "B", auftrag));
+            Assert.False(Kennwort(kunde, "B", auftrag).Pruefe_Eingabe_Erforderlich());
+            Assert.False(Kennwort(kunde, "R", rechnung, uBelTyp: "B", uBelNr: auftrag).Pruefe_Eingabe_Erforderlich());
             // Another change of the same order, or a document of its own, still needs the password.
-            Assert.True(KennwortErforderlich(kunde, "B", auftrag, "", 0, "anders"));
-            Assert.True(KennwortErforderlich(kunde, "R", rechnung, "", 0));
+            Assert.True(Kennwort(kunde, "B", auftrag, neu: "anders").Pruefe_Eingabe_Erforderlich());
+            Assert.True(Kennwort(kunde, "R", rechnung).Pruefe_Eingabe_Erforderlich());
         }
 
         [Fact]
@@ -203,14 +204,10 @@ namespace Enterprise.Tests.pelveRel
         {
             Init();
             int kunde = Neu(), auftrag = Neu(), protokoll = Neu();
-            var kennwort = DDFactoryBf.CreatefKennwortClass();
-            kennwort.fKennwortInit(50, "", "", true, kunde, "B", 0, 0, 0, protokoll, "alt", "neu", true, false, "", 0, false, false);
-            Assert.True(kennwort.Protokollieren().elOk);
+            Assert.True(Kennwort(kunde, "B", 0, protokoll).Protokollieren().elOk);
             Sql("INSERT INTO prbel (prbid, prbprotnr, prbbelnr, prbbeltyp, prboper) VALUES (@p0, @p1, @p2, 'B', 'bsp')", Neu(), protokoll, auftrag);
 
-            kennwort.fKennwortInit(50, "", "", true, kunde, "B", auftrag, 0, 0, protokoll, "alt", "neu", true, false, "", 0, false, false);
-
-            Assert.False(kennwort.Pruefe_Eingabe_Erforderlich());
+            Assert.False(Kennwort(kunde, "B", auftrag, protokoll).Pruefe_Eingabe_Erforderlich());
         }
 
         #endregion

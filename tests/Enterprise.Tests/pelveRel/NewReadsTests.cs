@@ -328,36 +328,24 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(new[] { artikel.ToString() }, zeilen);
         }
 
-        [Fact]
-        public void SalesDocumentSearchListsTheDocumentsOfTheCustomer()
+        [Theory]
+        [InlineData("tNummer")]
+        [InlineData("tmanummer")]
+        public void SalesDocumentSearchListsTheDocumentsOfTheCustomerOrOfTheItemOfTheirLines(string feld)
         {
             Init();
-            var kunde = Kunde("Kunde");
-            var belnr = Beleg("rechkk", "F", kunde, new DateTime(2024, 5, 17), Artikel());
-
-            // As the search form bsvkkopf opened from the sales form: its structure, then the search by customer.
-            DDFactoryRead.CreateExeinit().InitializeGlobals();
-            var read = DDFactoryReadSelect.CreateReadSelect("bsvkkopf");
-            read.fGetVirtualTable(new[] { "_avBelegArt", "BSVK" });
-
-            Assert.Equal(new[] { belnr.ToString() }, Zeilen(read.fSelectRows(new Dictionary<string, object> { ["cb_Beleg"] = false, ["tNummer"] = kunde }), "bsbelnr"));
-        }
-
-        [Fact]
-        public void SalesDocumentSearchByItemListsTheDocumentsOfItsLines()
-        {
-            Init();
-            var artikel = Artikel();
-            var belnr = Beleg("rechkk", "F", Kunde("Kunde"), new DateTime(2026, 7, 1), artikel);
-            // The search shows the stock of the line's store.
+            int kunde = Kunde("Kunde"), artikel = Artikel();
+            var belnr = Beleg("rechkk", "F", kunde, new DateTime(2024, 5, 17), artikel);
+            // The search by item shows the stock of the line's store.
             Sql("INSERT INTO aellager (mlidnr, mllager, mlmankey) VALUES (@p0, '', @p1)", artikel, DDman.nAktiverMandant);
 
-            // As the search form bsvkkopf opened from the sales form: its structure, then the search by item.
+            // As the search form bsvkkopf opened from the sales form: its structure, then the search by the field.
             DDFactoryRead.CreateExeinit().InitializeGlobals();
             var read = DDFactoryReadSelect.CreateReadSelect("bsvkkopf");
             read.fGetVirtualTable(new[] { "_avBelegArt", "BSVK" });
+            var suche = new Dictionary<string, object> { ["cb_Beleg"] = false, [feld] = feld == "tNummer" ? kunde : artikel };
 
-            Assert.Equal(new[] { belnr.ToString() }, Zeilen(read.fSelectRows(new Dictionary<string, object> { ["cb_Beleg"] = false, ["tmanummer"] = artikel }), "bsbelnr"));
+            Assert.Equal(new[] { belnr.ToString() }, Zeilen(read.fSelectRows(suche), "bsbelnr"));
         }
 
         [Fact]

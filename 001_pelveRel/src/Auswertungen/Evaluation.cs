@@ -79,13 +79,15 @@ AND iaiddbf IN({string.Join(", ", ids)})");
         {
             formelIds = formelIds.Substring(posA);
             var laeng = 0;
+            var pos = -1;
             foreach (var c in formelIds)
             {
+                pos++;
                 if (char.IsNumber(c))
                 {
-                    // IndexOf finds the first occurrence of this character, so a repeated digit
-                    // reports its earlier position.
-                    laeng = formelIds.IndexOf(c);
+                    // pos is the index of this character, so a repeated digit
+                    // reports its own position.
+                    laeng = pos;
                 }
                 else
                 {

@@ -23,15 +23,15 @@ namespace pelveRel
         string _dmaske = (string.IsNullOrWhiteSpace(erweiterungOhnePruefung)) ? dateiName.Substring(dateiName.Length - 3) : erweiterungOhnePruefung;
 
         // The four match cases run from workstation plus extension down to a blank workstation
-        // with '*'. Sorting by dewsname descending puts workstation rows ahead of blank ones, but
-        // among rows for the same workstation the exact extension and '*' are in no fixed order.
+        // with '*'. Sorting by dewsname descending puts workstation rows ahead of blank ones, and
+        // among rows for the same workstation the exact extension comes before '*'.
         string strWhere =
           " SELECT delesen, deaendern FROM dokerw WITH(NOLOCK)" +
           $"\n WHERE ( dewsname = {DDdspath._dWorkStation.CharExp(false)} AND deerw = {_dmaske.CharExp(false)})" +
           $"\n OR ( dewsname = {DDdspath._dWorkStation.CharExp(false)} AND deerw = '*' )" +
           $"\n OR ( dewsname = SPACE(10) AND deerw = {_dmaske.CharExp(false)})" +
           $"\n OR ( dewsname = SPACE(10) AND deerw  = '*')\n" +
-          $" order by dewsname desc\n";
+          $" order by dewsname desc, CASE WHEN deerw = '*' THEN 1 ELSE 0 END\n";
 
         var dataRows = DDRFreeSelect.bSuchToDataTable(strWhere);
 

@@ -124,9 +124,8 @@ namespace pelveRel
           if (einh is not 0)
           {
             retVal = Math.Round(vonBetrag / Convert.ToDecimal(DDwaeh._gcAltKurs_EuKurs) * Convert.ToDecimal(DDwaeh._gcAltKurs_EuEinh), vkDez + 1, MidpointRounding.AwayFromZero);
-            // einh is only checked as a guard; the second step uses the fixed eu_kurs/eu_einh
-            // rate, not kurs/einh.
-            retVal = Math.Round(retVal * eu_kurs / eu_einh, vkDez, MidpointRounding.AwayFromZero);
+            // einh is checked as a guard; the second step uses the given kurs/einh rate.
+            retVal = Math.Round(retVal * kurs / einh, vkDez, MidpointRounding.AwayFromZero);
           }
         }
         else if (zuWaeh.EqualsUpperTrimmed(DDfimand.FMALTWAEH) && ds_hauptwaehrungsKuerzel.EqualsUpperTrimmed("EUR"))

@@ -125,7 +125,7 @@ namespace pelveRel
 
                 if (converIpfd)
                 {
-                  tempRV = Math.Round(tempRV / convInWaehr.Kurs * convInWaehr.Einheit, vKDez, MidpointRounding.AwayFromZero);
+                  tempRV = Math.Round(tempRV * convInWaehr.Kurs / convInWaehr.Einheit, vKDez, MidpointRounding.AwayFromZero);
                 }
                 else
                 {
@@ -133,7 +133,7 @@ namespace pelveRel
 
                   if (!string.IsNullOrWhiteSpace(convInWaehr.Bezeichnung))
                   {
-                    tempRV = Math.Round(tempRV / convInWaehr.Kurs * convInWaehr.Einheit, vKDez, MidpointRounding.AwayFromZero);
+                    tempRV = Math.Round(tempRV * convInWaehr.Kurs / convInWaehr.Einheit, vKDez, MidpointRounding.AwayFromZero);
                   }
                 }
               }

@@ -486,7 +486,7 @@ ORDER by tifipage
                     cKddr2Adr = string.Empty;
                     // Only customers whose invoice-address row has krdreigene set can yield an
                     // address; otherwise cKddr2Adr stays empty and the export is refused.
-                    if (row.Field<byte>("krdreigene") != 0)
+                    if ((row.Field<byte?>("krdreigene") ?? 0) != 0)
                     {
                         // An address counts only with type 6 and form 3; the invoice-address row
                         // (krdr2*) wins over the customer's own kddr2* fields.
@@ -498,9 +498,9 @@ ORDER by tifipage
                         {
                             cKddr2Adr = row.Field<string>("kddr2adr");
                         }
-                        else if (!string.IsNullOrWhiteSpace(row.Field<string>("kddr2adr")) && row.Field<int>("kddr2art") == 6 && row.Field<int>("kddr2form") == 3)
+                        else if (!string.IsNullOrWhiteSpace(row.Field<string>("kddr3adr")) && row.Field<int>("kddr3art") == 6 && row.Field<int>("kddr3form") == 3)
                         {
-                            cKddr2Adr = row.Field<string>("kddr2adr");
+                            cKddr2Adr = row.Field<string>("kddr3adr");
                         }
                     }
 

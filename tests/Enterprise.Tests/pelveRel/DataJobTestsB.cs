@@ -531,6 +531,28 @@ namespace Enterprise.Tests.pelveRel
 
         #endregion
 
+        #region invoice export
+
+        [Theory]
+        [InlineData(0, false)]  // no invoice-address row: no address, nothing to export
+        [InlineData(1, true)]   // an invoice-address row with print settings of its own, the address in the customer's third set
+        public void InvoiceExportFindsTheMailAddressOfTheCustomer(int anschrift, bool ok)
+        {
+            Init();
+            var kunde = Kunde("Export " + Neu());
+            Sql("UPDATE kunden SET kddr3art = 6, kddr3form = 3, kddr3adr = 'rechnung@example.com' WHERE kdnummer = @p0", kunde);
+            Sql("INSERT INTO kundenan (krnummer, krlfdnr, krmankey, krdreigene) VALUES (@p0, 1, @p1, 1)", kunde, DDman.nKunden);
+            int belnr = Neu(), belid = Convert.ToInt32(Wert("INSERT INTO rechkk (bsbeltyp, bsbelnr, bskundennr, bskdmankey, bsranummer) VALUES ('R', @p0, @p1, @p2, @p3); SELECT CAST(SCOPE_IDENTITY() AS int)",
+                belnr, kunde, DDman.nKunden, anschrift));
+
+            var result = DDFactoryBf.CreateEmention_Export_AllelionClass().InitExportBeleg(belid);
+
+            Assert.Equal(ok, result.elOk);
+            Assert.Equal(ok ? "R" + belnr : "", result.ecZusatzText);
+        }
+
+        #endregion
+
         #region customer portal access
 
         [Fact]

@@ -119,8 +119,8 @@ namespace pelveRel {
 
             // The combined type-and-number string is split into its type part and number part
             // before the query is built.
-            belTypNrAlt = belTypNrAlt.GetBelTyp();
             int belNrAlt = belTypNrAlt.GetBelNr();
+            belTypNrAlt = belTypNrAlt.GetBelTyp();
             String pa = @"
  SELECT TOP " + SqlFuncString.CharExp(Convert.ToInt32(Math.Floor(menge))) + @" seserid, sesernr
  FROM serien WITH(NOLOCK)
@@ -402,7 +402,7 @@ namespace pelveRel {
                     lPrint = lBelNeu;
                     lPrintAgain = !lBelNeu;
                     lLoeschen = false;
-                    lStorno = lBelNeu && oRow.GetDateTime("lbstdatum").IsInvalidDateTime() && oRow.GetDateTime("lbstdatum").IsInvalidDateTime();
+                    lStorno = !lBelNeu && oRow.GetDateTime("lbstdatum").IsInvalidDateTime() && oRow.GetDateTime("lbstdatum").IsInvalidDateTime();
                     cWeBelegTyp = "CD";
                     lFremdWaehrung = oRow.GetString("lbstatkz") == "B";
                     break;
@@ -546,7 +546,7 @@ namespace pelveRel {
                         (dtAbwRow.GetString("yyBelTyp") == "D" && ExeStart.DDve._ve447RsGsMitMwst) ||
                         (dtAbwRow.GetString("yyBelTyp") == "F" && ExeStart.DDve._ve365WeBestellungMitMwst) ||
                         (dtAbwRow.GetString("yyBelTyp") == "G" && ExeStart.DDve._ve1640WeRsMitMwst) ||
-                        (dtAbwRow.GetString("yyBelTyp") == "H" && "BG".Contains(dtBelKopf.Rows[0].GetString("lbstatkz"))))) {
+                        (dtAbwRow.GetString("yyBelTyp") == "H" && dtBelKopf.Rows[0].GetString("lbstatkz").In(new[] { "B", "G" })))) {
                         decimal mwstLf;
                         decimal mwstSs;
                         foreach (DataRow row in tableMwst.AsEnumerable()) {

@@ -221,7 +221,7 @@ namespace pelveRel
 						// Flags every directly following + or - line with the same change mark as
 						// its G line. It stops at the first other reason code or at the table end.
 						// The bound is checked before the row is read.
-						while (z + int_Rec < dt.Rows.Count && "+-".Contains(dt.Rows[z + int_Rec].GetString("lpgrund")))
+						while (z + int_Rec < dt.Rows.Count && (dt.Rows[z + int_Rec].GetString("lpgrund") == "+" || dt.Rows[z + int_Rec].GetString("lpgrund") == "-"))
 						{
 							dt.Rows[z + int_Rec]["arenaender"] = 1;
 							int_Rec++;
@@ -417,7 +417,7 @@ namespace pelveRel
 				{
 					//initialisiere grp: Berechnung zoll-, frachtEinstellung
 					var grp = dtBelPos.AsEnumerable()
-						.Where(xRow => (xRow.GetInt("arkeinvers") == 0 || !(xRow.GetDec("arkeinvers") < 0))
+						.Where(xRow => (xRow.GetInt("arkeinvers") == 0 || !(xRow.GetDec("lpekpreis") < 0))
 						               && !xRow.GetBool("arkeinekvers")
 						               && !(xRow.GetString("lpgrund") == "G")
 						)

@@ -594,11 +594,9 @@ namespace pelveRel
                         cRowZusatzFakeAufAbBew_Aktu = cRowZusatzFakeAufAbBew_Aktu.Replace("<kalkekneu>" + vRowZusatzEkAltAb2 + "</kalkekneu>",
                             $"<kalkekneu>{nKalkEk}</kalkekneu>");
 
-                        // Replacing the whole string with itself yields the updated fragment. The
-                        // row therefore ends up holding only the FFEKAufAbBew content, not the
-                        // full lpzusatzxml it held before. Other elements such as ekpreisn are
-                        // dropped from the row after this write.
-                        string cRowZusatzBew2 = cRowZusatzFakeAufAbBew.Replace(cRowZusatzFakeAufAbBew, cRowZusatzFakeAufAbBew_Aktu);
+                        // The old FFEKAufAbBew fragment is replaced inside the full lpzusatzxml,
+                        // so other elements such as ekpreisn stay in the row.
+                        string cRowZusatzBew2 = cRowZusatzBew.Replace(cRowZusatzFakeAufAbBew, cRowZusatzFakeAufAbBew_Aktu);
 
                         // This always writes to the first row of dt_BelPos, the same row the
                         // devaluation was read from. With several positions in the table, only the
@@ -667,10 +665,9 @@ namespace pelveRel
                     cRowZusatzFakeAufAbBew_Aktu = cRowZusatzFakeAufAbBew_Aktu.Replace("<reinekneu>" + vRowZusatzEkAltAb2 + "</reinekneu>",
                         $"<reinekneu>{nReinEk}</reinekneu>");
 
-                    // As in the kalk. EK variant, the row is overwritten with only the updated
-                    // FFEKAufAbBew fragment. Content of lpzusatzxml outside that element is not
-                    // kept.
-                    string cRowZusatzBew2 = cRowZusatzFakeAufAbBew.Replace(cRowZusatzFakeAufAbBew, cRowZusatzFakeAufAbBew_Aktu);
+                    // As in the kalk. EK variant, the updated FFEKAufAbBew fragment replaces the
+                    // old one inside the full lpzusatzxml, so the other content is kept.
+                    string cRowZusatzBew2 = cRowZusatzBew.Replace(cRowZusatzFakeAufAbBew, cRowZusatzFakeAufAbBew_Aktu);
 
                     oRow["lpzusatzxml"] = cRowZusatzBew2;
                 }

@@ -90,6 +90,22 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void DevaluationOfAPositionKeepsTheRestOfItsExtraXml()
+        {
+            Settings.Init();
+            var table = new DataTable();
+            table.Columns.Add("lpekpreis", typeof(decimal));
+            table.Columns.Add("lpstueck", typeof(decimal));
+            table.Columns.Add("arekdez", typeof(int));
+            table.Columns.Add("lpzusatzxml", typeof(string));
+            var row = table.Rows.Add(10m, 1m, 2, "<ekpreisn>2</ekpreisn><FFEKAufAbBew><reinekalt>0</reinekalt><reinekneu>0</reinekneu></FFEKAufAbBew>");
+            var message = "";
+
+            Assert.Equal(8m, BfEk.Ek_ReinEkBerechnen(row, ref message));
+            Assert.Equal("<ekpreisn>2</ekpreisn><FFEKAufAbBew><reinekalt>10</reinekalt><reinekneu>8</reinekneu></FFEKAufAbBew>", row["lpzusatzxml"]);
+        }
+
+        [Fact]
         public void CustomerBlockingIsRefusedWithoutTheDsgvoLicence()
         {
             Settings.Init();

@@ -515,7 +515,7 @@ WHERE blbelid = " + cBelId;
                     // A fixed address configured in _ve2114 adds a second tuple for the same text,
                     // even when a follow-up entry was saved.
                     if (!lKonsolidiert && !string.IsNullOrWhiteSpace(ExeStart.DDve._ve2114FesteEmailAdresseTerminAenderung)) {
-                        ret.Add((_betreff, cText, cEmail));
+                        ret.Add((_betreff, cText, ExeStart.DDve._ve2114FesteEmailAdresseTerminAenderung));
                     }
                 }
                 return ret;
@@ -573,7 +573,7 @@ WHERE blbelid = " + cBelId;
                             }
                         }
                         if (!string.IsNullOrWhiteSpace(ExeStart.DDve._ve2114FesteEmailAdresseTerminAenderung)) {
-                            ret.Add((cBetreff, cText, cEmail));
+                            ret.Add((cBetreff, cText, ExeStart.DDve._ve2114FesteEmailAdresseTerminAenderung));
                         }
                     }
                 }

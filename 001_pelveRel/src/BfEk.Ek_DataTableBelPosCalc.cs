@@ -39,6 +39,7 @@ internal static partial class BfEk
     int startPosGI = 0;
     int startPosGruppe = 0;
     int startGruppeBeleg = 0;
+    bool lInGruppe = false;
     int nPosDez = 0;
     Decimal nSumVersand = new Decimal();
     Decimal nSumVerpack = new Decimal();
@@ -66,7 +67,7 @@ internal static partial class BfEk
       {
         // A group head has lpgrund G or P. Its member rows carry "+" and must follow it directly,
         // because the inner loop stops at the first row that is not "+".
-        if ("GP".Contains(dtBelPos.Rows[index].GetString("lpgrund")))
+        if (dtBelPos.Rows[index].GetString("lpgrund").In("G", "P"))
         {
           // A cost-price precision of 0 means no precision is set, so group values are rounded to
           // 2 decimals.
@@ -75,6 +76,8 @@ internal static partial class BfEk
           bool lHatPositionen = false;
           bool OneIsTaxable = false;
           Decimal nMwst = 0M;
+          nSumVersand = nSumVerpack = nSumVersich = nSumVersint = nSumZoll = nSumFracht = nSumBelRab = nSumBonus = 0M;
+          nSumAufschl0 = nSumAufschl1 = nSumAufschl2 = nSumAufschl3 = nSumWeZuschl = nSumEarKost = nSumRabLag = nSumGewicht = nSumEkPreis = 0M;
           while (nNext < dtBelPos.Rows.Count && dtBelPos.Rows[nNext].GetString("lpgrund") == "+")
           {
             nSumVersand += Math.Round(dtBelPos.Rows[nNext].GetDec("lpversand"), MidpointRounding.AwayFromZero);
@@ -93,6 +96,7 @@ internal static partial class BfEk
             nSumEarKost += Math.Round(dtBelPos.Rows[nNext].GetDec("lpearkost"), MidpointRounding.AwayFromZero);
             nSumRabLag += Math.Round(dtBelPos.Rows[nNext].GetDec("lprablag"), MidpointRounding.AwayFromZero);
             nSumGewicht += Math.Round(dtBelPos.Rows[nNext].GetDec("argewicht"), MidpointRounding.AwayFromZero);
+            nSumEkPreis += dtBelPos.Rows[nNext].GetDec("lpstueck") * dtBelPos.Rows[nNext].GetDec("lpekpreis");
             if (lHatPositionen)
             {
               // If the members have different tax rates, the head gets -1 as its tax rate instead
@@ -151,10 +155,11 @@ internal static partial class BfEk
             // shifts the rows after it.
             dtBelPos.Rows[index].Delete();
             dtBelPos.AcceptChanges();
-            ++index;
+            --index;
+            continue;
           }
         }
-        // Checked because the removal above can leave index past the last row.
+        // Checked so that index never reads past the last row.
         if (index < dtBelPos.Rows.Count)
         {
           Decimal nKalkEk = dtBelPos.Rows[index].GetDec("lpekpreis") + dtBelPos.Rows[index].GetDec("lpaufschl0") + dtBelPos.Rows[index].GetDec("lprablag");
@@ -183,7 +188,7 @@ internal static partial class BfEk
           if (dtAbw.Rows[0].GetString("yyBelTyp") == "F" && " +".Contains(cGrund))
             BfEk.Ek_ReinEkBerechnen(dtBelPos.Rows[index], ref message, true);
           // Group heads are left out of the totals so that their members are not counted twice.
-          if (!"GP".Contains(cGrund))
+          if (!cGrund.In("G", "P"))
           {
             nEkGesamt += nEkPreis;
             int nStSatzId = dtBelPos.Rows[index].GetInt("lpmwst");
@@ -198,21 +203,23 @@ internal static partial class BfEk
           {
             if (dtBelPos.Rows[index].GetString("lpgrund") != "+")
             {
-              if ("GP".Contains(cGrund))
+              if (cGrund.In("G", "P"))
               {
                 dtAbw.Rows[0]["yyGDa"] = (object) true;
                 startGruppeBeleg = dtBelPos.Rows.IndexOf(dtBelPos.Rows[index]);
+                lInGruppe = true;
               }
               else
               {
                 startGruppeBeleg = 0;
+                lInGruppe = false;
               }
             }
           }
           dtAbw.Rows[0]["yyPosDa"] = (object) true;
           // Outside a group, and for each head, the main sort number rises and the sub-number
           // starts again at 0. Members only raise the sub-number.
-          if (startGruppeBeleg == 0)
+          if (!lInGruppe)
           {
             ++startPosDZ;
             nPosDez = 0;

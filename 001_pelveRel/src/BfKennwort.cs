@@ -138,7 +138,7 @@ internal static partial class Bf
                             StringBuilder sb = new StringBuilder();
                             for (int jj = 0; jj < 834; jj++)
                             {
-                                sb.Append((int.Parse(bea.Substring(jj, 1)) | int.Parse(oRows[ii - 1].PadRight(834).Substring(jj, 1))) == 1 ? "1" : "A");
+                                sb.Append((Ziffer(bea[jj]) | Ziffer(oRows[ii].PadRight(834)[jj])) == 1 ? "1" : "A");
                             }
                             bea = sb.ToString();
                         }
@@ -171,6 +171,8 @@ internal static partial class Bf
 
             return return_kwFuncMessageName;
         }
+
+        private static int Ziffer(char c) => c >= '0' && c <= '9' ? c - '0' : 0;
     }
 
     #endregion DDkennwortfunc
@@ -214,7 +216,7 @@ internal static partial class Bf
                 string filtered;
                 if (art == 2 && (!string.IsNullOrWhiteSpace(landKz) || !string.IsNullOrWhiteSpace(plz)))
                 {
-                    filtered = (landKz.Trim().ToUpper() == ExeStart.DDfimand.ADLANDKZ)
+                    filtered = (landKz?.Trim().ToUpper() == ExeStart.DDfimand.ADLANDKZ)
                             ? (" flandkz = '' and fplzvon <= " + plz.CharExp(false) + " and fplzbis >= " + plz.CharExp(false))
                             : " flandkz = " + landKz.CharExp(false);
                     filtered += " or flandkz = '' and fplzvon = '' and fplzbis = ''";
@@ -248,8 +250,8 @@ internal static partial class Bf
                             {
                                 //im Intervall suchen und den hintersi nehmen:
                                 var sorted = table.DataTable.AsEnumerable().
-                                    Where(row => resDatum > row.Field<DateTime>("fDatumV") &&
-                                    resDatum < row.Field<DateTime>("fDatumB")).
+                                    Where(row => resDatum >= row.Field<DateTime>("fDatumV") &&
+                                    resDatum <= row.Field<DateTime>("fDatumB")).
                                     OrderByDescending(row => row.Field<DateTime>("fDatumB"));
                                 DataTable results = sorted.Any() ? sorted.CopyToDataTable() : null;
                                 if (results is not null && results.Rows.Count > 0)
@@ -273,9 +275,9 @@ internal static partial class Bf
                     while (i <= Math.Abs(tage))
                     {
                         int dow = DayOfWeek(resDatum, System.DayOfWeek.Monday);
-                        if (dow == 4)
+                        if (dow >= 5)
                         {
-                            resDatum = tage >= 0 ? resDatum.AddDays(dow == 5 ? 2 : 1) : resDatum.AddDays(dow == 5 ? 1 : 2);
+                            resDatum = tage >= 0 ? resDatum.AddDays(dow == 5 ? 2 : 1) : resDatum.AddDays(dow == 5 ? -1 : -2);
                         }
                         else
                         {
@@ -284,8 +286,8 @@ internal static partial class Bf
                             {
                                 //im Intervall suchen und den hintersi nehmen:
                                 var sorted = table.DataTable.AsEnumerable().
-                                    Where(row => resDatum > row.Field<DateTime>("fDatumV") &&
-                                    resDatum < row.Field<DateTime>("fDatumB")).
+                                    Where(row => resDatum >= row.Field<DateTime>("fDatumV") &&
+                                    resDatum <= row.Field<DateTime>("fDatumB")).
                                     OrderByDescending(row => row.Field<DateTime>("fDatumB"));
                                 DataTable results = sorted.Any() ? sorted.CopyToDataTable() : null;
                                 if (results is not null && results.Rows.Count > 0)
@@ -429,7 +431,7 @@ internal static partial class Bf
             DataRow rowUps = DDRFreeSelect.bSuchToDataTable(sqlForAll).fGetTopOne();
             if (!"UTGX".Contains(carrier.ToUpper()))
             {
-                sqlForAll = "SELECT xxnr FROM vstabxxx WITH(NOLOCK) WHERE xxverskdnr = " + carrier.CharExp(false);
+                sqlForAll = "SELECT xxnr, xxverskdnr FROM vstabxxx WITH(NOLOCK) WHERE xxverskdnr = " + carrier.CharExp(false);
                 DDretDataTable drulxxx = DDRFreeSelect.bSuchToDataTable(sqlForAll);
                 if (drulxxx.elOk && drulxxx.enCount > 0)
                 {
@@ -437,8 +439,8 @@ internal static partial class Bf
                         Where(x => x.GetStringEndTrimmed("xxverskdnr") == carrier);
                     if (whereCol.Any())
                     {
-                        carrier = "X";
                         x = whereCol.FirstOrDefault().GetInt("xxnr");
+                        carrier = "X";
                     }
                 }
             }
@@ -498,7 +500,7 @@ internal static partial class Bf
                     if (strUrl.Contains("NNNNNNNNNN"))
                         strUrl = strUrl.Replace("NNNNNNNNNN", packetNr);
                     else if (strUrl.Contains("BBBBBBBBBB"))
-                        strUrl = strUrl.Replace("BBBBBBBBBB", packetNr);
+                        strUrl = strUrl.Replace("BBBBBBBBBB", belNr);
 
                     if (strUrl.Contains("ZZZZZZZZZZ"))
                     {

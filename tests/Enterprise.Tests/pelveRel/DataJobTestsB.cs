@@ -210,6 +210,21 @@ namespace Enterprise.Tests.pelveRel
             Assert.False(Kennwort(kunde, "B", auftrag, protokoll).Pruefe_Eingabe_Erforderlich());
         }
 
+        [Fact]
+        public void PasswordOfAUserInTwoGroupsGivesTheRightOfTheSecondGroup()
+        {
+            Init();
+            string benutzer = NeuerKey("U", 10), gruppe1 = NeuerKey("G", 10), gruppe2 = NeuerKey("G", 10);
+            byte[] Kenn(string text) => global::zaldeTra.Cryptography.DsEncryptToByteArray(text.PadRight(10));
+            // The user in two groups, with no right of his own; only the second group has function 50.
+            foreach (var (kenn1, kenn2, kenn3, main) in new[] { (benutzer, "geheim", gruppe1, ""), (benutzer, "", gruppe2, ""), (gruppe1, "", "", "AAAAA"), (gruppe2, "", "", new string('A', 49) + "1") })
+                Sql("INSERT INTO vevezb (vykenn1, vykenn2, vykenn3, vykenn4, vymain) VALUES (@p0, @p1, @p2, @p3, @p4)", Kenn(kenn1), Kenn(kenn2), Kenn(kenn3), Kenn(""), main);
+            var kennwort = DDFactoryBf.CreateKennwortfuncClass();
+            kennwort.InitKennwortFunc(50, 0, "", 0, 0, 0, 0, "", "");
+
+            Assert.Equal(priteTor.Enum.Kennwortfunc_Message.PasswordOk, kennwort.ValidateInput(benutzer, "geheim"));
+        }
+
         #endregion
 
         #region stock removal
@@ -549,6 +564,27 @@ namespace Enterprise.Tests.pelveRel
 
             Assert.Equal(ok, result.elOk);
             Assert.Equal(ok ? "R" + belnr : "", result.ecZusatzText);
+        }
+
+        #endregion
+
+        #region shipment tracking
+
+        [Fact]
+        public void TrackingLinkOfACarrierFromTheCarrierTableCarriesTheParcelNumber()
+        {
+            Init();
+            var carrier = NeuerKey("K", 10);
+            Sql("INSERT INTO vstabxxx (xxnr, xxverskdnr, xxurl, xxpaknr) VALUES (@p0, @p1, 'https://paket.example/XXXXXXXXXX', 1)", Neu(), carrier);
+            // The row of a shipment as the inform forms hand it to the tracking button.
+            var sendung = new DataTable();
+            foreach (var spalte in new[] { "udpaketnr", "udcarrier", "udnrkenn" })
+                sendung.Columns.Add(spalte);
+            sendung.Columns.Add("udnummer", typeof(int));
+            var tracking = DDFactoryBf.CreateTrackingSendungClass();
+            tracking.InitTracking(sendung.Rows.Add("P4711", carrier, "", 0));
+
+            Assert.Equal("https://paket.example/P4711", tracking.Get_UrlText().ecString);
         }
 
         #endregion

@@ -118,6 +118,8 @@ namespace pelveRel
 				var nNeuId = oReturnDataTable.Rows[0].GetInt("xNeuID");
 					oRetIdentity.enIntValue = nNeuId;
 			}
+			else
+				oRetIdentity = oRetExec.fErrToRetBool().fErrToRetInt();
 
 			return oRetIdentity;
 		}//fInsertUndGetIdentity
@@ -143,6 +145,7 @@ namespace pelveRel
 					}
 					else {
 						var oRetLocalRollback = bTranRollback();
+						oRetConnect = oRetExec.fErrToRetBool();
 					}
 				}
 

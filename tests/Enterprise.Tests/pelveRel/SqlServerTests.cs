@@ -52,10 +52,17 @@ namespace Enterprise.Tests.pelveRel
 
             var first = write.bTranConnExecCommit(insert);
             var second = write.bTranConnExecCommit(insert);
+            // The same insert fetching the new identity, on its own and inside the caller's connection.
+            var third = write.fTranConnectInsertUndGetIdentityCommit(insert);
+            write.bConnect();
+            var fourth = write.fInsertUndGetIdentity(insert);
+            write.bDisConnect();
 
             Assert.True(first.elOk, first.ecMessage);
             Assert.False(second.elOk);
             Assert.Equal(29, second.enMessageId);
+            Assert.False(third.elOk || fourth.elOk);
+            Assert.All(new[] { third, fourth }, result => Assert.Contains("PRIMARY KEY", result.ecMessage));
             Assert.Equal(Resources._t0029_eintrag_bereits_vorhanden, second.ecMessage);
             Assert.Equal(1, DDRFreeSelect.bSuchCount($"SELECT nummer FROM {table} WITH(NOLOCK)").enIntValue);
         }

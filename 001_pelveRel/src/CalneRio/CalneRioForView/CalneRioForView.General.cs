@@ -221,8 +221,11 @@ namespace pelveRel.CalneRio.CalneRioForView
                     {
                         // Articles are locked only when supplier article dates will also be
                         // written on save.
-                        if (!ExeStart.DDve._ve934EkLiefPreisLiefertermin ||
-                            oTran.bLock("ael", "aridnr IN (" + lKey + ")", null, false, false))
+                        if (ExeStart.DDve._ve934EkLiefPreisLiefertermin)
+                        {
+                            pRetBool = oTran.bLock("ael", "aridnr IN (" + lKey + ")", null, false, false);
+                        }
+                        if (pRetBool)
                         {
                             pRetBool.elOk = true;
                             foreach (DataRow row in newTable.DataTable.Where(x => x.GetBool("xselect")))

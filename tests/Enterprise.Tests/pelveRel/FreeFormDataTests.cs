@@ -10,7 +10,7 @@ using static Enterprise.Tests.pelveRel.Daten;
 namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
-    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest, liefrech, vefavor and vemenu on the SQL Server
+    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest, liefrech, vefavor, vemenu and TableLanguageEditor on the SQL Server
     /// stand-in, created through DDFactoryFree as their view models create them and called with the
     /// keys and rows the view models hand over.
     /// </summary>
@@ -219,6 +219,23 @@ namespace Enterprise.Tests.pelveRel
             Assert.True(free.fSpeichern("K", nach).elOk);
             var kopie = free.fSelect("", Bereich(bereiche.GetList("").fGetList().IndexOf(nach)));
             Assert.Equal("vfps:KD{kdnummer}", kopie.fGetTopOne().Field<string>("mtxlink").Trim());
+        }
+
+        // A translation of an article category is saved and read back as the language editor does
+        // (TabKatael3ViewModel's #LANGUAGE#, TableLanguageEditorViewModel).
+        [Fact]
+        public void CategoryTranslationIsSavedAndReadBack()
+        {
+            string sprache = NeuerKey("", 3), kategorie = NeuerKey("K", 10);
+            Sql("INSERT INTO kosprach (kospkz, kospbez) VALUES (@p0, 'Test')", sprache);
+            var free = DDFactoryFree.Create("TableLanguageEditor");
+            var texte = free.fSelect("LANG_kokatsp3_" + kategorie, "ks3text◘Text").fGetDataTable();
+            texte.Rows[0][sprache] = "Bolts";
+
+            var saved = free.fSpeichern("SAVE", texte);
+
+            Assert.True(saved.elOk, saved.ecMessage);
+            Assert.Equal("Bolts", free.fSelect("LANG_kokatsp3_" + kategorie, "ks3text◘Text").fGetTopOne()[sprache]);
         }
 
         /// <summary>The lookup row of vefavor and vemenu: the area combo cb_menus at an index.</summary>

@@ -227,6 +227,13 @@ namespace pelveRel.CalneRio.CalneRioForView
                 insert.Add(GetRecordName(LanguageTableRecordName.LanguageName));
                 values.Add(SqlFuncString.CharExp(inRow.Field<string>(_xSprachName).PadRight(3), false));
 
+                // The kokatsp tables also carry the article category client key.
+                if (_languageTableName.StartsWith("kokatsp"))
+                {
+                    insert.Add("ks" + _languageTableName.Substring(7) + "mankey");
+                    values.Add($"{ExeStart.DDman.cKatAel}");
+                }
+
                 // A language whose fields are all empty is updated if it exists but never
                 // inserted, so empty translations add no rows.
                 var isEmpty = true;

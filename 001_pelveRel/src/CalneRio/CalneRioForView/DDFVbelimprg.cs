@@ -71,7 +71,7 @@ ORDER BY bsbelid";
 							+ (row.GetStringTrimmedInUpperCase("bsimptext").Extract("RFF+ADE:", "'") == "FIRSTORDER" ? "FO" : "BO")
 							+ ")");
 					},
-					rowWhere => rowWhere.Field<string>("bsimptyp").ToUpper() == "EANCOM");
+					rowWhere => rowWhere.GetStringTrimmedInUpperCase("bsimptyp") == "EANCOM");
 
 				// With cb_Typ empty only rows without pedinhalt are kept, otherwise only rows that
 				// have it.

@@ -63,7 +63,7 @@ namespace pelveRel.CalneRio.CalneRioForView
 					string email;
 
 					eret = NameUndBezeichnungHolen(out caption, out address, out plz, out phone, out email);
-					if(eret.elOk)
+					if(eret != null && eret.elOk)
 					{
 						eret.DataTable.ExtendedProperties.Add("caption", caption);
 						eret.DataTable.ExtendedProperties.Add("exptitel", new string[]{address, plz, phone, email});
@@ -294,9 +294,9 @@ WHERE manummer = {satzNummer} AND mamankey = {ExeStart.DDman.nMitarb}
 								telefon += $" ;  {oRow.GetString("patelefon3")}";
 							if (!oRow.IsFieldEmpty("patelefon4"))
 								telefon += $" ;  {oRow.GetString("patelefon4")}";
-							// Each number is prefixed with " ;  " (5 characters), so Substring(5)
+							// Each number is prefixed with " ;  " (4 characters), so Substring(4)
 							// drops the leading separator, e.g. " ;  0711" becomes "0711".
-							telefon = !string.IsNullOrWhiteSpace(telefon) ? telefon.Substring(5) : "";
+							telefon = !string.IsNullOrWhiteSpace(telefon) ? telefon.Substring(4) : "";
 							email = oRow.GetString("paemail");
 						}					
 					}

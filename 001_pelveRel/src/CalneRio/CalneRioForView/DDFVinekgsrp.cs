@@ -252,6 +252,8 @@ WHERE lbbelid = {SqlFuncString.CharExp(belId)}";
                     else
                         break;
                 }
+                else
+                    break;
             }
 
             // All rows commit together; any failure rolls back everything and restores the table

@@ -124,7 +124,7 @@ ORDER BY {(ExeStart.DDve._ve655VKSuchenBelegeEdatum ? "bsedatum" : "bsdatum")}, 
                 // The share of each position is credit divided by open total, capped at 1, so a
                 // credit larger than the open total never books more than is open. Credit 50 on
                 // 200 open gives 0.25, so a position with 18.00 open gets 4.50.
-                var iQuote = iGsBetrag / iVeSumme;
+                var iQuote = iVeSumme != 0 ? iGsBetrag / iVeSumme : 0;
                 if (iQuote > 1) iQuote = 1;
 
                 foreach (var item in oTable.Where(x => x.GetBool("xselect")))

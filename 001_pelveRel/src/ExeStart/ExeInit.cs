@@ -903,12 +903,12 @@ ORDER BY xsatzid";
                     }
                     else
                     {
-                        // The list position follows kossid. A running counter starts at 1 and is
+                        // The list position follows kossid. A running counter starts at 0 and is
                         // raised before each row is checked. While the counter is below the row's
-                        // kossid, 0 placeholders are added; in that branch the row's own rate is
-                        // not added. Rates are stored as fractions, so 19 becomes 0.19.
+                        // kossid, 0 placeholders are added, then the row's own rate. Rates are
+                        // stored as fractions, so 19 becomes 0.19.
                         var lastRow = secondTable.Value.DataTable.Rows[secondTable.Value.enCount - 1];
-                        int idxSteuersaetze = 1;
+                        int idxSteuersaetze = 0;
                         foreach (var tRow in secondTable.Value.DataTable.AsEnumerable())
                         {
                             idxSteuersaetze += 1;
@@ -919,6 +919,7 @@ ORDER BY xsatzid";
                                     returnList.Add(0 * (decimal)0.01);
                                     idxSteuersaetze += 1;
                                 }
+                                returnList.Add(tRow.Field<decimal>("kosssatz") * (decimal)0.01);
                             }
                             else
                             {
@@ -992,7 +993,7 @@ ORDER BY xsatzid";
                         // Built with the same counter rule as SteuerSaetze, so both lists line up
                         // by position. Here true marks a position filled from a row and false
                         // marks a placeholder.
-                        int idxSteuersaetze = 1;
+                        int idxSteuersaetze = 0;
                         foreach (var tRow in secondTable.Value.DataTable.AsEnumerable())
                         {
                             idxSteuersaetze += 1;
@@ -1003,6 +1004,7 @@ ORDER BY xsatzid";
                                     returnList.Add(false);
                                     idxSteuersaetze += 1;
                                 }
+                                returnList.Add(true);
                             }
                             else
                             {

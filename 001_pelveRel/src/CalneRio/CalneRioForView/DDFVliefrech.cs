@@ -648,7 +648,7 @@ group by lpurwae";
                             aktMwst1 = weKursUmrechnen(aktMwst1);
                             mwst1Kurs += aktMwst1;
                             aktNetto2 = weKursUmrechnen(aktNetto2);
-                            netto1Kurs += aktNetto2;
+                            netto2Kurs += aktNetto2;
                             aktMwst2 = weKursUmrechnen(aktMwst2);
                             mwst2Kurs += aktMwst2;
                             aktVersand = weKursUmrechnen(aktVersand);
@@ -1052,10 +1052,10 @@ group by lpurwae";
                                 kossid = grpId.Key,
                                 kosssatz = grpId.LastOrDefault().Field<decimal>("kosssatz")
                             }).ToDataTable("");
-                    // The counter starts at 1 and is raised before each comparison, so the first
-                    // group is compared against 2. Ids above the counter get 0.00 entries to fill
+                    // The counter starts at 0 and is raised before each comparison, so the first
+                    // group is compared against 1. Ids above the counter get 0.00 entries to fill
                     // the gaps.
-                    int i = 1;
+                    int i = 0;
                     if (dt2 != null)
                     {
                         foreach (DataRow row in dt2.AsEnumerable())
@@ -1068,6 +1068,7 @@ group by lpurwae";
                                     _steuerSaetzeAusFormular.Add(0.00M);
                                     i++;
                                 }
+                                _steuerSaetzeAusFormular.Add(row.GetDec("kosssatz") * 0.01M);
                             }
                             else
                             {
@@ -1470,7 +1471,7 @@ dr.Field<int>("lrwposnr"), SqlFuncString.CharExp(dr.Field<decimal>("lrwstueck"))
                 // are then measured from that reduced length.
                 newLength = maxLength - "<Pos1_RC>".Length;
                 text = newLength > textLength ? text.Substring(0) : text.Substring(0, newLength);
-                text = text.PadRight(newLength, ' ');
+                text = text.PadRight(newLength, ' ') + "<Pos1_RC>";
                 maxLength = newLength;
             }
 

@@ -10,7 +10,7 @@ using static Enterprise.Tests.pelveRel.Daten;
 namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
-    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest, liefrech, vefavor, vemenu and TableLanguageEditor on the SQL Server
+    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest, liefrech, vefavor, vemenu, TableLanguageEditor and tabherstonlid on the SQL Server
     /// stand-in, created through DDFactoryFree as their view models create them and called with the
     /// keys and rows the view models hand over.
     /// </summary>
@@ -236,6 +236,24 @@ namespace Enterprise.Tests.pelveRel
 
             Assert.True(saved.elOk, saved.ecMessage);
             Assert.Equal("Bolts", free.fSelect("LANG_kokatsp3_" + kategorie, "ks3text◘Text").fGetTopOne()[sprache]);
+        }
+
+        // The assignment form hands over the rows of its right side only, a row moved there still
+        // with kheonummer 0 (BaseAssignmentsViewModel.ConfirmCommand_Execute).
+        [Fact]
+        public void ManufacturerOrganisationsAreStoredByTheirNumbers()
+        {
+            int org = Neu();
+            Sql("INSERT INTO veorga (ornummer, orbez) VALUES (@p0, 'Erste'), (@p1, 'Zweite')", org, org + 1);
+            var free = DDFactoryFree.Create("tabherstonlid");
+            free.ecSuchbegriffe = new[] { NeuerKey("H", 10), DDman.nHersteller.ToString() };
+            var rechts = free.fSelect("#DEFAULT#", free.ecSuchbegriffe).fGetDataTable().AsEnumerable().Where(r => r.Field<int>("ornummer") == org + 1);
+
+            var saved = free.fSpeichern("#UPDATE#", rechts.CopyToDataTable());
+
+            Assert.True(saved.elOk, saved.ecMessage);
+            var zurueck = free.fSelect("#DEFAULT#", free.ecSuchbegriffe).fGetDataTable().AsEnumerable().Where(r => r.Field<int>("ornummer") >= org && r.Field<int>("ornummer") <= org + 1);
+            Assert.Equal(new[] { 0, org + 1 }, zurueck.Select(r => r.Field<int>("kheonummer")));
         }
 
         /// <summary>The lookup row of vefavor and vemenu: the area combo cb_menus at an index.</summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 
 using pelveRel.DorteRex;
@@ -65,20 +66,21 @@ ORDER BY ornummer";
             if(bRet == true)
             {
                 string insertStr = string.Empty;
-                var iCount = 1;
                 foreach(var oRow in oTable.AsEnumerable())
                 {
-                    // kheonummer is the row's position counting from 1, not a value read from the
-                    // row.
-                    insertStr += $"INSERT INTO koheonlid(khekenn, kheonummer, khemankey) VALUES ({_idNr.CharExp(false)}, {(iCount++).CharExp()}, {_manKey.CharExp()}) ";
+                    // Each row handed over is stored with its organisation number.
+                    insertStr += $"INSERT INTO koheonlid(khekenn, kheonummer, khemankey) VALUES ({_idNr.CharExp(false)}, {Convert.ToInt32(oRow["ornummer"]).CharExp()}, {_manKey.CharExp()}) ";
                 }
 
                 if(string.IsNullOrWhiteSpace(insertStr) == false)
                     bRet = oSw.bSql(insertStr, false);
             }
 
-            // When bRet is false the rollback result is returned.
-            bRet = bRet == true ? oSw.bTranCommit("tabherstonlid") : oSw.bTranRollback("tabherstonlid");
+            // When bRet is false the transaction is rolled back and false is returned.
+            if(bRet == true)
+                bRet = oSw.bTranCommit("tabherstonlid");
+            else
+                oSw.bTranRollback("tabherstonlid");
 
             oSw.bDisConnect();
             return bRet;

@@ -86,19 +86,18 @@ ORDER BY ornummer";
             if (ve)
             {
                 var sbSql = string.Empty;
-                var iKey = 1;
                 foreach (var item in oTable.AsEnumerable())
                 {
-                    // One insert per table row with numbers counting up from 1. All inserts are
+                    // One insert per table row with the row's unit number. All inserts are
                     // sent as one batch.
-                    sbSql +=  $"INSERT INTO {_tableName}(kkakat, kkaonummer, kkamankey) VALUES ({SqlFuncString.CharExp(_idNr, false)}, {SqlFuncString.CharExp(iKey++)}, {SqlFuncString.CharExp(_manKey)})";
+                    sbSql +=  $"INSERT INTO {_tableName}(kkakat, kkaonummer, kkamankey) VALUES ({SqlFuncString.CharExp(_idNr, false)}, {SqlFuncString.CharExp(Convert.ToInt32(item["ornummer"]))}, {SqlFuncString.CharExp(_manKey)})";
                 }
                 // For an empty table only the delete runs.
                 if (!String.IsNullOrWhiteSpace(sbSql)) ve = oTran.bSql(sbSql);
             }
 
-            // The result of commit or rollback becomes the return value.
-            ve = ve ? oTran.bTranCommit(_tableName) : oTran.bTranRollback(_tableName);
+            // The result of commit becomes the return value; after a rollback the result is false.
+            if (ve) ve = oTran.bTranCommit(_tableName); else oTran.bTranRollback(_tableName);
 
             oTran.bDisConnect();
             return ve;

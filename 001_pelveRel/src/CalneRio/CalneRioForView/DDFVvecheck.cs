@@ -84,7 +84,7 @@ namespace pelveRel.CalneRio.CalneRioForView
                 // Both stay 0 for non-article tables, and Artikel_Preisen_Anpassen is not called
                 // for them.
                 int nrPagePreis = 0, nrPagePreisWaeh = 0;
-                if (tabelle.StartsWith("AEL"))
+                if (!ispackmitto && tabelle.StartsWith("AEL"))
                 {
                     // A P_WDATEN2 row with tifiidnr 0 marks the price page, and the next page is
                     // taken as the currency price page. For example, tifipage 3 gives pages 3 and
@@ -179,7 +179,7 @@ namespace pelveRel.CalneRio.CalneRioForView
                         if (tabelle == "KUNDEN")
                         {
                             impFields.DataTable.Update(row => row["fieldname"] = (Resources._tsg_1663 + "-" + Resources._tsg_35), 
-                                                       where => where.GetStringTrimmedInUpperCase("tifield") == "PAOAKTIV");
+                                                       where => where.GetStringTrimmedInUpperCase("tifieldXX") == "PAOAKTIV");
                         }
                     }
                 }
@@ -339,14 +339,14 @@ order by stcfeld
 
                         // A row with a page but no field name is a page header, and it is shown
                         // indented with " - ".
-                        header    = dataRow.IsFieldEmpty("tifield") && !dataRow.IsFieldEmpty("tifipage");
+                        header    = dataRow.IsFieldEmpty("FieldName") && !dataRow.IsFieldEmpty("tifipage");
 
                         int index = impFields.DataTable.Rows.IndexOf(dataRow) + 1;
                         // A header directly followed by another header marks an empty page and is
                         // skipped. A header in the last row is also never added, because index
                         // equals the row count there.
                         headerPage = (impFields.DataTable.Rows.Count > index) &&
-                                     (impFields.DataTable.Rows[index].IsFieldEmpty("tifield") && 
+                                     (impFields.DataTable.Rows[index].IsFieldEmpty("FieldName") && 
                                      !impFields.DataTable.Rows[index].IsFieldEmpty("tifipage"));
 
                         if(!(header && headerPage))

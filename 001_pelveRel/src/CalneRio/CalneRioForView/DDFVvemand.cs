@@ -320,7 +320,10 @@ and aomankey = {mengeMankey.CharExp(false)}";
             {
                 tbVemand.Update(row =>
                     {
-                        row[GetMandantColumnName(zManKey)] = true;
+                        if (row.Table.Columns.Contains(GetMandantColumnName(zManKey)))
+                        {
+                            row[GetMandantColumnName(zManKey)] = true;
+                        }
                     },
                     @where => @where.GetInt("xxnManKey") == manKey && @where.GetString("xxcLager") == lager
                 );
@@ -402,7 +405,8 @@ UPDATE FIMAND SET FMWWMANRAB = 0
                             {
                                 var columnName = "";
                                 // An update is only emitted when the ticked mandant differs from
-                                // the value loaded. Several ticked columns on one row each emit an
+                                // the value loaded, except for FMWWMANRAB, which the script resets
+                                // first and so always rewrites. Several ticked columns on one row each emit an
                                 // update, and the last one in the batch wins.
                                 if (row.GetString("xxcData") == "1" && tmp.Kunden != mand.Key)
                                 {
@@ -429,7 +433,7 @@ UPDATE FIMAND SET FMWWMANRAB = 0
                                     columnName = "FMWWMANMIT";
                                     deleteStr += GetFimandUpdate(columnName, mand.Key, row.GetInt("xxnManKey"));
                                 }
-                                else if (row.GetString("xxcData") == "6" && tmp.VkRabatte != mand.Key)
+                                else if (row.GetString("xxcData") == "6")
                                 {
                                     columnName = "FMWWMANRAB";
                                     deleteStr += GetFimandUpdate(columnName, mand.Key, row.GetInt("xxnManKey"));

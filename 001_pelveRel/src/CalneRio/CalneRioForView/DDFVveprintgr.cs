@@ -89,12 +89,11 @@ ORDER BY wsname
 					sqlText = $@"
 SELECT vpwskey, vpwsname, vpprinter
 FROM veprint WITH(NOLOCK)
-WHERE vpwskey in('G', 'Z') and vpprkey = 'GGG' and vpmankey = {ExeStart.DDman.nBearbeiter}
+WHERE vpwskey in('G', 'Z') and vpprkey = 'GGG' and vpmankey = {ExeStart.DDman.nPrinter}
 ORDER BY vpwsname
 ";
 					// Loads groups ('G') and assignments ('Z') in one query and splits them in
-					// memory; note this filter uses nBearbeiter as the client key while the writes
-					// use nPrinter.
+					// memory; this filter uses nPrinter as the client key, like the writes.
 					var retGruppen = DDRFreeSelect.bSuchToDataTable(sqlText, "");
 					if (retGruppen.elOk)
 					{

@@ -102,11 +102,11 @@ SET sbbelpref =  {oRow.Field<string>("sbbelpref").CharExp(false)}
 			if (ok) {
                 ok = oTran.bTranCommit(tableAlias);
             } else {
-                ok = oTran.bTranRollback(tableAlias);
+                oTran.bTranRollback(tableAlias);
             }
 
             // die DB Connection beenden
-            ok = oTran.bDisConnect();
+            oTran.bDisConnect();
 
 			return ok;
 		}

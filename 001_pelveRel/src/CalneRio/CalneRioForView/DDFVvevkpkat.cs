@@ -117,8 +117,8 @@ and akmankey = {ExeStart.DDman.nVoreinstellungen}
 		/// </summary>
 		public override DDretBool fSpeichern(string key, DataTable oTable)
 		{
-			// The transaction opened here is used only for the lock checks; the actual writes each
-			// get their own transaction further down.
+			// The transaction opened here is used only for the lock checks; the actual writes get
+			// their own transaction further down.
 			DDretBool ok = oTran.bConnect();
 			if (ok) ok = oTran.bTranBegin("vevkpkat_update");
 			if (ok)
@@ -245,21 +245,21 @@ values(
 					}
 					if (!ok) break;
 				}
-				// The collected statements run only after every row has passed the check; each one
-				// is committed on its own, so a failure part way leaves the earlier ones in place.
+				// The collected statements run only after every row has passed the check; they are
+				// committed together, so a failure part way rolls all of them back.
 				if ((bool)ok && sqlList.Count > 0)
 				{
+					ok = oTran.bConnect();
+					if (ok) ok = oTran.bTranBegin("vevkpkat_update");
 					foreach (var sqlText in sqlList)
 					{
-						ok = oTran.bConnect();
-						if (ok) ok = oTran.bTranBegin("vevkpkat_update");
 						if (ok) ok = oTran.bSql(sqlText, false);
-						if (ok) ok = oTran.bTranCommit("vevkpkat_update");
-						if (!ok)
-						{
-							oTran.bTranRollback("vevkpkat_update");
-							break;
-						}
+						if (!ok) break;
+					}
+					if (ok) ok = oTran.bTranCommit("vevkpkat_update");
+					if (!ok)
+					{
+						oTran.bTranRollback("vevkpkat_update");
 					}
 				}
 			}

@@ -10,7 +10,7 @@ using static Enterprise.Tests.pelveRel.Daten;
 namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
-    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest, liefrech, vefavor, vemenu, TableLanguageEditor and tabherstonlid on the SQL Server
+    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest, liefrech, vefavor, vemenu, TableLanguageEditor, tabherstonlid and wvoreing on the SQL Server
     /// stand-in, created through DDFactoryFree as their view models create them and called with the
     /// keys and rows the view models hand over.
     /// </summary>
@@ -254,6 +254,19 @@ namespace Enterprise.Tests.pelveRel
             Assert.True(saved.elOk, saved.ecMessage);
             var zurueck = free.fSelect("#DEFAULT#", free.ecSuchbegriffe).fGetDataTable().AsEnumerable().Where(r => r.Field<int>("ornummer") >= org && r.Field<int>("ornummer") <= org + 1);
             Assert.Equal(new[] { 0, org + 1 }, zurueck.Select(r => r.Field<int>("kheonummer")));
+        }
+
+        // A reminder from a document: its kind letter and number find the customer (WvoreingViewModel.InitWvor).
+        [Fact]
+        public void ReminderFindsTheCustomerOfTheDocument()
+        {
+            int belnr = Neu(), kunde = Neu();
+            Sql("INSERT INTO rechkk (bsbeltyp, bsbelnr, bskundennr, bspalfdnr, bsmankey) VALUES ('F', @p0, @p1, 2, @p2)", belnr, kunde, DDman.nAktiverMandant);
+
+            var beleg = DDFactoryFree.Create("wvoreing").fSelect("VK", "F", belnr.ToString());
+
+            Assert.True(beleg.elOk, beleg.ecMessage);
+            Assert.Equal(kunde, beleg.fGetTopOne().Field<int>("bskundennr"));
         }
 
         /// <summary>The lookup row of vefavor and vemenu: the area combo cb_menus at an index.</summary>

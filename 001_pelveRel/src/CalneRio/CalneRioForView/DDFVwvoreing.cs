@@ -42,7 +42,7 @@ namespace pelveRel.CalneRio.CalneRioForView
  SELECT bskundennr, bspalfdnr
  FROM {field}
  WHERE bsbelnr = {parameter[1]}
- and bsbeltyp = {parameter[0]}
+ and bsbeltyp = {SqlFuncString.CharExp(parameter[0])}
  and bsmankey = {ExeStart.DDman.nAktiverMandant}
 ";
 
@@ -54,7 +54,7 @@ namespace pelveRel.CalneRio.CalneRioForView
  SELECT lbliefnr, lbpalfdnr
  FROM bestlk WITH(NOLOCK)
  WHERE bsbelnr = {parameter[1]} 
- and bsbeltyp = {parameter[0]} 
+ and bsbeltyp = {SqlFuncString.CharExp(parameter[0])} 
  and bsmankey = {ExeStart.DDman.nAktiverMandant}
 ";
 
@@ -568,6 +568,11 @@ wvum = {wvum.CharExp()}";
 
                     oTran.bDisConnect();
                 }
+                else if (oTran.oConn?.State == ConnectionState.Open)
+                {
+                    oTran.bTranRollback(_transname);
+                    oTran.bDisConnect();
+                }
             }
 
             return rc;
@@ -702,6 +707,11 @@ SELECT aridnr FROM ael WITH(NOLOCK)
                         oTran.bTranRollback(transname);
                     }
 
+                    oTran.bDisConnect();
+                }
+                else
+                {
+                    oTran.bTranRollback(transname);
                     oTran.bDisConnect();
                 }
             }

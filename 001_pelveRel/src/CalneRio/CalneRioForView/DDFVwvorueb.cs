@@ -228,10 +228,10 @@ namespace pelveRel.CalneRio.CalneRioForView
                     var insertCommands = string.Empty;
                     if (string.IsNullOrWhiteSpace(bisher) == false)
                     {
-                        // One INSERT is built for each row loaded by the last fSelect, not only
-                        // for the edited row. The inner loop uses up bisher on the first row, so
-                        // later rows add nothing.
-                        foreach (var item in cWvor.DataTable.AsEnumerable())
+                        // The copies take customer, document and contact data from the row loaded
+                        // by the last fSelect with the same wvid as the edited row. The inner loop
+                        // uses up bisher on the first match, so later rows add nothing.
+                        foreach (var item in cWvor.DataTable.AsEnumerable().Where(r => r.Field<int>("wvid") == oRow.Field<int>("wvid")))
                         {
                             string wvnummer = item.Field<string>("wvnummer");
                             string wvbeltyp = item.Field<string>("wvbeltyp");

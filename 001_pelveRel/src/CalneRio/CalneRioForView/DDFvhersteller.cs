@@ -1,4 +1,5 @@
 using fenvoBex;
+using System;
 using System.Data;
 using System.Linq;
 
@@ -36,23 +37,16 @@ ORDER BY ornummer";
         public override DDretBool fSpeichern(string key, DataTable oTable) {
             string SQL = "DELETE FROM koheonlid WHERE khekenn = " + SqlFuncString.CharExp(_idNr, false) + " AND khemankey = " + SqlFuncString.CharExp(_manKey);
             BfSqlWrite Sql = new BfSqlWrite("oTran");
-            // The delete commits on its own, so a failing insert afterwards leaves this key with
-            // no links at all.
-            DDretBool blnRet = Sql.bTranConnExecCommit(SQL, "ANONYMOUS");
+            // The delete and the inserts commit together, so a failing insert leaves the existing
+            // links in place.
+            string strvalues = SQL + " ";
 
-            if (blnRet) {
-                string strvalues = null;
-                int intIndex = 1;
-
-                foreach (DataRow objRow in oTable.AsEnumerable()) {
-                    strvalues += "INSERT INTO koheonlid(khekenn, kheonummer, khemankey) VALUES (" + SqlFuncString.CharExp(_idNr, false) + ", " + SqlFuncString.CharExp(intIndex++) + ", " + SqlFuncString.CharExp(_manKey) + ") ";
-                }
-
-                // With an empty table no insert runs and the delete stands alone.
-                if (!string.IsNullOrWhiteSpace(strvalues)) {
-                    blnRet = Sql.bTranConnExecCommit(strvalues, "ANONYMOUS");
-                }
+            foreach (DataRow objRow in oTable.AsEnumerable()) {
+                strvalues += "INSERT INTO koheonlid(khekenn, kheonummer, khemankey) VALUES (" + SqlFuncString.CharExp(_idNr, false) + ", " + SqlFuncString.CharExp(Convert.ToInt32(objRow["ornummer"])) + ", " + SqlFuncString.CharExp(_manKey) + ") ";
             }
+
+            // With an empty table no insert runs and the delete stands alone.
+            DDretBool blnRet = Sql.bTranConnExecCommit(strvalues, "ANONYMOUS");
 
             return blnRet;
         }
@@ -95,22 +89,15 @@ ORDER BY ornummer";
         public override DDretBool fSpeichern(string key, DataTable oTable) {
             string SQL = "DELETE FROM " + _tableName + " WHERE kkakat = " + SqlFuncString.CharExp(_idNr, false) + " AND kkamankey = " + SqlFuncString.CharExp(_manKey);
             BfSqlWrite Sql = new BfSqlWrite("oTran");
-            DDretBool blnRet = Sql.bTranConnExecCommit(SQL, "ANONYMOUS");
+            // The delete and the inserts commit together, as in DDFVherstonlid.
+            string strvalues = SQL + " ";
 
-            if (blnRet) {
-                string strvalues = null;
-                int intIndex = 1;
-
-                // The inserted unit number comes from a running counter starting at 1, not from
-                // the row's contents.
-                foreach (DataRow objRow in oTable.AsEnumerable()) {
-                    strvalues += "INSERT INTO " + _tableName + "(kkakat, kkaonummer, kkamankey) VALUES (" + SqlFuncString.CharExp(_idNr, false) + ", " + SqlFuncString.CharExp(intIndex++) + ", " + SqlFuncString.CharExp(_manKey) + ")";
-                }
-
-                if (!string.IsNullOrWhiteSpace(strvalues)) {
-                    blnRet = Sql.bTranConnExecCommit(strvalues, "ANONYMOUS");
-                }
+            // The inserted unit number comes from the row's ornummer column.
+            foreach (DataRow objRow in oTable.AsEnumerable()) {
+                strvalues += "INSERT INTO " + _tableName + "(kkakat, kkaonummer, kkamankey) VALUES (" + SqlFuncString.CharExp(_idNr, false) + ", " + SqlFuncString.CharExp(Convert.ToInt32(objRow["ornummer"])) + ", " + SqlFuncString.CharExp(_manKey) + ") ";
             }
+
+            DDretBool blnRet = Sql.bTranConnExecCommit(strvalues, "ANONYMOUS");
 
             return blnRet;
         }

@@ -159,7 +159,7 @@ ISNULL((SELECT TOP 1 CAST(annotizen as varchar(8000)) FROM aelnt WITH(NOLOCK)
 WHERE annummer = ael.aridnr AND anstamm = 1), '') as arnotizen";
 
             internal static string Prbumb_BumbSatzId { get; } = @"
-ISNULL(SELECT TOP 1 pusatzid FROM prbumb WITH(NOLOCK) WHERE purgbelnr = bpbelnr AND bpbeltyp = 'F' AND puvmankey = bpmankey) AS xBumbSatzId";
+ISNULL((SELECT TOP 1 pusatzid FROM prbumb WITH(NOLOCK) WHERE purgbelnr = bpbelnr AND bpbeltyp = 'F' AND puvmankey = bpmankey), 0) AS xBumbSatzId";
 
 
             /// <summary>
@@ -188,10 +188,10 @@ ORDER BY pedsatzid DESC), '') AS +";
             internal static string Kokatar_KaText1_WsDatenInSprache { get; } = string.IsNullOrWhiteSpace(ExeStart.DDws._wsdateninsprache) ? $"kokatar.katext" : $"ISNULL((SELECT ksltext FROM kokatsp1 WITH(NOLOCK) WHERE kslkat = kokatar.kakat AND kslmankey = {ExeStart.DDman.cKatAel} AND kslsprach = '{ExeStart.DDws._wsdateninsprache.Replace("'", "''")}'), ISNULL(kokatar.katext, '')) AS katext";
             internal static string Kokatael_Kaeltext_WsDatenInSprache { get; } = string.IsNullOrWhiteSpace(ExeStart.DDws._wsdateninsprache) ? "kokatael.kaeltext" : $"ISNULL((SELECT ks2text FROM kokatsp2 WITH(NOLOCK) WHERE ks2kat = kokatael.kaelkat AND ks2mankey = {ExeStart.DDman.cKatAel} AND ks2sprach = '{ExeStart.DDws._wsdateninsprache.Replace("'", "''")}'), ISNULL(kokatael.kaeltext, '')) AS kaeltext";
             /// <summary>
-            /// Unlike the other branches, the fallback reads kokatael.kaeltext3 and not kokatael3,
-            /// so the kokatael alias must be joined too.
+            /// Like the other branches, the fallback reads the column of the same alias,
+            /// kokatael3.kaeltext3.
             /// </summary>
-            internal static string Kokatael3_Kaeltext3 { get; } = string.IsNullOrWhiteSpace(ExeStart.DDws._wsdateninsprache) ? "kokatael3.kaeltext3" : $"ISNULL((SELECT ks3text FROM kokatsp3 WITH(NOLOCK) WHERE ks3kat = kokatael3.kaelkat3 AND ks3mankey = {ExeStart.DDman.cKatAel} AND ks3sprach = '{ExeStart.DDws._wsdateninsprache.Replace("'", "''")}'), ISNULL(kokatael.kaeltext3, '')) AS kaeltext3";
+            internal static string Kokatael3_Kaeltext3 { get; } = string.IsNullOrWhiteSpace(ExeStart.DDws._wsdateninsprache) ? "kokatael3.kaeltext3" : $"ISNULL((SELECT ks3text FROM kokatsp3 WITH(NOLOCK) WHERE ks3kat = kokatael3.kaelkat3 AND ks3mankey = {ExeStart.DDman.cKatAel} AND ks3sprach = '{ExeStart.DDws._wsdateninsprache.Replace("'", "''")}'), ISNULL(kokatael3.kaeltext3, '')) AS kaeltext3";
 
             /// <summary>
             /// The replacements work on the finished template, in this order: "#" first, then "+".

@@ -68,12 +68,12 @@ namespace pelveRel.DDWrite.DDWTab
             // KoKtoNr Formatieren wenn eingegeben
             cOabon = row.HasVersion(System.Data.DataRowVersion.Original) ? row.Field<string>("abonummer", System.Data.DataRowVersion.Original) : "0";
 
-            // Runs only when the number is unchanged; a new row has no original version and
+            // Runs only when the number is changed; a new row has no original version and
             // compares against "0".
-            if (cOabon == row.Field<string>("abonummer"))
+            if (cOabon != row.Field<string>("abonummer"))
             {
-                // The lookup is keyed by this row's xsatzid, not by the entered number.
-                DDretDataTable oRetKKtoNr = new DDR000("koaelboni").fSelectRow(row["xsatzid"]);
+                // The lookup is keyed by the entered number.
+                DDretDataTable oRetKKtoNr = new DDR000("koaelboni").fSelectRow(row["abonummer"]);
                 if (oRetKKtoNr.elOk && oRetKKtoNr.fGetTopOne() != null)
                 {
                     System.Data.DataRow oRowKKto = oRetKKtoNr.fGetTopOne();

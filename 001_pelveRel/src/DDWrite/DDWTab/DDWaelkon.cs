@@ -187,10 +187,10 @@ namespace pelveRel.DDWrite.DDWTab {
                if (datum_OK) {
                   //Prüfen: Überschneidung des Datums!
                   if (this._neuAnalge_OhneID) {
-                     // Rows whose RowState differs from the checked row are compared against it;
-                     // rows with the same state are not counted.
+                     // Every other row of the table that is not deleted is compared against the
+                     // checked row.
                      IEnumerable<DataRow> delrows = from aelkonRow in oRow.Table.AsEnumerable()
-                                   where aelkonRow.RowState != oRow.RowState
+                                   where aelkonRow != oRow && aelkonRow.RowState != DataRowState.Deleted
                                    select aelkonRow;
                      int nRowCount = 0;
 
@@ -198,12 +198,14 @@ namespace pelveRel.DDWrite.DDWTab {
                      // so saving unchanged keys does not report itself as a duplicate.
                      if (oRow.RowState == DataRowState.Modified) {
                         if (oRow.Field<string>("axsts", DataRowVersion.Original) != oRow.Field<string>("axsts")
+                            || oRow.Field<string>("axstatus", DataRowVersion.Original) != oRow.Field<string>("axstatus")
                             || oRow.Field<string>("axversand", DataRowVersion.Original) != oRow.Field<string>("axversand")
                             || oRow.Field<DateTime?>("axgueltig", DataRowVersion.Original) != oRow.Field<DateTime?>("axgueltig")) {
                            nRowCount = delrows.Where(koformRow =>
                                                  koformRow.Field<string>("axsts") == oRow.Field<string>("axsts") &&
                                                  koformRow.Field<string>("axstatus") == oRow.Field<string>("axstatus") &&
-                                                 koformRow.Field<string>("axversand") == oRow.Field<string>("axversand")
+                                                 koformRow.Field<string>("axversand") == oRow.Field<string>("axversand") &&
+                                                 koformRow.Field<DateTime?>("axgueltig") == oRow.Field<DateTime?>("axgueltig")
                                         ).Select(x => x.Field<DateTime?>("axgueltig")).Count();
                         }
                      }
@@ -211,7 +213,8 @@ namespace pelveRel.DDWrite.DDWTab {
                         nRowCount = delrows.Where(koformRow =>
                                               koformRow.Field<string>("axsts") == oRow.Field<string>("axsts") &&
                                               koformRow.Field<string>("axstatus") == oRow.Field<string>("axstatus") &&
-                                              koformRow.Field<string>("axversand") == oRow.Field<string>("axversand")
+                                              koformRow.Field<string>("axversand") == oRow.Field<string>("axversand") &&
+                                              koformRow.Field<DateTime?>("axgueltig") == oRow.Field<DateTime?>("axgueltig")
                                      ).Select(x => x.Field<DateTime?>("axgueltig")).Count();
                      }
 

@@ -99,6 +99,29 @@ namespace Enterprise.Tests.pelveRel
                 Assert.EndsWith("(_tsg_449)", row.GetColumnError("fdatumv"));
         }
 
+        [Theory]
+        [InlineData(false, false)]
+        [InlineData(true, true)]
+        public void BonusProgrammeWithoutTierKeyNeedsTheArticleReference(bool referenz, bool ok)
+        {
+            // The columns as the read gives them: bit columns come as bool.
+            var table = new DataTable("koaelboni");
+            table.Columns.Add("kbabnummer", typeof(string));
+            table.Columns.Add("kbabbez", typeof(string));
+            table.Columns.Add("kbabmankey", typeof(int));
+            table.Columns.Add("kbabbestpr", typeof(bool));
+            table.Columns.Add("kbogvon", typeof(DateTime));
+            table.Columns.Add("kbogbis", typeof(DateTime));
+            table.Columns.Add("kbstaffkey", typeof(string));
+            table.Columns.Add("kbreferenz", typeof(bool));
+            var row = table.Rows.Add("BONUS1", "Bonus", 0, false, null, null, "", referenz);
+
+            var result = DDFactoryWrite.CreateWrite("koaelboni").fRowPruefen(row);
+
+            Assert.Equal(ok, result.elOk);
+            Assert.Equal(!ok, row.GetColumnError("kbstaffkey").Contains("W1981"));
+        }
+
         [Fact]
         public void WritesWithoutEditRightAreRefusedBeforeAnyServer()
         {

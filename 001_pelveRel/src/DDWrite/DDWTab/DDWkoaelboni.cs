@@ -23,7 +23,7 @@ namespace pelveRel.DDWrite.DDWTab
             fel.Add("kbabbez", new DDfeldDef("C", 254, 0, 0, 0, "NE", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
             fel.Add("kbabmankey", new DDfeldDef("I", 0, 0, 0, 0, "", false, 2, enManKeyWert, false, false, false, false, "", false, false, "", "", -1, false));
             // kbabbestpr and kbreferenz are type "L"; the row check below reads kbreferenz as a
-            // byte.
+            // bool.
             fel.Add("kbabbestpr", new DDfeldDef("L", 0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
             fel.Add("kbogvon", new DDfeldDef("D", 0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
             fel.Add("kbogbis", new DDfeldDef("D", 0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
@@ -57,9 +57,9 @@ namespace pelveRel.DDWrite.DDWTab
                 // 2024-03-01 with an earlier end reports that start date.
                 la.fAddFeldFehlerText(ecDbTabName, "kbogbis", irow.Field<System.DateTime?>("kbogvon").ToString());
             }
-            // The row fails only when kbreferenz is non-zero and no tier key is given.
+            // The row fails only when kbreferenz is false and no tier key is given.
             if (string.IsNullOrWhiteSpace(irow.Field<string>("kbstaffkey"))
-                && irow.Field<System.Byte>("kbreferenz") != 0)
+                && !irow.Field<bool>("kbreferenz"))
             {
                 la.fAddFeldFehlerText(ecDbTabName, "kbstaffkey", "W1981: Bonusstaffel oder Artikelbezug angeben !");
             }

@@ -171,6 +171,7 @@ namespace pelveRel.DDWrite.DDWTab {
         + " and kktyp = 'A'"
       + " UPDATE kokatar SET kaparent = " +  SqlFuncString.CharExp(oPrimKeyNeu[ecPrimKeyFeldName1])
         + " WHERE kaparent = "  + SqlFuncString.CharExp(oPrimKeyAlt[ecPrimKeyFeldName1])
+        + " AND kamankey = " + SqlFuncString.CharExp(enManKeyWert)
       + " UPDATE kokatonlid1 SET"
         + " kkakat = " + SqlFuncString.CharExp(oPrimKeyNeu[ecPrimKeyFeldName1])
           + " WHERE kkakat = " + SqlFuncString.CharExp(oPrimKeyAlt[ecPrimKeyFeldName1])

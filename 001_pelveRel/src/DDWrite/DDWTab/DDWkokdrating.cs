@@ -40,8 +40,8 @@ namespace pelveRel.DDWrite.DDWTab {
          DDretPruefListe ret = new DDretPruefListe();
 
          // Equal values pass; only a start above the end is rejected. A null value in either field
-         // throws on Field<decimal>.
-         if (oRow.Field<decimal>("krtwert1") > oRow.Field<decimal>("krtwert2")) {
+         // skips the comparison.
+         if (oRow.Field<decimal?>("krtwert1") > oRow.Field<decimal?>("krtwert2")) {
             ret.fAddFeldFehlerText(this.ecDbTabName, "krtwert1", "Wert von > Wert bis");
          }
 

@@ -36,14 +36,14 @@ namespace pelveRel.DDWrite.DDWTab
         /// <summary>
         /// Checks the file extension of lnkpicture without regard to case. Values of four
         /// characters or fewer are not checked at all, so "a.bmp" is tested but ".gif" is not. A
-        /// null value would fail on Length.
+        /// null value is not checked either.
         /// </summary>
         protected override DDretPruefListe fRowPruefenPlus(DataRow oRow)
         {
             DDretPruefListe oRet = new DDretPruefListe();
             string cText = oRow.Field<string>("lnkpicture");
 
-            if (cText.Length > 4 && !cText.Substring(cText.Length - 4).ToUpper().In(".BMP", ".JPG", ".GIF"))
+            if (cText != null && cText.Length > 4 && !cText.Substring(cText.Length - 4).ToUpper().In(".BMP", ".JPG", ".GIF"))
             {
                 oRet.fAddFeldFehlerText(ecDbTabName, "lnkpicture", ".BMP|.JPG|.GIF");
             }

@@ -58,9 +58,9 @@ namespace pelveRel.DDWrite.DDWTab
                 oRet.fAddFeldFehlerText(ecDbTabName, "kmbestlan", dnI18n.Properties.Resources._tl0111_angabe_lager_fehlt);
             }
 
-            // kmmankey is written only when at least one error was found. A row that passes keeps
+            // kmmankey is written only when no error was found. A row that fails keeps
             // whatever kmmankey it already had.
-            if (oRet.Count != 0)
+            if (oRet.Count == 0)
             {
                 oRow.SetField<int>("kmmankey", ExeStart.DDman.nAktiverMandant);
             }

@@ -40,7 +40,7 @@ namespace pelveRel.DDWrite.DDWTab
             oTable.ReplaceAll(oRow =>
             {
                 // Inhalt ersetzen
-                oRow.SetField(cDBFelder.cTrApreisa, Math.Round(oRow.Field<decimal>(cDBFelder.craAnzRat) * oRow.Field<decimal>(cDBFelder.craAufSchl), 2, MidpointRounding.AwayFromZero));
+                oRow.SetField(cDBFelder.cTrApreisa, Math.Round(Convert.ToDecimal(oRow[cDBFelder.craAnzRat]) * oRow.Field<decimal>(cDBFelder.craAufSchl), 2, MidpointRounding.AwayFromZero));
             }, null);
         }
     }

@@ -76,10 +76,10 @@ namespace pelveRel.DDWrite.DDWTab
 		{
 			// Original values are read before the Infestpreis overrides below, so a failed insert
 			// can hand the row back to the caller unchanged.
-			int nvridnr = oRow.Field<int>("vridnr");
+			int? nvridnr = oRow.Field<int?>("vridnr");
 			string cvrsource = oRow.Field<string>("vrsource");
 			string cvrtyp = oRow.Field<string>("vrtyp");
-			int nvrabsolut = oRow.Field<int>("vrabsolut");
+			int? nvrabsolut = oRow.Field<int?>("vrabsolut");
 
 			//	InfestPreis - > vridnr
 			if (_behaviorMode == VkRabattMode.Infestpreis)

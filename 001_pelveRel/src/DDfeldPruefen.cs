@@ -236,7 +236,7 @@ internal class DDfeldPruefen
 								}
 								else if (ePruefKzTeilCHANGE.StartsWith("EVAL:")) {
 									var cDdRuleUseForEvaluateOne = ePruefKzTeilCHANGE.Substring(5);
-									var cDdRuleUseForEvaluateTwo = cDdRuleUseForEvaluateOne.Replace("?", text_x);
+									var cDdRuleUseForEvaluateTwo = cDdRuleUseForEvaluateOne.Replace("?", viTMPValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
 									try {
 										var dummy = cDdRuleUseForEvaluateTwo.Compute();
 									}

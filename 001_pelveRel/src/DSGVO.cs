@@ -141,8 +141,8 @@ namespace pelveRel
         private bool PruefeAufLaufendeVorgaenge(int kdNr)
         {
             // A running process is an uncancelled (BearbeiterStorno == 0) document of type "J", or
-            // of type "B" whose maintenance-contract EndTermin lies in the past. A missing
-            // EndTermin is treated as 2049-01-01, so it never counts as past.
+            // of type "B" whose maintenance-contract EndTermin lies in the future. A missing
+            // EndTermin is treated as 2049-01-01, so it always counts as running.
             var laufendeVorgaenge = Db.LaufendeKundenVorgaenge.Any(x =>
                                                                 x.KundenNr == kdNr
                                                                 && x.MandantenNr == AktiverMandant
@@ -153,7 +153,7 @@ namespace pelveRel
                                                                         && (Db.Wartungsvertraege.FirstOrDefault(y=>y.BelegId == x.BelegId).EndTermin
                                                                             == null ?
                                                                             new DateTime(2049, 1, 1) :
-                                                                            Db.Wartungsvertraege.FirstOrDefault(y=>y.BelegId == x.BelegId).EndTermin.Value) < DateTime.Now
+                                                                            Db.Wartungsvertraege.FirstOrDefault(y=>y.BelegId == x.BelegId).EndTermin.Value) > DateTime.Now
                                                                       )
                                                                    )
                                                                );
@@ -176,10 +176,10 @@ namespace pelveRel
         private bool PruefeObAdresseMehrmalsInAndereMandatenExistiert(int adressNr)
         {
             // Counts only unlocked customers (SperrId == 0) in other Mandanten. The lock is
-            // refused only when there are more than one; a single one does not block it.
+            // refused as soon as there is at least one.
             var anzahlKunden = Db.Kunden.Count(x => x.AdressNr == adressNr && x.MandantenNr != KundenMandant && x.SperrId == 0);
 
-            return anzahlKunden > 1;
+            return anzahlKunden > 0;
         }
 
         private static DDretBool IsLizenzGueltig()
@@ -433,6 +433,7 @@ namespace pelveRel
             adresse.Strasse = string.Empty;
             adresse.LandKz = string.Empty;
             adresse.PLZ = string.Empty;
+            adresse.Ort = string.Empty;
             adresse.URL = string.Empty;
             adresse.Geodaten = string.Empty;
             adresse.Ortsteil = string.Empty;

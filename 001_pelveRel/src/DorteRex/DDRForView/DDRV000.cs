@@ -172,7 +172,7 @@ namespace pelveRel.DorteRex.DDRForView {
         public virtual int SetSelection(DataRowCollection dataRows, object preselectedValue, string selectionColumnName) {
             int countSelected = 0;
             
-            if (preselectedValue is string strPreselect and { Length: > 0 }) {
+            if ((preselectedValue is int intPreselect ? intPreselect.ToString() : preselectedValue) is string strPreselect and { Length: > 0 }) {
                 string[] lstPreselect = { strPreselect };
                 if (strPreselect.Contains(";")) {
                     // "3; 5" becomes {"3", " 5"}, and both sides are trimmed before comparing, so

@@ -730,20 +730,20 @@ namespace pelveRel.DorteRex.DDRForView
                 else if (nZyklus == 5)
                 {
                     // Three-year cycle: periods run from the contract start in steps of three
-                    // years, up to 21 of them (about 63 years). With no start date, year, month
-                    // and day are 0 and the DateTime constructor throws.
+                    // years, up to 21 of them (about 63 years). With no start date, no period is
+                    // planned.
                     Int32 dVonJahr = dVon.HasValue ? dVon.Value.Year : 0;
                     Int32 dVonMon = dVon.HasValue ? dVon.Value.Month : 0;
                     Int32 dVonTag = dVon.HasValue ? dVon.Value.Day : 0;
-                    for (nPer = 0; nPer <= 20; nPer++)
+                    for (nPer = 0; dVon.HasValue && nPer <= 20; nPer++)
                     {
-                        // Start of a period on a 29 February throws in any period whose year is
+                        // A start on a 29 February falls on 28 February in periods whose year is
                         // not a leap year.
-                        dPerAnfang = new DateTime(dVonJahr + nPer * 3, dVonMon, dVonTag);
-                        dPerEnde = new DateTime(dVonJahr + (nPer + 1) * 3, dVonMon, dVonTag).AddDays(-1);
+                        dPerAnfang = new DateTime(dVonJahr, dVonMon, dVonTag).AddYears(nPer * 3);
+                        dPerEnde = new DateTime(dVonJahr, dVonMon, dVonTag).AddYears((nPer + 1) * 3).AddDays(-1);
                         nTeilPerKoef = 1m;
-                        // The factor stays 1 here, and due type 2 has no case, so dTermin then
-                        // keeps the value from the previous contract or period.
+                        // The factor stays 1 here; due type 2 falls due on the first due month
+                        // and day on or after the period start.
                         switch (nFaelTyp)
                         {
                             case 0:
@@ -751,6 +751,10 @@ namespace pelveRel.DorteRex.DDRForView
                                 break;
                             case 1:
                                 dTermin = dPerEnde;
+                                break;
+                            case 2:
+                                dTermin = new DateTime(dPerAnfang.Year, nFaelMon, Math.Min(nFaelTag, DateTime.DaysInMonth(dPerAnfang.Year, nFaelMon)));
+                                if (dTermin < dPerAnfang) dTermin = dTermin.Value.AddYears(1);
                                 break;
                         };
                         // Needs a start date: a due date compared with a null dVon is false, so
@@ -833,9 +837,9 @@ namespace pelveRel.DorteRex.DDRForView
                     {
                         case 0:
                             // Due type 2 uses a fixed day (and for longer cycles a month inside
-                            // the period). A day that does not exist in the target month, such as
-                            // 31 in a 30-day month, makes the DateTime constructor throw.
-                            dTermin = new DateTime(nJahr, nPer, nFaelTag);
+                            // the period). For monthly cycles a day past the end of the month,
+                            // such as 31 in a 30-day month, is moved to the last day of the month.
+                            dTermin = new DateTime(nJahr, nPer, Math.Min(nFaelTag, DateTime.DaysInMonth(nJahr, nPer)));
                             break;
                         case 1:
                             // The month inside the quarter comes from nFaelMon, which was earlier
@@ -1200,11 +1204,11 @@ namespace pelveRel.DorteRex.DDRForView
                 // Chooses the kind of user filter from the caption text; it expects
                 // selectedCaptions to be set whenever a user is given.
                 var newType = selectedCaptions.Contains(dnI18n.Properties.Resources._tsg_12) ? 1 : selectedCaptions.Contains(dnI18n.Properties.Resources._tsg_2853) ? 2 :
-                    selectedCaptions.Contains(dnI18n.Properties.Resources._tsg_2854) ? 3 : selectedCaptions.Contains(dnI18n.Properties.Resources._tsg_3016) ? 1 : 0;
+                    selectedCaptions.Contains(dnI18n.Properties.Resources._tsg_2854) ? 3 : selectedCaptions.Contains(dnI18n.Properties.Resources._tsg_3016) ? 4 : 0;
                 GetBearbeiter(ref where, ref whereRg, bearbeiter, newType);
             }
-            // The customer filter is skipped whenever the number contains a "0" anywhere.
-            if (!string.IsNullOrWhiteSpace(kdNummer) && !kdNummer.Contains("0"))
+            // The customer filter is skipped when the number is just "0".
+            if (!string.IsNullOrWhiteSpace(kdNummer) && kdNummer.Trim() != "0")
             {
                 whereKunden = " and bskundennr = " + SqlFuncString.CharExp(kdNummer, false);
             }

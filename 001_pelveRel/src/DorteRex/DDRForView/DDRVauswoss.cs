@@ -55,7 +55,7 @@ namespace pelveRel.DorteRex.DDRForView
 									"from rechkk with(nolock)\r\n " +
 									"inner join rechkkmwst with(nolock) on bsbelid = bmbelid \r\n " +
 									"WHERE bsmankey = {0}\r\n" +
-									"{1} {2} order by qLKZB, qSachverh, qlkzU, bmmwstid", ExeStart.DDman.nKunden, sWhereDSum, SqlWhereQP);
+									"{1} {2} order by qLKZB, qSachverh, qlkzU, bmmwstid", ExeStart.DDman.cAktiverMandant, sWhereDSum, SqlWhereQP);
 
 			DDretDataTable rawData = DDRFreeSelect.bSuchToDataTable(SqlBasis);
 

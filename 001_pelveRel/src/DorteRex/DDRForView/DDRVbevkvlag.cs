@@ -33,7 +33,7 @@ namespace pelveRel.DorteRex.DDRForView
 
             string sSql = $@"
  SELECT
- mlbestand,
+ mlbestand as mlbestand_roh,
  mlresbest,
  mllager,
  mlmankey,

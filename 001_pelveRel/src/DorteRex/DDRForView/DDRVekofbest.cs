@@ -21,8 +21,8 @@ namespace pelveRel.DorteRex.DDRForView
             string strSelNedstamw;
             fGetLookUpValueIfValid("nBea", out strSelNedstamw);
             string sWhere = string.Empty;
-            // A value that contains the character 0 anywhere applies no manufacturer filter.
-            if (!string.IsNullOrWhiteSpace(strSelNedstamw) && !strSelNedstamw.Contains("0"))
+            // A value that consists only of the digit 0 applies no manufacturer filter.
+            if (!string.IsNullOrWhiteSpace(strSelNedstamw) && strSelNedstamw.Trim().TrimStart('0').Length > 0)
                 sWhere = " AND koheink = " + SqlFuncString.CharExp(strSelNedstamw, false);
 
             // Open quantity is the ordered quantity minus every partial, booked and settled

@@ -263,6 +263,22 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void FeatureWithoutAValueOfTheItemShowsItsDefault()
+        {
+            Init(("_ve", "820", "0"));
+            var artikel = Artikel();
+            string kategorie = NeuerKey("K", 10), gruppe = NeuerKey("G", 10), merkmal = NeuerKey("M", 30);
+            Sql("INSERT INTO aelka (kkidnr, kklfdnr, kkkat) VALUES (@p0, 1, @p1)", artikel, kategorie);
+            Sql("INSERT INTO kokatar (kakat, kamankey, kamerkgr) VALUES (@p0, @p1, @p2)", kategorie, DDman.nKatArtikel, gruppe);
+            Sql("INSERT INTO komerkgr (kmgkz, kmgorder) VALUES (@p0, 1)", gruppe);
+            Sql("INSERT INTO komerk (kmmkz, kmmgrup, kmmorder, kmmdef) VALUES (@p0, @p1, 1, 'Vorgabe')", merkmal, gruppe);
+            Sql("INSERT INTO aelmerk (ammidnr, ammkz, ammwert) VALUES (@p0, @p1, '')", artikel, merkmal);
+
+            // As inaelmerk2 compares the items of its list: the ids as the first term, one column per item.
+            Assert.Equal(new[] { "Vorgabe" }, Zeilen(DDFactoryReadSelect.CreateReadSelect("inaelmerk2").fSelectRows(artikel.ToString()), "xF1"));
+        }
+
+        [Fact]
         public void InvoiceLinesOfACustomerForOneDocumentWithTheirReturns()
         {
             Init();

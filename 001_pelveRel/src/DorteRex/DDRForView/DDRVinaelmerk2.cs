@@ -98,7 +98,7 @@ ORDER BY ammidnr, ammkz";
 
 							var columnValue = aelRow.GetStringTrimmed("ammwert");
 
-							if (string.IsNullOrEmpty(columnValue) && !aelRow.IsFieldEmpty("kmmdef"))
+							if (string.IsNullOrEmpty(columnValue) && !resultRow.IsFieldEmpty("kmmdef"))
 							{
 								columnValue = resultRow.GetString("kmmdef");
 							}

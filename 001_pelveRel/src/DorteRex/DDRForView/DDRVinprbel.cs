@@ -83,9 +83,8 @@ namespace pelveRel.DorteRex.DDRForView
 					}
 					oRow["xLauf"] = nEvo % 2;
 				}
-				// The sorted copy is assigned only to the local variable; dt still holds the table
-				// in its earlier order.
-				oTable = oTable.OrderBy ("prbwsdatum").ToDataTable ();
+				// The sorted copy becomes the table that dt holds.
+				dt.DataTable = oTable.OrderBy ("prbwsdatum").ToDataTable ();
 			}
 
 			return dt;

@@ -208,6 +208,8 @@ namespace Enterprise.Tests.pelveRel
             var info = (DataRow)read.fGetDataTable().ExtendedProperties["SendungsInformationen"];
             // One parcel of 12.5 kg; the parcel count starts at the first parcel number and adds pieces per packing unit (10/4 + 2/4).
             Assert.Equal("12.5 4 0", $"{info.GetDec("GesGewicht"):0.###} {info.GetDec("Pakete"):0.###} {info.GetInt("Paletten")}");
+            // Without a shipment yet, the parcel becomes the shipment's row with its weight.
+            Assert.Equal("12.5", string.Join(" ", read.fGetDataTable().AsEnumerable().Where(r => r.GetString("xDataType") == "0").Select(r => $"{r.GetDec("udgewicht"):0.###}")));
         }
 
         [Theory]

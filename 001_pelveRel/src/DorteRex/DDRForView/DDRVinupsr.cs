@@ -535,12 +535,13 @@ namespace pelveRel.DorteRex.DDRForView
                                     fGewicht = (oRow.GetDec("bapalgew") == 0 ? oRow.GetDec("bapakgew") : 0) + oRow.GetDec("bapalgew");
 
                                     // Tally rows are matched to shipment rows by the same row
-                                    // index. A new row is inserted only when the index is beyond
-                                    // the shipment row count. Otherwise the existing row receives
-                                    // the dimensions, and the weight only if it is still 0.
-                                    if (tmpSend.elOk && tmpSend.enCount < tmpTally.DataTable.Rows.IndexOf(oRow))
+                                    // index. A new row, without a date as badate is a number, is
+                                    // inserted when no shipment row has that index. Otherwise the
+                                    // existing row receives the dimensions, and the weight only if
+                                    // it is still 0.
+                                    if (tmpSend.elOk && tmpSend.enCount <= tmpTally.DataTable.Rows.IndexOf(oRow))
                                     {
-                                        tmpSend.DataTable.Insert("udlfdnr,udintnr,xPackMasse,udvsnr,xVersandArt,udgewicht,uddatum,xDataType", tmpTally.DataTable.Rows.IndexOf(oRow), tmpTally.DataTable.Rows.IndexOf(oRow), fMasse, tmpBeleg.DataTable.Rows[0].GetInt("bsvanummer"), tmpBeleg.DataTable.Rows[0].GetString("bsversart"), fGewicht, oRow.GetDec("badate"), "0");
+                                        tmpSend.DataTable.Insert("udlfdnr,udintnr,xPackMasse,udvsnr,xVersandArt,udgewicht,uddatum,xDataType", tmpTally.DataTable.Rows.IndexOf(oRow), tmpTally.DataTable.Rows.IndexOf(oRow), fMasse, tmpBeleg.DataTable.Rows[0].GetInt("bsvanummer"), tmpBeleg.DataTable.Rows[0].GetString("bsversart"), fGewicht, null, "0");
                                     }
                                     else
                                     {
@@ -682,7 +683,8 @@ namespace pelveRel.DorteRex.DDRForView
                     newRow["udgewicht"] = cGewicht;
                     newRow["xDataType"] = "1";
 
-                    row["xSendNo"] = xSendNo + 1;
+                    xSendNo += 1;
+                    row["xSendNo"] = xSendNo;
 
                     nRows.Add(newRow);
 

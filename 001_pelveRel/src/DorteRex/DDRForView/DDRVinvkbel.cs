@@ -180,15 +180,6 @@ namespace pelveRel.DorteRex.DDRForView
             }
             ///--------------------------------------------------------------------------------
 
-            DDretDataTable elReady = DDRFreeSelect.bSuchToDataTable(sSql, "cInForm");
-            if (elReady.elOk)
-            {
-                foreach (DataRow row in elReady.fGetDataTable().AsEnumerable())
-                {
-                    row["xBelbez"] = bfBelKalk.BelBez("V", row.Field<string>(nameof(rechkk.bsbeltyp)), " ", "").BelegName; // Name bestimmen
-                }
-            }
-
             string sBelidBestkk  = "";
             string sSqlBestpkOK  = "";
             string sBelidRechkk  = "";
@@ -219,6 +210,7 @@ namespace pelveRel.DorteRex.DDRForView
                 {
                     rrecRealBest["xfaellig"] = rrecRealBest.Field<int>(nameof(rechkk.bsstbear)) == 0 ? (rrecRealBest.Field<DateTime?>(nameof(rechkk.bsfaellig)).ToString() == "" ? "" : rrecRealBest.Field<DateTime?>(nameof(rechkk.bsfaellig)).Value.ToShortDateString()) : Resources._tsg_66; // 66	Storno
                     rrecRealBest["xbezugtxt"] = (rrecRealBest.Field<string>(nameof(rechkk.bstext)).Trim() + " " + rrecRealBest.Field<string>(nameof(rechkk.bsbestnr)).Trim() + " " + (!rrecRealBest.Field<DateTime?>(nameof(rechkk.bsbestdat)).HasValue ? "" : rrecRealBest.Field<DateTime?>(nameof(rechkk.bsbestdat)).Value.ToShortDateString())).TrimStart();
+                    rrecRealBest["xBelbez"] = bfBelKalk.BelBez("V", rrecRealBest.Field<string>(nameof(rechkk.bsbeltyp)), " ", "").BelegName; // Name bestimmen
 
                     if (rrecRealBest.Field<int>(nameof(rechkk.bsstbear)) != 0 || rrecRealBest.Field<string>(nameof(rechkk.bsoffen)) != "R")
                     {

@@ -54,6 +54,7 @@ namespace pelveRel.DorteRex.DDRForView
             var cbkeinZahlIntervall = ExeStart.DDve._ve2226VkParProFreigabeZb;
 
             // Check ob überhaupt Artikel im Parallel-Protokoll stehen
+            this.whereArtikel = "";
             if (aelid != 0)
             {
                 cInform = DDRFreeSelect.bSuchToDataTable($"SELECT bppkz, bppmaxmenge, kppmaxmenge\r\n FROM koaelparpro WITH(NOLOCK)\r\n INNER JOIN koparpro WITH(NOLOCK) ON kppkz = bppkz\r\n WHERE bppidnr =  {aelid.CharExp()} " +
@@ -62,10 +63,11 @@ namespace pelveRel.DorteRex.DDRForView
                 if (cInform.enCount > 0)
                 {
                     this.parProKz = cInform.fGetTopOne().Field<string>(nameof(koaelparpro.bppkz));
+                    this.whereArtikel = $"and {nameof(koaelparpro.bppidnr)} = @aelid";
                 }
             }
 
-            if (aelid == 0)
+            if (aelid == 0 || this.whereArtikel != "")
             {
                 var s = $"bppkz,bpbelid,  bpbeltyp, bpbelnr, bpposnr, bsdatum, bsedatum, bsfaellig, bskundennr, bpgrund, bpgrundgr, bpaltern, bpstueck, bpvkpreis, bpvkbrutt, bpwaehrung, bpukurs, bpueinh,\r\n bsstatkz, bsbeakz, bsbrutto, bsstatkz, bssammstat, bswaehrung, bszb, case when bsoffen = ' ' then cast(0 as decimal(15, 2))\r\n when bsbeltyp = 'B' and bsanzbetr > 0 then bsanzbetr - bsgezahlt\r\n else bsbrutto - bsgezahlt end as xOffen, bsgezahlt, bsopk,artyp, aranummer,\r\n 'xArben' = case when bpzusben <> ' ' then bpzusben\r\n when not ael.arben is NULL then ael.arben ELSE ' ' end,\r\n 'ardez' = case when ael.ardez is null then 0\r\n when ael.arlewerk = 1 then {Math.Min(2, ExeStart.DDve._ve002MaxZulDezimalst).CharExp()}\r\n else ael.ardez end, arvkdez";
 
@@ -95,7 +97,7 @@ namespace pelveRel.DorteRex.DDRForView
                     $"and {nameof(bestkk.bssammstat)} != ''\r\n" +
                     $"ORDER by bsdatum, bpbelnr";
 
-                cInform = DDRFreeSelect.bSuchToDataTable(cSql, "");
+                cInform = DDRFreeSelect.bSuchToDataTable(cSql, "", new System.Data.SqlClient.SqlParameter("@aelid", aelid));
             }
 
             return cInform;

@@ -41,7 +41,7 @@ dointnr, dopfad, dodatei,
 CASE WHEN dodocval = '' THEN '' ELSE 'X' END AS dodocval
 FROM dokument WITH(NOLOCK)
 WHERE domankey = {ExeStart.DDman.cAktiverMandant}
-AND {cDokWhere}";
+AND ({cDokWhere})";
             }
             return cSqlSelect;
         }

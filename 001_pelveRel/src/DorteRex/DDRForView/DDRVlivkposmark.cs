@@ -75,7 +75,7 @@ namespace pelveRel.DorteRex.DDRForView
                     else
                     {
                         cSql = @"
- Select top 1 aoidnr, aolager, aolago1
+ Select aoidnr, aolager, aolago1
  FROM aellago WITH(NOLOCK)
  WHERE aoidnr in(" + xTmpIn + @")
  and aomankey = " + ExeStart.DDman.cAktiverMandant + @"

@@ -15,7 +15,7 @@ namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
     /// The reads of the list and information forms likdan, insnsuch, invkpobs, invkpoia, inmischek, liprlago,
-    /// inupsr, invkverf, invsstatus, inaelmerk, invkporg, likdrg and livkposmark, of the searches bsvkkopf and bsekkopf and of the table form tabeigbest, reached through the factory by the name the form's table
+    /// inupsr, invkverf, invsstatus, inaelmerk, inaelmerk2, invkporg, likdrg, livkposmark and umsbea, of the searches bsvkkopf and bsekkopf and of the table form tabeigbest, reached through the factory by the name the form's table
     /// carries and run as LoadTable runs them on the SQL Server stand-in (127.0.0.1:1433, database
     /// mention with 001_pelveRel/sql/schema.sql applied), with the example settings (client 1): the
     /// form's search terms to fSelectRows, or, for a form with search fields, to fGetVirtualTable and
@@ -278,6 +278,24 @@ namespace Enterprise.Tests.pelveRel
 
             // As inaelmerk2 compares the items of its list: the ids as the first term, one column per item.
             Assert.Equal(new[] { "Vorgabe" }, Zeilen(DDFactoryReadSelect.CreateReadSelect("inaelmerk2").fSelectRows(artikel.ToString()), "xF1"));
+        }
+
+        [Fact]
+        public void StaffSalesWithAnInvoiceWithoutSalesButWithCostGiveNoMarginPercent()
+        {
+            Init();
+            // The example settings take the margin on sales (_ve 27); a day of its own for this run's invoice.
+            var tag = new DateTime(2000, 1, 1).AddDays(Neu(0, 20000));
+            int kunde = Kunde("Kunde"), bea = Neu(1000, 99999);
+            Sql("INSERT INTO rechkk (bsbeltyp, bsbelnr, bskundennr, bskdmankey, bsdatum, bsmankey, bsbeakz, bsvkpreis, bsekpreis) VALUES ('F', @p0, @p1, @p2, @p3, @p4, @p5, 0, 10)",
+                Neu(), kunde, DDman.nKunden, tag, DDman.nAktiverMandant, bea);
+            var read = DDFactoryReadSelect.CreateReadSelect("umsbea");
+            read.fGetVirtualTable(new[] { "", "" });
+
+            var zeilen = Zeilen(read.fSelectRows(new Dictionary<string, object> { ["nBea"] = bea.ToString(), ["dDatumv"] = tag, ["dDatumb"] = tag, ["xSort"] = global::dnI18n.Properties.Resources._tsg_40 }), "xSort", "xRohProz");
+
+            // The invoice, then the staff member's totals of invoices, credit notes and all: no base, no percent.
+            Assert.Equal(new[] { "  0", "1 0", "2 0", "3 0" }, zeilen);
         }
 
         [Fact]

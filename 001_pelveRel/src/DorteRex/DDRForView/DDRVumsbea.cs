@@ -56,8 +56,8 @@ namespace pelveRel.DorteRex.DDRForView
             //BelegWhere aus Parameter am Anfang und den SchleifenWheres
             List<string> sqlWhereTeil = new() { $"WHERE bsbeltyp IN ('F','G','M','N') AND bsstbear = 0 AND bsmankey = {ExeStart.DDman.cAktiverMandant}" };
             mitarbeiterListe ??= string.Empty;
-            // No staff filter if the list is empty or contains "0"; "0" therefore acts as "all".
-            if (string.IsNullOrWhiteSpace(mitarbeiterListe) == false && !mitarbeiterListe.Contains("0"))
+            // No staff filter if the list is empty or is "0"; "0" therefore acts as "all".
+            if (string.IsNullOrWhiteSpace(mitarbeiterListe) == false && mitarbeiterListe.Trim() != "0")
             {
                 switch (sort)
                 {
@@ -149,8 +149,8 @@ bsbeakz, bsoffen, bsbeltyp, bsbelnr, bskundennr, bsdatum
                 ekNettoB2 = vkBruttoB1 - ekBruttoB1;
                 // Margin percent uses sales as the base if _ve027Handelsspanne is set, otherwise
                 // cost. Example: sales 200, cost 150, margin 50 gives 25.00 on sales or 33.33 on
-                // cost. Cost under 0.01 gives 0, which avoids dividing by zero.
-                proz = Math.Abs(ekBruttoB1) < 0.01m ? 0 : Math.Round(ekNettoB2 * 100 / Math.Abs(ExeStart.DDve._ve027Handelsspanne ? vkBruttoB1 : ekBruttoB1), 2, MidpointRounding.AwayFromZero);
+                // cost. A base under 0.01 gives 0, which avoids dividing by zero.
+                proz = Math.Abs(ExeStart.DDve._ve027Handelsspanne ? vkBruttoB1 : ekBruttoB1) < 0.01m ? 0 : Math.Round(ekNettoB2 * 100 / Math.Abs(ExeStart.DDve._ve027Handelsspanne ? vkBruttoB1 : ekBruttoB1), 2, MidpointRounding.AwayFromZero);
                 switch (sort)
                 {
                     case 1:
@@ -183,8 +183,11 @@ bsbeakz, bsoffen, bsbeltyp, bsbelnr, bskundennr, bsdatum
                         }
                         else  //Vertreter kann <> Kunden Mitarbeiter sein muss aber nicht.
                         {
-                            // Every absence row overwrites the B2 values, so only the last row in
-                            // the table decides between full and half amounts.
+                            // The B2 values are half amounts unless an absence row of the
+                            // customer's staff member gives full amounts.
+                            vkBruttoB2 = Math.Round(vkBruttoB1 / 2, 2, MidpointRounding.AwayFromZero);
+                            ekBruttoB2 = Math.Round(ekBruttoB1 / 2, 2, MidpointRounding.AwayFromZero);
+                            vkNettoB2 = Math.Round(ekNettoB2 / 2, 2, MidpointRounding.AwayFromZero);
                             if (abwesenheiten.elOk == true && anzahl > 0) 
                             { 
                                 foreach (DataRow row1 in abwesenheiten.DataTable.AsEnumerable())
@@ -194,6 +197,7 @@ bsbeakz, bsoffen, bsbeltyp, bsbelnr, bskundennr, bsdatum
                                         vkBruttoB2 = vkBruttoB1;
                                         ekBruttoB2 = ekBruttoB1;
                                         vkNettoB2 = ekNettoB2;
+                                        break;
                                     }
                                     else
                                     {
@@ -224,9 +228,10 @@ bsbeakz, bsoffen, bsbeltyp, bsbelnr, bskundennr, bsdatum
                 row["xBeaEmail"] = mail;
 
                 //wenn Vertreter/Kunde zum Beleg kommt es ist ein 2. Satz für Kunde an die Ref zu geben
-                if (sort.In(2, 3))
+                if (sort.In(3, 4))
                 {
-                    newrow = row;
+                    dtsum.ImportRow(row);
+                    newrow = dtsum.Rows[dtsum.Rows.Count - 1];
                     newrow["ff_vkpreis"] = vkBruttoB2;
                     newrow["ff_ekpreis"] = ekBruttoB2;
                     newrow["xRoh"] = vkNettoB2;
@@ -271,11 +276,11 @@ bsbeakz, bsoffen, bsbeltyp, bsbelnr, bskundennr, bsdatum
             proV = proR = proG = 0;
             foreach (DataRow row in dtg.AsEnumerable())
             {
-                // An empty cost sum gives 0%. The percent is taken from the summed margin, not
+                // An empty base sum gives 0%. The percent is taken from the summed margin, not
                 // averaged over documents.
-                proR = row.IsFieldEmpty(new string[] { "bsekpreisR" }) ? 0 : Math.Round(row.Field<decimal>("xRohR") * 100 / Math.Abs(ExeStart.DDve._ve027Handelsspanne ? row.Field<decimal>("bsvkprmwR") : row.Field<decimal>("bsekpreisR")), 2, MidpointRounding.AwayFromZero);
-                proG = row.IsFieldEmpty(new string[] { "bsekpreisG" }) ? 0 : Math.Round(row.Field<decimal>("xRohG") * 100 / Math.Abs(ExeStart.DDve._ve027Handelsspanne ? row.Field<decimal>("bsvkprmwG") : row.Field<decimal>("bsekpreisG")), 2, MidpointRounding.AwayFromZero);
-                proV = row.IsFieldEmpty(new string[] { "ff_ekpreis" }) ? 0 : Math.Round(row.Field<decimal>("xRoh") * 100 / Math.Abs(ExeStart.DDve._ve027Handelsspanne ? row.Field<decimal>("ff_vkpreis") : row.Field<decimal>("ff_ekpreis")), 2, MidpointRounding.AwayFromZero);
+                proR = row.IsFieldEmpty(new string[] { ExeStart.DDve._ve027Handelsspanne ? "bsvkprmwR" : "bsekpreisR" }) ? 0 : Math.Round(row.Field<decimal>("xRohR") * 100 / Math.Abs(ExeStart.DDve._ve027Handelsspanne ? row.Field<decimal>("bsvkprmwR") : row.Field<decimal>("bsekpreisR")), 2, MidpointRounding.AwayFromZero);
+                proG = row.IsFieldEmpty(new string[] { ExeStart.DDve._ve027Handelsspanne ? "bsvkprmwG" : "bsekpreisG" }) ? 0 : Math.Round(row.Field<decimal>("xRohG") * 100 / Math.Abs(ExeStart.DDve._ve027Handelsspanne ? row.Field<decimal>("bsvkprmwG") : row.Field<decimal>("bsekpreisG")), 2, MidpointRounding.AwayFromZero);
+                proV = row.IsFieldEmpty(new string[] { ExeStart.DDve._ve027Handelsspanne ? "ff_vkpreis" : "ff_ekpreis" }) ? 0 : Math.Round(row.Field<decimal>("xRoh") * 100 / Math.Abs(ExeStart.DDve._ve027Handelsspanne ? row.Field<decimal>("ff_vkpreis") : row.Field<decimal>("ff_ekpreis")), 2, MidpointRounding.AwayFromZero);
                 //Das der Gruppierung muss als Datensatz in das Datatable
                 ret.DataTable.Insert("xBeaNr, xBeaName, xBeaEmail, ff_vkpreis, ff_ekpreis, xRoh, xRohProz, xSort, xText", row.Field<int>("xBeaNr"), row.Field<string>("xBeaName"), row.Field<string>("xBeaEmail"), row.Field<decimal>("bsvkprmwR"), row.Field<decimal>("bsekpreisR"), row.Field<decimal>("xRohR"), proR, "1", _tsg_328);
                 ret.DataTable.Insert("xBeaNr, xBeaName, xBeaEmail, ff_vkpreis, ff_ekpreis, xRoh, xRohProz, xSort, xText", row.Field<int>("xBeaNr"), row.Field<string>("xBeaName"), row.Field<string>("xBeaEmail"), row.Field<decimal>("bsvkprmwG"), row.Field<decimal>("bsekpreisG"), row.Field<decimal>("xRohG"), proG, "2", _tsg_329);

@@ -92,9 +92,8 @@ namespace dnView.ViewModels.Informs
         private void EnableEmail()
         {
             // E-mail stays disabled while there are no rows or the processor field is blank or
-            // contains a "0". With the default "0", or a number such as "10", the button is never
-            // enabled.
-            Window.FooterControls[1].IsDisabled = (Table.DataView == null || Table.DataView.Count == 0 || string.IsNullOrWhiteSpace(this.LookupRow[0].ToString()) || this.LookupRow[0].ToString().Contains("0"));
+            // is the default "0".
+            Window.FooterControls[1].IsDisabled = (Table.DataView == null || Table.DataView.Count == 0 || string.IsNullOrWhiteSpace(this.LookupRow[0].ToString()) || this.LookupRow[0].ToString().Trim() == "0");
         }
 
 

@@ -219,7 +219,7 @@ namespace pelveRel.DorteRex.DDRSu
                         whereEntities.Add((sqlRecordName + " = " + SqlFuncString.CharExp(row.Field<bool>(fieldName)), false));
                     }
                 }
-                else if (!String.Equals(recordDefinition.TableName, this.DefaultQueryInfo.TableName, StringComparison.OrdinalIgnoreCase))
+                if (!String.Equals(recordDefinition.TableName, this.DefaultQueryInfo.TableName, StringComparison.OrdinalIgnoreCase))
                 {
                     TableQueryInfo tableQueryInfoMore = TableSelector.FirstOrDefault(x => String.Equals(recordDefinition.TableName, x.TableName, StringComparison.OrdinalIgnoreCase));
                     if (tableQueryInfoMore != null && !tableQueryInfoFromOthers.Contains(tableQueryInfoMore))
@@ -322,9 +322,9 @@ FROM {DefaultQueryInfo.TableName} WITH(NOLOCK)
                         // Single throws unless exactly one result column has the preset's name,
                         // ignoring case.
                         DataColumn col = ddretResult.DataTable.Columns.AsEnumerable().Single(x => x.ColumnName.Equals(presetField, StringComparison.OrdinalIgnoreCase));
-                        // Matches by substring of the SQL field expression, so one preset name
-                        // contained in another causes an exception here.
-                        PresetSqlFieldInfo info = presetSqlInfo.Single(x => x.Field.ToLower().Contains(presetField.ToLower()));
+                        // Picks the SQL field built for the same preset column, by its position
+                        // in the active preset list.
+                        PresetSqlFieldInfo info = presetSqlInfo.ElementAt(_presetInfo.Where(x => includingPresetFields.Contains(x.FieldName)).ToList().FindIndex(x => x.FieldName == presetField));
                         if (info.Formatter != null)
                         {
                             col.ExtendedProperties.Add("EXTPROP_COLUMN_FORMATTER", info.Formatter);
@@ -357,7 +357,7 @@ FROM {DefaultQueryInfo.TableName} WITH(NOLOCK)
             {
                 TableQueryInfo tableQueryInfoMore = TableSelector.FirstOrDefault(x => String.Equals(recordDefinition.TableName, x.TableName, StringComparison.OrdinalIgnoreCase));
 
-                if (!string.IsNullOrWhiteSpace(tableQueryInfoMore.Records))
+                if (!string.IsNullOrWhiteSpace(tableQueryInfoMore?.Records))
                 {
                     records.Append(", " + tableQueryInfoMore.Records);
                 }
@@ -365,15 +365,18 @@ FROM {DefaultQueryInfo.TableName} WITH(NOLOCK)
                 {
                     orderBy = recordDefinition.OrderBy;
                 }
-                joins.AddRange(tableQueryInfoMore.Join);
+                if (tableQueryInfoMore != null)
+                {
+                    joins.AddRange(tableQueryInfoMore.Join);
+                }
             }
 
             string sql = $@"
 SELECT {records}
 FROM {DefaultQueryInfo.TableName} WITH(NOLOCK)
 {string.Join(Environment.NewLine, joins)}
-WHERE {fieldName} {SqlFuncString.CharExpIn(values)}
-{(!AllClients ? " AND " + ClientWhere : string.Empty)}
+WHERE {(string.IsNullOrWhiteSpace(recordDefinition.SqlRecordName) ? fieldName : recordDefinition.SqlRecordName)} {SqlFuncString.CharExpIn(values)}
+{(!AllClients && !string.IsNullOrWhiteSpace(ClientWhere) ? " AND " + ClientWhere : string.Empty)}
 {(!string.IsNullOrWhiteSpace(orderBy) ? "ORDER BY " + orderBy : string.Empty)}";
 
             DDretDataTable result = DDRFreeSelect.bSuchToDataTable(sql, "Suform_Search_Inlist");

@@ -43,7 +43,7 @@ namespace pelveRel.DorteRex.DDRTab
 
                 // Only a numeric single key is expanded to the two-part key (address book number,
                 // entry number); any other value is passed through unchanged as the key.
-                if (int.TryParse((dynamic)aPrimKeyWerte[0], out anrNr))
+                if (int.TryParse(Convert.ToString(aPrimKeyWerte[0]), out anrNr))
                 {
                     if (this._abnummer == 0)
                     {

@@ -236,7 +236,7 @@ ORDER BY kpdatum DESC, kpclose DESC
                 } else {
                     string errMessage = "";
                     var errNr = 0;
-                    if (enumKassenStatusPruefen == KassenStatus.KasseGeschlossen) {
+                    if (enumKassenStatusPruefen == KassenStatus.KasseGeschlossen && (int)oDWork > 0) {
                         // noch nicht abgeschlossen: closed nicht gesetzt und nicht mit Datum von heute?
                         DataRow oRow = oDWork.fGetDataTable().Rows[0];
                         DateTime dDatum = (DateTime)oRow["kpdatum"];

@@ -144,6 +144,20 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(kdnummer, Assert.Single(byPart.fGetDataTable().AsEnumerable()).Field<int>("kdnummer"));
         }
 
+        [Fact]
+        public void MinimumQuantityCodesOfOneCustomerAreReadWithTheirCodesText()
+        {
+            int kdnummer = NeueNummer();
+            // The code JA has no row in kovkekminder, so its joined text is NULL.
+            Sql("INSERT INTO kundminderkz (kuxmkdnummer, kuxmkdmankey, kuxmkz) VALUES (@p0, @p2, 'JA'), (@p1, @p2, 'JB')",
+                kdnummer, NeueNummer(), ExeStart.DDman.nKunden);
+
+            var codes = DDFactoryRead.CreateRead("kundminderkz", kdnummer.ToString()).fSelectAll();
+
+            Assert.True(codes.elOk, codes.ecMessage);
+            Assert.Equal("JA", Assert.Single(codes.fGetDataTable().AsEnumerable()).Field<string>("kuxmkz").Trim());
+        }
+
         // 2. A table form's save
 
         [Fact]

@@ -20,11 +20,11 @@ namespace pelveRel.DorteRex.DDRTab
                 ecZusatzFilterWhere = "kuxmkdnummer = " + SqlFuncString.CharExp(filterInt) + " and kuxmkdmankey  = " + ExeStart.DDman.nKunden.ToString();
             }
 
-            // When both filters are given, this text is added straight after the first condition
-            // with no AND between them.
+            // When both filters are given, this text is joined to the first condition
+            // with an AND.
             if (!string.IsNullOrWhiteSpace(filterWert2))
             {
-                ecZusatzFilterWhere = ecZusatzFilterWhere + " kuxmkz = " + SqlFuncString.CharExp(filterWert2, false) + " and kuxmkdmankey = " + ExeStart.DDman.nKunden.ToString();
+                ecZusatzFilterWhere = ecZusatzFilterWhere + (string.IsNullOrWhiteSpace(ecZusatzFilterWhere) ? "" : " and") + " kuxmkz = " + SqlFuncString.CharExp(filterWert2, false) + " and kuxmkdmankey = " + ExeStart.DDman.nKunden.ToString();
             }
 
             // kxmbez comes from a LEFT JOIN, so it is null when the code has no match.
@@ -42,9 +42,9 @@ namespace pelveRel.DorteRex.DDRTab
         }
 
         /// <summary>
-        /// The argument is not passed on; this gives the same result as calling with no filters.
+        /// The argument is passed on as the customer number filter.
         /// </summary>
-        public DDRkundminderkz(string filterWert1) : this("", "")
+        public DDRkundminderkz(string filterWert1) : this(filterWert1, "")
         {
         }
     }

@@ -51,9 +51,9 @@ namespace pelveRel.DorteRex.DDRTab
         }
 
         /// <summary>
-        /// The argument is not passed on, so there is no filter.
+        /// The argument is passed on as the supplier number; there is no article filter.
         /// </summary>
-        public DDRliefabau(string filterWert1) : this("", "")
+        public DDRliefabau(string filterWert1) : this(filterWert1, "")
         {
         }
     }

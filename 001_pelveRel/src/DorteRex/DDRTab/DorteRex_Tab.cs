@@ -118,7 +118,7 @@ namespace pelveRel.DorteRex.DDRTab
                     DDTabIsnull.Aelka_kkkat + ",\r\n" +
                     "ISNULL(SUBSTRING(CASE WHEN ISNULL(adl.adname1, '') = ' ' THEN '' ELSE RTRIM(adl.adname1) + ', ' END\r\n" +
                     "+ RTRIM(adl.adname2) + ', '\r\n" +
-                    "+ CASE WHEN ISNULL(adl.adname3, '') = ' ' THEN '' ELSE RTRIM(paname1) + ', ' END\r\n" +
+                    "+ CASE WHEN ISNULL(adl.adname3, '') = ' ' THEN '' ELSE RTRIM(adl.adname3) + ', ' END\r\n" +
                     "+ CASE WHEN ISNULL(paname1, '') = ' ' THEN '' ELSE RTRIM(paname1) + ', ' END\r\n" +
                     "+ CASE WHEN ISNULL(paname2, '') = ' ' THEN '' ELSE RTRIM(paname2) + ', ' END\r\n" +
                     "+ CASE WHEN ISNULL(paname3, '') = ' ' THEN '' ELSE RTRIM(paname3) + ', ' END\r\n" +
@@ -177,7 +177,7 @@ namespace pelveRel.DorteRex.DDRTab
                 betrag_sKoop = 0;
                 if (koWeitererKonRef != 0)
                 {
-                    betrag_sKoop = Math.Round(oRow.Field<decimal>("vrbetrag"), Convert.ToInt32(Math.Round(koWeitererKonRef, dezimalStellen, MidpointRounding.AwayFromZero)), MidpointRounding.AwayFromZero);
+                    betrag_sKoop = Math.Round(oRow.Field<decimal>("vrbetrag") + Math.Round(koWeitererKonRef, dezimalStellen, MidpointRounding.AwayFromZero), dezimalStellen, MidpointRounding.AwayFromZero);
                 }
                 else
                 {
@@ -271,7 +271,7 @@ ORDER BY { abr("koudatum", ref artinfo)} DESC";
                     string andNotForDeleo = (date >= new DateTime(1999, 1, 1)) ? $" AND {abr("koubkey", ref artinfo)} = {SqlFuncString.CharExp(waehrungsKuerzel)}" : string.Empty;
                     string sql = ""
                     + "\r\nSELECT koutext, " + abr("koukurs", ref artinfo) + ", " + abr("koueinh", ref artinfo) + ", " + abr("koudez", ref artinfo) + ", " + abr("koukey", ref artinfo) + ", kouewu, " + abr("koudatum", ref artinfo) + ", koraprun"
-                    + "\r\nFROM kowaeh2 WITH(NOLOCK)"
+                    + "\r\nFROM " + abr("kowaeh", ref artinfo) + " WITH(NOLOCK)"
                     + "\r\n" + (!artinfo.isWaeh9 ? DDTabJoin.InnerJoin_Kowaeh2_Kowaeh : DDTabJoin.InnerJoin_Kowaeh9_Kowaeh)
                     + "\r\nWHERE " + abr("koukey", ref artinfo) + " = " + SqlFuncString.CharExp(waehrung)
                     + "\r\nAND " + abr("koudatum", ref artinfo) + " = " + SqlFuncString.CharExp(date)

@@ -90,8 +90,8 @@ namespace pelveRel.DorteRex
         /// </summary>
         internal static string LeftJoin_Ael_Aelsprach { get; } = @"LEFT JOIN aelsprach WITH(NOLOCK) ON aspidnr = aridnr and aspsprach = " + SqlFuncString.CharExp(DDws._wsdateninsprache, false);
         internal static string LeftJoin_Ael_Aelek { get; } = @"LEFT JOIN aelek WITH(NOLOCK) ON aeidnr = aridnr and aemankey = " + DDman.nAktiverMandant;
-        internal static string InnerJoin_Ael_Aelek { get; } = @"INNER JOIN aelek WITH(NOLOCK) ON kkidnr = aridnr";
-        internal static string LeftJoin_Ael_Kdartnum { get; } = @"LEFT JOIN kdartnum WITH(NOLOCK) ON ael.aridnr = kdartnum.kaaridnr AND kdartnum.kdmankey = " + DDman.nKunden;
+        internal static string InnerJoin_Ael_Aelek { get; } = @"INNER JOIN aelek WITH(NOLOCK) ON aeidnr = aridnr";
+        internal static string LeftJoin_Ael_Kdartnum { get; } = @"LEFT JOIN kdartnum WITH(NOLOCK) ON ael.aridnr = kdartnum.kaaridnr AND kdartnum.kamankey = " + DDman.nKunden;
         internal static string LeftJoin_Ael_Aellager { get; } = @"LEFT JOIN aellager WITH(NOLOCK) ON mlidnr = aridnr AND mlmankey = '" + DDman.nAktiverMandant + "'";
         internal static string LeftJoin_Ael_Koherst { get; } = @"LEFT JOIN koherst WITH(NOLOCK) ON kohkenn = arkzselekt AND kohmankey = '" + DDman.nHersteller + "'";
         internal static string LeftJoin_Ael_Kobea { get; } = @"LEFT JOIN kobea WITH(NOLOCK) ON kobnummer = koheink AND kobmankey = '" + DDman.nBearbeiter + "'";
@@ -194,7 +194,7 @@ namespace pelveRel.DorteRex
         #endregion
         #region Lostord
         internal static string LeftJoin_Lostord_Ael { get; } = @"LEFT JOIN ael WITH(NOLOCK) ON aridnr = bzidnr";
-        internal static string LeftJoin_LostOrd_Kunden { get; } = @"LEFT JOIN kunden WITH(NOLOCK) ON kdnummer = bzkdnr AND kdmankey = " + DDman.nAktiverMandant;
+        internal static string LeftJoin_LostOrd_Kunden { get; } = @"LEFT JOIN kunden WITH(NOLOCK) ON kdnummer = bzkdnr AND kdmankey = " + DDman.nKunden;
         #endregion
         #region prfu
         internal static string InnerJoin_prfu_prbel { get; } = @"INNER JOIN prbel WITH(NOLOCK) ON prbprotnr = pfprotnr";
@@ -398,7 +398,7 @@ AND semankey = {DDman.cAktiverMandant}";
         #region Bestlp
         internal static string InnerJoin_Bestlp_Bestlk { get; } = @"INNER JOIN bestlk WITH(NOLOCK) ON lbbelid = lpbelid";
         internal static string LeftJoin_Bestlp_Bestlk { get; } = @"LEFT JOIN bestlk WITH(NOLOCK) ON lbbelid = lpbelid";
-        internal static string LeftJoin_Bestlp_Lief { get; } = @"LEFT JOIN lief WITH(NOLOCK) ON lfnummer = lbliefnr AND lfmankey = lbmankey";
+        internal static string LeftJoin_Bestlp_Lief { get; } = @"LEFT JOIN lief WITH(NOLOCK) ON lfnummer = lbliefnr AND lfmankey = lblfmankey";
         internal static string LeftJoin_Bestlp_Vsupsdbn { get; } = @"LEFT JOIN vsupsdbn WITH(NOLOCK) ON ubbelnr = lbbelnr AND ubbeltyp = lbbeltyp AND ubmankey = lbmankey";
         /// <summary>
         /// sestorno = ' ' (a single blank) matches only serials without a reversal mark.

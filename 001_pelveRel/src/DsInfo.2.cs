@@ -60,7 +60,7 @@ namespace pelveRel
                             posX = 0;
                         else
                             posX = 2;
-                        forlLen = StellenAnzahl(formelIds, pos + posX);
+                        forlLen = Math.Min(StellenAnzahl(formelIds, pos + posX), formelIds.Length - (pos + posX));
                         var nr = 0;
                         // If the text does not parse, nr stays 0 and the check below skips it.
                         int.TryParse(formelIds.Substring(pos + posX, forlLen), out nr);
@@ -213,7 +213,7 @@ namespace pelveRel
                                 // Fallback: looks for a relation on the field's table reached
                                 // through another table linked to the header file.
                                 IEnumerable<InfoTableRelation> infoTable = (from tmp2 in ItabRela
-                                                                            join tmp1 in ItabRela on tmp2.Rid equals tmp1.ID
+                                                                            join tmp1 in ItabRela on tmp2.ID equals tmp1.Rid
                                                                             where tmp1.ID == Header.FileId && tmp2.Rid == field.IaIdDbf && tmp2.Ord > 0
                                                                             orderby tmp1.Ord
                                                                             select tmp2).AsEnumerable();
@@ -284,9 +284,9 @@ namespace pelveRel
                         switch (field.IaCalcTyp)
                         {
                             case 'N':
-                                // Null numbers fall back to field.Dec, and null text or dates to
+                                // Null numbers fall back to 0, and null text or dates to
                                 // '', so later calculations do not see NULL.
-                                defaultValue = $"isnull({PublicVar_Eval(field.Name.Trim())}, {field.Dec})";
+                                defaultValue = $"isnull({PublicVar_Eval(field.Name.Trim())}, 0)";
                                 break;
                             case 'C':
                             case 'D':
@@ -476,13 +476,12 @@ namespace pelveRel
             //Mandant
             text = new StringBuilder(text).Replace("MMMMMMMMMM", $"{ExeStart.DDman.nAktiverMandant}").ToString();
             //Alle Mandanten Bearbeiter
-            text = new StringBuilder(text).Replace("_ve(334)", $"{(ExeStart.DDve._ve334AlleMandantenBearbeiter ? 0 : ExeStart.DDman.nAktiverMandant)}").ToString();
+            text = new StringBuilder(text).Replace("_VE(334)", $"{(ExeStart.DDve._ve334AlleMandantenBearbeiter ? 0 : ExeStart.DDman.nAktiverMandant)}").ToString();
             //umschalter für US-Dollar Dezimalstellen(4) für VK-Preise bei vk_daten_holen_lis
-            if (Global.VkDez.Value == 4 && "dbo.m_VK_Preise".Occurence(text, false) > 0)
+            if (Global.VkDez.Value == 4 && "DBO.M_VK_PREISE".Occurence(text, false) > 0)
             {
-                // This overload replaces only inside the range of 9 characters starting at index
-                // 1.
-                text = new StringBuilder(text).Replace("dbo.m_VK_Preise", "dbo.m_VK_4Dez_Preise", 1, 9).ToString();
+                // The text is upper case here, so the upper-case name is searched and replaced.
+                text = new StringBuilder(text).Replace("DBO.M_VK_PREISE", "dbo.m_VK_4Dez_Preise").ToString();
             }
             return text;
         }
@@ -524,16 +523,17 @@ namespace pelveRel
         /// <returns></returns>
         private static int StellenAnzahl(string formelIds, int posA)
         {
-            // Returns only 4 or 6. intLen becomes the first index at which the current digit
-            // character occurs in the cut text, and the scan stops at the first non-digit after a
+            // Returns only 4 or 6. intLen becomes the index of the current digit character in the
+            // cut text, and the scan stops at the first non-digit after a
             // digit has been seen.
             formelIds = formelIds.Substring(posA);
             int intLen = 0;
-            foreach (var item in formelIds)
+            for (int j = 0; j < formelIds.Length; j++)
             {
+                char item = formelIds[j];
                 if (char.IsNumber(item))
                 {
-                    intLen = formelIds.IndexOf(item);
+                    intLen = j;
                 }
                 else
                 {
@@ -773,7 +773,7 @@ namespace pelveRel
                                 }
                                 else if (item.Contains("-"))
                                 {
-                                    inRound -= GetValueFromString<decimal>(it, oRow);
+                                    inRound = object.ReferenceEquals(it, spliterAusrechnen[0]) ? GetValueFromString<decimal>(it, oRow) : inRound - GetValueFromString<decimal>(it, oRow);
                                 }
                                 else if (item.Contains("/"))
                                 {
@@ -812,9 +812,10 @@ namespace pelveRel
             string BIS_IDsWG = "";
             string cps_pidWG = "";
             DateTime datWG = new DateTime();
-            // Only the text between the first "(" and the next ")" is used, so a nested bracket
-            // cuts the argument list short.
-            string extractBelegNr = expression.Extract("(", ")");
+            // The text between the first "(" and the last ")" is used, so nested brackets stay
+            // inside the argument list.
+            int posAnfKla = expression.IndexOf("(") + 1;
+            string extractBelegNr = expression.Substring(posAnfKla, Math.Max(expression.LastIndexOf(")") - posAnfKla, 0));
             // Argument order: amount formula, source currency, target currency, date, rate plus,
             // rate minus, decimals; missing arguments keep their defaults (0, "" or
             // DateTime.MinValue).
@@ -843,7 +844,7 @@ namespace pelveRel
                                 }
                                 else if (itemRuth.Contains("-"))
                                 {
-                                    befHalt -= GetValueFromString<decimal>(item, oRow);
+                                    befHalt = object.ReferenceEquals(item, formel[0]) ? GetValueFromString<decimal>(item, oRow) : befHalt - GetValueFromString<decimal>(item, oRow);
                                 }
                                 else if (itemRuth.Contains("/"))
                                 {

@@ -554,7 +554,7 @@ namespace pelveRel
                             h = iaKon3.Substring(n, 1);
                             int e = (h == "#") ? 1 : 3;
                             int format = 0;
-                            int zlfm = DsInfo.StellenAnzahl(iaKon3, n + e);
+                            int zlfm = Math.Min(DsInfo.StellenAnzahl(iaKon3, n + e), iaKon3.Length - (n + e));
                             //Hier String lesen und in Id konvertieren
                             Int32.TryParse(iaKon3.Substring(n + e, zlfm), out nr);
                             fieldFound = DsInfo.Fields.FirstOrDefault(x => x.IaId == nr);

@@ -341,6 +341,8 @@ namespace Enterprise.Tests.pelveRel
             DDFactoryRead.CreateExeinit().InitializeGlobals();
             var kasse = Neu(100000, 2000000000);
             Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 3)), ("kpwechgeld", 50m), ("kpclose", 1));
+            var ohneWechselgeld = Neu(100000, 2000000000);
+            Sql("INSERT INTO kassprot (kpknnummer, kpdatum, kpwechgeld) VALUES (@p0, @p1, NULL)", ohneWechselgeld, new DateTime(2024, 5, 3));
             // The info tables: kassprot, its register number and change money.
             var tabelle = Neu(10000000, 2000000000);
             Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_long) VALUES (@p0, 'kassprot', ' ', 'C', 'Kassenprotokoll')", tabelle);
@@ -374,6 +376,8 @@ namespace Enterprise.Tests.pelveRel
             var fields = evaluation.GetFields();
             var zeile = Assert.Single(rows.AsEnumerable(), r => Convert.ToInt32(r[fields[0].Feldname]) == kasse);
             Assert.Equal(50m, zeile.Field<decimal>(fields[1].Feldname));
+            // No change money shows 0, not the field's 2 decimals.
+            Assert.Equal(0m, Assert.Single(rows.AsEnumerable(), r => Convert.ToInt32(r[fields[0].Feldname]) == ohneWechselgeld).Field<decimal>(fields[1].Feldname));
             Assert.Equal(new[] { "Kasse", "Wechselgeld" }, fields.Select(f => f.IaKon1.Trim()));
         }
 

@@ -193,7 +193,7 @@ namespace pelveRel
                         case "Y":
                             string dt1 = (typ is "I" || typ is "N") && dec == 0 ? "INT" : $"Decimal({len}, {dec})";
                             sqlTmpFiTablSetup = dt1;
-                            otype = typeof(int);
+                            otype = (typ is "I" || typ is "N") && dec == 0 ? typeof(int) : typeof(decimal);
                             break;
 
                         case "I":
@@ -242,7 +242,7 @@ namespace pelveRel
                         {
                             if (otype == typeof(string))
                             {
-                                string val = dRow.Field<string>(column.ColumnName);
+                                string val = dRow.Field<string>(column.ColumnName) ?? "";
                                 val = VFPToolkit.Strings.Left(val, len);
                                 if (val.Contains("*"))
                                 {
@@ -351,7 +351,7 @@ namespace pelveRel
             {
                 var query = tableFromFile.AsEnumerable().Select(row => new
                 {
-                    _MergeId = feldnametodelete
+                    _MergeId = row[feldnametodelete]
                 });
 
                 tableFromFile = query.ToList().ToDataTable();
@@ -560,7 +560,7 @@ namespace pelveRel
                                         #region der.Funktion
 
                                         if (der.Funktion == 1)
-                                            values[count][count1] = (decimal)values[count][count1] + (row.GetDec(der.Feld));
+                                            values[count][count1] = Convert.ToDecimal(values[count][count1]) + (row.GetDec(der.Feld));
                                         else if (der.Funktion == 2)
                                         {
                                             if (!string.IsNullOrWhiteSpace(der.MemoFeld)
@@ -577,7 +577,7 @@ namespace pelveRel
                                         else if (der.Funktion == 3)
                                             values[count][count1] = (decimal)values[count][count1] + (row.GetDec(der.Feld));
                                         else if (der.Funktion == 4)
-                                            values[count][count1] = (int)values[count][count1] + 1;
+                                            values[count][count1] = values1[count][count1];
                                         else if (der.Funktion == 5)
                                         {
                                             if ((decimal)values1[count][count1] == (decimal)1.0 || row.GetDec(der.Feld) < (decimal)values[count][count1])
@@ -680,7 +680,7 @@ namespace pelveRel
                                 switch (der.Funktion)
                                 {
                                     case 1:
-                                        der.Summe = (decimal)der.Summe + (decimal)xVal;
+                                        der.Summe = Convert.ToDecimal(der.Summe) + (xVal is DBNull ? 0m : Convert.ToDecimal(xVal));
                                         break;
 
                                     case 2:

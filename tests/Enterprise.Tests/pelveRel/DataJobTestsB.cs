@@ -381,6 +381,54 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(new[] { "Kasse", "Wechselgeld" }, fields.Select(f => f.IaKon1.Trim()));
         }
 
+        [Fact]
+        public void EvaluationTotalsTheGroupsOfItsSortFieldAndAllRows()
+        {
+            Init();
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            var kasse = Neu(100000, 2000000000);
+            foreach (var tag in new[] { 3, 10 })
+                Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, tag)), ("kpwechgeld", 50m), ("kpclose", 1));
+            // The register number sorts and groups; the closings (int) are summed, the change money counted.
+            var tabelle = Neu(10000000, 2000000000);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_long) VALUES (@p0, 'kassprot', ' ', 'C', 'Kassenprotokoll')", tabelle);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_dec, field_long) VALUES (@p0, 'kassprot', 'kpknnummer', 'N', 10, 0, 'Kasse')", tabelle + 1);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_dec, field_long) VALUES (@p0, 'kassprot', 'kpclose', 'N', 10, 0, 'Abschluesse')", tabelle + 2);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_dec, field_long) VALUES (@p0, 'kassprot', 'kpwechgeld', 'N', 15, 2, 'Wechselgeld')", tabelle + 3);
+            var auswertung = Neu(100000, 2000000000);
+            Sql("INSERT INTO iaheader (ihnr, ihfileid, ihname, ihbea, ihpublic, ihbeschr) VALUES (@p0, @p1, 'Abschluesse je Kasse', 1, 1, '')", auswertung, tabelle);
+            foreach (var (spalte, sort, gruppe, gesamt) in new[] { (1, 1, 0, 0), (2, 0, 1, 1), (3, 0, 4, 0) })
+                Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iacol, iawidth, iaiddbf, iacalctyp, iasort, iafunkgrup, iafunkges) VALUES (@p0, 1, '', @p1, @p2, 10, @p3, 'N', @p4, @p5, @p6)",
+                    auswertung, tabelle + spalte, spalte, tabelle, sort, gruppe, gesamt);
+            DsInfo.Itab = null;
+            var evaluation = DDFactoryBf.CreateEvaluationClass();
+
+            // BfService.GetEvalutation's steps, with the group totals.
+            try
+            {
+                Assert.True(evaluation.Init(auswertung, false, 0).elOk);
+                evaluation.OpenInfoFilt();
+                var (_, felder, filter) = evaluation.GetFilterParameters();
+                evaluation.CheckInternFilterWerte(filter, felder);
+                var sql = evaluation.BuildSql();
+                Assert.True(sql.elOk, sql.ecMessage);
+                evaluation.NurSummen(false, false);
+                evaluation.GruppenFilterSetzenUndSortieren();
+                evaluation.GesammtSumme();
+                evaluation.NurSummen(true, false);
+            }
+            finally
+            {
+                // The totals stay set for the session; the test above skips the step that sets them anew.
+                DsInfo.GesSummen = null;
+            }
+            var rows = evaluation.GetInfoShow().fGetDataTable().AsEnumerable();
+            var fields = evaluation.GetFields();
+            var summe = Assert.Single(rows, r => r.Field<string>("_rc_ctrl") == "2" && Convert.ToInt32(r[fields[0].Feldname]) == kasse);
+            Assert.Equal("2:2", $"{summe[fields[1].Feldname]}:{summe[fields[2].Feldname]:0}");
+            Assert.Single(rows, r => r.Field<string>("_rc_ctrl") == "3");
+        }
+
         #endregion
 
         #region help desk

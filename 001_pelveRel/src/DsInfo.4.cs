@@ -64,9 +64,9 @@ internal static partial class DsInfo
             if (typFilter == 1 || typFilter == 9)
             {
                 iFind = fvon.ToLower().IndexOf("form") + 1;
-                var tabname = (iFind + 3 + 20) > fvon.Length ? fvon.Substring(iFind + 3) : fvon.Substring(iFind + 3, 20);
+                var tabname = ((iFind + 3 + 20) > fvon.Length ? fvon.Substring(iFind + 3) : fvon.Substring(iFind + 3, 20)).TrimStart();
                 iFind = tabname.IndexOf(" ") + 1;
-                tabname = iFind > fvon.Length ? fvon.Substring(0) : fvon.Substring(0, iFind);
+                tabname = iFind < 1 ? tabname.Trim() : tabname.Substring(0, iFind).Trim();
                 var ridList = Itab.Where((InfoTable row) => row.Dbf == tabname).Select((InfoTable row) => row.ID).ToList();
                 if (ridList != null)
                 {
@@ -281,20 +281,20 @@ internal static partial class DsInfo
                 else
                 {
                     vonWert = " LIKE ";
-                    if (operat.Trim() == "**")
+                    if (operat.Trim().StartsWith("**") && operat.Trim().Length > 2)
                     {
                         var words = "";
-                        var like = operat.Substring(2) + " ";
-                        var arrLike = operat.Split(' ').Select(w => w.Trim()).ToArray();
+                        var like = operat.Trim().Substring(2) + " ";
+                        var arrLike = like.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(w => w.Trim()).ToArray();
                         foreach (var row in arrLike)
                         {
-                            if (arrLike.First() == row)
+                            if (words.Length == 0)
                             {
-                                words = words + "%" + row + "%";
+                                words = words + "'%" + row.Replace("'", "''") + "%'";
                             }
                             else
                             {
-                                words = words + " AND " + sql + " LIKE %" + row + "%";
+                                words = words + " AND " + sql + " LIKE '%" + row.Replace("'", "''") + "%'";
                             }
                         }
                         operat = words;
@@ -548,7 +548,8 @@ internal static partial class DsInfo
                             LikeSql = new StringBuilder(LikeSql.ToUpper()).Replace("[FILTER_EXIST]", sStart + literalWert + sEnd).ToString();
                             if (typFilter == 10)
                             {
-                                LikeSql = new StringBuilder(LikeSql.ToUpper()).Replace("EXISTS", "NOT EXISTS", 1, 1).ToString();
+                                var iExists = LikeSql.ToUpper().IndexOf("EXISTS");
+                                LikeSql = iExists < 0 ? LikeSql.ToUpper() : LikeSql.ToUpper().Insert(iExists, "NOT ");
                             }
                         }
                         andWert = feldIstWert + LikeSql;
@@ -642,7 +643,7 @@ internal static partial class DsInfo
         var fieldList = fieldsToAdd.Split('|').ToList();
         foreach (var fieldToAdd in fieldList)
         {
-            if (!string.IsNullOrWhiteSpace(fieldToAdd) && !fieldExists.Contains(fieldToAdd))
+            if (!string.IsNullOrWhiteSpace(fieldToAdd) && !fieldExists.Split('|').Any(f => f.Trim() == fieldToAdd.Trim()))
             {
                 fieldExists = fieldExists + "| " + fieldToAdd;
             }
@@ -659,8 +660,9 @@ internal static partial class DsInfo
             {
                 addedFields = addedFields.Replace(',', '|');
                 var fieldList = addedFields.Split('|').ToList();
-                foreach (var fieldName in fieldList)
+                for (var idx = 0; idx < fieldList.Count; idx++)
                 {
+                    var fieldName = fieldList[idx];
                     if (string.IsNullOrWhiteSpace(fieldName))
                     {
                         continue;
@@ -672,7 +674,7 @@ internal static partial class DsInfo
                         {
                             var nullableField = fieldName.Insert(closePos + 1, ", 0)");
                             nullableField = nullableField.Insert(0, " IsNull(");
-                            addedFields = addedFields.Replace(fieldName, nullableField);
+                            fieldList[idx] = nullableField;
                         }
                     }
                     else
@@ -695,14 +697,15 @@ internal static partial class DsInfo
                             case "int":
                             case "decimal":
                             case "bit":
-                                addedFields = addedFields.Replace(fieldName, "IsNull(" + fieldName + ", 0) AS " + colnameWithoutAlias);
+                                fieldList[idx] = "IsNull(" + fieldName + ", 0) AS " + colnameWithoutAlias;
                                 break;
                             default:
-                                addedFields = addedFields.Replace(fieldName, "IsNull(" + fieldName + ", '') AS " + colnameWithoutAlias);
+                                fieldList[idx] = "IsNull(" + fieldName + ", '') AS " + colnameWithoutAlias;
                                 break;
                         }
                     }
                 }
+                addedFields = string.Join("|", fieldList);
             }
         }
         return addedFields;

@@ -389,6 +389,7 @@ namespace Enterprise.Tests.pelveRel
             var kasse = Neu(100000, 2000000000);
             foreach (var tag in new[] { 3, 10 })
                 Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, tag)), ("kpwechgeld", 50m), ("kpclose", 1));
+            Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 17)), ("kpwechgeld", 50m), ("kpclose", 1), ("kpbearb", "Muster"));
             // The register number sorts and groups; the closings (int) are summed, the change money counted.
             var tabelle = Neu(10000000, 2000000000);
             Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_long) VALUES (@p0, 'kassprot', ' ', 'C', 'Kassenprotokoll')", tabelle);
@@ -400,6 +401,10 @@ namespace Enterprise.Tests.pelveRel
             foreach (var (spalte, sort, gruppe, gesamt) in new[] { (1, 1, 0, 0), (2, 0, 1, 1), (3, 0, 4, 0) })
                 Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iacol, iawidth, iaiddbf, iacalctyp, iasort, iafunkgrup, iafunkges) VALUES (@p0, 1, '', @p1, @p2, 10, @p3, 'N', @p4, @p5, @p6)",
                     auswertung, tabelle + spalte, spalte, tabelle, sort, gruppe, gesamt);
+            // A fixed filter "processor not Muster" on a field whose expression asks EXISTS of the value given.
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_long, field_expr) VALUES (@p0, 'kassprot', 'CALC_BEARB', 'C', 20, 'Bearbeiter', @p1)",
+                tabelle + 4, "EXISTS (SELECT * FROM kassprot k2 WHERE k2.xsatzid = kassprot.xsatzid AND k2.kpbearb = [FILTER_EXIST])");
+            Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iaiddbf, iaoperator, iakonst) VALUES (@p0, 2, 'Muster', @p1, @p2, 2, 1)", auswertung, tabelle + 4, tabelle);
             DsInfo.Itab = null;
             var evaluation = DDFactoryBf.CreateEvaluationClass();
 

@@ -563,7 +563,7 @@ namespace pelveRel
                                 fieldFound = DsInfo.Fields.Last();
                             }
                             string komm = "";
-                            if (n > 0) { sonZei = iaKon3.Substring(0, n - 1); }
+                            if (n > 0) { sonZei = iaKon3.Substring(0, n); }
                             if (n < iaKon3.Length - (e + zlfm))
                             {
                                 string restZeile = iaKon3.Substring(n + e + zlfm);
@@ -618,14 +618,14 @@ namespace pelveRel
                             if (DsInfo.HasMathOperation(formel1))
                             {
 
-                                _infoShowSql.DataTable.Columns[fieldFound.Feldname].Expression = formel1;
+                                _infoShowSql.DataTable.Columns[field.Feldname].Expression = formel1;
                             }
                             else
 
                             {
                                 if (_infoShowSql.DataTable.Columns.Contains(formel1))
                                 {
-                                    _infoShowSql.DataTable.ReplaceAll(x => x[fieldFound.Feldname] = x[formel1], null);
+                                    _infoShowSql.DataTable.ReplaceAll(x => x[field.Feldname] = x[formel1], null);
                                 }
                             }
                         }

@@ -391,7 +391,8 @@ namespace Enterprise.Tests.pelveRel
                 Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, tag)), ("kpwechgeld", 50m), ("kpclose", 1));
             Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 17)), ("kpwechgeld", 50m), ("kpclose", 1), ("kpbearb", "Muster"));
             // The register number sorts and groups; the closings (int) are summed, the change money counted.
-            var tabelle = Neu(10000000, 2000000000);
+            // Ids of 6 digits, as a formula names a field by its id of 4 or 6 digits.
+            var tabelle = Neu(100000, 999990);
             Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_long) VALUES (@p0, 'kassprot', ' ', 'C', 'Kassenprotokoll')", tabelle);
             Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_dec, field_long) VALUES (@p0, 'kassprot', 'kpknnummer', 'N', 10, 0, 'Kasse')", tabelle + 1);
             Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_dec, field_long) VALUES (@p0, 'kassprot', 'kpclose', 'N', 10, 0, 'Abschluesse')", tabelle + 2);
@@ -401,6 +402,9 @@ namespace Enterprise.Tests.pelveRel
             foreach (var (spalte, sort, gruppe, gesamt) in new[] { (1, 1, 0, 0), (2, 0, 1, 1), (3, 0, 4, 0) })
                 Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iacol, iawidth, iaiddbf, iacalctyp, iasort, iafunkgrup, iafunkges) VALUES (@p0, 1, '', @p1, @p2, 10, @p3, 'N', @p4, @p5, @p6)",
                     auswertung, tabelle + spalte, spalte, tabelle, sort, gruppe, gesamt);
+            // A formula field: the change money times 2; its table's id stands at the same place in iakon3dbf.
+            Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iacol, iawidth, iaiddbf, iacalctyp, iadec, iakon3, iakon3dbf) VALUES (@p0, 1, 'Doppelt', 7, 4, 10, 0, 'N', 2, @p1, @p2)",
+                auswertung, $"#{tabelle + 3}*2", $"#{tabelle}*2");
             // A fixed filter "processor not Muster" on a field whose expression asks EXISTS of the value given.
             Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_long, field_expr) VALUES (@p0, 'kassprot', 'CALC_BEARB', 'C', 20, 'Bearbeiter', @p1)",
                 tabelle + 4, "EXISTS (SELECT * FROM kassprot k2 WHERE k2.xsatzid = kassprot.xsatzid AND k2.kpbearb = [FILTER_EXIST])");
@@ -432,6 +436,7 @@ namespace Enterprise.Tests.pelveRel
             var summe = Assert.Single(rows, r => r.Field<string>("_rc_ctrl") == "2" && Convert.ToInt32(r[fields[0].Feldname]) == kasse);
             Assert.Equal("2:2", $"{summe[fields[1].Feldname]}:{summe[fields[2].Feldname]:0}");
             Assert.Single(rows, r => r.Field<string>("_rc_ctrl") == "3");
+            Assert.Equal("50:100 50:100", string.Join(" ", rows.Where(r => r.Field<string>("_rc_ctrl") == "1" && Convert.ToInt32(r[fields[0].Feldname]) == kasse).Select(r => $"{r[fields[2].Feldname]:0}:{r[fields[3].Feldname]:0}")));
         }
 
         #endregion

@@ -54,12 +54,11 @@ namespace pelveRel
                                 sort.Feldname = field.Feldname;
                                 break;
                             }
-                            // The " DESC " item becomes its own list item, so joining with ", "
-                            // gives "f1,  DESC , f2"; if no field matched, DESC stands alone in
-                            // the sort string.
-                            if (sort.Desc)
+                            // DESC is appended to the matched field's item, so joining with ", "
+                            // gives "f1 DESC, f2"; if no field matched, no DESC is added.
+                            if (sort.Desc && !string.IsNullOrEmpty(sort.Feldname))
                             {
-                                _colSort.Add(" DESC ");
+                                _colSort[_colSort.Count - 1] += " DESC";
                             }
                         }
                     }
@@ -71,7 +70,8 @@ namespace pelveRel
                     }
 
                     // alle ohne Gruppe _gr_nr=99999999999
-                    var dt = _infoShowSql.DataTable.Where(x => x.Field<int>("_gr_zz") == 1).CopyToDataTable();
+                    var grRows = _infoShowSql.DataTable.Where(x => x.Field<int>("_gr_zz") == 1).ToList();
+                    var dt = grRows.Any() ? grRows.CopyToDataTable() : _infoShowSql.DataTable.Clone();
                     // The sort and filter run on a copy, so they never change the row order of the
                     // main table directly.
                     var dv = new DataView(dt);
@@ -100,12 +100,12 @@ namespace pelveRel
                                     var index = dt.Rows.IndexOf(lastResult);
                                     // With TopGr = 10, groups at sorted index 11 or higher are
                                     // dropped; an index of exactly 10 is still kept.
-                                    if (Header.TopGr > 0 && index > Header.TopGr && index < Convert.ToInt32(99999999999L))
+                                    if (Header.TopGr > 0 && index > Header.TopGr && index < 99999999999L)
                                     {
-                                        // This removes the row at the group's sorted index in the
-                                        // full table, not currentRow itself, and the loop index is
-                                        // not stepped back after the removal.
-                                        _infoShowSql.DataTable.Rows.Remove(_infoShowSql.DataTable.Rows[index]);
+                                        // This removes currentRow itself, and the loop index is
+                                        // stepped back after the removal.
+                                        _infoShowSql.DataTable.Rows.Remove(currentRow);
+                                        i--;
                                     }
                                     else
                                     {

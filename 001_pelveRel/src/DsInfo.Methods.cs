@@ -172,9 +172,9 @@ namespace pelveRel
                                     {
                                         if (s.StartsWith("+"))
                                         {
-                                            if (int.TryParse(relation.Chain.Substring(1), ny, en, out nt))
+                                            if (int.TryParse(s.Substring(1), ny, en, out nt))
                                             {
-                                                sj.Add(nt);
+                                                sj.Add(nt - 1);
                                             }
                                         }
                                         else
@@ -371,6 +371,12 @@ namespace pelveRel
                             {
                                 string filter = sql.Substring(pos1, pos2 - pos1);
                                 string filterAlt = filter;
+                                typ = "";
+                                benennung = "";
+                                wert = "";
+                                feldBreite = 0;
+                                dec = 0;
+                                List<FilterAusAppModel> keys = new List<FilterAusAppModel>();
 
                                 foreach (var type in typEvalDic)
                                 {
@@ -383,17 +389,17 @@ namespace pelveRel
                                     if (fpos >= 0)
                                     {
                                         FilterAusAppModel f = new FilterAusAppModel { AnfangPosition = fpos, Typ = type.Value.ElementAt(2) };
-                                        FilterUser.Add(f);
+                                        keys.Add(f);
                                     }
                                 }
 
-                                FilterUser = FilterUser.OrderBy(o => o.AnfangPosition).ToList();
-                                foreach (var f in FilterUser)
+                                keys = keys.OrderBy(o => o.AnfangPosition).ToList();
+                                foreach (var f in keys)
                                 {
-                                    int pos3 = filter.IndexOf(";");
+                                    int pos3 = filter.IndexOf(";", f.AnfangPosition);
                                     if (pos3 < 0)
                                     {
-                                        pos3 = filter.IndexOf("}");
+                                        pos3 = filter.IndexOf("}", f.AnfangPosition);
                                     }
 
                                     if (pos3 >= 0)
@@ -551,7 +557,7 @@ namespace pelveRel
                                     if (pos1 < f.AnfangPosition && pos2 > f.EndPosition)
                                     {
                                         int i = FilterUser.IndexOf(f);
-                                        if (f == FilterUser.Last() || FilterUser.ElementAt(i).AnfangPosition > pos2)
+                                        if (f == FilterUser.Last() || FilterUser.ElementAt(i + 1).AnfangPosition > pos2)
                                         {
                                             if (f == FilterUser.First() || FilterUser.ElementAt(i - 1).AnfangPosition < pos1)
                                             {

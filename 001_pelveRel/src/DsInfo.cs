@@ -431,10 +431,10 @@ internal static partial class DsInfo
                             if (i >= 0)
                             {
                                 // Cuts the first chunk just before the 24th comma; the remainder
-                                // keeps its leading comma, so the next INLIST call starts with
-                                // that separator after the field name.
-                                inlistStr = vonFilter.Substring(0, i - 1);
-                                vonFilter = vonFilter.Substring(i);
+                                // starts after that comma, so the next INLIST call starts with
+                                // the following value after the field name.
+                                inlistStr = vonFilter.Substring(0, i);
+                                vonFilter = vonFilter.Substring(i + 1);
                                 verkn = true;
                             }
                         }
@@ -705,11 +705,10 @@ internal static partial class DsInfo
                 }
 
 
-                // This reads the last entry of Fields, which is the newly appended one only when
-                // no match was found; when a match was found the loop broke early and iaid holds
+                // This reads Fields[iaid]; when a match was found the loop broke early and iaid holds
                 // the matched index, so Fields[iaid] is that field. When no match was found iaid
                 // equals the old Count, which after the Add is the index of the appended field.
-                if (filter.Or || (filter.IaId<1000 && Fields[Fields.Count-1].IaCol == -1))
+                if (filter.Or || (filter.IaId<1000 && Fields[iaid].IaCol == -1))
                 {
                     // FieldModel is copied out, changed and written back; if it is a struct,
                     // assigning IaCol on Fields[iaid] directly would not compile, and a copy

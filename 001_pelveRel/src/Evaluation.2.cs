@@ -567,8 +567,8 @@ List<(string, string)> vorkCalcs = null;
                         else
                         {
                             // Calculated columns (id below 1000) with their own SQL make viewsql
-                            // true. The type branch after this then replaces that Name with a
-                            // typed placeholder for every type.
+                            // true and keep that Name. The type branch after this gives a typed
+                            // placeholder to the others.
                             if (field.IaId != 0)
                             {
                                 if (!string.IsNullOrWhiteSpace(field.UserSql))
@@ -587,7 +587,11 @@ List<(string, string)> vorkCalcs = null;
                                     field.Feldname = $"CALC{field.IaId}";
                                     field.Length = 254;
                                 }
-                                if (field.IaCalcTyp == 'C')
+                                if (!string.IsNullOrWhiteSpace(field.UserSql))
+                                {
+                                    // own SQL is kept as set above
+                                }
+                                else if (field.IaCalcTyp == 'C')
                                 {
                                     field.Name = string.Format("CAST('' AS char({0}))", field.Length);
 
@@ -615,10 +619,10 @@ List<(string, string)> vorkCalcs = null;
                          var index = 0;
                          foreach (var feld in Fields)
                          {
-                             // Feldname is compared with exactly "CALC", while CALC fields keep
-                             // their full itab name. Fields that match are numbered in order from
+                             // CALC fields keep their full itab name, so Feldname is tested for
+                             // containing "CALC". Fields that match are numbered in order from
                              // 0.
-                             if (feld.IaId >= 1000 && feld.Feldname == "CALC" && "}".Occurence(feld.Expression, false) > 0 && "{".Occurence(feld.Expression, false) > 0)
+                             if (feld.IaId >= 1000 && feld.Feldname.Contains("CALC") && "}".Occurence(feld.Expression, false) > 0 && "{".Occurence(feld.Expression, false) > 0)
                              {
                                  dict.Add(index, new InternFilterModel()
                                  {
@@ -801,9 +805,9 @@ List<(string, string)> vorkCalcs = null;
                 if (runOk)
                 {
 
-                    // Join SQL is built only when UserSql is set, so a built report gets an empty
-                    // fromsql.
-                    if (!string.IsNullOrWhiteSpace(UserSql))
+                    // Join SQL is built only for reports built from field rows. Free SQL gets an
+                    // empty fromsql.
+                    if (string.IsNullOrWhiteSpace(UserSql))
                     {
                         // Chain show all
                         if (Relations != null && Relations.Count > 0)
@@ -901,7 +905,7 @@ List<(string, string)> vorkCalcs = null;
                                     string joinexpr1left;
                                     if (string.IsNullOrWhiteSpace(IaHeaderRow_Rela.Field<string>("field_alia")))
                                     {
-                                        joinexpr1left = IaHeaderRow_Rela.Field<string>("field_alia").TrimAll();
+                                        joinexpr1left = IaHeaderRow_Rela.Field<string>("field_dbf").TrimAll();
                                     }
                                     else if (!string.IsNullOrWhiteSpace(IaHeaderRow_Rela.Field<string>("field_expr")))
                                     {
@@ -952,15 +956,15 @@ List<(string, string)> vorkCalcs = null;
                                             // active in one of these projects. It is skipped when
                                             // the report is exempt or when all clients are
                                             // allowed.
-                                            if ((ExeStart.DDdspath._ds_Projekt != "DSINFO" && ExeStart.DDman.nAktiverMandant > 0) ||
-                                                (ExeStart.DDdspath._ds_Projekt != "DSMAIN" && ExeStart.DDve._ve570InfoAuswertungProMandant && ExeStart.DDman.nAktiverMandant > 0) ||
-                                                (ExeStart.DDdspath._ds_Projekt != "DSAUTOMAIL" && ExeStart.DDman.nAktiverMandant > 0))
+                                            if ((ExeStart.DDdspath._ds_Projekt == "DSINFO" && ExeStart.DDman.nAktiverMandant > 0) ||
+                                                (ExeStart.DDdspath._ds_Projekt == "DSMAIN" && ExeStart.DDve._ve570InfoAuswertungProMandant && ExeStart.DDman.nAktiverMandant > 0) ||
+                                                (ExeStart.DDdspath._ds_Projekt == "DSAUTOMAIL" && ExeStart.DDman.nAktiverMandant > 0))
                                             {
                                                 if (!isTranspVsup && !ExeStart.DDvbkenn._vb_dsinfoAlleMandanten)
                                                 {
                                                     string val1 = IaHeaderRow_Rela.Field<string>("field_mand").TrimAll();
                                                     string val2 = IaHeaderRow_Rela.Field<string>("field_mval").TrimAll();
-                                                    if (string.IsNullOrWhiteSpace(val1) && !joinexpr2.ToUpper().Contains(val1))
+                                                    if (!string.IsNullOrWhiteSpace(val1) && !joinexpr2.ToUpper().Contains(val1))
                                                     {
                                                         if (val2.StartsWith("_gn") || val2.StartsWith("_dsfina"))
                                                         {
@@ -1024,9 +1028,8 @@ List<(string, string)> vorkCalcs = null;
                         }
                         else
                         {
-                            // Only hidden columns (IaCol below 0) are added here. Visible columns
-                            // need IaCol below 0 to reach the select list.
-                            if (field.IaCol < 0)
+                            // Every other column is added here, except hidden ones (IaCol below 0).
+                            if (field.IaCol >= 0)
                             {
                                 retdnField += ", " + PublicVar_Eval(field.Name.TrimAll()) + " AS " + field.Feldname;
                             }
@@ -1110,10 +1113,9 @@ List<(string, string)> vorkCalcs = null;
                                 var field = fields.First();
                                 string val1 = field.Field<string>("field_mand").TrimAll();
                                 string val2 = field.Field<string>("field_mval").TrimAll();
-                                // The primary-table condition is added only when field_mand is
-                                // blank. It then names that blank column, so this depends on the
-                                // itab data.
-                                if (string.IsNullOrWhiteSpace(val1))
+                                // The primary-table condition is added only when field_mand names
+                                // a column.
+                                if (!string.IsNullOrWhiteSpace(val1))
                                 {
                                     if (val2.StartsWith("_gn") || val2.StartsWith("_dsfina"))
                                     {
@@ -1326,11 +1328,11 @@ List<(string, string)> vorkCalcs = null;
                                     break;
                                 }
                             }
-                            // A DESC entry follows its column. Joining with ", " leaves a comma
-                            // before it.
-                            if (sor.Desc)
+                            // DESC is appended to its column, so joining with ", " gives
+                            // "f1 DESC, f2".
+                            if (sor.Desc && !string.IsNullOrEmpty(sor.Feldname))
                             {
-                                ausSort.Add(" DESC ");
+                                ausSort[ausSort.Count - 1] += " DESC";
                             }
                         }
                     }
@@ -1368,29 +1370,29 @@ List<(string, string)> vorkCalcs = null;
 
                         if (!string.IsNullOrWhiteSpace(orString))
                         {
-                            orString = "(" + new StringBuilder(orString).Replace("OR", "", 1, 1).ToString() + ")";
+                            orString = "(" + new StringBuilder(orString).Replace("OR", "", 1, 2).ToString() + ")";
+                            ausFilter.Add(orString);
                         }
-                        // An empty OR group is still added as an empty string.
-                        ausFilter.Add(orString);
                     }
                 }
 
                 var bbl = 0;
-                // The sorting and totals below run only for free SQL. For that path, sort and
-                // ausFilter stay null.
-                if(runOk && !UserSql.IsEmpty())
+                // The sorting and top count below run only for built reports. The totals after
+                // them run only for free SQL, where sort and ausFilter stay null.
+                if(runOk && UserSql.IsEmpty())
                 {
                     if (IaHeaderRow.Field<int>("ihtop") > 0 && ausSort != null && ausSort.Count > 0)
                     {
                         bbl = IaHeaderRow.Field<int>("ihtop");
                     }
                 }
-                if(runOk && !UserSql.IsEmpty())
+                if(runOk && UserSql.IsEmpty())
                 {
                     if ((ausFilter != null && ausFilter.Count > 0) || (ausSort != null && ausSort.Count > 0))
                     {
                         // Filter auf Ergebnistabelle
-                        DataTable bli = anzadat.DataTable.Select(String.Join(" AND ", ausFilter)).CopyToDataTable();
+                        DataRow[] found = anzadat.DataTable.Select(String.Join(" AND ", ausFilter ?? new List<string>()));
+                        DataTable bli = found.Any() ? found.CopyToDataTable() : anzadat.DataTable.Clone();
                         DataView dw = new DataView(bli);
                         dw.Sort = String.Join(", ", ausSort);
                         bli = dw.ToTable();
@@ -1603,8 +1605,8 @@ List<(string, string)> vorkCalcs = null;
                                 foreach (DataRow dr in anzadat.DataTable.AsEnumerable())
                                 {
                                     // Line breaks inside strings are only replaced in Infomodul
-                                    // mode. Null strings are not checked before use.
-                                    if (dr.Field<string>(dc.ColumnName).Contains(Environment.NewLine))
+                                    // mode. Null strings are skipped.
+                                    if (dr.Field<string>(dc.ColumnName)?.Contains(Environment.NewLine) == true)
                                     {
                                         dr[dc.ColumnName] = dr.Field<string>(dc.ColumnName).FindAndReplaceChars(Environment.NewLine, " ");
                                     }
@@ -1620,8 +1622,8 @@ List<(string, string)> vorkCalcs = null;
                 {
                     diagnosticWatch.Stop();
                     // The values in order are: report number, time, workstation, machine # user,
-                    // total ms, query ms, row count, row count or -9, message, SQL. That is ten
-                    // values for nine listed columns.
+                    // total ms, query ms, row count, row count or -9, message, SQL. The first row
+                    // count is passed but not written, so nine values fill nine columns.
                     string strtxt = string.Format(@"
 INSERT into iaprot (insnr, insdatum, inswsname, insnwname, insdauer, inssqldur,
 inscount, inserrtext, inssql)
@@ -1633,7 +1635,6 @@ VALUES
 {3},
 {4},
 {5},
-{6},
 {7},
 {8}, --error_msg
 {9}

@@ -24,7 +24,7 @@ namespace pelveRel
             if (text.Contains("~["))
             {
                 int idxBeg = text.IndexOfNth("~[", 1);
-                int idxEnd = text.IndexOfNth("]", 1);
+                int idxEnd = text.IndexOf(']', idxBeg);
                 string left = text.Substring(0, idxBeg);
                 string right = text.Substring(idxEnd + 1);
                 if (idxBeg > idxEnd || (idxBeg == -1 && idxEnd == -1))
@@ -107,11 +107,13 @@ namespace pelveRel
             formelIds = formelIds.Substring(posA);
             int index = 0;
             //posA je nach Anzahl der zu kirzenden Stellen 4 oder 6
+            int pos = -1;
             foreach (char item in formelIds)
             {
+                pos++;
                 if (char.IsNumber(item))
                 {
-                    index = formelIds.IndexOf(item);
+                    index = pos;
                 }
                 else
                 {
@@ -147,7 +149,7 @@ namespace pelveRel
                         if (expressione.StartsWith("Betrag_umrechnen"))
                         {
                             int a = expressione.IndexOf('(') + 1;
-                            int b = expressione.IndexOf(')') - 1;
+                            int b = expressione.IndexOf(')') - a;
                             if (a > 0)
                             {
                                 string str = expressione.Substring(a, b);
@@ -291,7 +293,7 @@ namespace pelveRel
                         case "N":
                         case "Y":
                             jatisType = (typ == "I" || typ == "N") && dec == 0 ? "INT" : string.Format("Decimal({0}, {1})", len, dec);
-                            netType = typeof(int);
+                            netType = (typ == "I" || typ == "N") && dec == 0 ? typeof(int) : typeof(decimal);
                             break;
                         case "C":
                         case "M":
@@ -337,7 +339,7 @@ namespace pelveRel
                         {
                             if (netType == typeof(string))
                             {
-                                string value = rowDataTable.Field<string>(feldnameF.ColumnName);
+                                string value = rowDataTable.Field<string>(feldnameF.ColumnName) ?? "";
                                 value = VFPToolkit.Strings.Left(value, len);
                                 if (value.Contains("*"))
                                 {
@@ -384,7 +386,7 @@ namespace pelveRel
                     }//foreach
 
                     feldname = feldname.TrimAll();
-                    if (dotNet)
+                    if (!dotNet)
                     {
                         if (Nfi)
                         {
@@ -417,7 +419,7 @@ namespace pelveRel
             string colName = dnI18n.Properties.Resources._tsg_2839 + " - " + dnI18n.Properties.Resources._tsg_169;
             if (tableFromFile.Columns.Contains(colName))
             {
-                tableFromFile = tableFromFile.AsEnumerable().Select(row => new {colName}).ToDataTable("");
+                tableFromFile = tableFromFile.DefaultView.ToTable(false, colName);
             }
         }
 

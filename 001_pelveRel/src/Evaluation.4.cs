@@ -83,10 +83,10 @@ namespace pelveRel
                             {
                                 if (!sort.NoZ)
                                 {
-                                    // Every comparison reads row0, not rc, so a change is only
-                                    // seen if row0's sort fields differ from the stored values.
+                                    // Every comparison reads the current row rc, so a change is
+                                    // seen when rc's sort fields differ from the stored values.
                                     // Levels flagged NoZ never trigger a change.
-                                    if (ip_GWechselAlt.ElementAt(iaSort.IndexOf(sort)) != row0.Field<int>(sort.Feldname)) // Gruppenwechsel
+                                    if (ip_GWechselAlt.ElementAt(iaSort.IndexOf(sort)) != rc.Field<int>(sort.Feldname)) // Gruppenwechsel
                                     {
                                         // The first changed level wins. Every deeper level closes
                                         // along with it, as in nested grouping.
@@ -107,7 +107,7 @@ namespace pelveRel
                                     if (!sort.NoZ)
                                     {
 
-                                        ip_UChange[i] = row0.Field<int>(sort.Feldname);
+                                        ip_UChange[i] = rc.Field<int>(sort.Feldname);
                                     }
 
                                 }

@@ -81,10 +81,10 @@ namespace pelveRel
                 if (iaOp == 1 || iaOp == 9) {
                     var leftname = "";
                     PosSo = feldname.ToLower().IndexOf("form") + 1;
-                    var tabname = VFPToolkit.Strings.SubStr(feldname, PosSo + 4, 20);
+                    var tabname = VFPToolkit.Strings.SubStr(feldname, PosSo + 4, 20).TrimStart();
                     PosSo = tabname.IndexOf(" ") + 1;
-                    tabname = VFPToolkit.Strings.SubStr(feldname, 1, PosSo);
-                    var dbfItab = Itab.AsEnumerable().Where(row => row.Field<string>("field_dbf") == tabname).Select(row => row.Field<int>("field_dbf")).ToList();
+                    tabname = VFPToolkit.Strings.SubStr(tabname, 1, PosSo).Trim();
+                    var dbfItab = Itab.AsEnumerable().Where(row => row.Field<string>("field_dbf") == tabname).Select(row => row.Field<int>("field_id")).ToList();
                     if (dbfItab != null) {
                         foreach (var item in dbfItab) {
                             if (Relations != null) {
@@ -116,6 +116,7 @@ namespace pelveRel
                         iaOp = 9;
                         break;
                 }
+            }
 
                 if (iaOp == 11 && string.IsNullOrWhiteSpace(field.Nequ)) {
                     iaOp = 9;
@@ -254,15 +255,15 @@ namespace pelveRel
                         }
                         else {
                             opChar = " LIKE ";
-                            if (nValue.TrimAll() == "**") {
+                            if (nValue.TrimAll().StartsWith("**")) {
                                 var search = "";
-                                var sTemp = nValue.Substring(2) + " ";
-                                var searches = nValue.Split(' ').Select(w => w.TrimAll()).ToArray();
+                                var sTemp = nValue.TrimAll().Substring(2) + " ";
+                                var searches = sTemp.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(w => w.TrimAll()).ToArray();
                                 foreach (var s in searches) {
                                     if (searches.First() == s) {
-                                        search += "%" + s + "%";
+                                        search += "%" + QuoteLiteralText(s) + "%";
                                     } else {
-                                        search += " AND " + calcFeldname + " LIKE %" + s + "%";
+                                        search += "' AND " + calcFeldname + " LIKE '%" + QuoteLiteralText(s) + "%";
                                     }
                                 }
                                 nValue = search;
@@ -352,10 +353,10 @@ namespace pelveRel
                         temp += calcFeldname + opChar + nValue;
                     }
                     else {
-                        if (iaOp == 3 || iaOp == 1 || iaOp == 9 && bsVonDatum == null) {
+                        if ((iaOp == 3 || iaOp == 1 || iaOp == 9) && bsVonDatum == null) {
                             temp = temp + calcFeldname + " IS NULL ";
                         }
-                        else if (iaOp == 2 || iaOp == 10 && bsVonDatum == null) {
+                        else if ((iaOp == 2 || iaOp == 10) && bsVonDatum == null) {
                             temp = temp + calcFeldname + " IS NOT NULL ";
                         }
                         else {
@@ -403,7 +404,7 @@ namespace pelveRel
                                     }
                                     temp = temp + " " + fd + " " + opChar + "'" + nValue.Trim() + "'";
                                 } else {
-                                    temp = temp + " " + fd + " " + opChar + nValue.Trim();
+                                    temp = temp + " " + fd + " " + opChar + "'" + nValue.Trim() + "'";
                                 }
 
                             }
@@ -427,13 +428,14 @@ namespace pelveRel
                                     fd = new StringBuilder(fd.ToUpper()).Replace("[FILTER_EXIST]", $"{lq1}{existValue}{rq2}").ToString();
                                     if (iaOp == 10)
                                     {
-                                       fd = new StringBuilder(fd.ToUpper()).Replace("EXISTS", "NOT EXISTS", 1, 1).ToString();
+                                       var posEx = fd.ToUpper().IndexOf("EXISTS");
+                                       fd = posEx >= 0 ? fd.ToUpper().Insert(posEx, "NOT ") : fd.ToUpper();
                                     }
                                 }
                                 temp = temp + fd;
                             }
                             else {
-                                temp = temp + fd + opChar + lq1 + nValue.Trim() + rq2;
+                                temp = temp + fd + opChar + (string.IsNullOrEmpty(lq1) ? "'" + QuoteLiteralText(nValue.Trim()) + "'" : lq1 + nValue.Trim() + rq2);
                             }
                         }
                     }
@@ -477,7 +479,7 @@ namespace pelveRel
                             temp = temp + string.Format("'{0}'", new StringBuilder().Insert(0, " ", field.Length));
                         }
                         else {
-                            temp = "'" + QuoteLiteralText(evaluationFilter.BisStr.Trim()) + "'";
+                            temp = temp + "'" + QuoteLiteralText(evaluationFilter.BisStr.Trim()) + "')";
                         }
                     }
                 }
@@ -500,7 +502,6 @@ namespace pelveRel
                 {
                     FirstEquId = false;
                 }
-            }
             return whereAll;
         }
         #endregion

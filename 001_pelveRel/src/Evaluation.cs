@@ -103,7 +103,7 @@ namespace pelveRel
 
             bool oppIsNot = (oper == 14);
             vonFilter = vonFilter.TrimAll();
-            if (string.IsNullOrWhiteSpace(vonFilter) && colTyp.Equals("N"))
+            if (string.IsNullOrWhiteSpace(vonFilter) && colTyp.Equals('N'))
             {
                 vonFilter = "0";
             }
@@ -121,7 +121,7 @@ namespace pelveRel
                 }
                 if (!string.IsNullOrWhiteSpace(colTyp.ToString()))
                 {
-                    if (colTyp.Equals("N"))
+                    if (colTyp.Equals('N'))
                     {
                         string delimiter;
                         int delimPos;
@@ -151,7 +151,7 @@ namespace pelveRel
                             delimPos = hilf.IndexOf(delimiter);
                             if (delimPos >= 0)
                             {
-                                rest = hilf.Substring(0, delimPos - 1).TrimAll();
+                                rest = hilf.Substring(0, delimPos).TrimAll();
                                 if (!string.IsNullOrWhiteSpace(rest))
                                 {
                                     if (int.TryParse(rest, out var intRes))
@@ -163,8 +163,8 @@ namespace pelveRel
                                         vonListe += decRes.ToString() + ",";
                                     }
                                 }
-                                hilf = hilf.Substring(delimPos);
-                                weiter = string.IsNullOrWhiteSpace(hilf);
+                                hilf = hilf.Substring(delimPos + 1);
+                                weiter = !string.IsNullOrWhiteSpace(hilf);
                             }
                             else
                             {
@@ -182,7 +182,7 @@ namespace pelveRel
                                 }
                             }
                         } while (weiter);
-                        vonFilter = vonListe;
+                        vonFilter = vonListe.TrimEnd(',');
                     }
                     else if ("CMD".Contains(colTyp))
                     {
@@ -241,8 +241,9 @@ namespace pelveRel
                                     }
                                     if (dotNet)
                                     {
+                                        valRes = valRes == "''" ? valRes : valRes.FindAndReplaceChars("'", "''");
                                         filterEntries.Add(valRes);
-                                        vonListe += valRes + ",";
+                                        vonListe += (valRes == "''" ? valRes : "'" + valRes + "'") + ",";
                                     }
                                     else
                                     {
@@ -314,8 +315,9 @@ namespace pelveRel
                                         {
                                             if (!string.IsNullOrWhiteSpace(valRes))
                                             {
+                                                valRes = valRes == "''" ? valRes : valRes.FindAndReplaceChars("'", "''");
                                                 filterEntries.Add(valRes);
-                                                vonListe += valRes + ",";
+                                                vonListe += valRes == "''" ? valRes : "'" + valRes + "'";
                                             }
                                         }
                                         else
@@ -357,8 +359,8 @@ namespace pelveRel
                                 delimPos = vonFilter.IndexOfNth(",", 24, true);
                                 if (delimPos >= 0)
                                 {
-                                    strFi = vonFilter.Substring(0, delimPos - 1);
-                                    vonFilter = vonFilter.Substring(delimPos);
+                                    strFi = vonFilter.Substring(0, delimPos);
+                                    vonFilter = vonFilter.Substring(delimPos + 1);
                                 }
                             }
                             else
@@ -441,12 +443,7 @@ namespace pelveRel
             {
                 FilterUser = new List<EvaluationModel.FilterAusAppModel>();
 
-                filterType = "";
-                filterDescription = "";
-                filterValue = "";
                 filterStrFrag = UserSql;
-                fBlength = 0;
-                fBdec = 0;
                 bool testLoop = true;
                 do
                 {
@@ -464,7 +461,13 @@ namespace pelveRel
                         {
                             controlledStrFrag = filterStrFrag.Substring(cSS, StrLen - cSS);
                             string controlledStrFrag2 = controlledStrFrag;
+                            filterType = "";
+                            filterDescription = "";
+                            filterValue = "";
+                            fBlength = 0;
+                            fBdec = 0;
 
+                            List<EvaluationModel.FilterAusAppModel> keywordList = new List<EvaluationModel.FilterAusAppModel>();
                             foreach (var tODitem in TypeOpDict)
                             {
                                 i = controlledStrFrag.ToLower().IndexOf(tODitem.Value.First().ToLower());
@@ -479,19 +482,19 @@ namespace pelveRel
                                         AnfangPosition = i,
                                         Typ = tODitem.Value.ElementAt(2),
                                     };
-                                    FilterUser.Add(activeFilter);
+                                    keywordList.Add(activeFilter);
                                 }
                             }
-                            FilterUser = FilterUser.OrderBy(o => o.AnfangPosition).ToList();
-                            foreach (var user in FilterUser)
+                            keywordList = keywordList.OrderBy(o => o.AnfangPosition).ToList();
+                            foreach (var user in keywordList)
                             {
-                                i = controlledStrFrag.IndexOf(";");
+                                i = controlledStrFrag.IndexOf(";", user.AnfangPosition);
                                 if (i < 0) { i = controlledStrFrag.IndexOf("}"); }
                                 if (i >= 0)
                                 {
                                     displayText = controlledStrFrag.Substring(user.AnfangPosition, i - user.AnfangPosition);
-                                    displayText = controlledStrFrag.FindAndReplaceChars("'", "");
-                                    displayText = controlledStrFrag.FindAndReplaceChars("\"", "");
+                                    displayText = displayText.FindAndReplaceChars("'", "");
+                                    displayText = displayText.FindAndReplaceChars("\"", "");
                                     switch (user.Typ)
                                     {
                                         case "T":
@@ -589,6 +592,9 @@ namespace pelveRel
                                                 activeFilter.StandardWert = number;
                                             }
                                             break;
+                                        case "C":
+                                            activeFilter.StandardWert = filterValue;
+                                            break;
                                     }
                                 }
                                 else
@@ -603,6 +609,9 @@ namespace pelveRel
                                             break;
                                         case "N":
                                             activeFilter.StandardWert = 0;
+                                            break;
+                                        case "C":
+                                            activeFilter.StandardWert = "";
                                             break;
                                     }
                                 }
@@ -624,6 +633,7 @@ namespace pelveRel
                             {
                                 Dd_ret = new DDretBool(
                                     false, Resources._t0551_1_schwerer_fehler + "\r\n" + Resources._fehlerhafter_sqlbefehl + "\r\n" + Resources._tsg_602 + "\r\n" + controlledStrFrag2 + "\r\n" + Caption, "", 0);
+                                testLoop = false;
                             }
                         }
                         else
@@ -652,7 +662,7 @@ namespace pelveRel
                                 if (cSS < user.AnfangPosition && StrLen > user.EndPosition) 
                                 {
                                     int userFilterIndex = FilterUser.IndexOf(user);
-                                    if ((user == FilterUser.Last() || FilterUser.ElementAt(userFilterIndex).AnfangPosition > StrLen) && (user == FilterUser.First() || FilterUser.ElementAt(userFilterIndex - 1).AnfangPosition < cSS))
+                                    if ((user == FilterUser.Last() || FilterUser.ElementAt(userFilterIndex + 1).AnfangPosition > StrLen) && (user == FilterUser.First() || FilterUser.ElementAt(userFilterIndex - 1).AnfangPosition < cSS))
                                     {
                                         user.AnfangPosition2 = cSS;
                                         user.EndPosition2 = StrLen;

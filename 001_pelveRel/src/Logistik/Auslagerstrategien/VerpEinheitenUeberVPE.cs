@@ -69,7 +69,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
 
                     //Besonderheit: Bei Vollpaletten müssen mehrere Quants eines LagOrt zusammen einer VPE entsprechen
                     //           : 2 Quants 120 + 120 = 240             +
-                    if (resultGroup.Count() == 1)
+                    if (resultGroup.Count() > 0)
                     {
                         var temKey = resultGroup.FirstOrDefault();
                         var sqlUpdateFields = GetAmountByKey(temKey.aokey, row => row.Field<byte>("koloprop") == koloprop);
@@ -134,8 +134,8 @@ namespace pelveRel.Logistik.Auslagerstrategien
                         .ThenBy(tmpResult => tmpResult.aolago1_)
                         .Select(tmpResult => new { aokey = tmpResult.aokey_, xSumMenge = tmpResult.xSumMenge_ });
 
-                // As with unit booking, a single candidate location is required; otherwise
-                // Transact goes on to break cartons and pallets.
+                // A single candidate location is required; otherwise Transact goes on to break
+                // cartons and pallets.
                 if (tmpKey.Count() == 1)
                 {
                     var temKey = tmpKey.FirstOrDefault();

@@ -115,15 +115,15 @@ namespace pelveRel.Logistik.Auslagerstrategien
                         aokey_ = newGrp.Max(x => x.Field<int>("aokey")),
                         xSumMenge_ = newGrp.Sum(x => x.Field<decimal>("ammenge"))
                     })
-                    .Where(tmpResult => tmpResult.xSumMenge_ >= BBL.BookInventory.Bookings.RestMenge)
+                    .Where(tmpResult => tmpResult.xSumMenge_ == BBL.BookInventory.Bookings.RestMenge)
                     .FirstOrDefault()?.aokey_;
 
                 bool exitWhile = true;
                 if (tmpKey != null)
                 {
                     // Books the whole location, keyed by aokey, with its full ammenge, and
-                    // RestMenge is then set to 0 even if this exceeds the open quantity.
-                    UpdateBookAmount((int)tmpKey, bookAmount => bookAmount.Field<decimal>("ammenge"), null, "aokey");
+                    // RestMenge is then set to 0, as the location holds exactly the open quantity.
+                    UpdateBookAmount((int)tmpKey, bookAmount => bookAmount.Field<decimal>("xBuchMenge") + bookAmount.Field<decimal>("ammenge"), null, "aokey");
                     exitWhile = false;
                     BBL.BookInventory.Bookings.RestMenge = 0;
                     BBL.BookInventory.Bookings.MengeGebucht = true;
@@ -149,7 +149,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
 
                         if (temKey2 != null)
                         {
-                            UpdateBookAmount(temKey2.aokey, bookAmount => bookAmount.Field<decimal>("ammenge"), null, "aokey");
+                            UpdateBookAmount(temKey2.aokey, bookAmount => bookAmount.Field<decimal>("xBuchMenge") + bookAmount.Field<decimal>("ammenge"), null, "aokey");
                             // Left true on purpose; the continue skips the exit check and restarts
                             // the search with the reduced RestMenge.
                             exitWhile = true;

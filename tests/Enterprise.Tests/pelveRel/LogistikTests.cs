@@ -32,6 +32,7 @@ namespace Enterprise.Tests.pelveRel
         [InlineData(1, 7, 0, "11:5 21:2")]            // lowest quantity: A (5), then the oldest movement of B
         [InlineData(2, 12, 0, "C:-10 A:-2")]          // first in, first out: the location whose stock is oldest
         [InlineData(3, 7, 0, "21:3 22:4")]            // full quantity: B holds exactly 7
+        [InlineData(3, 4, 0, "11:4")]                 // only larger locations: the smallest, A, is broken open
         [InlineData(4, 7, 4, "11:5 21:2")]            // a packing unit of 4 from A, then A's last piece and 2 of B's oldest movement
         [InlineData(5, 17, 0, "11:5 21:2 31:10")]     // a pallet, a carton, then loose stock
         public void StrategyBooksTheQuantityFromTheStockList(int strategy, decimal menge, decimal avpStueck, string expected)

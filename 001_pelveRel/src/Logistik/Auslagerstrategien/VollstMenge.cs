@@ -119,7 +119,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
 		}
 
 		/// <summary>
-		/// Picks the group with the largest sum above the rest quantity and books the whole group
+		/// Picks the group with the largest sum below the rest quantity and books the whole group
 		/// at once.
 		/// </summary>
 		internal bool KleinereMenge(Func<DataRow, bool> kolopropFilter)
@@ -136,7 +136,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
 						  xSumMenge = newGrp.Sum((DataRow x) => x.Field<decimal>("ammenge")),
 						  aokey = newGrp.Max((DataRow x) => x.Field<int>("aokey"))
 					  } into grpSelect
-					  where grpSelect.xSumMenge > BBL.BookInventory.Bookings.RestMenge
+					  where grpSelect.xSumMenge < BBL.BookInventory.Bookings.RestMenge
 					  orderby grpSelect.lppprio, grpSelect.xSumMenge descending, grpSelect.aolago1
 					  select new
 					  {
@@ -146,8 +146,8 @@ namespace pelveRel.Logistik.Auslagerstrategien
 			if (grpResult != null)
 			{
 				UpdateBookAmount(grpResult.aokey, (DataRow bookAmount) => bookAmount.Field<decimal>("ammenge"), null, "aokey");
-				// The sum exceeds the rest here, so the rest quantity can go negative; e.g. rest 5
-				// and sum 8 gives -3, which ends the loop.
+				// The sum is below the rest here, so the rest quantity stays positive; e.g. rest 5
+				// and sum 3 leaves 2 for the next pass.
 				BBL.BookInventory.Bookings.RestMenge-=grpResult.xSumMenge;
 				BBL.BookInventory.Bookings.MengeGebucht = true;
 			}

@@ -36,15 +36,23 @@ namespace pelveRel.MentionDbContext
         /// <summary> Creates the dn mention context </summary>
         /// <param name="connectionString">Contains the connection string</param>
         /// <param name="useMARS">when true the MultipleActiveResultSets is enabled, default is false</param>
-        public Db(string connectionString, bool useMARS = false) : base(DbExtensions.ModifyMentionDbContextConnectionString(connectionString, useMARS)) { }
+        public Db(string connectionString, bool useMARS = false) : base(DbExtensions.ModifyMentionDbContextConnectionString(connectionString, useMARS))
+        {
+            this.Historien.Ansprechpartner = this.Set<XAnsprechpartner>();
+            this.Historien.Adressen = this.Set<XAdresse>();
+            this.Historien.Kundenanschriften = this.Set<XKundenanschrift>();
+            this.Historien.BankkontoAdressen = this.Set<XBankkontoAdresse>();
+            this.Historien.Kunden2 = this.Set<XKunde2>();
+            this.Historien.Kunden = this.Set<XKunde>();
+        }
 
         /// <summary> Model builder registering the historic tables and the relation between stock and initial stock</summary>
         /// <param name="modelBuilder">modelBuilder</param>
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
             // History entities must be registered before base.OnModelCreating runs so they become
-            // part of the built model; the sets are assigned here, meaning Historien stays empty
-            // until the model is first built.
+            // part of the built model; the model is built once and cached, so the constructor
+            // also assigns the Historien sets for every instance.
             InitializeHistorien(modelBuilder);
             // Stock and initial stock are a required one-to-one pair, with Anfangsbestand as the
             // dependent end, so a Bestand cannot be saved without its Anfangsbestand.

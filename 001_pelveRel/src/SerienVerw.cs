@@ -284,11 +284,11 @@ namespace pelveRel
                     $"{SqlFuncString.CharExp(seserac)},\r\n" +
                     $"{SqlFuncString.CharExp("0")},\r\n" +
                     $"{SqlFuncString.CharExp("E")},\r\n" +
-                    $"{SqlFuncString.CharExp("E")},\r\n" +
                     $"{SqlFuncString.CharExp(xebbelnr)},\r\n" +
                     $"{SqlFuncString.CharExp(xebsatzid)},\r\n" +
                     $"{SqlFuncString.CharExp(DateTime.Today)},\r\n" +
                     $"{SqlFuncString.CharExp(System.DateTime.Now.TimeOfDay)},\r\n" +
+                    $"{ExeStart.DDwsglob._wsglobbnummer},\r\n" +
                     $"{SqlFuncString.CharExp("1")},\r\n" +
                     $"{SqlFuncString.CharExp(xlager)},\r\n" +
                     $"{ExeStart.DDman.nAktiverMandant},\r\n" +

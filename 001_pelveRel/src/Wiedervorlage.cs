@@ -53,10 +53,10 @@ namespace pelveRel
                 new WvorArt("WA",               dnI18n.Properties.Resources._twtstwa,   "stwa",       true,  "WA", ExeStart.DDvbkenn._vb_sdwaeh,               "kowaeh",                                                      "koutext",                                    "DSMAIN",       null, "koukey = " + cNummer.CharExp(false),             "C"),
                 new WvorArt("SK",               dnI18n.Properties.Resources._twtfistsak,"fistsak",    true,  "SK", false,                                      "fisak",                                                       "fsakbez",                                    "DSMAIN",       null, "fsakkey = " + cNummer.CharExp(false) + " and fsakmankey = " + cWhereMan.CharExp(),   "N"),
                 new WvorArt("FD",               dnI18n.Properties.Resources._twtfistkd, "fistkd",     true,  "FD", false,                                      "fikunden WITH(NOLOCK) INNER JOIN adressen  WITH(NOLOCK) ON kdadnummer = adnummer", "adname2",               "DSFINA",       null, "kdnummer = " + cNummer.CharExp(false) + " and kdmankey = " + cWhereMan.CharExp(),                                   "N"),
-                new WvorArt("FK",               dnI18n.Properties.Resources._twtfistlf, "fistlf",     true,  "FK", false,                                      "filief WITH(NOLOCK) INNER JOIN adressen WITH(NOLOCK) ON lief.lfadnummer = adressen.adnummer", "adname2",      "DSFINA",       null, "lfnummer = " + cNummer.CharExp(false) + " and lfmankey = " + cWhereMan.CharExp(),                               "N"),
+                new WvorArt("FK",               dnI18n.Properties.Resources._twtfistlf, "fistlf",     true,  "FK", false,                                      "filief WITH(NOLOCK) INNER JOIN adressen WITH(NOLOCK) ON filief.lfadnummer = adressen.adnummer", "adname2",      "DSFINA",       null, "lfnummer = " + cNummer.CharExp(false) + " and lfmankey = " + cWhereMan.CharExp(),                               "N"),
                 new WvorArt("FM",               ExeStart.DDdspath._ds_Projekt == DSNAMEN.DSFINA ? dnI18n.Properties.Resources._twtstman : dnI18n.Properties.Resources._twtfistman,
 																					    ExeStart.DDdspath._ds_Projekt == DSNAMEN.DSFINA ? "stman" : "fistman", true, "FM",
-                                                                                        ExeStart.DDdspath._ds_Projekt == DSNAMEN.DSFINA ? ExeStart.DDvbkenn._vb_sdint: false,                                   "filief WITH(NOLOCK) INNER JOIN adressen WITH(NOLOCK) ON lief.lfadnummer = adressen.adnummer", "fimand WITH(NOLOCK) INNER JOIN adressen WITH(NOLOCK) on adnummer = fmadnummer", "DSFINA,DSMAIN",  null, "fmmankey = " + cNummer.CharExp(false),     "N"),
+                                                                                        ExeStart.DDdspath._ds_Projekt == DSNAMEN.DSFINA ? ExeStart.DDvbkenn._vb_sdint: false,                                   "fimand WITH(NOLOCK) INNER JOIN adressen WITH(NOLOCK) on adnummer = fmadnummer", "adname2", "DSFINA,DSMAIN",  null, "fmmankey = " + cNummer.CharExp(false),     "N"),
                 new WvorArt("AD",               dnI18n.Properties.Resources._twtstadr,  "stadr",      true,  "AD", false,                                      "adressen",                                                    "adname2",                                    "DSFINA,DSMAIN",null, "adnummer = " + cNummer.CharExp(false),                                                                                    "N"),
                 new WvorArt("KK",               dnI18n.Properties.Resources._twtbekk,   "bekk",       true,  "KD", ExeStart.DDvbkenn._vb_bekasse,              $"kunden WITH(NOLOCK) { DorteRex.DDTabJoin.InnerJoin_Kunden_Adressen }", "adname2",                                    "DSMAIN",       null, sWhereKd, "N"),
                 new WvorArt("HD",               dnI18n.Properties.Resources._twthdmain, "hdmain",     false, "KD", ExeStart.DDvbkenn._vb_HdNeu,                $"kunden WITH(NOLOCK) { DorteRex.DDTabJoin.InnerJoin_Kunden_Adressen }", "adname2",                                    "DSMAIN",       null, sWhereKd, "N")
@@ -309,7 +309,7 @@ $@"
                 {
                     if ( Global.Geburt.Value.Count > 0 )
                     {
-                        if ( Global.Geburt.Value.Count >= Global.Wvor.Value.Recno )
+                        if ( Global.Geburt.Value.Count > Global.Wvor.Value.Recno )
                         {
                             Global.Geburt.Value.RemoveAt( Global.Wvor.Value.Recno );
                         }
@@ -466,6 +466,9 @@ $@"
                         }
                     }
 
+                    if ( !zaehler )
+                        cobWrite.bDisConnect();
+
                     // Calls not from the timer always rebuild the list. Timer calls rebuild it
                     // only when new reminders arrived.
                     if ( !( vonTimer ) | ( zaehler ) )
@@ -615,19 +618,19 @@ $@"
                     }
 
                     // No flagged day is left this week, so the search moves to the week given by
-                    // wvperwoche. The base is wvam moved back by its weekday index plus 2. For
-                    // example, a Wednesday (index 2) goes back 4 days, then forward 7 days per
+                    // wvperwoche. The base is wvam moved back by its weekday index. For
+                    // example, a Wednesday (index 2) goes back 2 days, then forward 7 days per
                     // week of interval, then one day per unflagged entry from Monday on.
                     if ( !_updateOk )
                     {
-                        int y = DayOfWeek( _oRow.Field<DateTime>( "wvam" ), System.DayOfWeek.Monday ) + 2;
+                        int y = DayOfWeek( _oRow.Field<DateTime>( "wvam" ), System.DayOfWeek.Monday );
                         topDate = _oRow.Field<DateTime>( "wvam" ).AddDays( -y );
                         topDate = topDate.AddDays( _oRow.Field<int>( "wvperwoche" ) * 7 );
 
                         // If that week has passed, the same steps are counted from today instead.
                         if ( topDate <= DateTime.Now )
                         {
-                            y = DayOfWeek( DateTime.Now, System.DayOfWeek.Monday ) + 2;
+                            y = DayOfWeek( DateTime.Now, System.DayOfWeek.Monday );
                             topDate = DateTime.Now.AddDays( -y );
                             topDate = topDate.AddDays( _oRow.Field<int>( "wvperwoche" ) * 7 );
                         }
@@ -742,8 +745,11 @@ $@"
             void CommitTransaction()
             {
                 // Commits when all steps succeeded and rolls back otherwise. The result becomes
-                // the outcome of that commit or rollback.
-                _updateOk = _updateOk ? _transaction.CommitTransaction( transactionName, false ) : _transaction.RollbackTransaction( transactionName, false );
+                // the outcome of the commit, and stays failed after a rollback.
+                if ( _updateOk )
+                    _updateOk = _transaction.CommitTransaction( transactionName, false );
+                else
+                    _transaction.RollbackTransaction( transactionName, false );
             }
         }
     }

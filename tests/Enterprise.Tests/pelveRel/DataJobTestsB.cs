@@ -498,6 +498,12 @@ namespace Enterprise.Tests.pelveRel
 
             Assert.True(result.elOk, result.ecMessage);
             Assert.Equal(DateTime.Today.AddDays(3), Sql("SELECT wvam FROM wvor WHERE wvid = @p0", wvid).Rows.Cast<DataRow>().Single().Field<DateTime>("wvam"));
+
+            // Every week on Mondays: a Wednesday a week or more ahead moves to the Monday after it.
+            var mittwoch = DateTime.Today.AddDays(7 + ((int)DayOfWeek.Wednesday - (int)DateTime.Today.DayOfWeek + 7) % 7);
+            Sql("UPDATE wvor SET wvpertag = 0, wvperwoche = 1, wvmo = 1, wvam = @p1 WHERE wvid = @p0", wvid, mittwoch);
+            Assert.True(global::dnView.Services.BfService.Wvor_Loeschen(true).elOk);
+            Assert.Equal(mittwoch.AddDays(5), Sql("SELECT wvam FROM wvor WHERE wvid = @p0", wvid).Rows.Cast<DataRow>().Single().Field<DateTime>("wvam"));
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace pelveRel
                 // The types A, B, K, L and J are read from BESTKK, all others from RECHKK.
                 // Contains matches a substring, so a multi-character cBelTyp such as "AB" also
                 // selects BESTKK, and an empty one always does.
-                var cDateiKk = "ABKLJ".Contains(cBelTyp) ? "BESTKK" : "RECHKK";
+                var cDateiKk = "ABKLJ".Contains(cBelTyp.TrimEnd()) ? "BESTKK" : "RECHKK";
                 string cSql = $@"
 SELECT bsubelnr, bsubeltyp, bsebelnr, bsebeltyp 
 FROM {cDateiKk} WITH(NOLOCK)

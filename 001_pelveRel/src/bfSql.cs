@@ -7,6 +7,7 @@ namespace pelveRel
     using System.Data;
     using System.Data.SqlClient;
     using System.IO;
+    using System.Linq;
     using System.Reflection;
     using System.Threading;
     using VFPlib;
@@ -432,7 +433,7 @@ namespace pelveRel
                 }
                 else
                 {
-                    oDtCol.AllowDBNull = false;
+                    oDtCol.AllowDBNull = oTable.AsEnumerable().Any(oRow => oRow.IsNull(oDtCol));
                 }
                 if (oDtCol.DataType.Name == "String")
                 {

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using pelveRel;
 using pelveRel.Linq;
 using dnI18n;
@@ -16,21 +17,20 @@ namespace pelveRel
     internal static class mLinkFunc
     {
         /// <summary>
-        /// Every replace lowercases the whole text first, so the result is always fully lowercase,
-        /// even when no placeholder is present. Placeholders therefore match in any casing, such as
-        /// "{DATE()}".
+        /// Every replace ignores case and keeps the rest of the text as it is. Placeholders
+        /// therefore match in any casing, such as "{DATE()}".
         /// </summary>
         internal static string AllgemeineFelderErsetzen(string text)
         {
-            text = text.ToLower().Replace("{date()}", DateTime.Now.ToShortDateString());
-            text = text.ToLower().Replace("{time()}", DateTime.Now.ToString("HH:mm"));
+            text = Regex.Replace(text, Regex.Escape("{date()}"), m => DateTime.Now.ToShortDateString(), RegexOptions.IgnoreCase);
+            text = Regex.Replace(text, Regex.Escape("{time()}"), m => DateTime.Now.ToString("HH:mm"), RegexOptions.IgnoreCase);
             // The invariant culture and a fixed pattern keep this stamp the same on every machine,
             // for example "20240131 14:05:09". The short date above follows the current culture
             // instead.
-            text = text.ToLower().Replace("{datetime()}", DateTime.Now.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture));
-            // This check runs on the already lowercased text, so "{TimeStamp}" also matches. The
-            // inserted block is added after lowercasing, so its user initials stay uppercase.
-            if (text.Contains("{timestamp}"))
+            text = Regex.Replace(text, Regex.Escape("{datetime()}"), m => DateTime.Now.ToString("yyyyMMdd HH:mm:ss", CultureInfo.InvariantCulture), RegexOptions.IgnoreCase);
+            // This check ignores case, so "{TimeStamp}" also matches. The inserted block is not
+            // lowercased, so its user initials stay uppercase.
+            if (text.IndexOf("{timestamp}", StringComparison.OrdinalIgnoreCase) >= 0)
             {
                 // The initials are built from the user name fields. When KOBVNAME is set, they are
                 // its first letter plus the first two letters of KOBNAME, so "Anna" and "Meier"
@@ -73,7 +73,7 @@ namespace pelveRel
                 // The result is a separator line, for example "----- Mo AME -----" followed by
                 // CRLF, so the text after it starts on a new line.
                 timestamp = timestamp + cWochentag + " " + cKobKuerzel + " " + new string('-', 5) + "\r\n";
-                text = text.ToLower().Replace("{timestamp}", timestamp);
+                text = Regex.Replace(text, Regex.Escape("{timestamp}"), m => timestamp, RegexOptions.IgnoreCase);
             }
 
             return text;

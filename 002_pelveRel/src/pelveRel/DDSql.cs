@@ -57,13 +57,13 @@ namespace pelveRel
                 cFeld = $"{Convert.ToBoolean(oFeld).CharExp()}";
                 break;
             case "D":
-                // Only the date type maps DBNull to SQL NULL; the cast below throws for any other
+                // The date and timestamp types map DBNull to SQL NULL; the cast below throws for any other
                 // non-DateTime value.
                 cFeld = oFeld.GetType().Equals(typeof(DBNull)) ? "NULL" : $"{SqlFuncString.CharExp((DateTime)oFeld, false)}";
                 break;
             case "T":
-                // Unlike "D", DBNull here fails the DateTime cast.
-                cFeld = $"{SqlFuncString.CharExp((DateTime)oFeld, false)}";
+                // As with "D", DBNull is written as SQL NULL.
+                cFeld = oFeld.GetType().Equals(typeof(DBNull)) ? "NULL" : $"{SqlFuncString.CharExp((DateTime)oFeld, false)}";
                 break;
             case "Q":
                 cFeld = $"{((byte[])oFeld).CharExp()}";

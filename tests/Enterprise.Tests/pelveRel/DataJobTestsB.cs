@@ -462,6 +462,15 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(nummer, ticket.Field<int>("hdnummer"));
             Assert.Equal("Drucker druckt nicht", ticket.Field<string>("hdtitel").Trim());
             Assert.Equal(DateTime.Today, ticket.Field<DateTime>("hdwsdatum"));
+
+            // The ticket, never read yet (no hdgelesen), saved again with a new title.
+            var read = DDFactoryRead.CreateRead("hdmain");
+            var key = new DDprimKey("hdnummer", nummer, "hdhist", 0);
+            var stored = Assert.Single(read.fSelectRow(key).fGetDataTable().AsEnumerable());
+            stored["hdtitel"] = "Drucker druckt wieder";
+            var updated = DDFactoryWrite.CreateWrite("hdmain").fUpdate(key, stored);
+            Assert.True(updated.elOk, updated.ecMessage);
+            Assert.Equal("Drucker druckt wieder", Assert.Single(read.fSelectRow(key).fGetDataTable().AsEnumerable()).Field<string>("hdtitel").Trim());
         }
 
         [Fact]

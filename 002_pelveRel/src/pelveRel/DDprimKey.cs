@@ -141,7 +141,8 @@ namespace pelveRel
                 DDfeldDef oFd = Rec.Value;
                 // Only key fields without enManKey are checked. A key holding just the tenant
                 // value therefore counts as empty.
-                bool Employ = (oFd.enPkId > 0 && oFd.enManKey < 0 && ContainsKey(Rec.Key)) && !zaldeTra.Services.ValueService.IsValueEmpty(this[Rec.Key]);
+                string cK = ContainsKey(Rec.Key) ? Rec.Key : Rec.Key.ToLower();
+                bool Employ = (oFd.enPkId > 0 && oFd.enManKey < 0 && ContainsKey(cK)) && !zaldeTra.Services.ValueService.IsValueEmpty(this[cK]);
                 if (Employ)
                 {
                     Emp = false;

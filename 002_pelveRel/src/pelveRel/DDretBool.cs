@@ -99,7 +99,7 @@ namespace pelveRel
         /// <returns></returns>
         public static bool operator &(DDretBool oRet1, DDretBool oRet2)
         {
-            return (oRet1.elOk && oRet2.elOk) || (!oRet1.elOk && !oRet2.elOk);
+            return oRet1.elOk && oRet2.elOk;
         }
 
 

@@ -92,10 +92,10 @@ namespace pelveRel
         }
 
         /// <summary>
-        /// DDretDec.elOk depends on enMessageId, so this result only reads as failed when
-        /// enMessageId is non-zero, despite the -1.
+        /// DDretDec.elOk depends on enMessageId, so a zero enMessageId is passed on as -1
+        /// to keep the result failed.
         /// </summary>
-        public DDretDec ErrorToRetDec() => new DDretDec(decimal.MinusOne, this.ecMessage, this.ecZusatzText, this.enMessageId)
+        public DDretDec ErrorToRetDec() => new DDretDec(decimal.MinusOne, this.ecMessage, this.ecZusatzText, this.enMessageId != 0 ? this.enMessageId : -1)
         { eExeption = this.eExeption, ecExceptionSource = this.ecExceptionSource };
 
         public DDretString fErrToRetString()

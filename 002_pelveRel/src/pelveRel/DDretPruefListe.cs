@@ -41,9 +41,9 @@ namespace pelveRel
         /// <returns></returns>
         public static bool operator &(DDretPruefListe oListe1, DDretPruefListe oListe2)
         {
-            // This yields true when both lists agree, that is, both have errors or both are empty.
-            // It does not simply require both to pass.
-            return (oListe1.Count > 0 && oListe2.Count > 0) || (oListe1.Count == 0 && oListe2.Count == 0);
+            // This yields true only when both lists are empty.
+            // It requires both to pass.
+            return (oListe1.Count == 0 && oListe2.Count == 0);
         }
 
 

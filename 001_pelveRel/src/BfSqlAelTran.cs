@@ -1010,7 +1010,7 @@ AND aemankey = {ExeStart.DDve._ve1046EKAusEk2FremdMandant.CharExp()}";
                 {
                     // The second character of protKey is replaced by the field letter, so each
                     // stock type gets its own protocol key.
-                    string protKeyFeld = protKey.Splice(1, 1, protKz);
+                    string protKeyFeld = protKey.Remove(1, 1).Insert(1, protKz);
                     BestandsProtokoll(idNr, protKeyFeld, belegTypNr,
                         tmpAelTranRow.Field<decimal>(recordName.ToLower()),
                         tmpAelTranRow.Field<decimal>(recordName.ToLower()) + value,

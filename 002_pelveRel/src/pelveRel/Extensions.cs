@@ -349,9 +349,8 @@ namespace pelveRel
         #region Decimal
         public static int BitSet(this int expression, int position)
         {
-            // The byte cast keeps only the low 8 bits of the shifted mask, so positions 8 and
-            // above set nothing; position 7 sets 128, position 8 leaves the value unchanged.
-            return expression | (byte)(1 << position);
+            // Sets the bit at the given position: position 7 sets 128, position 8 sets 256.
+            return expression | (1 << position);
         }
         #endregion
 
@@ -378,8 +377,8 @@ namespace pelveRel
             var combineNext = false;
             for (var n = 0; n < calcParts.Length; n++)
             {
-                // A piece without a variable is prefixed to the next piece, so an expression
-                // broken across lines is joined back before evaluation.
+                // A piece without a variable before any assignment is prefixed to the next piece;
+                // pieces without a variable after an assignment are appended to it below.
                 if (combineNext)
                 {
                     calcParts[n] = calcParts[n - 1] + " " + calcParts[n];
@@ -398,6 +397,9 @@ namespace pelveRel
                     combineNext = true;
                     continue;
                 }
+
+                while (n + 1 < calcParts.Length && !upperVariableNames.Any(x => calcParts[n + 1].Contains(x)))
+                    computeStr += " " + calcParts[++n];
 
                 var id = upperVariableNames.Single(x => computeStr.Contains(x));
                 // All whitespace is removed first so that "A = 1" still matches "A=".
@@ -531,7 +533,7 @@ namespace pelveRel
                 if (totalLength > 0 && formattedString.Length < totalLength && (decimalPlaces == init || decimalPlaces == 0))
                     formattedString = formattedString.PadLeft(totalLength);
 
-                stringLength = formattedString.Length;
+                stringLength = totalLength > 0 ? formattedString.Length : 0;
 
                 if (stringLength > totalLength)
                 {
@@ -655,7 +657,7 @@ namespace pelveRel
             int e = searchstr.IndexOfNth(end, occurence + (start.Equals(end) ? 1 : 0));
 
             //if start string is placed after end string, there is some error
-            if (s > e || s == -1 && e == -1)
+            if (s > e || s == -1 || e == -1)
             {
                 //if throw is set, exception is thrown, otherwise a default value is returned
                 if (throwOnError)
@@ -760,8 +762,8 @@ namespace pelveRel
         /// <returns>Cut-off string.</returns>
         public static string Splice(this string str, int start, int length, string replacement)
         {
-            // Start is treated as one-based for removal but the insert uses start unchanged, so
-            // the replacement lands one position after the removed range.
+            // Start is treated as one-based for both removal and insert, so the replacement
+            // lands where the removed range began.
             var sb = new StringBuilder(str);
 
             // Clamps length so the removal does not run past the end of the string.
@@ -774,7 +776,7 @@ namespace pelveRel
             if (length != 0)
                 sb.Remove(start - 1, length);
 
-            sb.Insert(start, replacement);
+            sb.Insert(start - 1, replacement);
 
             return sb.ToString();
         }
@@ -788,9 +790,8 @@ namespace pelveRel
         public static string GetLine(this string str, int lineIndex)
         {
 
-            // "\r\n" splits into two entries with an empty one between, so line indexes shift by
-            // one for each CRLF line break.
-            string[] lines = str.Split('\r', '\n');
+            // "\r\n" is treated as a single line break.
+            string[] lines = str.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
 
             return lineIndex >= 0 && lines.Length > lineIndex ? lines[lineIndex] : string.Empty;
         }
@@ -865,9 +866,8 @@ namespace pelveRel
         /// <returns>Character string encoded in hexadecimal encoding.</returns>
         public static string StringToHexString(string str)
         {
-            // Each char becomes at least two hex digits, but chars above 0xFF produce four, which
-            // HexStringToHex then splits into different bytes.
-            return string.Join(string.Empty, str.Select(c => ((int)c).ToString("X2")));
+            // Each UTF-8 byte becomes exactly two hex digits.
+            return string.Join(string.Empty, Encoding.UTF8.GetBytes(str).Select(b => b.ToString("X2")));
         }
 
         /// <summary>

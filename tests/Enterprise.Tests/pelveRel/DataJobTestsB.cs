@@ -335,6 +335,32 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void EvaluationEndingInAUserFilterSelectsByItsValue()
+        {
+            Init();
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            var kasse = Neu(100000, 2000000000);
+            Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 3)), ("kpwechgeld", 50m), ("kpclose", 1));
+            Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 10)), ("kpwechgeld", 75m), ("kpclose", 0));
+            var auswertung = Neu(100000, 2000000000);
+            // The statement ends with a user filter: number, caption "Abgeschlossen", value 1.
+            Sql("INSERT INTO iaheader (ihnr, ihname, ihbea, ihpublic, ihbeschr) VALUES (@p0, @p1, 1, 1, @p2)", auswertung, "Kassenprotokoll " + kasse,
+                $"SELECT kpdatum, kpwechgeld, kpclose FROM kassprot WHERE kpknnummer = {kasse} AND kpclose = ?{{T=N;B=Abgeschlossen;W=1}}");
+            Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iawidth, iacalctyp) VALUES (@p0, 1, 'Datum', 1, 10, ' ')", auswertung);
+            var evaluation = DDFactoryBf.CreateEvaluationClass();
+
+            // BfService.GetEvalutation's steps; the user filter window is confirmed with the value as given.
+            var init = evaluation.Init(auswertung, false, 0);
+            Assert.True(init.elOk, init.ecMessage);
+            Assert.True(evaluation.Filter_User_Sql("").elOk);
+            evaluation.Filter_User_Refresh();
+            var sql = evaluation.BuildSql();
+            Assert.True(sql.elOk, sql.ecMessage);
+
+            Assert.Equal(50m, Assert.Single(evaluation.GetInfoShow().fGetDataTable().AsEnumerable()).Field<decimal>("kpwechgeld"));
+        }
+
+        [Fact]
         public void EvaluationBuiltFromTheInfoTablesSelectsTheFieldsOfItsTable()
         {
             Init();

@@ -406,7 +406,7 @@ namespace pelveRel.Linq {
 			DataTable outputTable = table.Clone();
 			foreach (DataRow row in table.Rows) {
 				if (filter is null || filter(row)) {
-					outputTable.Rows.Add(row);
+					outputTable.ImportRow(row);
 				}
 			}
 			return outputTable;
@@ -510,7 +510,7 @@ namespace pelveRel.Linq {
 
 				//-- Erstelle ein Row-Objekt vom Layout des Eingabe-Rows mit dem Ergebniswerten des rowZwei
 				DataTable tmpTable = row1.Table.Copy();
-				DataRow rowNeuVorlage = tmpTable.Rows[0];
+				DataRow rowNeuVorlage = tmpTable.Rows[row1.Table.Rows.IndexOf(row1)];
 				DataRow rowNew = rowNeuVorlage.CopyDataRowWithColNamesFrom2Rows(row2, columnNamesMitKomma, tableRechts);
 				yield return rowNew;
 			}
@@ -620,7 +620,7 @@ namespace pelveRel.Linq {
 						} else if (sLiteral.Contains(".")) {
 							aggFunc = (oGrRows => {
 								try {
-									return Convert.ToDecimal(sLiteral);
+									return Convert.ToDecimal(sLiteral, System.Globalization.CultureInfo.InvariantCulture);
 								} catch (Exception) {
 									return 0m;
 								}
@@ -805,7 +805,13 @@ namespace pelveRel.Linq {
 			tableMerged.Merge(tableTotalGroup);
 			// The result holds the detail rows, one subtotal row per key and one grand-total row,
 			// ordered by the total marker, the keys and the group marker.
-			DataTable tableGrouped2 = tableMerged.AsEnumerable().OrderBy("_xRowTypGes, " + keyFelder + ", _xRowTypGr").ToDataTable();
+			List<string> sortCols = ("_xRowTypGes, " + keyFelder + ", _xRowTypGr").SplitAndTrim(',');
+			var nullFirst = Comparer<object>.Create((a, b) => a is DBNull ? (b is DBNull ? 0 : -1) : (b is DBNull ? 1 : Comparer<object>.Default.Compare(a, b)));
+			IOrderedEnumerable<DataRow> rowsSorted = tableMerged.Rows.Cast<DataRow>().OrderBy(r => r[sortCols[0]], nullFirst);
+			foreach (string sortCol in sortCols.Skip(1)) {
+				rowsSorted = rowsSorted.ThenBy(r => r[sortCol], nullFirst);
+			}
+			DataTable tableGrouped2 = rowsSorted.ToDataTable();
 			return tableGrouped2;
 		}
 
@@ -903,10 +909,14 @@ namespace pelveRel.Linq {
 					} else if (t0 == typeof(Boolean)) {
 						defVal = false;
 					} else {
-						defVal = null;
+						defVal = DBNull.Value;
 					}
 					if (!withColumns.Columns.Contains(sColName1)) {
-						withColumns.AddColumnFromValue(sColName1, defVal);
+						if (defVal == DBNull.Value) {
+							withColumns.Columns.Add(sColName1, t0);
+						} else {
+							withColumns.AddColumnFromValue(sColName1, defVal);
+						}
 					}
 					rowNew[sColName1] = defVal;
 				} else {

@@ -37,6 +37,10 @@ namespace pelveRel
                 cString = CharExp((byte[])oWert);
             } else if (oWert is DateTime) {
                 cString = CharExp(Convert.ToDateTime(oWert));
+            } else if (oWert is DBNull) {
+                cString = " NULL ";
+            } else if (oWert is long || oWert is double) {
+                cString = Convert.ToString(oWert, System.Globalization.CultureInfo.InvariantCulture);
             } else {
                 throw new NotImplementedException(oWert?.GetType().Name);
             }
@@ -122,7 +126,7 @@ namespace pelveRel
                 } else {
                     DateTime d = dWert.Value;
                     if (lTime) {
-                        cResult = "'" + d.ToString("yyyyMMdd HHmmss") + "'";
+                        cResult = "'" + d.ToString("yyyyMMdd HH:mm:ss") + "'";
                     } else {
                         cResult = "'" + d.ToString("yyyyMMdd") + "'";
                     }
@@ -218,7 +222,7 @@ namespace pelveRel
                     for (int n = 0, loopTo = nNumber - 2; n <= loopTo; n++) {
                         string cmp = cSuchValue.Extract(" ", " ", n + 1);
                         if (!string.IsNullOrWhiteSpace(cmp)) {
-                            cReturn += " AND " + cFieldName + " LIKE " + CharExp("%" + cmp + "%");
+                            cReturn += " AND " + cFieldName + " LIKE " + CharExp("%" + cmp + "%") + (lverwendeescapezeichen ? "escape '^'" : "");
                         }
                     }
                 }
@@ -230,7 +234,7 @@ namespace pelveRel
                 if (!(cSuchValue == "*")) {
                     cSuchValue = cSuchValue.Substring(1);
                     cSuchValue = cSuchValue.Replace("*", "%");
-                    cReturn = " AND " + cFieldName + " LIKE " + CharExp("%" + cSuchValue + "%");
+                    cReturn = " AND " + cFieldName + " LIKE " + CharExp("%" + cSuchValue + "%") + (lverwendeescapezeichen ? "escape '^'" : "");
                 }
 
 
@@ -266,12 +270,8 @@ namespace pelveRel
                     cReturn = " AND " + cFieldName + " = " + CharExp(cSuchValue);
                 } else {
                     cSuchValue = cSuchValue.Replace("*", "%");
-                    cReturn = " AND " + cFieldName + " LIKE " + CharExp(cSuchValue + "%");
+                    cReturn = " AND " + cFieldName + " LIKE " + CharExp(cSuchValue + "%") + (lverwendeescapezeichen ? "escape '^'" : "");
                 }
-            }
-
-            if (lverwendeescapezeichen) {
-                cReturn += "escape '^'";
             }
 
             if (string.IsNullOrWhiteSpace(cReturn) & lStattLeerReturn00) {
@@ -299,8 +299,16 @@ namespace pelveRel
 
             if (!dateFrom.IsInvalidDateTime() && !dateTo.IsInvalidDateTime()) {
                 sqlWhere = field + " BETWEEN " + CharExp(dateFrom) + " AND " + CharExp(dateTo);
+
+                if (includeNullCheck) {
+                    sqlWhere = "(" + sqlWhere + " OR " + field + " IS NULL)";
+                }
             } else if (!dateFrom.IsInvalidDateTime()) {
                 sqlWhere = field + " >= " + CharExp(dateFrom);
+
+                if (includeNullCheck) {
+                    sqlWhere = "(" + sqlWhere + " OR " + field + " IS NULL)";
+                }
             } else if (!dateTo.IsInvalidDateTime()) {
                 sqlWhere = field + " <= " + CharExp(dateTo);
 

@@ -17,6 +17,8 @@ namespace Enterprise.Tests.pelveRel
         [InlineData("o'neil ", false, false, false, " AND arben LIKE 'O''NEIL%'")]
         [InlineData("hammer", true, false, false, " AND arben = 'HAMMER'")]
         [InlineData("50%", false, false, false, " AND arben LIKE '50^%%'escape '^'")]
+        [InlineData("<50%", false, false, false, " AND arben <= '50^%þ'")]
+        [InlineData("**50% rabatt", false, false, false, " AND arben LIKE '%50^%%'escape '^' AND arben LIKE '%RABATT%'escape '^'")]
         [InlineData("hammer", false, false, true, "arben LIKE 'HAMMER%'")]
         [InlineData("*", false, false, false, "")]
         [InlineData("*", false, true, false, " AND 0=0")]
@@ -49,9 +51,10 @@ namespace Enterprise.Tests.pelveRel
         [Fact]
         public void CharExpWritesTimeNullAndRefusesUnknownTypes()
         {
-            Assert.Equal("'20240517 130405'", new DateTime(2024, 5, 17, 13, 4, 5).CharExp(true));
+            Assert.Equal("'20240517 13:04:05'", new DateTime(2024, 5, 17, 13, 4, 5).CharExp(true));
             Assert.Equal(" NULL ", ((DateTime?)null).CharExp());
-            Assert.Throws<NotImplementedException>(() => 1.5d.CharExp());
+            Assert.Equal("1.5", 1.5d.CharExp());
+            Assert.Throws<NotImplementedException>(() => 1.5f.CharExp());
         }
     }
 }

@@ -65,7 +65,7 @@ namespace zaldeTra
             dictionary.Add(HelpDeskSchemeStatusOne.Execution, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.NotStarted, HelpDeskSchemeStatusTwo.WorkInProgress, HelpDeskSchemeStatusTwo.Completed, HelpDeskSchemeStatusTwo.Correction });
             dictionary.Add(HelpDeskSchemeStatusOne.Validation, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.NotStarted, HelpDeskSchemeStatusTwo.WorkInProgress, HelpDeskSchemeStatusTwo.Completed, HelpDeskSchemeStatusTwo.Correction });
             dictionary.Add(HelpDeskSchemeStatusOne.Handover, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.NotStarted, HelpDeskSchemeStatusTwo.WorkInProgress, HelpDeskSchemeStatusTwo.Completed, HelpDeskSchemeStatusTwo.Correction });
-            dictionary.Add(HelpDeskSchemeStatusOne.Invoice, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.InvoiceNotApproved, HelpDeskSchemeStatusTwo.InvoiceNotApproved, HelpDeskSchemeStatusTwo.InvoiceSent, HelpDeskSchemeStatusTwo.InvoiceInCorrection });
+            dictionary.Add(HelpDeskSchemeStatusOne.Invoice, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.InvoiceNotApproved, HelpDeskSchemeStatusTwo.InvoiceApproved, HelpDeskSchemeStatusTwo.InvoiceSent, HelpDeskSchemeStatusTwo.InvoiceInCorrection });
             return dictionary;
         }
 
@@ -85,7 +85,7 @@ namespace zaldeTra
         {
             var dictionary = new Dictionary<HelpDeskSchemeStatusOne, IList<HelpDeskSchemeStatusTwo>>();
             // Goodwill and Development share the approval list, but each gets its own instance.
-            dictionary.Add(HelpDeskSchemeStatusOne.Approval, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.NotApproved, HelpDeskSchemeStatusTwo.WorkInProgress, HelpDeskSchemeStatusTwo.NotApproved, HelpDeskSchemeStatusTwo.Declined });
+            dictionary.Add(HelpDeskSchemeStatusOne.Approval, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.NotApproved, HelpDeskSchemeStatusTwo.WorkInProgress, HelpDeskSchemeStatusTwo.Approved, HelpDeskSchemeStatusTwo.Declined });
             dictionary.Add(HelpDeskSchemeStatusOne.Execution, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.NotStarted, HelpDeskSchemeStatusTwo.WorkInProgress, HelpDeskSchemeStatusTwo.Completed, HelpDeskSchemeStatusTwo.Correction });
             dictionary.Add(HelpDeskSchemeStatusOne.Validation, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.NotStarted, HelpDeskSchemeStatusTwo.WorkInProgress, HelpDeskSchemeStatusTwo.Completed, HelpDeskSchemeStatusTwo.Correction });
             dictionary.Add(HelpDeskSchemeStatusOne.Handover, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.NotStarted, HelpDeskSchemeStatusTwo.WorkInProgress, HelpDeskSchemeStatusTwo.Completed, HelpDeskSchemeStatusTwo.Correction });
@@ -103,7 +103,7 @@ namespace zaldeTra
         {
             var dictionary = new Dictionary<HelpDeskSchemeStatusOne, IList<HelpDeskSchemeStatusTwo>>();
             // Development ends at Validation and has no Handover stage, unlike Goodwill.
-            dictionary.Add(HelpDeskSchemeStatusOne.Approval, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.NotApproved, HelpDeskSchemeStatusTwo.WorkInProgress, HelpDeskSchemeStatusTwo.NotApproved, HelpDeskSchemeStatusTwo.Declined });
+            dictionary.Add(HelpDeskSchemeStatusOne.Approval, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.NotApproved, HelpDeskSchemeStatusTwo.WorkInProgress, HelpDeskSchemeStatusTwo.Approved, HelpDeskSchemeStatusTwo.Declined });
             dictionary.Add(HelpDeskSchemeStatusOne.Execution, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.NotStarted, HelpDeskSchemeStatusTwo.WorkInProgress, HelpDeskSchemeStatusTwo.Completed, HelpDeskSchemeStatusTwo.Correction });
             dictionary.Add(HelpDeskSchemeStatusOne.Validation, new List<HelpDeskSchemeStatusTwo>() { HelpDeskSchemeStatusTwo.NotStarted, HelpDeskSchemeStatusTwo.WorkInProgress, HelpDeskSchemeStatusTwo.Completed, HelpDeskSchemeStatusTwo.Correction });
             return dictionary;

@@ -1835,9 +1835,9 @@ namespace dnI18n
             Resources._tcbkulanz, Resources._tcbkulanzanfrage
           };
         case LISTCAPINDEX_aWBSGara:
-          // Returns the bare code letters with no captions. Index 0 and index 1 both give "G", so
-          // a position cannot be recovered from the value.
-          return new[] { "G", "G", "K", "U", "A" };
+          // Returns the bare code letters with no captions. Each index gives a distinct letter, so
+          // a position can be recovered from the value.
+          return new[] { "P", "G", "K", "U", "A" };
         // Indices 0 to 2 map to blank, G and B. The leading letter before " - " shows the code.
         case LISTCAPINDEX_avGruppe:
           return new[] { " ", "G - " + Resources._tcbgruppe, "B - " + Resources._tcbbeendengruppe };

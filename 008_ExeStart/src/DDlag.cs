@@ -195,10 +195,9 @@ namespace ExeStart
             // between them would throw here.
             foreach (XmlElement node in docRoot.ChildNodes)
             {
-                // Containment, not equality, is tested, so "_AUSERLAGER" also matches
-                // "_AUSERLAGERBUMB" elements; the first matching run wins, which relies on the
-                // order of elements in the XML.
-                if (node.LocalName.Contains(stockMark.ToUpper()))
+                // The mark is tested with its surrounding dots, so "_AUSERLAGER" does not match
+                // "_AUSERLAGERBUMB" elements; the first matching run wins.
+                if (node.LocalName.Contains("." + stockMark.ToUpper() + "."))
                 {
                     if (!started) { started = true; elements = new List<XmlElement>(); }
 

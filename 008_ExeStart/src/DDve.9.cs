@@ -73,5 +73,5 @@ public partial class DDve
     /// This key is read as an int, not a bool, so it can hold more than on and off.
     /// </summary>
     public static int _ve2251LVSAktiv => GetKeyInt(2251);
-    public static string _ve2252LVSVoreinstellungen => GetKeyString(MaxCount);
+    public static string _ve2252LVSVoreinstellungen => GetKeyString(2252);
 }

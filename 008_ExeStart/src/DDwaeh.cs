@@ -49,9 +49,9 @@ public class DDwaeh
     {
         DDcbxList aRetList = new DDcbxList();
         cKz = cKz.ToUpper();
-        // Entries are numbered from 0. Reading stops at the first empty entry, so a gap ends the
+        // Entries are numbered from 1. Reading stops at the first empty entry, so a gap ends the
         // list and later entries are dropped. At most 100 entries are read.
-        for (int i = 0; i < 100; i++)
+        for (int i = 1; i <= 100; i++)
         {
             string tagKurs = ("_WAEH." + cKz.Trim() + "." + i.ToString());
             string nListValue = VFPToolkit.Strings.StrExtract(AppGlob.VfpDotNetXml_Waeh, "<" + tagKurs + ">", "</" + tagKurs + ">", 1, 1);

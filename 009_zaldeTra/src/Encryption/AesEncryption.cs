@@ -34,7 +34,12 @@ namespace zaldeTra.Encryption
             using (var memoryStream = new MemoryStream(encryptedValueBytes))
             using (var cryptoStream = new CryptoStream(memoryStream, rijndaelManaged.CreateDecryptor(rijndaelManaged.Key, initialVector), CryptoStreamMode.Read)) 
             {
-                var decryptedByteCount = cryptoStream.Read(decryptedValueBytes, 0, decryptedValueBytes.Length);
+                var decryptedByteCount = 0;
+                int bytesRead;
+                while ((bytesRead = cryptoStream.Read(decryptedValueBytes, decryptedByteCount, decryptedValueBytes.Length - decryptedByteCount)) > 0)
+                {
+                    decryptedByteCount += bytesRead;
+                }
                 
                 if(decryptedByteCount <= 0) {
                     throw new AesDecryptionException("Decrypted value is null.");

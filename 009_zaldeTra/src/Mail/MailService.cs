@@ -148,11 +148,10 @@ namespace zaldeTra.Mail
 			str = str.Replace("%", "%25").Replace("?", "%3F");
 			if (isMailBody)
 			{
-				// If "&amp" occurs anywhere in the body, no '&' is touched, including lone ones
-				// elsewhere in the text.
-				if(!str.Contains("&amp"))
+				// Every '&' in the body is percent-encoded, so it does not end the body early.
+				if(str.Contains("&"))
 				{
-					str = str.Replace("&", "&amp");
+					str = str.Replace("&", "%26");
 				}
 				// Only the platform line break is converted. On Windows "\r\n" becomes "%0D%0A", a
 				// lone "\n" stays as it is, and a tab becomes four spaces.
@@ -170,7 +169,6 @@ namespace zaldeTra.Mail
 		private void MapiService(List<string> beaEMailList = null, int faxFilesCount = 0, List<string> faxFilesName = null, List<string> faxFiles = null)
 		{
 			string directory = Directory.GetCurrentDirectory();
-			directory = @"C:\mentionFiles\2020_04";
 			//prüfen, ob gültiges Program vorhanden ist. Sonst Ende
 			if (!File.Exists(directory + @"\dsemailform.EXE") && !File.Exists(directory + @"\dsemail.EXE"))
 			{
@@ -519,7 +517,7 @@ namespace zaldeTra.Mail
 			bool result = false;
 			string sText = "";
 
-			if (!string.IsNullOrWhiteSpace(_wscrmmailexe) && File.Exists(_wscrmmailexe) == false)
+			if (!string.IsNullOrWhiteSpace(_wscrmmailexe) && File.Exists(_wscrmmailexe))
 			{
 				if (gesamtSenden)
 				{
@@ -606,10 +604,10 @@ namespace zaldeTra.Mail
 						sendmails = doc.CreateElement("mails");
 						actiondata.AppendChild(sendmails);
 
-						// The last 21 characters of the serialized document are cut off, and sF
-						// supplies the closing tags, so that collected <mail> fragments can be
-						// placed between header and footer.
-						sH = doc.OuterXml.Remove(doc.OuterXml.Length - 21);
+						// The serialized document is cut before the empty mails element and
+						// reopened with <mails>, and sF supplies the closing tags, so that
+						// collected <mail> fragments can be placed between header and footer.
+						sH = doc.OuterXml.Substring(0, doc.OuterXml.LastIndexOf("<mails")) + "<mails>";
 						sF = @"</mails></ActionData></StartParameters>";
 
 						XmlElement mail;
@@ -637,16 +635,15 @@ namespace zaldeTra.Mail
 							to.AppendChild(recipient);
 						}
 
-						// These are CDATA sections whose content replaces the given text; they are
-						// not named elements, so the names "Subject", "HtmlBody", etc. do not
-						// appear in the output.
-						XmlCDataSection element = doc.CreateCDataSection("Subject");
+						// Subject, HtmlBody and the attachment names are written as named
+						// elements.
+						XmlElement element = doc.CreateElement("Subject");
 						element.InnerText = Betreff;
 						mail.AppendChild(element);
 
 						if (!string.IsNullOrWhiteSpace(TextEmail))
 						{
-							dby = TextEmail.Select(x => Convert.ToByte(x)).ToArray();
+							dby = Encoding.GetEncoding("ISO-8859-1").GetBytes(TextEmail);
 							XmlElement body = doc.CreateElement("Body");
 							body.InnerText = Convert.ToBase64String(dby);
 							mail.AppendChild(body);
@@ -655,12 +652,12 @@ namespace zaldeTra.Mail
 						var htmlbody = string.Empty;
 						if (!string.IsNullOrWhiteSpace(TextHtml))
 						{
-							dby = TextHtml.Select(x => Convert.ToByte(x)).ToArray();
+							dby = Encoding.GetEncoding("ISO-8859-1").GetBytes(TextHtml);
 							htmlbody = Convert.ToBase64String(dby);
 						}
 
 						// HtmlBody is always written, and left empty when there is no HTML text.
-						element = doc.CreateCDataSection("HtmlBody");
+						element = doc.CreateElement("HtmlBody");
 						element.InnerText = htmlbody;
 						mail.AppendChild(element);
 
@@ -672,7 +669,7 @@ namespace zaldeTra.Mail
 							XmlElement attachment = doc.CreateElement("Attachment");
 							attachments.AppendChild(attachment);
 
-							element = doc.CreateCDataSection("AttachmentName");
+							element = doc.CreateElement("AttachmentName");
 							// Only the attachment name without extension is passed; the file path
 							// itself is not written into the XML.
 							element.InnerText = !string.IsNullOrWhiteSpace(DateiNameEmail) ? Path.GetFileNameWithoutExtension(DateiNameEmail) : "";
@@ -685,7 +682,7 @@ namespace zaldeTra.Mail
 							XmlElement attachment = doc.CreateElement("Attachment");
 							attachments.AppendChild(attachment);
 
-							element = doc.CreateCDataSection("AttachmentName");
+							element = doc.CreateElement("AttachmentName");
 							element.InnerText = !string.IsNullOrWhiteSpace(DateiNameEmail2) ? Path.GetFileNameWithoutExtension(DateiNameEmail2) : "";
 							attachment.AppendChild(element);
 						}
@@ -695,7 +692,7 @@ namespace zaldeTra.Mail
 							XmlElement attachment = doc.CreateElement("Attachment");
 							attachments.AppendChild(attachment);
 
-							element = doc.CreateCDataSection("AttachmentName");
+							element = doc.CreateElement("AttachmentName");
 							element.InnerText = !string.IsNullOrWhiteSpace(DateiNameEmail3) ? Path.GetFileNameWithoutExtension(DateiNameEmail3) : "";
 							attachment.AppendChild(element);
 
@@ -750,11 +747,11 @@ namespace zaldeTra.Mail
 							this.ErrorMessage = E.Message;
 						}
 
-						XmlCDataSection element = doc.CreateCDataSection("adnummer");
+						XmlElement element = doc.CreateElement("adnummer");
 						element.InnerText = adNummer.ToString();
 						actiondata.AppendChild(element);
 
-						element = doc.CreateCDataSection("panummer");
+						element = doc.CreateElement("panummer");
 						element.InnerText = paNummer.ToString();
 						actiondata.AppendChild(element);
 
@@ -762,7 +759,7 @@ namespace zaldeTra.Mail
 						kundennummer.InnerText = kdNummer.ToString();
 						actiondata.AppendChild(kundennummer);
 
-						element = doc.CreateCDataSection("FROM");
+						element = doc.CreateElement("FROM");
 						element.InnerText = email;
 						actiondata.AppendChild(element);
 

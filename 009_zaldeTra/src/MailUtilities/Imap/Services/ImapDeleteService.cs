@@ -156,8 +156,8 @@ namespace zaldeTra.MailUtilities.Imap.Services
         }
         private static ImapDeleteResponse IterateThroughUniqueIds(ImapSearchResponse response, CancellationToken cancelToken)
         {
-            // Last() throws InvalidOperationException if UniqueMailIds is empty.
-            UniqueIdWrapper lastItem = response.UniqueMailIds.Last();
+            // LastOrDefault() gives null if UniqueMailIds is empty, and the response yields null.
+            UniqueIdWrapper lastItem = response.UniqueMailIds.LastOrDefault();
             List<UniqueId> idsCanDelete = new List<UniqueId>();
             ImapDeleteResponse deletionResult = null;
 
@@ -251,7 +251,12 @@ namespace zaldeTra.MailUtilities.Imap.Services
             searchResponseCollection.ForEach( (response) =>
             {
                 // The folder is taken from the first id of each response, so an empty
-                // UniqueMailIds throws here.
+                // UniqueMailIds is skipped.
+                if (response.UniqueMailIds.Count == 0)
+                {
+                    return;
+                }
+
                 deleteResponse.Add(IterateThroughMailWrappers(response.UniqueMailIds[0].MailFolder, mailWrapper, cancelToken));
 
                 if (cancelToken.IsCancellationRequested)
@@ -292,6 +297,7 @@ namespace zaldeTra.MailUtilities.Imap.Services
                         // folder.
                         deleteResult = TryDeleteEmails(mailfolder, idsToDelete, cancelToken);
                         deleteResult = CreateDeletionResponse(deleteResult, wrappedMail.WrappedUniqueId);
+                        ((ImapDeleteResponse)deleteResult).FolderName = mailfolder.Name;
                     }
 
                 }

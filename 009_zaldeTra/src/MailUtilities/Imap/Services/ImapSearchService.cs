@@ -104,9 +104,9 @@ namespace zaldeTra.MailUtilities.Imap.Services
         {
             return await Task.Run(() => {
                 List<ImapSearchResponse> searchResponse = new List<ImapSearchResponse>();
-                // Only an empty list searches every folder; a null list goes to the
+                // An empty or null list searches every folder; any other list goes to the
                 // specific-folder path.
-                if(_searchFilter.FoldersToSearch?.Count == 0)
+                if((_searchFilter.FoldersToSearch?.Count ?? 0) == 0)
                 {
                     searchResponse = GetEmailIdsInFoldersAsync(cancelToken).Result;
                     return searchResponse;

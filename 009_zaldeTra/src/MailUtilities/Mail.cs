@@ -85,6 +85,7 @@ namespace zaldeTra.MailUtilities
 				   {
 					   // Replaces any earlier client, so the async path always starts with a fresh
 					   // logged client.
+					   ImapServer?.Dispose();
 					   ImapServer = new ImapClient(new ProtocolLogger(MailServer.ProtocolLoggerPath, true));
 					   
 					   

@@ -34,6 +34,8 @@ namespace Enterprise.Tests.zaldeTra
                 ProtocolLoggerPath = Path.GetTempFileName(), SecureCommunicationProtocol = InternetProtocolCode.Auto
             };
             Assert.Equal(ConnectionCode.Success, mail.ConnectToImapServer().ConnectionStatus);
+            Assert.Equal(ConnectionCode.Success, (await mail.ConnectToImapServerAsync()).ConnectionStatus);
+            Assert.Equal(ConnectionCode.Success, mail.ConnectToImapServer().ConnectionStatus);
             Assert.Equal(ConnectionCode.Success, mail.AuthenticateImapClient(UserName, Password).ConnectionStatus);
             mail.ImapServer.Inbox.Append(Message(person, "an die Person"));
             mail.ImapServer.Inbox.Append(Message("other@example.com", "an jemand anderen " + person.Substring(0, 10)));

@@ -34,6 +34,7 @@ namespace zaldeTra.MailUtilities.Imap.Services
 
                     // The client is replaced through the ref parameter before connecting, so the
                     // caller holds the new instance even when Connect then fails.
+                    imapServer?.Dispose();
                     imapServer = new ImapClient(new ProtocolLogger(mailServer.ProtocolLoggerPath, true));
                     imapServer.Connect(mailServer.ImapServerAddress, mailServer.Port, ConvertCommunicationProtocolWrapper(mailServer.SecureCommunicationProtocol), cancelToken);
                 }

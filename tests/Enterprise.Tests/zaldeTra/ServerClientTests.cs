@@ -89,7 +89,9 @@ namespace Enterprise.Tests.zaldeTra
         {
             var file = LocalFile("sftp");
 
-            new global::zaldeTra.Net.SFTP.Client { Server = Server, UserName = UserName, Password = Password }.UploadFile(file, UploadDirectory);
+            var client = new global::zaldeTra.Net.SFTP.Client { Server = Server, UserName = UserName, Password = Password };
+            client.UploadFile(file, UploadDirectory);
+            client.UploadFile(file, UploadDirectory);
 
             Assert.Equal(File.ReadAllText(file), File.ReadAllText(Path.Combine(UploadDirectory, Path.GetFileName(file))));
             Assert.ThrowsAny<Renci.SshNet.Common.SshAuthenticationException>(() =>

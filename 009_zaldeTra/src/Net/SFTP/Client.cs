@@ -96,6 +96,7 @@ namespace zaldeTra.Net.SFTP
                 }
 
                 _sftpClient.Dispose();
+                _sftpClient = null;
             }
         }
     }

@@ -18,8 +18,9 @@ namespace zaldeTra.Services
         /// <returns>Datatable, die die Daten der csv Datei enthält.</returns>
         public static DataTable GetDataTableFromCSVFile(string filePath, char spiltType)
         {
-            // The reader is never disposed, so the file stays open until the object is finalized.
-            StreamReader streamReader = new StreamReader(filePath);
+            // The reader is disposed when the block ends, which releases the file.
+            using (StreamReader streamReader = new StreamReader(filePath))
+            {
             // The header sets the column count; an empty file throws here because ReadLine returns
             // null.
             var columnNames = streamReader.ReadLine().Split(spiltType);
@@ -62,6 +63,7 @@ namespace zaldeTra.Services
             }
 
             return dataTable;
+            }
         }
     }
 }

@@ -206,7 +206,7 @@ namespace zaldeTra.Services
             }
             else if (((strValue1 == null) && (strValue2 != null)) || ((strValue2 == null) && (strValue1 != null)))
             {
-                result = false;
+                return false;
             }
 
             // Maps bools to "1" and "0" only when obj2 is bool and obj1 is bool or null. For

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -81,7 +82,7 @@ namespace zaldeTra
             // Only text in the dd.MM.yyyy output shape is changed; anything else comes back as it
             // was, and the last day DateTime can hold is never incremented.
             if (StringToDate.ValidOutputFormat(date) &&
-                System.DateTime.TryParse(date, out DateTime dateTime) &&
+                System.DateTime.TryParseExact(date, StringToDate.DefaultFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dateTime) &&
                 dateTime.Date != DateTime.MaxValue.Date)
             {
                 date = dateTime.AddDays(1).ToString(StringToDate.DefaultFormat);
@@ -98,7 +99,7 @@ namespace zaldeTra
             // The first day DateTime can hold is never decremented, so AddDays(-1) cannot go out
             // of range.
             if (StringToDate.ValidOutputFormat(date) &&
-                System.DateTime.TryParse(date, out DateTime dateTime) &&
+                System.DateTime.TryParseExact(date, StringToDate.DefaultFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dateTime) &&
                 dateTime.Date != DateTime.MinValue.Date)
             {
                 date = dateTime.AddDays(-1).ToString(StringToDate.DefaultFormat);

@@ -116,9 +116,9 @@ namespace zaldeTra
 
         private string GetLeadingOperators(string text)
         {
-            // Searches for the currency separator only; when the delimiter in the text is the
-            // number separator and the two differ, IndexOf returns -1 and Substring throws.
-            int delimiterIndex = text.IndexOf(CultureSpecificCurrencyDecimalDelimiter);
+            // Searches for the same separator that Parse selected, which is always present in the
+            // text by this point.
+            int delimiterIndex = text.IndexOf(GetDelimiter(text));
             string numericText = text.Substring(0, delimiterIndex);
 
             int indexOfFirstNumber = 0;

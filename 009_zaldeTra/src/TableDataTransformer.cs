@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -103,7 +104,7 @@ namespace zaldeTra
             <caption>" + ConversionData.Title + "</caption>");
 
                         // Captions are inserted as they stand, with no HTML encoding. The same
-                        // goes for the title and the cell text.
+                        // goes for the title.
                         stringBuilderHtml.Append("<tr>");
                         string[] htmlCaptions = GetCaptions();
                         
@@ -115,9 +116,9 @@ namespace zaldeTra
 
                         stringBuilderHtml.AppendLine("</tr>");
 
-                        for (int i = 0; i < ConversionData.DataView.Table.Rows.Count; i++)
+                        for (int i = 0; i < ConversionData.DataView.Count; i++)
                         {
-                            stringBuilderHtml.Append(GetHtmlLine(ConversionData.DataView.Table.Rows[i].ItemArray));
+                            stringBuilderHtml.Append(GetHtmlLine(ConversionData.DataView[i].Row.ItemArray));
                             ConversionData.ProgressCounter?.Report(i + 1);
                             token.ThrowIfCancellationRequested();
                         }
@@ -133,9 +134,9 @@ namespace zaldeTra
                         XElement xmlRootElement = new XElement(GetTitle());
                         string[] xmlRecordCaptions = GetCaptions();
 
-                        for (int i = 0; i < ConversionData.DataView.Table.Rows.Count; i++)
+                        for (int i = 0; i < ConversionData.DataView.Count; i++)
                         {
-                            xmlRootElement.Add(GetXElement(xmlRecordCaptions, ConversionData.DataView.Table.Rows[i].ItemArray));
+                            xmlRootElement.Add(GetXElement(xmlRecordCaptions, ConversionData.DataView[i].Row.ItemArray));
                             ConversionData.ProgressCounter?.Report(i + 1);
                             token.ThrowIfCancellationRequested();
                         }
@@ -147,13 +148,13 @@ namespace zaldeTra
 
                     case ".json":
                         string[] jsonCaptions = GetCaptions();
-                        // Every record written by GetJsonLine ends in "}," plus a newline, so the
-                        // last record is also followed by a comma before the closing "]}".
+                        // Every record written by GetJsonLine ends in "}" plus a newline, and a
+                        // comma is put before every record but the first.
                         StringBuilder jsonLines = new StringBuilder("{\"" + GetTitle() + "\": [");
 
-                        for (int i = 0; i < ConversionData.DataView.Table.Rows.Count; i++)
+                        for (int i = 0; i < ConversionData.DataView.Count; i++)
                         {
-                            jsonLines.Append(GetJsonLine(jsonCaptions, ConversionData.DataView.Table.Rows[i].ItemArray));
+                            jsonLines.Append(i > 0 ? "," : "").Append(GetJsonLine(jsonCaptions, ConversionData.DataView[i].Row.ItemArray));
                             ConversionData.ProgressCounter?.Report(i + 1);
                             token.ThrowIfCancellationRequested();
                         }
@@ -180,11 +181,11 @@ namespace zaldeTra
 
                             SheetData sheetData = new SheetData();
 
-                            for (int i = 0; i < ConversionData.DataView.Table.Rows.Count; i++)
+                            for (int i = 0; i < ConversionData.DataView.Count; i++)
                             {
                                 // Row numbers begin at 1, and no caption row is written for this
                                 // format.
-                                sheetData.Append(GetXlsxRow(ConversionData.DataView.Table.Rows[i].ItemArray, i + 1));
+                                sheetData.Append(GetXlsxRow(ConversionData.DataView[i].Row.ItemArray, i + 1));
                                 ConversionData.ProgressCounter?.Report(i + 1);
                                 token.ThrowIfCancellationRequested();
                             }
@@ -220,7 +221,7 @@ namespace zaldeTra
         /// </summary>
         public Row GetXlsxRow(IEnumerable<object> data, int rowNumber)
         {
-            char col = 'A';
+            int col = 0;
             Row row = new Row();
             Cell cell;
 
@@ -228,7 +229,7 @@ namespace zaldeTra
             {
                 cell = new Cell
                 {
-                    CellReference = $"{col}{rowNumber}"
+                    CellReference = $"{GetColumnName(col)}{rowNumber}"
                 };
 
                 switch (GetObjectType(item))
@@ -268,7 +269,7 @@ namespace zaldeTra
 
                     case ObjectType.BYTE_ARRAY:
                         cell.DataType = CellValues.String;
-                        cell.CellValue = new CellValue(String.Join(" ", item));
+                        cell.CellValue = new CellValue(String.Join(" ", (byte[])item));
                         break;
 
                     default:
@@ -277,10 +278,8 @@ namespace zaldeTra
 
                 col++;
 
-                // The column letter is a single char that counts up from 'A'. Once it passes 'Z'
-                // (the next char is '[') it is reset to 'A' when it reaches ']'.
-                if (col == ']')
-                    col = 'A';
+                // The column index counts up from 0 and is turned into the letters A to Z, then
+                // AA, AB and so on.
 
                 row.Append(cell);
             }
@@ -290,8 +289,8 @@ namespace zaldeTra
 
         /// <summary>
         /// Produces one delimited line with a trailing newline. Strings are trimmed and, by
-        /// default, wrapped in double quotes. Quotes inside a string and separators inside a value
-        /// are not escaped.
+        /// default, wrapped in double quotes. Quotes inside a quoted string are doubled; separators
+        /// inside a value are not escaped.
         /// </summary>
         private string GetTextLine(IEnumerable<object> data, char splitChar, bool putQuotations = true)
         {
@@ -303,7 +302,7 @@ namespace zaldeTra
                 {
                     case ObjectType.STRING:
                         if (putQuotations)
-                            stringBuilder.Append($"\"{(item as string)?.Trim()}\"");
+                            stringBuilder.Append("\"" + (item as string)?.Trim().Replace("\"", "\"\"") + "\"");
                         else
                             stringBuilder.Append((item as string)?.Trim());
                         break;
@@ -340,7 +339,7 @@ namespace zaldeTra
                         break;
 
                     case ObjectType.BYTE_ARRAY:
-                        stringBuilder.Append(String.Join(" ", item));
+                        stringBuilder.Append(String.Join(" ", (byte[])item));
                         break;
 
                     default:
@@ -357,8 +356,7 @@ namespace zaldeTra
         }
 
         /// <summary>
-        /// Produces one HTML table row with a td for each value. The values go in without HTML
-        /// encoding.
+        /// Produces one HTML table row with a td for each value. String values are HTML-encoded.
         /// </summary>
         private string GetHtmlLine(IEnumerable<object> data)
         {
@@ -370,7 +368,7 @@ namespace zaldeTra
                 switch (GetObjectType(item))
                 {
                     case ObjectType.STRING:
-                        stringBuilder.Append((item as string)?.Trim());
+                        stringBuilder.Append(WebUtility.HtmlEncode((item as string)?.Trim()));
                         break;
 
                     case ObjectType.INT:
@@ -395,7 +393,7 @@ namespace zaldeTra
                         break;
 
                     case ObjectType.BYTE_ARRAY:
-                        stringBuilder.Append(String.Join(" ", item));
+                        stringBuilder.Append(String.Join(" ", (byte[])item));
                         break;
 
                     default:
@@ -445,7 +443,7 @@ namespace zaldeTra
                         break;
 
                     case ObjectType.BYTE_ARRAY:
-                        value = String.Join(" ", dataArray[i]);
+                        value = String.Join(" ", (byte[])dataArray[i]);
                         break;
 
                     default:
@@ -459,23 +457,22 @@ namespace zaldeTra
                 if (!string.IsNullOrWhiteSpace(value) && !IsValidXmlString(value))
                     value = XmlConvert.EncodeName(value);
 
-                if (!IsValidXmlString(caption))
-                    caption = XmlConvert.EncodeName(caption);
+                if (!string.IsNullOrWhiteSpace(caption))
+                    caption = XmlConvert.EncodeLocalName(caption.Replace(' ', _spaceReplaceChar));
 
                 // The check runs after encoding, so only a caption that is null, empty or
                 // whitespace-only reaches the exception.
                 if (string.IsNullOrWhiteSpace(caption))
                     throw new ArgumentException("Die Überschrift darf nicht null oder leer sein.");
 
-                // Spaces are replaced after the validity check because XML names cannot contain
-                // spaces.
+                // Spaces are replaced because XML names cannot contain spaces.
                 xRow.Add(new XElement(caption.Replace(' ', _spaceReplaceChar), value));
             }
             return xRow;
         }
 
         /// <summary>
-        /// Produces one JSON object followed by a comma and a newline. String values are not
+        /// Produces one JSON object followed by a newline. String values and captions are
         /// escaped, and byte arrays are written without quotes.
         /// </summary>
         private string GetJsonLine(IEnumerable<string> captions, IEnumerable<object> data)
@@ -485,12 +482,12 @@ namespace zaldeTra
 
             for (int i = 0; i < dataArray.Length; i++)
             {
-                stringBuilder.Append($"\"{captions.ElementAt(i)}\": ");
+                stringBuilder.Append("\"" + EscapeJson(captions.ElementAt(i)) + "\": ");
 
                 switch (GetObjectType(dataArray[i]))
                 {
                     case ObjectType.STRING:
-                        stringBuilder.Append("\"" + Convert.ToString(dataArray[i]) + "\"");
+                        stringBuilder.Append("\"" + EscapeJson(Convert.ToString(dataArray[i])) + "\"");
                         break;
 
                     case ObjectType.INT:
@@ -515,7 +512,7 @@ namespace zaldeTra
                         break;
 
                     case ObjectType.BYTE_ARRAY:
-                        stringBuilder.Append(String.Join(" ", dataArray[i]));
+                        stringBuilder.Append(String.Join(" ", (byte[])dataArray[i]));
                         break;
 
                     default:
@@ -526,7 +523,7 @@ namespace zaldeTra
                     stringBuilder.Append(",");
             }
 
-            return stringBuilder.AppendLine("},").ToString();
+            return stringBuilder.AppendLine("}").ToString();
         }
 
         /// <summary>
@@ -561,6 +558,37 @@ namespace zaldeTra
 
         private enum ObjectType { NOT_DEFINED, INT, BOOL, STRING, BYTE, BYTE_ARRAY, DECIMAL, DBNULL, DATETIME }
 
+        private static string GetColumnName(int index)
+        {
+            string name = "";
+            for (index++; index > 0; index = (index - 1) / 26)
+                name = (char)('A' + (index - 1) % 26) + name;
+            return name;
+        }
+
+        private static string EscapeJson(string text)
+        {
+            StringBuilder escaped = new StringBuilder();
+            foreach (char c in text ?? "")
+            {
+                switch (c)
+                {
+                    case '"': escaped.Append("\\\""); break;
+                    case '\\': escaped.Append("\\\\"); break;
+                    case '\n': escaped.Append("\\n"); break;
+                    case '\r': escaped.Append("\\r"); break;
+                    case '\t': escaped.Append("\\t"); break;
+                    default:
+                        if (c < ' ')
+                            escaped.Append("\\u").Append(((int)c).ToString("x4"));
+                        else
+                            escaped.Append(c);
+                        break;
+                }
+            }
+            return escaped.ToString();
+        }
+
         /// <summary>
         /// VerifyXmlChars throws when a character is not allowed in XML. Any exception counts as
         /// invalid.
@@ -582,9 +610,9 @@ namespace zaldeTra
         {
             StringBuilder stringBuilder = new StringBuilder();
 
-            for (int i = 0; i < ConversionData.DataView.Table.Rows.Count; i++)
+            for (int i = 0; i < ConversionData.DataView.Count; i++)
             {
-                stringBuilder.Append(GetTextLine(ConversionData.DataView.Table.Rows[i].ItemArray, splitChar));
+                stringBuilder.Append(GetTextLine(ConversionData.DataView[i].Row.ItemArray, splitChar));
                 ConversionData.ProgressCounter?.Report(i + 1);
                 token.ThrowIfCancellationRequested();
             }

@@ -86,6 +86,41 @@ namespace Enterprise.Tests.zaldeTra
                 Assert.Equal(new[] { "Schraube", "12", "0.5" }, readBack.Rows[0].ItemArray);
                 Assert.Equal(new[] { "Mutter", "3", "1.25" }, readBack.Rows[1].ItemArray);
                 Assert.Equal(2, readBack.Rows.Count);
+
+                // The grid's filter is exported, and a 27th column gets the reference AA.
+                table.DefaultView.RowFilter = "Menge < 10";
+                for (int i = table.Columns.Count; i < 27; i++) table.Columns.Add("Spalte" + i, typeof(int));
+                table.Rows[1]["Spalte26"] = 7;
+                Assert.True(await transformer.ConvertAsync(CancellationToken.None));
+                readBack = FileService.GetTableFromExternData(path);
+
+                Assert.Equal(new object[] { "Mutter", "7" }, new[] { readBack.Rows.Cast<DataRow>().Single()[0], readBack.Rows[0][26] });
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task XmlAndJsonExportsOfATableReadBack()
+        {
+            var table = new DataTable();
+            table.Columns.Add("Menge (Stk)", typeof(int));
+            table.Columns.Add("Name", typeof(string));
+            table.Rows.Add(12, "Rohr 1/2\"");
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            var xml = new TableDataTransformer(new TableDataExportModel { Path = path, Title = "Artikel", DataView = table.DefaultView });
+            var json = new TableDataTransformer(new TableDataExportModel { Path = "Artikel.json", Title = "Artikel", DataView = table.DefaultView });
+
+            try
+            {
+                Assert.True(await xml.ConvertAsync(CancellationToken.None));
+                Assert.True(await json.ConvertAsync(CancellationToken.None));
+                xml.Save();
+
+                Assert.Equal(new[] { "12", "Rohr 1/2\"" }, FileService.GetTableFromExternData(path).Rows[0].ItemArray);
+                Assert.Equal("Rohr 1/2\"", (string)Newtonsoft.Json.Linq.JObject.Parse((string)json.Result)["Artikel"][0]["Name"]);
             }
             finally
             {

@@ -540,12 +540,11 @@ public abstract class BaseInformViewModel : BaseViewModel, IInformViewModel
                 var dataView = Table.DataView;
 
                 // If columns are picked in the configurator, only those columns are exported, in
-                // settings order. This copy is built from the whole underlying table, so the
-                // current grid filter and sort are not applied.
+                // settings order. The copy keeps the current grid filter and sort.
                 if (User.Settings.TableColumns.Any(c => c.IsSelected))
                 {
                     //Nur die im Configurator selektierten Daten werden exportiert
-                    dataView = new DataView(dataView.Table).ToTable(false, User.Settings.TableColumns.Where(c => c.IsSelected).Select(c => c.Name).ToArray()).AsDataView();
+                    dataView = dataView.ToTable(false, User.Settings.TableColumns.Where(c => c.IsSelected).Select(c => c.Name).ToArray()).AsDataView();
                 }
 
                 var tableDataExportModel = new TableDataExportModel

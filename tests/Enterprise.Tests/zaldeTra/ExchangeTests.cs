@@ -25,6 +25,7 @@ namespace Enterprise.Tests.zaldeTra
             var remover = new ExchangeEmailRemover("admin@firma.example", "geheim", new Uri(root + "/"));
 
             var emails = remover.SearchEmails("Erika Muster", "erika@privat.example").ToList();
+            Assert.Equal(2, remover.SearchEmailIds("Erika Muster", "erika@privat.example").Count());
             var responses = remover.ProcessEmails(emails, root, "auskunft").ToList();
 
             Assert.Equal(new[] { "Inbox", "Projekt" }, emails.Select(email => email.ParentFolderDisplayName).OrderBy(name => name));

@@ -57,10 +57,7 @@ namespace zaldeTra.WebServices.Exchange
 
                 foreach (var searchableMailbox in searchableMailboxes)
                 {    
-                    if ("mailbox.owner@company.example" == searchableMailbox.MailboxSmtpAddress)
-                    {
-                        soughtEmailIds.AddRange(ExchangeServiceProxy.GetEmailIds(searchableMailbox.MailboxSmtpAddress, nameSoughtPerson, emailSoughtPerson));
-                    }
+                    soughtEmailIds.AddRange(ExchangeServiceProxy.GetEmailIds(searchableMailbox.MailboxSmtpAddress, nameSoughtPerson, emailSoughtPerson));
 
                     if (cancelToken.IsCancellationRequested) 
                     {
@@ -81,10 +78,7 @@ namespace zaldeTra.WebServices.Exchange
 
             foreach (var searchableMailbox in searchableMailboxes)
             {
-                if ("mailbox.owner@company.example" == searchableMailbox.MailboxSmtpAddress)
-                {
-                    soughtEmailIds.AddRange(ExchangeServiceProxy.GetEmailIds(searchableMailbox.MailboxSmtpAddress, nameSoughtPerson, emailSoughtPerson));
-                }
+                soughtEmailIds.AddRange(ExchangeServiceProxy.GetEmailIds(searchableMailbox.MailboxSmtpAddress, nameSoughtPerson, emailSoughtPerson));
             }
 
             return soughtEmailIds == null ? null : ExchangeServiceProxy.RemoveIdDuplicates(soughtEmailIds).Select(item => item);

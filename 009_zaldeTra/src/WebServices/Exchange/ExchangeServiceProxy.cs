@@ -27,6 +27,7 @@ namespace zaldeTra.WebServices.Exchange
             var folderView = new FolderView(base.MaxAmountFoldersToRetrieve);
             folderView.Traversal = FolderTraversal.Deep;
             var searchFolders = ExchangeService.FindFolders(mailboxFolder, folderView);
+            matchingResult.AddRange(GetMatchingResult(mailboxFolder, ExchangeService.FindItems(mailboxFolder, searchFilter, itemView), searchFilter, itemView));
 
             foreach (var folderItem in searchFolders.AsEnumerable())
             {

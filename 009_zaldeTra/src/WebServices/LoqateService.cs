@@ -59,30 +59,35 @@ namespace zaldeTra.WebServices
       }
     }
 
+    private static string EscapeJson(string value)
+    {
+      string quoted = JsonConvert.ToString(value ?? string.Empty);
+      return quoted.Substring(1, quoted.Length - 2);
+    }
+
     /// <summary>
     /// Returns a model even when the call fails: HttpStatusCode is always set, and the other fields
     /// stay at their defaults unless the body carries them.
     /// </summary>
     public async static Task<LoqateVerifyAddressResponseModel> VerifyAddressAsync(string key, string street, string postcode, string city, string country)
     {
-      // Values are pasted into the JSON text without escaping, so a quote or backslash in any
-      // argument changes the document the service receives. City is sent as Address2 and street as
-      // Address1.
+      // Values are escaped as JSON string content before they are placed into the JSON text. City is
+      // sent as Address2 and street as Address1.
       string json = @"{
-    ""Key"": """ + key + @""",
+    ""Key"": """ + EscapeJson(key) + @""",
     ""Geocode"":false,
     ""Addresses"": [
        {  
           ""Address"":"""",
-          ""Address1"":""" + street + @""",
-          ""Address2"":""" + city + @""",
+          ""Address1"":""" + EscapeJson(street) + @""",
+          ""Address2"":""" + EscapeJson(city) + @""",
           ""Address3"":"""",
           ""Address4"":"""",
           ""Address5"":"""",
           ""Address6"":"""",
           ""Address7"":"""",
           ""Address8"":"""",
-          ""Country"":""" + country + @""",
+          ""Country"":""" + EscapeJson(country) + @""",
           ""SuperAdministrativeArea"":"""",
           ""AdministrativeArea"":"""",
           ""SubAdministrativeArea"":"""",
@@ -94,7 +99,7 @@ namespace zaldeTra.WebServices
           ""Building"":"""",
           ""Premise"":"""",
           ""SubBuilding"":"""",
-          ""PostalCode"":""" + postcode + @""",
+          ""PostalCode"":""" + EscapeJson(postcode) + @""",
           ""Organization"":"""",
           ""PostBox"":""""
        } ] }";

@@ -447,8 +447,8 @@ namespace Enterprise.Tests.pelveRel
             var artikel = Artikel();
             int lieferant = Neu(), belnr = Neu(), beakz = Neu(1, 30000), urbelnr = Neu();
             var serie = NeuerKey("S", 20);
-            // A day of its own, so that the search by date finds only this run's invoice.
-            var tag = new DateTime(2000, 1, 1).AddDays(Neu(0, 30000));
+            // A day of its own, before 2079 (where CharExp cuts dates off), so that the search by date finds only this run's invoice.
+            var tag = new DateTime(2000, 1, 1).AddDays(Neu(0, 28000));
             // The item is of the first kind of the form's list of kinds of lines.
             Sql("UPDATE ael SET artyp = @p0 WHERE aridnr = @p1", global::dnI18n.DDlistCap.ListStringKeysForListCaption["_ahPosArt"][0], artikel);
             Sql("INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@p0, @p1, @p2)", lieferant, DDman.nLief, Adresse("Lieferant"));

@@ -309,8 +309,11 @@ namespace Enterprise.Tests.pelveRel
 
         #region evaluation
 
-        [Fact]
-        public void EvaluationWithItsOwnStatementShowsTheRowsItSelects()
+        /// <summary>
+        /// Two cash protocols of a register of their own (closed with 50, open with 75) and an evaluation whose own
+        /// statement reads them, followed by the given text; gives the evaluation's number.
+        /// </summary>
+        private static int Kassenauswertung(string bedingung)
         {
             Init();
             // The program's start (GlobalInit, as the first view model runs it): prices, VAT, defaults, client;
@@ -322,8 +325,15 @@ namespace Enterprise.Tests.pelveRel
             var auswertung = Neu(100000, 2000000000);
             // The header holds the evaluation's own SELECT; its one detail row is a field not shown.
             Sql("INSERT INTO iaheader (ihnr, ihname, ihbea, ihpublic, ihbeschr) VALUES (@p0, @p1, 1, 1, @p2)", auswertung, "Kassenprotokoll " + kasse,
-                $"SELECT kpdatum, kpwechgeld, kpclose FROM kassprot WHERE kpknnummer = {kasse} ORDER BY kpdatum");
+                $"SELECT kpdatum, kpwechgeld, kpclose FROM kassprot WHERE kpknnummer = {kasse}{bedingung}");
             Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iawidth, iacalctyp) VALUES (@p0, 1, 'Datum', 1, 10, ' ')", auswertung);
+            return auswertung;
+        }
+
+        [Fact]
+        public void EvaluationWithItsOwnStatementShowsTheRowsItSelects()
+        {
+            var auswertung = Kassenauswertung(" ORDER BY kpdatum");
 
             var (rows, fields) = global::dnView.Services.BfService.GetEvalutation(auswertung, "", new EvaluationModel());
 
@@ -337,16 +347,8 @@ namespace Enterprise.Tests.pelveRel
         [Fact]
         public void EvaluationEndingInAUserFilterSelectsByItsValue()
         {
-            Init();
-            DDFactoryRead.CreateExeinit().InitializeGlobals();
-            var kasse = Neu(100000, 2000000000);
-            Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 3)), ("kpwechgeld", 50m), ("kpclose", 1));
-            Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 10)), ("kpwechgeld", 75m), ("kpclose", 0));
-            var auswertung = Neu(100000, 2000000000);
             // The statement ends with a user filter: number, caption "Abgeschlossen", value 1.
-            Sql("INSERT INTO iaheader (ihnr, ihname, ihbea, ihpublic, ihbeschr) VALUES (@p0, @p1, 1, 1, @p2)", auswertung, "Kassenprotokoll " + kasse,
-                $"SELECT kpdatum, kpwechgeld, kpclose FROM kassprot WHERE kpknnummer = {kasse} AND kpclose = ?{{T=N;B=Abgeschlossen;W=1}}");
-            Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iawidth, iacalctyp) VALUES (@p0, 1, 'Datum', 1, 10, ' ')", auswertung);
+            var auswertung = Kassenauswertung(" AND kpclose = ?{T=N;B=Abgeschlossen;W=1}");
             var evaluation = DDFactoryBf.CreateEvaluationClass();
 
             // BfService.GetEvalutation's steps; the user filter window is confirmed with the value as given.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Text;
 using System.Xml;
@@ -15,6 +16,14 @@ namespace zaldeTra
     /// </summary>
     public class XmlDeSerializer
     {
+        private static readonly ConcurrentDictionary<(Type, string), XmlSerializer> serializerCache =
+            new ConcurrentDictionary<(Type, string), XmlSerializer>();
+
+        private static XmlSerializer GetSerializer(Type type, XmlRootAttribute xmlRoot)
+        {
+            return serializerCache.GetOrAdd((type, xmlRoot?.ElementName),
+                                            key => new XmlSerializer(key.Item1, xmlRoot));
+        }
         /// <summary>
         /// Serializes an object to xml.
         /// </summary>
@@ -42,7 +51,7 @@ namespace zaldeTra
                         }
                     );
 
-                XmlSerializer xmlSerializer = new XmlSerializer(objectToSerialize.GetType(), xmlRoot);
+                XmlSerializer xmlSerializer = GetSerializer(objectToSerialize.GetType(), xmlRoot);
                 XmlWriterSettings xmlSettings = new XmlWriterSettings
                 {
                     Encoding = Encoding.UTF8,
@@ -86,7 +95,7 @@ namespace zaldeTra
 
                 // The serializer is constructed outside the try, so a type that cannot be
                 // serialized still throws.
-                XmlSerializer xmlSerializer = new System.Xml.Serialization.XmlSerializer(type, xmlRoot);
+                XmlSerializer xmlSerializer = GetSerializer(type, xmlRoot);
 
                 try
                 {

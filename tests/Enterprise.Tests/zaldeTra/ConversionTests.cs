@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
@@ -126,6 +127,21 @@ namespace Enterprise.Tests.zaldeTra
             {
                 File.Delete(path);
             }
+        }
+
+        [Fact]
+        public void RepeatedXmlRoundTripsReuseTheirSerializer()
+        {
+            var list = new List<string> { "a", "b" };
+            Func<int> generated = () => AppDomain.CurrentDomain.GetAssemblies().Count(assembly => assembly.GetName().Name == "Microsoft.GeneratedCode");
+            int before = generated();
+
+            for (int i = 0; i < 20; i++)
+            {
+                Assert.Equal(list, XmlDeSerializer.Deserialize(XmlDeSerializer.Serialize(list, "Liste"), typeof(List<string>), "Liste"));
+            }
+
+            Assert.True(generated() - before < 10);
         }
 
         private static void InGermanCulture(Action action)

@@ -85,10 +85,10 @@ namespace norreDor.Exchange
         /// <param name="archiveName">Name of the archive.</param>
         private void CreateArchiveOrAddEntry(Appointment exchangeContact, string archiveOutputPath, string archiveName)
         {
-            // The path carries a doubled ".zip.zip" suffix; it has to match the file name the zip
+            // The path carries a ".zip" suffix; it has to match the file name the zip
             // archiver writes, or the existence check never finds the archive and each item
             // recreates it.
-            string archiveFilePath = Path.Combine(archiveOutputPath, archiveName) + ".zip.zip";
+            string archiveFilePath = Path.Combine(archiveOutputPath, archiveName) + ".zip";
             // If an archive with this name already exists from an earlier run, new entries are
             // appended to it rather than replacing it.
             if (File.Exists(archiveFilePath))

@@ -77,9 +77,9 @@ namespace norreDor.Exchange
         /// <param name="archiveName">Name of the archive.</param>
         private void CreateArchiveOrAddEntry(Contact exchangeContact, string archiveOutputPath, string archiveName)
         {
-            // The ".zip.zip" suffix has to match the name the zip archiver writes for the
+            // The ".zip" suffix has to match the name the zip archiver writes for the
             // existence check to find the file.
-            string archiveFilePath = Path.Combine(archiveOutputPath, archiveName) + ".zip.zip";
+            string archiveFilePath = Path.Combine(archiveOutputPath, archiveName) + ".zip";
             if (File.Exists(archiveFilePath))
             {
                 zipArchiver.AddEntrysToZipArchive(exchangeContact.MimeContent.ToString(), ArchiveEntryFormat.Vcf, archiveFilePath);

@@ -77,9 +77,9 @@ namespace norreDor.Exchange
         /// <param name="archiveName">Name of the archive.</param>
         private void CreateArchiveOrAddEntry(EmailMessage exchangeContact, string archiveOutputPath, string archiveName)
         {
-            // The ".zip.zip" suffix must match the file name the zip archiver writes, or the
+            // The ".zip" suffix must match the file name the zip archiver writes, or the
             // archive is recreated for each item.
-            string archiveFilePath = Path.Combine(archiveOutputPath, archiveName) + ".zip.zip";
+            string archiveFilePath = Path.Combine(archiveOutputPath, archiveName) + ".zip";
             if (File.Exists(archiveFilePath))
             {
                 ZipArchiver.AddEntrysToZipArchive(exchangeContact.MimeContent.ToString(), zaldeTra.ArchiveEntryFormat.Eml, archiveFilePath);

@@ -86,9 +86,9 @@ namespace norreDor.Exchange
 
         private void CreateArchiveOrAddEntry(ExchangeTask exchangeTask, string archiveOutputPath, string archiveName)
         {
-            // The existence check uses archiveName with ".zip.zip" added, while creation is given
+            // The existence check uses archiveName with ".zip" added, while creation is given
             // the bare name, so this path has to match the name the zip archiver actually writes.
-            var archivePath = Path.Combine(archiveOutputPath, archiveName) + ".zip.zip";
+            var archivePath = Path.Combine(archiveOutputPath, archiveName) + ".zip";
             IDictionary<string, string> keyValuePairsOfTask = ObjectToDictionaryConverter.Convert(exchangeTask);
             string stringifiedTask = ConvertDictionaryToString(keyValuePairsOfTask);
 

@@ -80,8 +80,8 @@ namespace zaldeTra
         private Uri TryCreateArchiveOutputUri(string archiveOutputPath, string archiveName)
         {
             // The name is given the .zip extension here, and CreateFileStreamForArchiveWriting
-            // appends it again. The file on disk is therefore "name.zip.zip".
-            return new Uri(archiveOutputPath + "/" + archiveName + ZipArchiveFilenameExtension);
+            // uses it as given. The file on disk is therefore "name.zip".
+            return new Uri(archiveOutputPath + "/" + archiveName + ZipArchiveFilenameExtension, UriKind.RelativeOrAbsolute);
         }
 
         private void ValidateContentToArchive(IEnumerable<string> contentToArchive)
@@ -192,7 +192,7 @@ namespace zaldeTra
         private FileStream CreateFileStreamForArchiveWriting(Uri archiveOutputUri)
         {
             // FileMode.Create overwrites a file that already exists.
-            return new FileStream(archiveOutputUri.OriginalString + ZipArchiveFilenameExtension, FileMode.Create);
+            return new FileStream(archiveOutputUri.OriginalString, FileMode.Create);
         }
     }
 }

@@ -123,7 +123,7 @@ namespace Enterprise.Tests.norreDorExchange
         {
             Assert.Equal(erika.Length, foundCount);
             Assert.All(responses, response => Assert.Equal(ExchangeItemDeletionResult.Success, response.DeletionResult));
-            using (var archive = ZipFile.OpenRead(Path.Combine(root, archiveName + ".zip.zip")))
+            using (var archive = ZipFile.OpenRead(Path.Combine(root, archiveName + ".zip")))
             {
                 Assert.Equal(erika.Length, archive.Entries.Count(entry => entry.Name.EndsWith(extension)));
             }

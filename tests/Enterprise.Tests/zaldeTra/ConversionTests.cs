@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Threading;
 using zaldeTra;
@@ -126,6 +127,25 @@ namespace Enterprise.Tests.zaldeTra
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ZipArchiverWritesNameDotZipIntoARelativeFolder()
+        {
+            var folder = "zip-" + Guid.NewGuid().ToString("N");
+            Directory.CreateDirectory(folder);
+            try
+            {
+                new ZipArchiver().CreateArchive(new[] { "Text" }, ArchiveEntryFormat.Eml, folder, "auskunft");
+                using (var archive = ZipFile.OpenRead(Path.Combine(folder, "auskunft.zip")))
+                {
+                    Assert.Single(archive.Entries);
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
             }
         }
 

@@ -30,7 +30,7 @@ namespace Enterprise.Tests.zaldeTra
 
             Assert.Equal(new[] { "Inbox", "Projekt" }, emails.Select(email => email.ParentFolderDisplayName).OrderBy(name => name));
             Assert.All(responses, response => Assert.Equal(ExchangeItemDeletionResult.Success, response.DeletionResult));
-            using (var archive = ZipFile.OpenRead(Path.Combine(root, "auskunft.zip.zip")))
+            using (var archive = ZipFile.OpenRead(Path.Combine(root, "auskunft.zip")))
             {
                 Assert.Equal(2, archive.Entries.Count(entry => entry.Name.EndsWith(".eml")));
             }

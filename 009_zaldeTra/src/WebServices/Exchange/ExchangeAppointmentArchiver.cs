@@ -45,10 +45,10 @@ namespace zaldeTra.WebServices.Exchange
 
         private void CreateArchiveOrAddEntry(Microsoft.Exchange.WebServices.Data.Appointment exchangeContact, string archiveOutputPath, string archiveName)
         {
-            // The existence check assumes the archiver writes to this name with a doubled ".zip"
+            // The existence check assumes the archiver writes to this name with a ".zip"
             // suffix; if that naming differs, every id after the first creates a new archive
             // instead of adding an entry.
-            string fullArchiveOutputPath = Path.Combine(archiveOutputPath, archiveName) + ".zip.zip";
+            string fullArchiveOutputPath = Path.Combine(archiveOutputPath, archiveName) + ".zip";
             if (File.Exists(fullArchiveOutputPath))
             {
                 zipArchiver.AddEntrysToZipArchive(exchangeContact.MimeContent.ToString(), ArchiveEntryFormat.Ics, fullArchiveOutputPath);

@@ -44,9 +44,9 @@ namespace zaldeTra.WebServices.Exchange
 
         private void CreateArchiveOrAddEntry(Microsoft.Exchange.WebServices.Data.Contact exchangeContact, string archiveOutputPath, string archiveName)
         {
-            // Must match the file name the zip archiver actually writes, including the doubled
+            // Must match the file name the zip archiver actually writes, including the
             // ".zip", or every contact starts a fresh archive.
-            string fullArchiveOutputPath = Path.Combine(archiveOutputPath, archiveName) + ".zip.zip";
+            string fullArchiveOutputPath = Path.Combine(archiveOutputPath, archiveName) + ".zip";
             if (File.Exists(fullArchiveOutputPath))
             {
                 zipArchiver.AddEntrysToZipArchive(exchangeContact.MimeContent.ToString(), ArchiveEntryFormat.Vcf, fullArchiveOutputPath);

@@ -41,7 +41,7 @@ namespace zaldeTra.WebServices.Exchange
 
         private void CreateArchiveOrAddEntry(EmailMessage exchangeContact, string archiveOutputPath, string archiveName)
         {
-            string archivePath = Path.Combine(archiveOutputPath, archiveName) + ".zip.zip";
+            string archivePath = Path.Combine(archiveOutputPath, archiveName) + ".zip";
 
             if (File.Exists(archivePath))
             {

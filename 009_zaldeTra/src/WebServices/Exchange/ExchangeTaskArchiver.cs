@@ -106,10 +106,10 @@ namespace zaldeTra.WebServices.Exchange
 
         private void CreateArchiveOrAddEntry(ExchangeTask exchangeTask, string archiveOutputPath, string archiveName)
         {
-            // For example, path "C:\out" and name "tasks" give "C:\out\tasks.zip.zip"; this must
+            // For example, path "C:\out" and name "tasks" give "C:\out\tasks.zip"; this must
             // match the file name CreateArchive produces, or every task would start a fresh
             // archive.
-            string archivePath = Path.Combine(archiveOutputPath, archiveName) + ".zip" + ".zip";
+            string archivePath = Path.Combine(archiveOutputPath, archiveName) + ".zip";
             IDictionary<string, string> keyValuePair = this.ObjectToDictionaryConverter.Convert(exchangeTask);
             string entryToZip = this.ConvertDictionaryToString(keyValuePair);
             // The first task creates the archive and every later one is appended, so an archive

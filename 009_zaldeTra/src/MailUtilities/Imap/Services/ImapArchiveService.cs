@@ -19,7 +19,7 @@ namespace zaldeTra.MailUtilities.Imap.Services
 
 		public static void CreateArchiveById(List<UniqueIdWrapper> wrappedUniqueId, ArchiveEntryFormat archiveEntryFormat, string archiveOutputPath, string archiveName)
 		{
-			// Has no extension; the existence check and the append target both add ".zip.zip".
+			// Has no extension; the existence check and the append target both add ".zip".
 			string filePath = Path.Combine(archiveOutputPath, archiveName);
 			// One message per pass: the first creates the archive, and later ones are appended to
 			// it.
@@ -37,14 +37,14 @@ namespace zaldeTra.MailUtilities.Imap.Services
 				{
 					// Appending always uses the KeyValuePair format, whatever format was used to
 					// create the archive.
-					AddEntrysToArchive(mail, filePath + ".zip.zip");
+					AddEntrysToArchive(mail, filePath + ".zip");
 				}
 			}
 		}
 
 		private static bool ArchiveAlreadyExsists(string archivePath)
 		{
-			return File.Exists(archivePath + ".zip.zip");
+			return File.Exists(archivePath + ".zip");
 		}
 
 		private static void AddEntrysToArchive(List<MailWrapper> wrappedMails, string archivePath)

@@ -276,7 +276,7 @@ namespace dnView.Behaviors
         {
             bool isScrolling = false;
 
-            if (CanScroll)
+            if (CanScroll && scrollViewer != null)
             {
                 ScrollDirection? scrollDirection = TryGetScrollingDirection(mousePosition, scrollViewer);
                 switch (scrollDirection)

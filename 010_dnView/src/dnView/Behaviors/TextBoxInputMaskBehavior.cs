@@ -58,6 +58,10 @@ namespace dnView.Behaviors
         {
           fractionLengths = CalculateFractionLengths((char)inputMaskDelimiter);
         }
+        else
+        {
+          fractionLengths = new List<int>();
+        }
       }
     }
 
@@ -194,6 +198,7 @@ namespace dnView.Behaviors
       {
         if (ControlService.IsCaptionTextBoxPasswordTextBox(AssociatedObject))
         {
+          AssociatedObject.PasswordTextChanged -= PasswordTextChanged;
           AssociatedObject.PasswordTextChanged += PasswordTextChanged;
         }
 
@@ -229,6 +234,10 @@ namespace dnView.Behaviors
 
           // TextBox handlers are attached here, not in OnAttached, because the inner TextBox is
           // only available once the control has loaded.
+          AssociatedObject.TextBox.PreviewKeyDown -= TextBox_PreviewKeyDownForDateTime;
+          AssociatedObject.TextBox.PreviewKeyDown -= TextBox_PreviewKeyDown;
+          AssociatedObject.TextBox.SelectionChanged -= TextBox_SelectionChanged;
+          AssociatedObject.TextBox.TextChanged -= TextBox_TextChanged;
           AssociatedObject.TextBox.PreviewKeyDown += TextBox_PreviewKeyDownForDateTime;
           AssociatedObject.TextBox.PreviewKeyDown += TextBox_PreviewKeyDown;
           AssociatedObject.TextBox.SelectionChanged += TextBox_SelectionChanged;
@@ -770,7 +779,9 @@ namespace dnView.Behaviors
       {
         int selectionStart = AssociatedObject.TextBox.SelectionStart;
         int selectionLength = AssociatedObject.TextBox.SelectionLength;
-        string text = AssociatedObject.TextBox.Text;
+        string text = ControlService.IsCaptionTextBoxPasswordTextBox(AssociatedObject)
+          ? AssociatedObject.PasswordText ?? string.Empty
+          : AssociatedObject.TextBox.Text;
         // Pasting goes through the mask the same way typing does. The default paste is always
         // cancelled, so a rejected paste leaves the text unchanged.
         string pasteText = eventArguments.DataObject.GetData(typeof(string)).ToString();

@@ -27,7 +27,14 @@ namespace dnView.Behaviors
 
     public static readonly DependencyProperty EmptyValueProperty = DependencyProperty.Register(nameof(EmptyValue), typeof(string), typeof(TextBoxInputRegExBehaviour));
 
-    public static readonly DependencyProperty InputMaskProperty = DependencyProperty.Register(nameof(InputMask), typeof(string), typeof(TextBoxInputRegExBehaviour), null);
+    public static readonly DependencyProperty InputMaskProperty = DependencyProperty.Register(nameof(InputMask), typeof(string), typeof(TextBoxInputRegExBehaviour), new PropertyMetadata(OnInputMaskChanged));
+
+    private static void OnInputMaskChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+    {
+      var behaviour = (TextBoxInputRegExBehaviour)d;
+      behaviour.SetMaxLength();
+      behaviour.SetRegularExpression();
+    }
 
     public string RegularExpression
     {
@@ -323,11 +330,13 @@ namespace dnView.Behaviors
 
     private void PastingHandler(object sender, DataObjectPastingEventArgs e)
     {
-      // Pasted text must match the pattern and length limit; pastes without text are always
-      // cancelled.
+      // The text after pasting must match the pattern and length limit; pastes without text are
+      // always cancelled.
       if (e.DataObject.GetDataPresent(DataFormats.Text))
       {
-        string text = Convert.ToString(e.DataObject.GetData(DataFormats.Text));
+        string pasted = Convert.ToString(e.DataObject.GetData(DataFormats.Text));
+        int start = this.AssociatedObject.SelectionStart;
+        string text = this.AssociatedObject.Text.Remove(start, this.AssociatedObject.SelectionLength).Insert(start, pasted);
         if (!this.ValidateText(text))
         {
           e.CancelCommand();

@@ -71,14 +71,16 @@ namespace dnView.Behaviors
             if (text.Contains('+'))
             {
               text = text.Replace("+", string.Empty);
-              StringToDate.IncrementAsDate(textBox.Text);
+              text = StringToDate.IncrementAsDate(text);
             }
             else if (text.Contains('-'))
             {
               text = text.Replace("-", string.Empty);
-              StringToDate.DecrementAsDate(textBox.Text);
+              text = StringToDate.DecrementAsDate(text);
             }
-            textBox.CaretIndex -= 1;
+            int caretIndex = textBox.CaretIndex;
+            textBox.Text = text;
+            textBox.CaretIndex = caretIndex - 1;
           }
         }
       }

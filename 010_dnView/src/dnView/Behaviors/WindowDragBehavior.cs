@@ -21,6 +21,7 @@ namespace dnView.Behaviors
     {
       if (sender is UIElement element)
       {
+        element.MouseLeftButtonDown -= MouseLeftButtonDown;
         element.MouseLeftButtonDown += MouseLeftButtonDown;
       }
     }

@@ -22,11 +22,15 @@ namespace dnView.Controls
             // Combine thumb with the content of the popup
             Initialized += (sender, e) =>
             {
-                // A child that is already a Grid is left unchanged, so the thumb is not added to
-                // it.
+                // A child that is already a Grid receives the thumb directly, behind its other
+                // children.
                 if (sender is Popup popup && !IsPopupContentGrid(popup))
                 {
                     CombinePopupContentWithThumb(popup, thumb);
+                }
+                else if (sender is Popup gridPopup)
+                {
+                    ((Grid)gridPopup.Child).Children.Insert(0, thumb);
                 }
             };
 

@@ -34,6 +34,11 @@ namespace dnView.Controls
         public MentionDatePicker()
         {
             DefaultStyleKey = typeof(MentionDatePicker);
+
+            Initialized += MentionDatePicker_Initialized;
+            Loaded += MentionDatePicker_Loaded;
+            PreviewKeyDown += WrapArrowKeyDateSelection;
+            KeyDown += HandleEnterKeyPressedEvent;
         }
 
         private Button _today;
@@ -75,7 +80,7 @@ namespace dnView.Controls
         public static readonly string ShortNovemberName = new DateTime(1, 11, 1).ToString("MMM");
         public static readonly string ShortDecemberName = new DateTime(1, 12, 1).ToString("MMM");
 
-        private List<CalendarDayButton> listCalendarDays;
+        private List<CalendarDayButton> listCalendarDays = new List<CalendarDayButton>();
         private DDretDataTable holidays;
 
         private static readonly DatePeriodSelectionService datePeriodSelection = new DatePeriodSelectionService();
@@ -468,7 +473,7 @@ namespace dnView.Controls
 
                 // Holidays are only known once ReadHolidays has run after startup; the upper bound
                 // is exclusive, so the last displayed day of each month is not checked.
-                if (holidays.elOk)
+                if (holidays != null && holidays.elOk)
                 {
                     for (DateTime date = (DateTime)calendar.DisplayDateStart; date < calendar.DisplayDateEnd; date = date.AddDays(1))
                     {

@@ -62,6 +62,7 @@ namespace dnView.Controls
         /// </summary>
         private void SetRowDefinitions(int rows)
         {
+            RowDefinitions.Clear();
             for (int row = 0; row < rows; ++row)
                 RowDefinitions.Add(new RowDefinition() { Height = new GridLength(1, GridUnitType.Auto) });
         }

@@ -180,16 +180,16 @@ namespace dnView.Controls
         }
 
         /// <summary>
-        /// The search starts only from Items.CurrentItem, which is the first root unless the
-        /// collection view's current position has moved. Rows under other roots are not reached
-        /// from here.
+        /// The search runs through every root in Items and stops at the first node that matches.
         /// </summary>
         private static void OnSelectedRowViewChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             MentionTreeView view = (MentionTreeView)sender;
 
-            if (e.NewValue is DataRowView newselectedRowView && view.Items?.CurrentItem is TreeViewItem currentItem)
-                view.SetSelectedItemFromDataRow(currentItem, newselectedRowView);
+            if (e.NewValue is DataRowView newselectedRowView && view.Items != null)
+                foreach (TreeViewItem currentItem in view.Items.OfType<TreeViewItem>())
+                    if (view.SetSelectedItemFromDataRow(currentItem, newselectedRowView))
+                        break;
         }
 
         private static void OnTreeViewModelControlsPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e) => (sender as MentionTreeView).UpdateViewItems();

@@ -212,7 +212,7 @@ namespace dnView.Controls
                 // binding as a search.
                 if (IsDropDownOpen && !string.IsNullOrWhiteSpace(text) && IsUserTagValid(text))
                 {
-                    SelectUserTagValue(text);
+                    SelectUserTagValue(text.StartsWith("##") ? text.Remove(0, 2) : text.StartsWith("#") ? text.Remove(0, 1) : text);
                 }
                 else
                 {
@@ -252,10 +252,11 @@ namespace dnView.Controls
             {
                 var textBackUp = Text;
                 Text = string.Empty;
+                _isCurrentTextTagValue = false;
 
-                // Single throws unless exactly one tag matches the name with the first character
+                // Single throws unless exactly one tag matches the name with the leading '#' marks
                 // stripped.
-                var tagSource = UserTagSource.Single(x => string.Equals(x.Name, textBackUp.Remove(0, 1), StringComparison.OrdinalIgnoreCase));
+                var tagSource = UserTagSource.Single(x => string.Equals(x.Name, textBackUp.StartsWith("##") ? textBackUp.Remove(0, 2) : textBackUp.StartsWith("#") ? textBackUp.Remove(0, 1) : textBackUp, StringComparison.OrdinalIgnoreCase));
 
                 if (TagValueChangedCommand is not null)
                 {
@@ -377,7 +378,7 @@ namespace dnView.Controls
         {
             if (text.StartsWith("##"))
             {
-                text.Remove(0, 2);
+                text = text.Remove(0, 2);
             }
             else if (text.StartsWith("#"))
             {

@@ -11,8 +11,8 @@ namespace dnView.Converters
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // A null value throws here; a blank number gives 0 with no lookup.
-            var searchValue = value.ToString();
+            // A null or blank number gives 0 with no lookup.
+            var searchValue = value?.ToString();
 
             if (string.IsNullOrWhiteSpace(searchValue)) return 0;
 

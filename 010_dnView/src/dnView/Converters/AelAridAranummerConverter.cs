@@ -11,8 +11,8 @@ namespace dnView.Converters
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // A null value throws; blank input gives an empty string without a lookup.
-            if (string.IsNullOrWhiteSpace(value.ToString())) return string.Empty;
+            // A null or blank value gives an empty string without a lookup.
+            if (string.IsNullOrWhiteSpace(value?.ToString())) return string.Empty;
             
             // Non-numeric text makes Convert.ToInt32 throw, and a failed lookup gives an empty
             // string.

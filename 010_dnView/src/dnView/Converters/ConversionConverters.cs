@@ -268,7 +268,7 @@ namespace dnView.Converters
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             // True is written back as 1 and false as 0.
-            return (bool)value ? 1 : 0;
+            return (bool)value ? (byte)1 : (byte)0;
         }
     }
 }

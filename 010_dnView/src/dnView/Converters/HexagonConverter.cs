@@ -75,10 +75,9 @@ namespace dnView.Converters
                 var xStartDiff = yPos;
                 while (numInhexagonRow > 6)
                 {
-                    // The exact double comparison ends a row once it has added numInhexagonRow
-                    // cells of width hexagonSquare. It depends on repeated addition landing
-                    // exactly on that sum.
-                    if (yPos != xStartDiff + hexagonSquare * numInhexagonRow)
+                    // The comparison ends a row once it has added numInhexagonRow cells of width
+                    // hexagonSquare. Half a cell of slack absorbs rounding from repeated addition.
+                    if (Math.Abs(yPos - xStartDiff) < Math.Abs(hexagonSquare * (numInhexagonRow - 0.5)))
                     {
                         // The brush enumerator is advanced once per cell, so it must yield at
                         // least as many brushes as there are cells.

@@ -32,12 +32,12 @@ namespace dnView.Converters
 
                     returnValue = indicatorMarging;
 
-                    // The right margin grows by one indicator width per level of nesting. For
+                    // The left margin grows by one indicator width per level of nesting. For
                     // example, a width of 12 at depth 2 adds 24.
                     var depth = indicatorWidth * GetDepth(container);
                     if(depth != 0)
                     {
-                        returnValue.Right += depth;
+                        returnValue.Left += depth;
                     }
                 }
             }
@@ -68,7 +68,8 @@ namespace dnView.Converters
 
             while (!(parent is NavigationIconItem) 
                    && !(parent is UserControl)
-                   && !(parent is Window))
+                   && !(parent is Window)
+                   && parent != null)
             {
                 parent = VisualTreeHelper.GetParent(parent);
             }

@@ -33,8 +33,8 @@ namespace dnView.Extensions
             DependencyObject parent = VisualTreeHelper.GetParent(item);
 
             // Walks up the visual tree past container visuals; an item outside any TreeView
-            // reaches a null parent, which makes VisualTreeHelper throw.
-            while ((parent is TreeViewItem || parent is TreeView) == false)
+            // reaches a null parent, which ends the walk.
+            while ((parent is TreeViewItem || parent is TreeView) == false && parent != null)
             {
                 parent = VisualTreeHelper.GetParent(parent);
             }

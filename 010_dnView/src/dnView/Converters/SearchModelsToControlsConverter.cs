@@ -128,8 +128,11 @@ namespace dnView.Converters
                 {
                     searchControl = CreateStockControl(stockModel);
                 }
-                // Unrecognised models leave the control null, and that null is added to the panel.
-                stackPanel.Children.Add(searchControl);
+                // Unrecognised models leave the control null and are skipped.
+                if (searchControl != null)
+                {
+                    stackPanel.Children.Add(searchControl);
+                }
             }
 
             expander.Content = stackPanel;

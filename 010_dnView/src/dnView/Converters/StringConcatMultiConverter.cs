@@ -19,10 +19,11 @@ namespace dnView.Converters
 
       var vSaveString = new StringBuilder();
 
-      // The foreach casts each value to string, so a non-string value throws. Null values are
-      // skipped.
-      foreach ( string vValue in pValues )
+      // The foreach turns each value into a string with the given culture; unset values are
+      // skipped. Null values are skipped.
+      foreach ( object vItem in pValues )
       {
+        string vValue = vItem == DependencyProperty.UnsetValue ? null : System.Convert.ToString(vItem, pCulture);
         if ( string.IsNullOrWhiteSpace(vValue) )
         {
           continue;

@@ -16,7 +16,7 @@ namespace dnView.Converters
     /// Yields the first character as a string. An empty, null or non-string value gives "\0" from
     /// default(char), not an empty string.
     /// </summary>
-    public override object Convert(object pValue, Type pTargetType, object pParameter, CultureInfo pCulture) => (pValue as string).FirstOrDefault().ToString();
+    public override object Convert(object pValue, Type pTargetType, object pParameter, CultureInfo pCulture) => (pValue as string ?? string.Empty).FirstOrDefault().ToString();
       
     #endregion
   }

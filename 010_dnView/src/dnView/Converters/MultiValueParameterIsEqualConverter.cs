@@ -12,11 +12,11 @@ namespace dnView.Converters
     #region IMultiValueConverter Members
 
     /// <summary>
-    /// Compares references, not values, so boxed numbers or distinct equal strings count as
-    /// unequal. The second value is used only when the first is null.
+    /// Compares values, not references, so equal boxed numbers or equal strings count as
+    /// equal. The second value is used only when the first is null.
     /// </summary>
     public override object Convert(object[] pValues, Type pTargetType, object pParameter, CultureInfo pCulture)
-      => pValues[0] == null ? pValues[1] == pParameter : pValues[0] == pParameter;
+      => pValues[0] == null ? Equals(pValues[1], pParameter) : Equals(pValues[0], pParameter);
 
     #endregion
   }

@@ -12,10 +12,10 @@ namespace dnView.Converters
     #region IValueConverter Members
 
     /// <summary>
-    /// Uses reference equality on the boxed objects, so two equal values in different boxes compare
-    /// false.
+    /// Uses value equality on the objects, so two equal values in different boxes compare
+    /// true.
     /// </summary>
-    public override object Convert(object pValue, Type pTargetType, object pParameter, CultureInfo pCulture) => pValue == pParameter;
+    public override object Convert(object pValue, Type pTargetType, object pParameter, CultureInfo pCulture) => Equals(pValue, pParameter);
 
     /// <summary>
     /// ConvertBack is not the inverse of Convert: it returns the inequality of the same two

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Windows;
 using System.Windows.Data;
 
 using dnView.Extensions;
@@ -23,8 +24,9 @@ namespace dnView.Converters
 
     public override object Convert(object[] pValues, Type pTargetType, object pParameter, CultureInfo pCulture)
     {
-      // Parsing uses the current culture. Null counts as 0, and text that is not a number throws.
-      var vCellValue = decimal.Parse(pValues[0]?.ToString() ?? "0");
+      // Parsing uses the current culture. Null, empty text and unset values count as 0, and text that is not a number throws.
+      var vCellText = pValues[0] == DependencyProperty.UnsetValue ? null : pValues[0]?.ToString();
+      var vCellValue = decimal.Parse(string.IsNullOrWhiteSpace(vCellText) ? "0" : vCellText);
       var vCellRightOperator = (string)pValues[1];
       // The optional third value inverts the result.
       var vNegate = pValues.Length > 2  && (bool)pValues[2];

@@ -29,9 +29,15 @@ namespace dnView.Extensions
             if (e.NewValue != null)
             {
                 element.PreviewKeyDown += HandlePreviewKeyDown;
-                // Removing the handler on Unloaded drops the subscription; an element loaded again
-                // without the property changing will no longer react to Enter.
+                // The handler is removed on Unloaded and attached again on Loaded while the property
+                // is still set.
                 element.Unloaded += (sender, b) => element.PreviewKeyDown -= HandlePreviewKeyDown;
+                element.Loaded += (sender, b) =>
+                {
+                    element.PreviewKeyDown -= HandlePreviewKeyDown;
+                    if (GetUpdatePropertySourceWhenEnterPressed(element) != null)
+                        element.PreviewKeyDown += HandlePreviewKeyDown;
+                };
             }
         }
 

@@ -126,9 +126,19 @@ namespace dnView.Services
         {
             if (sender is FrameworkElement control && _accessKeyControls.ContainsKey(control))
             {
+                var accessKey = _accessKeyControls[control];
                 control.RemoveToolTipFromElement();
                 _accessKeyControls.Remove(control);
                 _isAlreadyInAction = false;
+                // The label and Unloaded handler stay on the container, so its entry returns when it loads again.
+                RoutedEventHandler reload = null;
+                reload = (s, args) =>
+                {
+                    control.Loaded -= reload;
+                    if (!_accessKeyControls.ContainsKey(control))
+                        _accessKeyControls.Add(control, accessKey);
+                };
+                control.Loaded += reload;
             }
         }
         private static ToolTip CreateAccessKeyToolTipForTarget(Char accessKey, FrameworkElement element, Boolean isOpen = true)

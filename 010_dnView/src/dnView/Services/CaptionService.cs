@@ -48,7 +48,7 @@ namespace dnView.Services
                     if (control.ControlType == ControlTypeCode.Group)
                     {
                         control.Caption = GetCaptionByColumnName(control.Name, tableName);
-                        foreach (var controlChild in control.Controls.Where(x => String.IsNullOrWhiteSpace(x.Caption) && !String.IsNullOrWhiteSpace(x.Name)))
+                        foreach (var controlChild in control.Controls?.Where(x => String.IsNullOrWhiteSpace(x.Caption) && !String.IsNullOrWhiteSpace(x.Name)) ?? Enumerable.Empty<ControlModel>())
                         {
                             controlChild.Caption = GetCaptionByColumnName(controlChild.Name, tableName);
                         }

@@ -84,7 +84,7 @@ namespace dnView.Services
 		/// </summary>
 		private static CommandCode GetCommandCode(string parameter)
 		{
-			if (Enum.TryParse(parameter.ToUpper(), out CommandCode commandCode))
+			if (Enum.TryParse(parameter.ToUpper(), true, out CommandCode commandCode))
 				return commandCode;
 			else
 				return CommandCode.Unknown;

@@ -120,10 +120,9 @@ namespace dnView.Services
         }
 
         /// <summary>
-        /// A TabIndex of -1 sorts the control first in tab order rather than removing it from
-        /// navigation. IsTabStop is left as it is.
+        /// Clearing IsTabStop removes the control from tab navigation. TabIndex is left as it is.
         /// </summary>
-        internal static void RemoveFromTabNavigation(Control control) => control.TabIndex = -1;
+        internal static void RemoveFromTabNavigation(Control control) => control.IsTabStop = false;
 
         internal static void HandleFrameworkElementIndent(FrameworkElement frameworkElement, int gridColumnIndex)
         {

@@ -64,10 +64,9 @@ namespace dnView.Services
                                                         child.ReferenceTableName,
                                                         child.DefaultValue,
                                                         out pelveRel.DDfeldDef returnedFeldDef));
-                        // Group children are keyed by their name as given. Top-level controls
-                        // below are lowercased, so a mixed-case child name ends up with a
-                        // field-definition key that differs from its lowercased column name.
-                        feldDef.Add(child.Name, returnedFeldDef);
+                        // Group children are keyed by their lowercased name, like the top-level
+                        // controls below, so the key matches the lowercased column name.
+                        feldDef.Add(child.Name.ToLower(), returnedFeldDef);
                     }
 
                     continue;
@@ -290,9 +289,8 @@ namespace dnView.Services
                 {
                     // manually create DataColumnn
                     var col = CreateDataColumn(column.ColumnType, column.Name, column.Name, "", null, out pelveRel.DDfeldDef fieldDef);
-                    // This key keeps the column's original case, while the DataColumn name is
-                    // lowercased.
-                    feldDef.Add(column.Name, fieldDef);
+                    // This key is lowercased to match the DataColumn name.
+                    feldDef.Add(columnName, fieldDef);
                     dt.Columns.Add(col);
                 }
             }

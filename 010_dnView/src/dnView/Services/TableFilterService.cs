@@ -21,11 +21,10 @@ namespace dnView.Services
 
             var sb = new StringBuilder();
 
-            // The free-text search runs only when the text is non-blank. It also needs either no
+            // The free-text search runs only when the text is non-blank. It also needs either
             // stored search columns or at least one column that declares virtual filter columns.
-            // As written, a non-empty stored column list with no virtual columns skips the text
-            // search entirely.
-            if (!String.IsNullOrWhiteSpace(filterText) && (String.IsNullOrWhiteSpace(_columnNames)
+            // Without either of them, the text search is skipped entirely.
+            if (!String.IsNullOrWhiteSpace(filterText) && (!String.IsNullOrWhiteSpace(_columnNames)
                                                            || tableColumns?.Any(x => !String.IsNullOrWhiteSpace(x.VirtualFilterColumns)) == true))
             {
                 string columns = GetConvertedColumnNames(tableColumns);
@@ -287,7 +286,7 @@ namespace dnView.Services
                             columnListConverted.Add(ConvertColumnForSearchExpression(virtualColumn));
                         }
                     }
-                    else if (columnList.Contains(column.Name?.ToLower()))
+                    else if (columnList.Contains(column.Name))
                     {
                         columnListConverted.Add(ConvertColumnForSearchExpression(column.Name, column.ColumnType));
                     }
@@ -425,14 +424,14 @@ namespace dnView.Services
             }
 
             // This runs after the switch, so a boolean column always ends up with the three-state
-            // list. For other columns, a list from the converter parameter replaces whatever the
-            // switch set, including the StringList result, and that replacement has no "no entry"
+            // list. For other columns except StringList ones, a list from the converter parameter
+            // replaces whatever the switch set, and that replacement has no "no entry"
             // item.
             if (tableColumn.Filter.IsFieldFilterBoolean)
             {
                 tableColumn.Filter.StatesList = GetNullableBooleanFilterStatesList();
             }
-            else
+            else if (!tableColumn.Filter.IsFieldFilterStrList)
             {
                 string[] stringList;
                 if (!String.IsNullOrWhiteSpace(tableColumn.ValueConverterName) && !String.IsNullOrWhiteSpace(tableColumn.ValueConverterParameter) &&

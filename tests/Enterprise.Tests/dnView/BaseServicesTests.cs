@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
@@ -75,6 +76,17 @@ namespace Enterprise.Tests.dnView
             Assert.Equal("10;13", string.Join(";", tableModel.GetSelectedRows().Select(row => row["kdnr"].ToString())));
             Assert.Equal(3, TableDataService.GetSelectionColumnCount(tableModel));
             Assert.Throws<InvalidOperationException>(() => TableDataService.GetTableSelectionRows(new DataTable("ohne")).ToList());
+        }
+
+        // As a window does: it reads its section on opening (the first read carries earlier
+        // settings over once) and saves its placement as the only setting, which Get gives back.
+        [Fact]
+        public void A_section_with_a_single_setting_is_read_back()
+        {
+            WindowUserSettingsService.Get(WindowUserSettingsService.Context.Window, "EinzelVm");
+            WindowUserSettingsService.Save(WindowUserSettingsService.Context.Window, "EinzelVm", new Dictionary<string, object> { ["placement"] = "AAEC" });
+
+            Assert.Equal("AAEC", WindowUserSettingsService.Get(WindowUserSettingsService.Context.Window, "EinzelVm")["placement"]);
         }
 
         [Fact]

@@ -107,9 +107,9 @@ namespace dnView.Services
                             // Kompletten Inhalt als Sub-String holen
                             var subStringSettings = allSettings.Substring(startPos + id.Length, lenght);
                             // Because the trailing separator was cut off, a section holding
-                            // exactly one pair has no separator left and returns empty. With two
-                            // pairs the last one is still read.
-                            if (subStringSettings.IndexOf(SettingsSeparator) > -1)
+                            // exactly one pair has no separator left and is read as that one pair.
+                            // With two pairs the last one is still read.
+                            if (!string.IsNullOrEmpty(subStringSettings))
                             {
                                 // Inhalt an SettingsSeparator teilen
                                 var keyValuePairs = subStringSettings.Split(SettingsSeparator);

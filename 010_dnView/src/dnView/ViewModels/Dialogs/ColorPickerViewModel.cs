@@ -161,11 +161,11 @@ namespace dnView.ViewModels.Dialogs
                 B = blue == 256d ? ColorPicker.RgbColor.B : Convert.ToByte(blue)
             };
 
-            // Only RgbColor changes here; Brush and HexaColor in ColorPicker stay as they were
-            // until a brush is handed over again.
+            // RgbColor, Brush and HexaColor in ColorPicker are all taken from the new colour.
             ColorPicker.RgbColor = mainColorValue;
             _isColorSelected = true;
             MainColorPattern = new SolidColorBrush(ColorPicker.RgbColor);
+            GiveColorItemsToColorPickerModel(MainColorPattern);
         }
 
         private void UpdateColorPatterns(object parameter)

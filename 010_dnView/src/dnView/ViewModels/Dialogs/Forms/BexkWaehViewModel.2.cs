@@ -126,14 +126,28 @@ namespace dnView.ViewModels.Dialogs.Forms
                     // makes those nested events skip the reload, so a key change reloads the
                     // currency only once.
                     _silenceMode = true; // set flag to prevent recursion
-                    _uKey = CurrentRow.Field<string>("tukey");
-                    WaehrungGetName(_uKey);
-                    // Rate and unit are passed as zero with no date, so the stored Koukurs and
-                    // Koueinh of the newly chosen currency fill the fields.
-                    FelderValueVorbereiten(true, 0m, 0m, null);
-                    CurrentRowValueeSetzen();
-                    UmrechnungBerechnen();
-                    _silenceMode = false; // release flag
+                    try
+                    {
+                        var vorherigeZeile = _selectedRow;
+                        _uKey = CurrentRow.Field<string>("tukey");
+                        WaehrungGetName(_uKey);
+                        if (_selectedRow == null)
+                        {
+                            _selectedRow = vorherigeZeile;
+                        }
+                        else
+                        {
+                            // Rate and unit are passed as zero with no date, so the stored Koukurs and
+                            // Koueinh of the newly chosen currency fill the fields.
+                            FelderValueVorbereiten(true, 0m, 0m, null);
+                            CurrentRowValueeSetzen();
+                            UmrechnungBerechnen();
+                        }
+                    }
+                    finally
+                    {
+                        _silenceMode = false; // release flag
+                    }
                 }
             }
         }

@@ -25,7 +25,7 @@ namespace dnView.ViewModels.Dialogs.Forms
                 new ControlModel("brmalsdat", ControlTypeCode.DateTime),
                 new ControlModel("brmalsnr", ControlTypeCode.TextBox),
                 new ControlModel("brmabanr", ControlTypeCode.TextBox),
-                new ControlModel("brmasesernr", ControlTypeCode.TextBox, defaultValue: "AB234VF5"),
+                new ControlModel("brmasesernr", ControlTypeCode.TextBox),
                 new ControlModel("brmaarnr", ControlTypeCode.TextBox, isEnabled: true),
             };
 

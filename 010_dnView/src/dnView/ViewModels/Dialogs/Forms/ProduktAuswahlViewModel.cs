@@ -333,7 +333,7 @@ namespace dnView.ViewModels.Dialogs.Forms
                     if (vc.DefaultValue != null)
                     {
                         // Eintrag wie: CBX_E_A (also Gruppen-/Produktkürzel unterteilt von _ auflösen)
-                        var arr = vc.Name.ToLower().Split('_');
+                        var arr = vc.Name.Split('_');
                         CurrentRow[vc.Name] = GetBooleanPresetValue(_productCode, arr[1], arr[2]);
                     }
                     _isChangingElement = false;

@@ -191,10 +191,10 @@ namespace dnView.ViewModels.Dialogs.Forms
                                 // item list and the converter share the same array with "no entry"
                                 // at 0.
                                 string umlager = lagList[umlager_index];
-                                // Selecting the transfer warehouse that is already stored is
+                                // Selecting the edited warehouse itself as its transfer warehouse is
                                 // rejected as invalid input. The client transfer fields below are
                                 // still written, even when the input is invalid.
-                                if (umlager.Trim() == this._selectedRow.GetString("xxcUmLager").Trim())
+                                if (umlager.Trim() == this._selectedRow.GetString("xxcLager").Trim())
                                 {
                                     DialogService.Show(null, $"{_t0010_eingabe_ungueltig} {_tsg_2090}", DialogTypeCode.Inform, this.Window.Title);
                                     valid = false;

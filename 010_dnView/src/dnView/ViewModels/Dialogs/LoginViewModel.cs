@@ -78,6 +78,10 @@ namespace dnView.ViewModels.Dialogs
             {
                 Dialog.Warning = "Bitte füllen sie alle Felder aus!";
             }
+            else
+            {
+                Window.CanClose = true;
+            }
         }
 
         #endregion

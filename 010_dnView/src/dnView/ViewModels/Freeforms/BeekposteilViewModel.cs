@@ -195,8 +195,8 @@ namespace dnView.ViewModels.Freeforms
         }
       }
 
-      // Example: "123.45" with 2 decimals gives 6 - 3 = 3 whole-number digits.
-      Ganzzahlstellen = _gesamtMengeIsInt ? _gesamtMenge.Length : _gesamtMenge.Length - (DezAsInt + 1);
+      // Example: "123.45" gives the whole part 123, so 3 whole-number digits.
+      Ganzzahlstellen = _gesamtMengeIsInt ? _gesamtMenge.Length : decimal.Truncate(Convert.ToDecimal(_gesamtMenge)).ToString().Length;
     }
 
 
@@ -231,8 +231,8 @@ namespace dnView.ViewModels.Freeforms
 
     protected override void ConfirmCommand_Execute(object parameter)
     {
-      // The check compares text, so "5" and "5.00" differ even though the values are equal.
-      if (_verteilt != _gesamtMenge)
+      // The check compares values, so "5" and "5.00" count as equal.
+      if (Convert.ToDecimal(_verteilt) != Convert.ToDecimal(_gesamtMenge))
       {
         Dialog.Message = dnI18n.Properties.Resources._t1943_teilmengensumme_ist_nicht_gleich_menge;
         GetControl(ControlName.Menge1, "Menge_Termin_1", false).IsFocused = true;

@@ -253,7 +253,7 @@ namespace dnView.ViewModels.Freeforms
                                 Dialog.Question = dnI18n.Properties.Resources._ta0001_datenuebertragen;
                                 if (DialogResult == true)
                                 {
-                                    foreach (var row in Table.DataView.Table.AsEnumerable())
+                                    foreach (var row in TableDataService.GetTableSelectionRows(Table.DataView.Table))
                                     {
                                         // Builds the back-office call as a text command for the
                                         // base handler. The document id comes first, then bsbeltyp

@@ -21,6 +21,7 @@ namespace dnView.ViewModels.Freeforms
         private decimal _uDez;
         private DataRow _selectedRow;
         private string _uKey;
+        private string _startKey;
 
         public override void Init(object parameter)
         {
@@ -28,6 +29,7 @@ namespace dnView.ViewModels.Freeforms
             decimal uEinh;
             DateTime? kursDatum;
             _uKey = ParameterService.GetValueFromParamByNumberAsString(parameter, 1);
+            _startKey = _uKey;
             var waehrungSchluesselAendern = ParameterService.GetValueFromParamByNumberAsBoolean(parameter, 4);
             var ubKey2 = ParameterService.GetValueFromParamByNumberAsString(parameter, 5);
             var vKeK = ParameterService.GetValueFromParamByNumberAsString(parameter, 7);
@@ -125,13 +127,13 @@ namespace dnView.ViewModels.Freeforms
         {
             // When another currency must be chosen, confirming with the starting currency is
             // rejected.
-            if (_andereWaehrungWaehlen && CurrentRow.Field<string>("tukey").Trim() == _uKey.Trim())
+            if (_andereWaehrungWaehlen && CurrentRow.Field<string>("tukey").Trim() == _startKey.Trim())
             {
                 DialogService.Show(null,
                     dnI18n.Properties.Resources._t0010_eingabe_ungueltig +
                     "\r\n" + dnI18n.Properties.Resources._tsg_101, DialogTypeCode.Ok);
             }
-            else if (CurrentRow.Field<decimal>("tukurs") <= 0)
+            else if (!(parameter is string && (string)parameter == "RETURNWITHOUTOPEN") && CurrentRow.Field<decimal>("tukurs") <= 0)
             {
                 DialogService.Show(null, dnI18n.Properties.Resources._t0010_eingabe_ungueltig +
                                          "\r\n" + GetControl("tukurs").Caption, DialogTypeCode.Ok);
@@ -226,8 +228,8 @@ namespace dnView.ViewModels.Freeforms
             CurrentRow.SetField("tukey", _uKey);
             if (key2IsEmptyOrEuro)
             {
-                // Outside "DSFINA", the company currency itself gets rate 1 and no lookup. Unit
-                // and decimals then come from FelderValueVorbereiten.
+                // Outside "DSFINA", the company currency itself gets rate 1. Unit and decimals
+                // then come from FelderValueVorbereiten.
                 if (ExeStart.DDdspath._ds_Projekt == "DSFINA" || _uKey != ExeStart.DDve._ve006Waehrungskuerzel)
                 {
                     WaehrungGetName(_uKey);
@@ -238,6 +240,7 @@ namespace dnView.ViewModels.Freeforms
                 }
                 else
                 {
+                    WaehrungGetName(_uKey);
                     CurrentRow.SetField("tukurs", 1.000000m);
                 }
             }

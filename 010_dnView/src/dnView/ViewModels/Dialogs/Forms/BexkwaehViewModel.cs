@@ -29,6 +29,7 @@ namespace dnView.ViewModels.Dialogs.Forms
         private decimal _einheit;
         private string _waehAddtitionalText;
         private string _uKey;
+        private string _startKey;
 
         #endregion property
 
@@ -46,6 +47,7 @@ namespace dnView.ViewModels.Dialogs.Forms
             // Parameter positions 1 to 9 are fixed by the caller; 2, 3, 6 and 9 are read in
             // InitParameters.
             _uKey = ParameterService.GetValueFromParamByNumberAsString(parameter, paramNr: 1);
+            _startKey = _uKey;
             bool kurseFesterBetragKann = ParameterService.GetValueFromParamByNumberAsBoolean(parameter, paramNr: 4);
             string ubKey2 = ParameterService.GetValueFromParamByNumberAsString(parameter, paramNr: 5);
             string ubKey = ParameterService.GetValueFromParamByNumberAsString(parameter, paramNr: 7);
@@ -144,7 +146,7 @@ namespace dnView.ViewModels.Dialogs.Forms
                 {
                     // When another currency must be chosen, keeping the original key is refused
                     // and the dialog stays open.
-                    if (_andereWaehrungWaehlen && CurrentRow.Field<string>("tukey").Trim() == CurrentRow.Field<string>("tukey", DataRowVersion.Original).Trim())
+                    if (_andereWaehrungWaehlen && CurrentRow.Field<string>("tukey").Trim() == _startKey.Trim())
                     {
                         DialogService.Show(null, Resources._tsg_101);
                         return;
@@ -251,7 +253,7 @@ namespace dnView.ViewModels.Dialogs.Forms
         private void InitControls(bool key2IsEmptyOrEuro, decimal uKurs, decimal uEinh)
         {
             // In the euro or empty case, the client's own currency outside DSFINA gets a fixed
-            // rate of 1 without a lookup.
+            // rate of 1.
             if (key2IsEmptyOrEuro)
             {
                 if (ExeStart.DDdspath._ds_Projekt == "DSFINA" || _uKey != ExeStart.DDve._ve006Waehrungskuerzel)
@@ -265,6 +267,7 @@ namespace dnView.ViewModels.Dialogs.Forms
                 }
                 else
                 {
+                    WaehrungGetName(_uKey);
                     _kurs = 1M;
                 }
             }

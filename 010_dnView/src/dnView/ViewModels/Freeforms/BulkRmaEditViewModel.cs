@@ -83,8 +83,8 @@ namespace dnView.ViewModels.Freeforms
                 // comma.
                 if(e.EditedRecordName.ToLower() == "sesernr" && e.ChangedRow.Field<int>("arsernr") == 2)
                 {
-                    // A null serial value throws here.
-                    if (e.ChangedRow.Field<string>(e.EditedRecordName).Contains(','))
+                    // A null serial value counts as missing the second serial.
+                    if (e.ChangedRow.Field<string>(e.EditedRecordName)?.Contains(',') == true)
                     {
                         var splt = e.ChangedRow.Field<string>(e.EditedRecordName).Split(',');
                         // Only the first and last parts are checked. For example, "A1,,B2" passes,

@@ -96,11 +96,11 @@ namespace dnView.ViewModels.Freeforms
             };
 
             // This runs after the table has loaded, so these rights replace any set earlier in
-            // Init. That includes the add right turned off for collective processing.
+            // Init. The add right stays off for collective processing.
             AfterTableIsLoaded = () =>
             {
                 User.IsAllowedToDelete = true;
-                User.IsAllowedToAdd = true;
+                User.IsAllowedToAdd = !lSammelabwicklung;
                 User.CanNew = true;
                 IsDialog = false;
                 User.CanSelect = false;

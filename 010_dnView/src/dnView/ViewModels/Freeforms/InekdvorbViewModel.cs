@@ -219,7 +219,7 @@ namespace dnView.ViewModels.Freeforms
 
                         // A price-list entry alone also leads here, so the copy method is asked
                         // for even without a takeover.
-                        if (lStammaenderung == "X" || lStammaenderung == "-" || pgrAkt_prsatzid != 0)
+                        if (lStammaenderung != "-" && (lStammaenderung == "X" || pgrAkt_prsatzid != 0))
                         {// hole richtige Methode
                             // With this setting the method is fixed to "A" and no input dialog is
                             // shown.
@@ -242,7 +242,7 @@ namespace dnView.ViewModels.Freeforms
                                 }
                             }
                         }
-                        else if (pgrAkt_bpidnr != 0)
+                        else if (lStammaenderung != "-" && pgrAkt_bpidnr != 0)
                         {
                             // nach wem ist der bestellposten schon ausgefallen ausgefallen?
                             lStammaenderung = "D";

@@ -559,8 +559,9 @@ namespace dnView.ViewModels.Freeforms
 								&& x.Field<int>("lpbelid") == i2
 								&& x.Field<int>("lpposnr") == i3
 						select x).SingleOrDefault();
-			if (row1 != null)
-				SelectedRowView = Table.DataView[Table.DataView.Table.Rows.IndexOf(row1)];
+			var view1 = row1 == null ? null : Table.DataView.Cast<DataRowView>().FirstOrDefault(v => v.Row == row1);
+			if (view1 != null)
+				SelectedRowView = view1;
 		}
 
 		private void BelegSperrenBtn_Click()

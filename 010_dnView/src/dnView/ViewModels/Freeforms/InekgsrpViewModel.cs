@@ -245,7 +245,7 @@ namespace dnView.ViewModels.Freeforms
 
                                 if (newCurrentRow != null)
                                 {
-                                    SelectedRowView = Table.DataView[Table.DataView.Table.Rows.IndexOf(newCurrentRow)];
+                                    SelectedRowView = Table.DataView.Cast<DataRowView>().FirstOrDefault(v => v.Row == newCurrentRow) ?? SelectedRowView;
                                 }
                             }
                         }

@@ -131,10 +131,15 @@ namespace dnView.ViewModels.Freeforms
                                     }
                                     break;
                                 case 5:
-                                    // Unlike mode 4, a failure here is not caught, so the
-                                    // exception leaves the method before either COMMIT or ROLLBACK
-                                    // runs.
-                                    System.Diagnostics.Process.Start( "TEL: " + oRow.GetStringEndTrimmed( "lfrmaadr" ) );
+                                    // Unlike mode 4, a failure here rolls the request back.
+                                    try
+                                    {
+                                        System.Diagnostics.Process.Start( "TEL: " + oRow.GetStringEndTrimmed( "lfrmaadr" ) );
+                                    }
+                                    catch( Exception )
+                                    {
+                                        lbRollback = true;
+                                    }
                                     break;
                             }
                             // The row is removed from the view only after a successful commit, so

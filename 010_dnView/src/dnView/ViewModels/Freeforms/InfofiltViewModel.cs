@@ -196,22 +196,22 @@ namespace dnView.ViewModels.Freeforms
                     {
                         if (panel.ControlType == ControlTypeCode.Panel)
                         {
-                            // The panel name ends in its index, so only the last character is
-                            // parsed; for "panel_12" this yields 2, and a failed parse leaves i at
-                            // 0.
-                            _ = Int32.TryParse(panel.Name.Last().ToString(), out int i);
+                            // The panel name ends in its index after the "_", which is parsed;
+                            // a failed parse leaves i at 0.
+                            _ = Int32.TryParse(panel.Name.Substring(panel.Name.LastIndexOf('_') + 1), out int i);
                             // Only panels whose index is not above the number of FilterUser
                             // entries write back; the first panel past that count ends the loop.
-                            // FilterUser is indexed with i directly, not i - 1, while InitFilter
-                            // numbers the panels from 1.
+                            // InitFilter numbers the panels from 1, so FilterUser is indexed with
+                            // i - 1.
                             if (!(FilterUser.Count < i))
                             {
                                 ControlModel von = panel.Controls.First();
-                                FilterUser[i].StandardWert = CurrentRow[von.Name];
+                                FilterUser[i - 1].StandardWert = CurrentRow[von.Name];
                             }
                             else break;
                         }
                     }
+                    SelectedValue = XmlDeSerializer.Serialize(FilterUser);
                     DialogResult = true;
                     Window.CanClose = true;
                 }
@@ -225,7 +225,7 @@ namespace dnView.ViewModels.Freeforms
                 {
                     if (panel.ControlType == ControlTypeCode.Panel)
                     {
-                        _ = Int32.TryParse(panel.Name.Last().ToString(), out int i);
+                        _ = Int32.TryParse(panel.Name.Substring(panel.Name.LastIndexOf('_') + 1), out int i);
                         // A missing filter for this panel index or a constant filter (Konst == 1)
                         // marks where the internal filter panels begin, so the "von/bis" check
                         // stops here and the remaining panels are handled as internal filters.
@@ -249,7 +249,7 @@ namespace dnView.ViewModels.Freeforms
                     int u = 0;
                     // Internal filters are matched by position: the u-th panel from the stop point
                     // belongs to InternFilter key u, and the first missing key ends the check.
-                    foreach (ControlModel panel in ViewControls.Where(x => ViewControls.IndexOf(x) >= ViewControls.IndexOf(lastStoppedControl)))
+                    foreach (ControlModel panel in ViewControls.Where(x => x.ControlType == ControlTypeCode.Panel && ViewControls.IndexOf(x) >= ViewControls.IndexOf(lastStoppedControl)))
                     {
                         if (Global.InternFilter.Value.ContainsKey(u))
                         {
@@ -279,7 +279,7 @@ namespace dnView.ViewModels.Freeforms
                         {
                             // Panel names are 1-based, so i is the zero-based index into Filters;
                             // for "panel_3" i becomes 2.
-                            _ = Int32.TryParse(panel.Name.Last().ToString(), out int itmp);
+                            _ = Int32.TryParse(panel.Name.Substring(panel.Name.LastIndexOf('_') + 1), out int itmp);
                             int i = itmp - 1;
                             EvaluationDataModel.FilterModel filter;
                             // Constant filters and panels past the end of Filters are not written
@@ -349,9 +349,8 @@ namespace dnView.ViewModels.Freeforms
                     // Überstehende Filter bereinigen
                     if (Filters.Count > 12)
                     {
-                        // The Where condition does not depend on x, so when there are more than 12
-                        // filters every filter gets IaId 0 and the removal below empties the list.
-                        foreach (EvaluationDataModel.FilterModel filter in Filters.Where(x => Filters.IndexOf(Filters.Last()) > 11))
+                        // Every filter past the twelfth gets IaId 0 and is removed below.
+                        foreach (EvaluationDataModel.FilterModel filter in Filters.Where(x => Filters.IndexOf(x) > 11))
                         {
                             filter.IaId = 0;
                         }
@@ -369,7 +368,7 @@ namespace dnView.ViewModels.Freeforms
                     if (lastStoppedControl != null && Global.InternFilter.IsValueCreated && Global.InternFilter.Value.Count > 0)
                     {
                         int ite = 0;
-                        foreach (ControlModel panel in ViewControls.Where(x => ViewControls.IndexOf(x) >= ViewControls.IndexOf(lastStoppedControl)))
+                        foreach (ControlModel panel in ViewControls.Where(x => x.ControlType == ControlTypeCode.Panel && ViewControls.IndexOf(x) >= ViewControls.IndexOf(lastStoppedControl)))
                         {
                             if (Global.InternFilter.Value.ContainsKey(ite))
                             {
@@ -481,22 +480,21 @@ namespace dnView.ViewModels.Freeforms
                     // Filter definiert, die von der jeweiligen View geliestert wird
                     foreach (EvaluationDataModel.FilterAusAppModel ma in FilterUser)
                     {
-                        // At most 12 filter panels are created. Each filter adds two controls
-                        // (separator and panel), so this count already stops after 6 filters.
-                        if (controls.Count < 12)
+                        // At most 12 filter panels are created; only panels are counted, since
+                        // each filter adds two controls (separator and panel).
+                        if (controls.Count(x => x.ControlType == ControlTypeCode.Panel) < 12)
                         {
                             caption = ma.Benennung;
                             columnType = GetColumnType(ma.Typ, ma.Dec);
 
                             // From the seventh panel on, the controls go into the right column
                             // (columnIndex 1).
-                            fp = InitControls(controls.Count + 1, caption, "", columnType, controls.Count(x => x.ControlType == ControlTypeCode.Panel) > 5 ? 1 : 0);
+                            fp = InitControls(FilterUser.IndexOf(ma) + 1, caption, "", columnType, controls.Count(x => x.ControlType == ControlTypeCode.Panel) > 5 ? 1 : 0);
                             if (TableFilterAusApp != null && TableFilterAusApp.Rows.Count > 0)
                             {
-                                // Here xFiltId is compared with controls.Count before the new
-                                // panel is added, so the first FilterUser entry is matched against
-                                // 0. Rows with id 0 are never stored in the table.
-                                dr = TableFilterAusApp.AsEnumerable().Where(x => x.Field<int>("xFiltId") == controls.Count).FirstOrDefault();
+                                // Here xFiltId is compared with the 1-based panel position of the
+                                // FilterUser entry. Rows with id 0 are never stored in the table.
+                                dr = TableFilterAusApp.AsEnumerable().Where(x => x.Field<int>("xFiltId") == FilterUser.IndexOf(ma) + 1).FirstOrDefault();
                                 if (dr != null)
                                 {
                                     if (columnType == ControlTypeCode.TextBox)
@@ -505,9 +503,8 @@ namespace dnView.ViewModels.Freeforms
                                     }
                                     else if (columnType == ControlTypeCode.DateBox)
                                     {
-                                        // The column name passed is empty, so this reads no named
-                                        // column.
-                                        RowValues[fp.Von.Name] = DateTime.TryParse(dr.Field<string>(""), out DateTime dt) ? dt : (DateTime?)null;
+                                        // The date is read from the "von" value column.
+                                        RowValues[fp.Von.Name] = DateTime.TryParse(dr.Field<string>("xFiltVal"), out DateTime dt) ? dt : (DateTime?)null;
                                     }
                                 }
                             }
@@ -634,8 +631,8 @@ namespace dnView.ViewModels.Freeforms
                                     }
                                     else if (columnType == ControlTypeCode.DateBox)
                                     {
-                                        RowValues[fp.Von.Name] = DateTime.TryParse(dr.Field<string>(""), out DateTime dt) ? dt : (DateTime?)null;
-                                        RowValues[fp.Bis.Name] = DateTime.TryParse(dr.Field<string>(""), out dt) ? dt : (DateTime?)null;
+                                        RowValues[fp.Von.Name] = DateTime.TryParse(dr.Field<string>("xFiltVal"), out DateTime dt) ? dt : (DateTime?)null;
+                                        RowValues[fp.Bis.Name] = DateTime.TryParse(dr.Field<string>("xFiltBis"), out dt) ? dt : (DateTime?)null;
                                     }
                                 }
                             }
@@ -937,6 +934,7 @@ namespace dnView.ViewModels.Freeforms
                     // Only rows with an id above 0 are kept, so unreadable ids are dropped.
                     if (r.Field<int>("xFiltId") > 0) dt.Rows.Add(r);
                 }
+                TableFilterAusApp = dt;
             }
         }
 
@@ -972,9 +970,8 @@ namespace dnView.ViewModels.Freeforms
                         case ControlTypeCode.DateBox: gueltigBisVon = !CurrentRow.IsFieldEmpty(von.Name) && CurrentRow.IsFieldEmpty(bis.Name) ? false : !CurrentRow.IsFieldEmpty(von.Name, bis.Name)
                                    ? CurrentRow.GetDateTime(bis.Name) >= CurrentRow.GetDateTime(von.Name)
                                    : true; break;
-                        // Text ranges compare only the trimmed lengths, not the alphabetical
-                        // order.
-                        case ControlTypeCode.TextBox: gueltigBisVon = CurrentRow.Field<String>(bis.Name).Trim().Length >= CurrentRow.Field<String>(von.Name).Trim().Length; break;
+                        // Text ranges compare the trimmed texts in alphabetical order.
+                        case ControlTypeCode.TextBox: gueltigBisVon = String.Compare(CurrentRow.Field<String>(bis.Name).Trim(), CurrentRow.Field<String>(von.Name).Trim(), StringComparison.CurrentCulture) >= 0; break;
                     }
                 }
                 if (!gueltigBisVon)

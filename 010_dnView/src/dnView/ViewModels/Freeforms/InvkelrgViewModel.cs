@@ -90,11 +90,11 @@ namespace dnView.ViewModels.Freeforms
                                 row.SetField("xDel", 0);
                             }
                             var ret2 = new DDretBool(false);
-                            // ret2 is not reset per row, so a selected row whose bselrgtyp is not
-                            // 1 takes the result of the last export; it stays false only until the
-                            // first successful export.
+                            // ret2 is reset per row, so a selected row whose bselrgtyp is not
+                            // 1 stays false and is not flagged.
                             foreach (DataRow row in Table.DataView.Table.AsEnumerable().Where(x =>x.Field<int>("xselect") > 0))
                             {
+                                ret2 = new DDretBool(false);
                                 if (row.Field<int>("bselrgtyp") == 1)
                                 {
                                     ret2 = BfService.Emention_Export_Allelio(row.Field<int>("bsbelid"), Window.Id);

@@ -262,10 +262,11 @@ namespace dnView.ViewModels.Freeforms
                     // In display mode the newly picked receipts are merged with the previously
                     // linked ones; DataRowComparer compares column values, so rows present in both
                     // appear once.
-                    var distinctDataTable = _rechlkWE.fGetDataTable().AsEnumerable()
+                    var distinctRows = _rechlkWE.fGetDataTable().AsEnumerable()
                                                         .Union(_rechlkWEAlt.fGetDataTable().AsEnumerable()) // Array->IEnumerable<DataRow>
                                                         .Distinct(DataRowComparer.Default)  // Die Items in den IEnum<GataRow> mit Distinct 
-                                                        .CopyToDataTable();
+                                                        .ToList();
+                    var distinctDataTable = distinctRows.Count > 0 ? distinctRows.CopyToDataTable() : null;
 
                     if (distinctDataTable != null)
                     {

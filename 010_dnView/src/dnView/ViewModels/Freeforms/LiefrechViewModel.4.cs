@@ -115,7 +115,7 @@ namespace dnView.ViewModels.Freeforms
                                 // The check runs only when the invoice header holds a VAT amount.
                                 // The index is taken from brmwstid minus one, so an id of 1
                                 // addresses the first configured rate.
-                                if (_check_berechnung != 0 && wert <= fenvoBex.Global.SteuerSaetzeAusFormular.Value.Count)
+                                if (_check_berechnung != 0 && wert < fenvoBex.Global.SteuerSaetzeAusFormular.Value.Count)
                                 {
                                     // Only one surcharge is added to the net base, chosen in the
                                     // order shipping, packing, insurance, and only when its amount
@@ -168,7 +168,7 @@ namespace dnView.ViewModels.Freeforms
                                 // The guard reuses the header VAT amount read while handling the
                                 // first row, so the second rate is only checked when the first row
                                 // was processed.
-                                if (_check_berechnung != 0 && wert <= fenvoBex.Global.SteuerSaetzeAusFormular.Value.Count)
+                                if (_check_berechnung != 0 && wert < fenvoBex.Global.SteuerSaetzeAusFormular.Value.Count)
                                 {
                                     decimal dTmpNetto = CurrentRow.Field<decimal>("tlrnetto2") + (CurrentRow.Field<decimal>("tlrversend") != 0 && wert == rowRechnung.Field<int>("lrmwstvers") ? CurrentRow.Field<decimal>("tlrversend") :
                                         CurrentRow.Field<decimal>("tlrverpack") + 0.00m != 0 && wert == rowRechnung.Field<int>("lrmwstverp") ? CurrentRow.Field<decimal>("tlrverpack") :

@@ -455,9 +455,9 @@ namespace dnView.ViewModels.Freeforms
                     {
                         if (getLrBelegnr.enCount > 0)
                         {
-                            if (ES.DDve._ve559EkRgGleicheNummerMoeglich)
+                            if (!ES.DDve._ve559EkRgGleicheNummerMoeglich)
                             {
-                                Dialog.Warning = _t0325_kass_beleg_erfasst;
+                                Dialog.Warning = _t1113_belegnummer_bereits_erfasst;
                                 blRet.elOk = false;
                             }
                             else
@@ -544,6 +544,8 @@ namespace dnView.ViewModels.Freeforms
                         LogException(blRet);
                     }
 
+                    // The receipt number is reset whether or not the save started.
+                    _beleg.WeBelNr = 0;
                     if (blRet && ES.DDve._ve1457EinkaufEinBelegEtikettDrucken && DialogService.Show(null,
                             _tf0968_anlagekonten_fehlen_buchen_nicht_moeglich, DialogTypeCode.Yes) == true)
                     {
@@ -558,9 +560,6 @@ namespace dnView.ViewModels.Freeforms
                         CurrentRow["cbrc"] = false;
                     }
 
-                    // The receipt number is reset whether or not the save started. This overwrites
-                    // any value set just above.
-                    _beleg.WeBelNr = 0;
                     // A due date marks the open item for update.
                     if (!CurrentRow.IsFieldEmpty("tlrfaellig"))
                     {

@@ -407,7 +407,7 @@ namespace dnView.ViewModels.Freeforms
                     else
                     {
                         Dialog.Message = dnI18n.Properties.Resources._tsg_119;
-                        CurrentRow["tlrskfaed"] = CurrentRow.Field<DateTime?>("tlrskfaed", DataRowVersion.Original);
+                        CurrentRow["tlrskfaed"] = CurrentRow.Field<DateTime?>("tlrskfaed", DataRowVersion.Original) == null ? (object)DBNull.Value : CurrentRow.Field<DateTime?>("tlrskfaed", DataRowVersion.Original);
                     }
 
                     CurrentRow.AcceptChanges();

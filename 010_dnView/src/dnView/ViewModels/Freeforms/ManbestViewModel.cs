@@ -563,9 +563,9 @@ namespace dnView.ViewModels.Freeforms
 							}
 
 							Table.DataView = ddParamsd.fGetDefaultView();
-							// Reads the decimals from the first row, so the query must return a
-							// row even when enCount is 0.
-							nDez = Table.DataView.Table.Rows[0].Field<int>("ardez");
+							// Reads the decimals from the first row when the query returns one.
+							if (Table.DataView.Table.Rows.Count > 0)
+								nDez = Table.DataView.Table.Rows[0].Field<int>("ardez");
 							GetInputMaske();
 
 							// The location is only validated when it differs from its last
@@ -603,7 +603,8 @@ namespace dnView.ViewModels.Freeforms
 							}
 
 							Table.DataView = ddParamsd.fGetDefaultView();
-							nDez = Table.DataView.Table.Rows[0].Field<int>("ardez");
+							if (Table.DataView.Table.Rows.Count > 0)
+								nDez = Table.DataView.Table.Rows[0].Field<int>("ardez");
 							GetInputMaske();
 							if (LookupRow.Field<string>("kolago11") != LookupRow.Field<string>("kolago11", DataRowVersion.Original))
 							{
@@ -880,10 +881,9 @@ namespace dnView.ViewModels.Freeforms
 						break;
 				}
 
-				// Rejects any result at or below zero, so a change that would leave exactly 0 is
-				// refused even though the message says ">= 0". Example: old 5, input "-" with 5
-				// gives 5 + (-5) = 0, which is refused.
-				if (cAeltTmanbest + nMengeLeer <= 0)
+				// Rejects any result below zero, as the message says ">= 0". Example: old 5,
+				// input "-" with 5 gives 5 + (-5) = 0, which is accepted.
+				if (cAeltTmanbest + nMengeLeer < 0)
 				{
 					DialogService.Show(null, Resources._t0010_eingabe_ungueltig + "\n\n" + Resources._tsg_184 + " (>= 0)", DialogTypeCode.Warning, Window.Title);
 					_bestandValidValues.Add(oTextName, cAeltTmanbest);
@@ -993,7 +993,7 @@ namespace dnView.ViewModels.Freeforms
 						break;
 				}
 
-				if (cAeltTmanbest + nMengeLeer <= 0)
+				if (cAeltTmanbest + nMengeLeer < 0)
 				{
 
 					DialogService.Show(null, Resources._t0010_eingabe_ungueltig + "\n\n" + Resources._tsg_184 + " (>= 0)", DialogTypeCode.Warning, Window.Title);
@@ -1334,9 +1334,9 @@ namespace dnView.ViewModels.Freeforms
 					// the same order.
 					string[] file = new string[] { "mlbestand", "mlbest2", "mlbestwe", "mlresbest", "mlfvorfakt", "mldirbest", "mlrepbest", "mlfehl", "mlonlres" };
 
-					// Count minus one skips the last entry, so the auction quantity is not loaded
-					// from the record or counted in the old sum.
-					int cControlstCount = cControlst.Count() - 1;
+					// Count minus one skips the last entry unless auction stock is enabled, so the
+					// auction quantity is only loaded and counted in the old sum when it is in use.
+					int cControlstCount = DDve._ve1408BestandAuktionen == 1 ? cControlst.Count() : cControlst.Count() - 1;
 					decimal cOldManSumme = 0.000m;
 					string cCheckBox, cOldCheckBox, c2File;
 
@@ -1489,7 +1489,7 @@ namespace dnView.ViewModels.Freeforms
 						else if (cMenge > 0)
 						{
 							IDDRead rk0 = DDFactoryRead.CreateRead("kolago", "", "");
-							string cLagerOrtName1 = rk0.fGetName(LookupRow["kolago1"]).ecString;
+							string cLagerOrtName1 = rk0.fGetName(ckolago).ecString;
 							if(DDve._ve1031EingabeLagerortpruefen && string.IsNullOrWhiteSpace(cLagerOrtName1))
                             {
 								DialogService.Show(null, Resources._t0010_eingabe_ungueltig + " " + cIndex, DialogTypeCode.Warning, Window.Title);
@@ -1536,10 +1536,11 @@ namespace dnView.ViewModels.Freeforms
 				if (dialogResult.HasValue && dialogResult.Value)
 				{
 					DDretBool ckdi = new DDretBool(true, "", "", 0);
-					// The header row is saved first and the detail row second; only the second
-					// result decides whether an error is shown.
+					// The header row is saved first and the detail row only after it succeeded;
+					// the first failing result decides whether an error is shown.
 					ckdi = FreeSelect.fSpeichern("FIRST_ROW", LookupRow);
-					ckdi = FreeSelect.fSpeichern("", CurrentRow);
+					if ((bool)ckdi)
+						ckdi = FreeSelect.fSpeichern("", CurrentRow);
 					// The report table is built before the result is checked and whether or not
 					// the save worked.
 					ReportPrepare();

@@ -155,7 +155,7 @@ namespace dnView.ViewModels.Freeforms
                 {
                     ViewService.ShowTable("tabmeuralstaffel");
                 }
-                else if (cmd == ZusatzUrlaubsstaffelungCommand)
+                else if (cmd == ZusatzUrlaubsstaffelungCommand && CurrentRow != null)
                 {
                     // The staffing table is filtered by the employee key "komemebeanr" of the
                     // current row.

@@ -447,9 +447,8 @@ namespace dnView.ViewModels.Freeforms
                 wvXkennControl.ValueConverter   = new BaseListStringToStringConverter { ListValues = kennungen.ToArray(), ListValuesTabFeld = wvStatusList.ToArray() };
                 wvXkennControl.ListValues       = kennungen;
 
-                // FirstOrDefault throws here if the type list is empty, because Split is called on
-                // a null entry.
-                CurrentRow.SetField("xkenn", kennungen.FirstOrDefault().Split('-').FirstOrDefault()?.Trim() ?? string.Empty);
+                // If the type list is empty, xkenn is set to an empty string.
+                CurrentRow.SetField("xkenn", kennungen.FirstOrDefault()?.Split('-').FirstOrDefault()?.Trim() ?? string.Empty);
                 // Reminder date defaults to today plus the configured lead days, for example 3
                 // lead days on the 10th gives the 13th.
                 CurrentRow.SetField("wvam", DateTime.Today.AddDays(ExeStart.DDwsglob._wsglobwvortage));
@@ -638,7 +637,7 @@ namespace dnView.ViewModels.Freeforms
                 CurrentRow.Field<string>("libeawahl"),
                 CurrentRow.Field<int>("wvbnummer").ToString(),
                 wvEndTime.ToString(),
-                wvStatusTime.ToString(),
+                wvStatusTime ?? string.Empty,
                 BelegTyp + BelegNr,
                 CurrentRow.Field<string>("notizauswahl"),
                 CurrentRow.Field<string>("notiz"),
@@ -693,9 +692,9 @@ namespace dnView.ViewModels.Freeforms
 
             if(LokaleDatenTabelle)
             {
-                // Add throws if the key already exists, so saving twice on the same local table
-                // fails.
-                NotizTabelle.ExtendedProperties.Add("EXTPROP_PARAMETER",param);
+                // The indexer replaces existing parameters, so saving twice on the same local
+                // table passes the current values.
+                NotizTabelle.ExtendedProperties["EXTPROP_PARAMETER"] = param;
             }
 
             return LokaleDatenTabelle

@@ -967,9 +967,9 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
             if (ret)
             {
                 // The selected kind and the customer list go to the insert through the table's
-                // extended properties. Add throws if the key is already present.
+                // extended properties, replaced on a later save.
                 string[] out_fld = { CurrentRow.GetString("xkenn"), KundenListe };
-                CurrentRow.Table.ExtendedProperties.Add("EXTPROP_PARAMETER", out_fld);
+                CurrentRow.Table.ExtendedProperties["EXTPROP_PARAMETER"] = out_fld;
                 ret = FreeSelect.fSpeichern("NEU", CurrentRow);
                 if (!ret)
                     LogException(ret);

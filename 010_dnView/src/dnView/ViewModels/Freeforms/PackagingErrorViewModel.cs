@@ -213,7 +213,7 @@ namespace dnView.ViewModels.Freeforms
 				// Error columns left over from the previous selection are dropped before
 				// BuildViewControls re-adds them. Otherwise the Contains check in AddErrorField
 				// would skip them but the columns would keep stale values.
-				foreach (var name in _virtualInvoiceTable.Columns.Where(x => x.ColumnName.Contains(_columnErrorName)).Select(x => x.ColumnName))
+				foreach (var name in _virtualInvoiceTable.Columns.Where(x => x.ColumnName.Contains(_columnErrorName)).Select(x => x.ColumnName).ToList())
 				{
 					_virtualInvoiceTable.Columns.Remove(name);
 				}
@@ -358,7 +358,19 @@ namespace dnView.ViewModels.Freeforms
 
 				// The panels are rebuilt so that existing dynamic combo boxes pick up the
 				// refreshed list.
-				BuildViewControls(_errorFieldCount);
+				BuildViewControls(0);
+				if (CurrentRow != null)
+				{
+					foreach (DataColumn column in CurrentRow.Table.Columns)
+					{
+						if (column.ColumnName.StartsWith(_columnErrorName))
+						{
+							User.Settings.DetailControls.Add(GetErrorControlModel(int.Parse(column.ColumnName.Substring(_columnErrorName.Length))));
+						}
+					}
+
+					UpdateDetailView();
+				}
 			}
 			else
 			{
@@ -409,8 +421,8 @@ namespace dnView.ViewModels.Freeforms
 		/// </summary>
 		private string GetErrorFormattedString(string recordValue)
 		{
-			// A null recordValue would throw at Trim.
-			return (_packagingErrors?.FirstOrDefault(x => x.Split(new[] { "-" }, StringSplitOptions.RemoveEmptyEntries).First().Trim() == recordValue.Trim())) ?? recordValue;
+			// A null recordValue matches no entry and is returned as it is.
+			return (_packagingErrors?.FirstOrDefault(x => x.Split(new[] { "-" }, StringSplitOptions.RemoveEmptyEntries).First().Trim() == recordValue?.Trim())) ?? recordValue;
 		}
 
 		private IEnumerable<string> GetErrorList(bool withEmpty = false)

@@ -423,12 +423,11 @@ namespace dnView.ViewModels.Freeforms
       {
 
         // Only rows with the same avpidnr as the current row are counted. For an edited row the
-        // index test is always true, so the stored version of the same row is counted too.
+        // stored version of the same row is left out.
         if (!CurrentRow.IsFieldEmpty("avpstandvk"))
         {
           var ekDataRows = Table.DataView.Table.AsEnumerable().Where(x => x.Field<int>("avpidnr") == CurrentRow.Field<int>("avpidnr")
-          && !x.IsFieldEmpty("avpstandvk") && (_isNew ? Table.DataView.Table.Rows.IndexOf(SelectedRowView.Row)
-          != SelectedRowIndex : true));
+          && !x.IsFieldEmpty("avpstandvk") && (_isNew || x != SelectedRowView?.Row));
 
           if (ekDataRows != null && ekDataRows.Count() > 0)
           {
@@ -443,8 +442,7 @@ namespace dnView.ViewModels.Freeforms
           // Built even when the purchase default is not set; it is used only if CurrentRow has
           // avpstandek set.
           var ekDataRows = Table.DataView.Table.AsEnumerable().Where(x=> x.Field<int>("avpidnr") == CurrentRow.Field<int>("avpidnr")
-          && !x.IsFieldEmpty("avpstandek") && (_isNew ? Table.DataView.Table.Rows.IndexOf(SelectedRowView.Row) 
-          != SelectedRowIndex : true)).ToList();
+          && !x.IsFieldEmpty("avpstandek") && (_isNew || x != SelectedRowView?.Row)).ToList();
 
           if (!CurrentRow.IsFieldEmpty("avpstandek"))
           {

@@ -326,12 +326,12 @@ namespace dnView.ViewModels.Freeforms
             FillList();
 
             // The name is checked before the value, so at most one message is shown per confirm.
-            // The value is required even when deleting, although checking "delete" clears it.
+            // The value is required unless deleting, since checking "delete" clears it.
             if (String.IsNullOrWhiteSpace(list[0].ToString()))
             {
                 Dialog.Message = "Kein Merkmal angegeben!";
             }
-            else if (String.IsNullOrWhiteSpace(list[1].ToString()))
+            else if (!(bool)list[5] && String.IsNullOrWhiteSpace(list[1].ToString()))
             {
                 Dialog.Message = "Keinen Wert angegeben!";
 

@@ -218,7 +218,7 @@ namespace dnView.ViewModels.Freeforms
                         case "tdolfbeleg":
                             SuchenBelegValueChanged(false);
                             break;
-                        case "cbarkey":
+                        case "cbArkey":
                             AelTypValueChanged();
                             break;
                         case "cbkatwahl":
@@ -507,15 +507,14 @@ namespace dnView.ViewModels.Freeforms
                 }
                 else
                 {
-                    // This looks up the lower-cased type inside the two-letter string "RG".
-                    // Because the type is lowered first, an upper-case "R" or "G" gives -1, and
-                    // only an empty type gives 0. On -1 the combo falls back to index 0 and the
-                    // number field keeps its earlier value.
-                    var li = "RG".IndexOf(_rowDokument.GetStringTrimmedInUpperCase("dolrbelegtyp").ToLower());
+                    // This looks up the upper-cased type inside the two-letter string "RG".
+                    // "R" gives 0 and "G" gives 1, and an empty type also gives 0. On -1 the
+                    // combo falls back to index 0 and the number field keeps its earlier value.
+                    var li = "RG".IndexOf(_rowDokument.GetStringTrimmedInUpperCase("dolrbelegtyp"));
                     CurrentRow["cblrbelegTyp"] = li >= 0 ? li : 0;
                     if (!(li < 0))
                     {
-                        CurrentRow["tdoLrBelegNr"] = _rowDokument.GetString("dolrbelegtyp");
+                        CurrentRow["tdoLrBelegNr"] = _rowDokument.GetString("dolrbelegnr");
                     }
                 }
                 if (getDD)
@@ -843,9 +842,9 @@ namespace dnView.ViewModels.Freeforms
                     // Wenn die RG oder GS gewählt wurde
                     if (returnValue && tag.GetInt("tnummerlf") > 0 && !string.IsNullOrWhiteSpace(tag.GetString("tdolrbelegnr")))
                     {
-                        // `Substring(0, n)` with combo index 0 gives an empty type and index 1
-                        // gives "R". Any index above 2 throws.
-                        var btnTyp = "RG".Substring(0, tag.GetInt("cblrbelegTyp"));
+                        // `Substring(n, 1)` with combo index 0 gives "R" and index 1 gives "G".
+                        // Any index other than 0 or 1 throws.
+                        var btnTyp = "RG".Substring(tag.GetInt("cblrbelegTyp"), 1);
                         var ret = FreeSelect.fSelect("RGS", tag.GetString("tdolrbelegnr"), btnTyp);
                         if (ret.elOk && ret.fGetTopOne() is DataRow rowResult)
                         {
@@ -1023,6 +1022,11 @@ namespace dnView.ViewModels.Freeforms
                                 {
                                     Dokuments.RemoveAll(x => x.Name == dok.Name);
                                 }
+                                if (Dokuments.Count == 0)
+                                {
+                                    _cloneTabel = CurrentRow.Table.Clone();
+                                    _cloneTabel.ImportRow(CurrentRow);
+                                }
                                 foreach (var row in delRows)
                                 {
                                     Table.DataView.Table.Rows.Remove(row);
@@ -1047,9 +1051,8 @@ namespace dnView.ViewModels.Freeforms
 
                         if (Dokuments.Count == 0)
                         {
-                            // `_cloneTabel` is filled either by the single-document delete above
-                            // or by `EditMode`. If several selected rows are removed and
-                            // `EditMode` was never run, it can still be null here.
+                            // `_cloneTabel` is filled by the delete branches above before the
+                            // last document is removed, or by `EditMode`.
                             CurrentRow = _cloneTabel.Rows[0];
                             CurrentRow.AcceptChanges();
                             CurrentRow.SetField("tmaname", "");
@@ -1414,11 +1417,10 @@ namespace dnView.ViewModels.Freeforms
                         {
                             try
                             {
-                                // The file is first stored as its text content, Base64 encoded.
-                                // For image extensions it is then replaced by the raw bytes,
-                                // Base64 encoded. A storage path of "" marks a record whose file
-                                // is kept in the database.
-                                varVollSuch = $"dodocval = '{System.IO.File.ReadAllText(dok.File).EncodeStringToBase64()}'";
+                                // The file is stored as its raw bytes, Base64 encoded. For image
+                                // extensions the raw bytes are read again the same way. A storage
+                                // path of "" marks a record whose file is kept in the database.
+                                varVollSuch = $"dodocval = '{Convert.ToBase64String(File.ReadAllBytes(dok.File))}'";
 
                                 List<string> imageExtentsion = new List<string>{ ".JPG", ".JPE", ".BMP", ".GIF", ".PNG", };
                                 // `dok.Ext` already holds an extension such as ".jpg", so
@@ -1452,9 +1454,8 @@ namespace dnView.ViewModels.Freeforms
                         // folder is kept.
                         if (!_rowDokument.IsFieldEmpty("dodatei") && CurrentRow.GetStringAllTrimmed("tmaname") == _rowDokument.GetStringAllTrimmed("dodatei") && _rowDokument.GetStringTrimmedInUpperCase("dopfad") != _dokPfad.Trim().ToUpper())
                         {
-                            // The stored folder and file name are joined without a separator, so
-                            // the stored folder must end with a separator.
-                            string srcFile = _rowDokument.GetStringAllTrimmed("dopfad") + _rowDokument.GetStringAllTrimmed("dodatei");
+                            // The stored folder and file name are joined as a path.
+                            string srcFile = Path.Combine(_rowDokument.GetStringAllTrimmed("dopfad"), _rowDokument.GetStringAllTrimmed("dodatei"));
                             if (File.Exists(srcFile))
                             {
                                 var ret = DialogService.Show(null, $"{Resources._t1094_1_datei} {_rowDokument.GetStringAllTrimmed("dodatei")} {Resources._t1094_2_verschieben}\r\r{Resources._t1094_3_quelle} {_rowDokument.GetStringAllTrimmed("dopfad")}\r\r{Resources._t1094_4_ziel} {_dokPfad.Trim()}", DialogTypeCode.Offer, Window.Title);
@@ -1627,14 +1628,14 @@ namespace dnView.ViewModels.Freeforms
                                         }
                                         else if (File.Exists(destFile))
                                         {
-                                            // The file that is deleted is named by the current
-                                            // row's file name, not by `dok.File`.
-                                            exception = DeleteFile(CurrentRow.GetString("tmaname"));
+                                            // The source file is deleted after the copy.
+                                            exception = DeleteFile(dok.File);
                                             if (!string.IsNullOrWhiteSpace(exception))
                                             {
                                                 DialogService.Show(null, exception, DialogTypeCode.Warning, Window.Title);
                                             }
                                             cpath = dok.Dok_Pfad;
+                                            dok.Name = store_dok_Name;
                                             EditRow = true;
                                             CurrentRow.SetField("tmaname", dok.Name);
                                             EditRow = false;
@@ -1839,11 +1840,9 @@ namespace dnView.ViewModels.Freeforms
                 // `Dokuments` and the table rows are matched by position. Every add or remove must
                 // change both lists in the same order, or the wrong file is opened or changed.
                 var doc = Dokuments[Table.DataView.Table.Rows.IndexOf(SelectedRowView.Row)];
-                // The folder and the name are joined by plain concatenation; `Path.Combine` with a
-                // single part adds no separator. The stored folders therefore need to end with a
-                // backslash for the file to be found. Display uses the original folder if one is
-                // set; edit always uses the category folder.
-                string cpath = Anzeigen ? Path.Combine(new string[] { (string.IsNullOrWhiteSpace(doc.Path) ? doc.Dok_Pfad : doc.Path) + doc.Name }) : Path.Combine(new string[] { doc.Dok_Pfad + doc.Name });
+                // The folder and the name are joined with `Path.Combine`. Display uses the
+                // original folder if one is set; edit always uses the category folder.
+                string cpath = Anzeigen ? Path.Combine(new string[] { (string.IsNullOrWhiteSpace(doc.Path) ? doc.Dok_Pfad : doc.Path), doc.Name }) : Path.Combine(new string[] { doc.Dok_Pfad, doc.Name });
                 if (File.Exists(cpath))
                 {
                     BfService.Datei_Anzeigen(cpath, true, "", Window.Title);
@@ -1934,7 +1933,10 @@ namespace dnView.ViewModels.Freeforms
                             Dokuments.Clear();
                         }
 
-                        SetDisablingStateFooter(string.IsNullOrWhiteSpace(tdossuch), "btnSpeichern");
+                        if (modus == Modus._stMod2_Neu || modus == Modus._stMod5_NeuUndRaus)
+                        {
+                            SetDisablingStateFooter(string.IsNullOrWhiteSpace(tdossuch), "btnSpeichern");
+                        }
 
                         CurrentRow.SetField("tdosuchen", tdossuch == ".txt" || tdossuch == ".doc" || tdossuch == ".xls");
                     }

@@ -87,11 +87,10 @@ namespace dnView.ViewModels.Freeforms
                 if (DialogResult == true)
                 {
 
-                    // The key checked and overwritten is "Tbname", while the key added is
-                    // "Tabname".
-                    if (Table.DataView.Table.ExtendedProperties.Contains("Tbname"))
+                    // The area name is stored under "Tabname", overwritten on later saves.
+                    if (Table.DataView.Table.ExtendedProperties.Contains("Tabname"))
                     {
-                        Table.DataView.Table.ExtendedProperties["Tbname"] = LookupRow.Field<string>("cb_SA");
+                        Table.DataView.Table.ExtendedProperties["Tabname"] = LookupRow.Field<string>("cb_SA");
                     }
                     else
                     {
@@ -102,9 +101,10 @@ namespace dnView.ViewModels.Freeforms
                     if (!(bool)result)
                     {
                         LogException(result);
+                        return;
                     }
 
-                    // The flag is cleared even when saving failed and was only logged.
+                    // The flag is cleared only after a successful save.
                     _valueChanged = false;
                 }
             }

@@ -296,9 +296,9 @@ namespace dnView.ViewModels.Freeforms
             bool hasRow = Table.DataView != null && Table.DataView.Table.Rows.Count > 0;
             bool isMenueBereich = LookupRow.Field<int>("cb_menus") > 0;
 
-            // Add, edit and delete need both a chosen area (index > 0) and at least one loaded
-            // row. An empty area therefore cannot get its first entry through the add permission.
-            User.IsAllowedToAdd = isMenueBereich & hasRow;
+            // Edit and delete need both a chosen area (index > 0) and at least one loaded
+            // row. Add needs only a chosen area, so an empty area can get its first entry.
+            User.IsAllowedToAdd = isMenueBereich;
             User.IsAllowedToDelete = isMenueBereich & hasRow;
             User.IsAllowedToEdit = isMenueBereich & hasRow;
 

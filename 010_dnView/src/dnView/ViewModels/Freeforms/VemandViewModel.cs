@@ -238,6 +238,10 @@ namespace dnView.ViewModels.Freeforms
                   {
                     ret.elOk = true;
                   }
+                  else
+                  {
+                    ret.elOk = false;
+                  }
                 }
               }
             }
@@ -394,7 +398,7 @@ namespace dnView.ViewModels.Freeforms
       else if (SelectedRowView.Row.Field<string>(nameof(VemandModel.xxcData)) == "7" && columnName == _spaltexxnLVSLager)
       {
         //wenn von nein->ja wird geprüft
-        if (SelectedRowView.Row.GetBool(_spaltexxnLVSLager))
+        if (!SelectedRowView.Row.GetBool(_spaltexxnLVSLager))
         {
           var retBestand = FreeSelect.fSelect("MENGE", lager, manKeyMandantDEMzugeordnetwird.ToString());
           if (retBestand.elOk)

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows;
 
 namespace dnView.ViewModels.Freeforms
@@ -125,7 +126,7 @@ namespace dnView.ViewModels.Freeforms
                     // Single quotes are doubled so the text stays one RowFilter string literal;
                     // the expression matches rows whose katext followed by kakat ends with the
                     // text.
-                    _kategorieFilter = " katext + kakat Like '%" + filterText.Replace("'", "''") + "'";
+                    _kategorieFilter = " katext + kakat Like '%" + Regex.Replace(filterText, @"[\[\]\*%]", "[$0]").Replace("'", "''") + "'";
                 }
                 // After the text filter is rebuilt, the combined filter is applied through the
                 // checkbox path.

@@ -175,11 +175,11 @@ namespace dnView.ViewModels.Freeforms
             if (SelectedRowView != null)
             {
                 // The selected row is imported into a copy of the table so it can be changed
-                // without touching the original. The new row is taken from the copy's rows at
-                // SelectedRowIndex.
+                // without touching the original. The new row is taken as the last row of the
+                // copy.
                 DataTable dataTable = Table.DataView.Table.Copy();
                 dataTable.ImportRow(SelectedRowView.Row);
-                DataRow row = dataTable.Rows[SelectedRowIndex];
+                DataRow row = dataTable.Rows[dataTable.Rows.Count - 1];
                 row.SetField("state", "insert");
                 // xsatzid 0 together with "insert" makes the copy a new record instead of pointing
                 // at the source row.
@@ -196,20 +196,20 @@ namespace dnView.ViewModels.Freeforms
         private void Table_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
             //Sobald Column im Columsnliste und übargbene Column in der Liste vorhanden ist, setzen SetField auf State auf "Update" nur wenn nicht "Insert " ist und wert vorher ungleich wert nachher ist
-            if (UpdatePossible(e.Column.ColumnName) && Table.Columns.AsEnumerable().Any(x => x.Name == e.Column.ColumnName))
+            if (UpdatePossible(e.Row, e.Column.ColumnName) && Table.Columns.AsEnumerable().Any(x => x.Name == e.Column.ColumnName))
             {
-                // The state is set on the row at SelectedRowIndex, which is the row the grid is
+                // The state is set on the row whose column changed, which is the row the grid is
                 // currently editing.
-                Table.DataView.Table.Rows[SelectedRowIndex].SetField("state", "update");
+                e.Row.SetField("state", "update");
             }
         }
 
-        private bool UpdatePossible(string colname)
+        private bool UpdatePossible(DataRow row, string colname)
         {
             // A row is marked "update" only once, never when it is in "insert", and only when the
             // value differs from the Original version. The values are compared as boxed objects
             // with ==.
-            bool ret = Table.DataView.Count > 0 && Table.DataView.Table.Rows[SelectedRowIndex].Field<string>("state") != "update" && Table.DataView.Table.Rows[SelectedRowIndex].Field<string>("state") != "insert" && !(Table.DataView.Table.Rows[SelectedRowIndex][colname] == Table.DataView.Table.Rows[SelectedRowIndex][colname, DataRowVersion.Original]);
+            bool ret = Table.DataView.Count > 0 && row.Field<string>("state") != "update" && row.Field<string>("state") != "insert" && !(row[colname] == row[colname, DataRowVersion.Original]);
             return ret;
         }
 

@@ -13,6 +13,7 @@ using pelveRel;
 using pelveRel.DDFactory;
 using fenvoBex;
 using System.Text;
+using System.Globalization;
 using dnI18n.Properties;
 using ExeStart;
 
@@ -27,6 +28,7 @@ namespace dnView.ViewModels.Freeforms
         private static Dictionary<int, string> _wvorlage = new Dictionary<int, string>();
         private bool converterIsDifiniert = false;
         private DictionaryValueConverter converter;
+        private DataTable _editTable;
 
         private Action<DataColumnChangeEventArgs> AfterDataColumnIsChanged { get; set; }
         #endregion
@@ -133,7 +135,7 @@ namespace dnView.ViewModels.Freeforms
             // "14:30" turns red at 14:30 on day D. With wvum empty it turns red from midnight of
             // day D. Rows whose wvam is an invalid date never get this style.
             Table.SetStyle(ContentStyleCode.AlertRed, oRow => !pelveRel.Extensions.IsInvalidDateTime(oRow.Field<DateTime>("wvam")) &&
-                                                              (!string.IsNullOrWhiteSpace(oRow.Field<string>("wvum")) ? oRow.Field<DateTime>("wvam").Add(TimeSpan.Parse(oRow.Field<string>("wvum"))) : oRow.Field<DateTime>("wvam")) <= DateTime.Now);
+                                                              (!string.IsNullOrWhiteSpace(oRow.Field<string>("wvum")) ? oRow.Field<DateTime>("wvam").Add(TimeSpan.ParseExact(oRow.Field<string>("wvum").Trim(), new[] { "hhmm", @"hh\:mm", @"h\:mm" }, CultureInfo.InvariantCulture)) : oRow.Field<DateTime>("wvam")) <= DateTime.Now);
 
             // A second, independent overdue rule uses the due date wvfaellig alone. A null or
             // invalid due date never marks the row.
@@ -316,6 +318,7 @@ namespace dnView.ViewModels.Freeforms
                         DDretBool xSave = FreeSelect.fSpeichern("", showResult.ToString());
                         if (xSave)
                         {
+                            int.TryParse(showResult.ToString(), out _vertreter);
                             DDretString xBearb = DDFactoryRead.CreateRead("kobea").fGetName(showResult);
                             if (xBearb.elOk)
                             {
@@ -619,14 +622,14 @@ namespace dnView.ViewModels.Freeforms
                     bool? dialogResult = DialogService.Show(null, Resources._t0007_aenderungen_verwerfen + "\r\n", DialogTypeCode.Question);
                     if (dialogResult == true)
                     {
-                        CurrentRow = _selectedRowView?.Row;
                         ReadingMode();
+                        CurrentRow = _selectedRowView != null ? TableDataService.CreateCopy(_selectedRowView.Row, Table.DataView.Table) : null;
                     }
                 }
                 else
                 {
-                    CurrentRow = _selectedRowView?.Row;
                     ReadingMode();
+                    CurrentRow = _selectedRowView != null ? TableDataService.CreateCopy(_selectedRowView.Row, Table.DataView.Table) : null;
                 }
             }
             else
@@ -671,12 +674,22 @@ namespace dnView.ViewModels.Freeforms
                 // The handler is attached after AcceptChanges, so that call raises no change
                 // events.
                 if (AfterDataColumnIsChanged != null)
-                    CurrentRow.Table.ColumnChanged += DataColumnChanged;
+                {
+                    if (_editTable != null)
+                        _editTable.ColumnChanged -= DataColumnChanged;
+                    _editTable = CurrentRow.Table;
+                    _editTable.ColumnChanged += DataColumnChanged;
+                }
             }
         }
 
         private void ReadingMode()
         {
+            if (_editTable != null)
+            {
+                _editTable.ColumnChanged -= DataColumnChanged;
+                _editTable = null;
+            }
             User.CanSave = false;
             User.CanFilter = true;
             User.CanConfirm = true;

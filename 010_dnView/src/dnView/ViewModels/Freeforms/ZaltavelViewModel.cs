@@ -14,13 +14,13 @@ namespace dnView.ViewModels.Freeforms
     class ZaltavelViewModel : BaseFreeFormViewModel
     {
         /// <summary>
-        /// Static, so a second open form overwrites these values for every open instance; they are
+        /// Kept per instance, so each open form keeps its own values; they are
         /// read again at save time.
         /// </summary>
-        static string belTyp;
-        static int belNr;
-        static int kundenNr;
-        static int vartNr;
+        string belTyp;
+        int belNr;
+        int kundenNr;
+        int vartNr;
         public override void Init(object parameter)
         {
             Window.Id = "Zaltavel";
@@ -53,8 +53,8 @@ namespace dnView.ViewModels.Freeforms
             // Runs only after the row exists, since the default shipping type and the focus need
             // CurrentRow and the controls.
             AfterTableIsLoaded = () =>{
-                // A negative shipping type from the caller is shown as 0, but SaveCommand_Execute
-                // still sends the raw negative vartNr.
+                // A negative shipping type from the caller is shown as 0, and SaveCommand_Execute
+                // sends the shipping type shown in the combobox.
                 if(vartNr<0)
                     CurrentRow.SetField<int>("bsvartnr", 0);
                 else 
@@ -111,7 +111,7 @@ namespace dnView.ViewModels.Freeforms
         {
             // Decimals go out through ToString() in the current culture, so the decimal separator
             // depends on the machine.
-            DDretBool b = FreeSelect.fSpeichern("", new string[] { belTyp, belNr.ToString(), kundenNr.ToString(), vartNr.ToString(), 
+            DDretBool b = FreeSelect.fSpeichern("", new string[] { belTyp, belNr.ToString(), kundenNr.ToString(), CurrentRow.GetInt("bsvartnr").ToString(), 
                                                 CurrentRow.Field<string>("udpaketnr"), CurrentRow.Field<decimal>("udgewicht").ToString(), 
                                                 CurrentRow.Field<decimal>("udgeb").ToString(), CurrentRow.Field<string>("udcontent"), CurrentRow.Field<string>("spediteur")});
             // Closing is allowed only on a successful save; on failure the form stays open with

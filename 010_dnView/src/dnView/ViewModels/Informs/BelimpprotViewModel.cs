@@ -85,7 +85,7 @@ namespace dnView.ViewModels.Informs
 
                     // This cast assumes the "pedinhalt" column holds a string, so a non-string
                     // value fails here. Null or whitespace content saves nothing.
-                    var file = (string)SelectedRowView["pedinhalt"];
+                    var file = SelectedRowView.Row.Field<string>("pedinhalt");
 
                     if (!string.IsNullOrWhiteSpace(file))
                     {

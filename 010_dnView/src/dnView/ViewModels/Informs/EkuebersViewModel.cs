@@ -171,9 +171,9 @@ namespace dnView.ViewModels.Informs
                 // The two lists are each joined with ", " and then joined to each other with a
                 // literal ", ". If both lists are empty, this still leaves ", " in the string.
                 string code = "VFPFUNC: bf.drucken_liste('" +
-                               Window.Id + "'), " +
+                               Window.Id + "', '', '" +
                                string.Join(", ", allProduddDetail.Select(x => $"{x.Key} {x.Value}")) + ", " +
-                               string.Join(", ", allGroupItems.Select(x => $"{x.Key}{(string.IsNullOrWhiteSpace(x.Value) ? string.Empty : $" {x.Value}")}")) + ")";
+                               string.Join(", ", allGroupItems.Select(x => $"{x.Key}{(string.IsNullOrWhiteSpace(x.Value) ? string.Empty : $" {x.Value}")}")) + "')";
 
                 // The print code replaces the parameter, so the base call below runs the report
                 // instead of handling "#PRINT#".

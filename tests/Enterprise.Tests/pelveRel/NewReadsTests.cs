@@ -176,6 +176,18 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void ProcessingLogOfADocumentAndOfNone()
+        {
+            Init();
+            var belnr = Neu();
+            Sql("INSERT INTO prbel (prbid, prbmankey, prbprotnr, prbbelnr, prbbeltyp, prbart) VALUES (@p0, @p1, 0, @p2, 'B', 'VK')", Neu(), DDman.nAktiverMandant, belnr);
+
+            // inprbel hands on the kind and the document as its first term, or nothing when opened without a document.
+            Assert.Equal(new[] { belnr.ToString() }, Zeilen(DDFactoryReadSelect.CreateReadSelect("inprbel").fSelectRows($"VK B{belnr}", ""), "prbbelnr"));
+            Assert.Empty(Zeilen(DDFactoryReadSelect.CreateReadSelect("inprbel").fSelectRows("", ""), "prbbelnr"));
+        }
+
+        [Fact]
         public void StockMovementsOfAnItemShowTheirQuantities()
         {
             Init();

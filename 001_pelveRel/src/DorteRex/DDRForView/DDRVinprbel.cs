@@ -27,7 +27,7 @@ namespace pelveRel.DorteRex.DDRForView
 			// Padding to three characters makes Truncate(2) give the document kind, and the
 			// remainder from position 2 the document.
 			string cBelTyp, cInForm = fGetParameterValue<string> (1).PadRight (3);
-			string cBelart = cInForm.Truncate (2), cBeleg = cInForm.TrimAll ().Substring (2);
+			string cBelart = cInForm.Truncate (2), cBeleg = cInForm.TrimAll ().PadRight (2).Substring (2);
 
 			int nBelNr = cBeleg.GetBelNr ();
 			cBelTyp = cBeleg.GetBelTyp ();

@@ -20,11 +20,11 @@ namespace dnView.ViewModels.Informs
             Window.Id = "inprbel";
             var cCaption = ParameterService.GetFirstValueFromParamAsString(parameter);
 
-            // An empty or whitespace-only parameter is replaced by a fixed caption, so the title
-            // and filter are never blank.
+            // An empty or whitespace-only parameter is replaced by an empty caption, so the title
+            // and filter never name an unrelated document.
             if (string.IsNullOrWhiteSpace(cCaption))
             {
-               cCaption = "VK B1992048";
+               cCaption = string.Empty;
             }
 
             Window.Title = dnI18n.Properties.Resources._twtinprbel + " - " + cCaption;

@@ -107,7 +107,8 @@ namespace dnView.ViewModels.Informs
                 if (Table.DataView != null && Table.DataView.Table.ExtendedProperties.Contains("SendungsInformationen"))
                     _infoRow = (System.Data.DataRow)Table.DataView.Table.ExtendedProperties["SendungsInformationen"];
                 // GetInfoModels reads _infoRow without a null check.
-                FooterInfoBox = GetInfoModels();
+                if (_infoRow != null)
+                    FooterInfoBox = GetInfoModels();
             };
         }
 
@@ -193,8 +194,10 @@ namespace dnView.ViewModels.Informs
         #region Packetliste
         private void Tf_PacketListe()
         {
+            // Nothing is opened without an info row; the caller only ensures a row is selected.
+            if (_infoRow == null)
+                return;
             WindowService.SetFocusToFoxPro();
-            // Reads _infoRow without a null check; the caller only ensures a row is selected.
             ButtonCommand_Execute(string.Format("form: sammpaen 'V', {0}, {1}", _infoRow.GetString("Packliste_BelTyp"), _infoRow.GetInt("Packliste_BelNr")));
         }
         #endregion

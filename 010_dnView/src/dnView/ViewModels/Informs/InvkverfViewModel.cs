@@ -118,7 +118,7 @@ internal class InvkverfViewModel : BaseInformViewModel
             return;
         }
 
-        if (parameter is "btnUebernehmen")
+        if (parameter is "uebernehmen")
         {
             // This cast requires ZusatzWert to hold a boxed DateTime, unlike the header, which
             // tolerates any parseable text.

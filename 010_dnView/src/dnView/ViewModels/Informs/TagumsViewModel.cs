@@ -28,7 +28,7 @@ namespace dnView.ViewModels.Informs
 
             Table.FilterValue = ParameterService.GetValueFromParamByNumberAsString(parameter, 1);
 
-            ValidateUserCanAccessTagums(Table.FilterValue);
+            ValidateUserCanAccessTagums(string.IsNullOrWhiteSpace(Table.FilterValue) ? abbreviationGrossProfit : Table.FilterValue);
 
             var xml = ParameterService.GetValueFromParamByNumberAsString(parameter, 3);
             Table.FilterValueList.Add(xml);
@@ -37,8 +37,8 @@ namespace dnView.ViewModels.Informs
             // editor filter; consumers read these by position.
             Table.FilterValueList.Add(XmlContainsProjectElement(xml) ? "xmlContainsProjectElement" : "xmlDoesNotContainProjectElement");
 
-            // The default is applied after the access check, so an empty first parameter is
-            // checked against the non-gross-profit right rather than the gross-profit one.
+            // The default is applied after the access check, which already checks an empty first
+            // parameter against the gross-profit right.
             if (string.IsNullOrWhiteSpace(Table.FilterValue))
             {
                 Table.FilterValue = abbreviationGrossProfit;

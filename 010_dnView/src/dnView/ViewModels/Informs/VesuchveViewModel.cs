@@ -200,8 +200,9 @@ namespace dnView.ViewModels.Informs
                 switch (command)
                 {
                     case _AnzeigenCommand:
-                        // The selected row is used directly. With no row selected this throws.
-                        ShowVeForm(SelectedRowView.Row.Field<string>(TableColumnNames.Menu), SelectedRowView.Row.Field<string>(TableColumnNames.Pagename), SelectedRowView.Row.Field<string>(TableColumnNames.Presettings), SelectedRowView.Row.Field<string>(TableColumnNames.VeID));
+                        // The selected row is used directly. With no row selected nothing happens.
+                        if (SelectedRowView != null)
+                            ShowVeForm(SelectedRowView.Row.Field<string>(TableColumnNames.Menu), SelectedRowView.Row.Field<string>(TableColumnNames.Pagename), SelectedRowView.Row.Field<string>(TableColumnNames.Presettings), SelectedRowView.Row.Field<string>(TableColumnNames.VeID));
                         break;
                     default:
                         base.ButtonCommand_Execute(parameter);

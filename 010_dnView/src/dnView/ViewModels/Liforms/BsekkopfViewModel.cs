@@ -937,6 +937,9 @@ namespace dnView.ViewModels.Liforms
 
                 //nach Row suchen
                 base.LookupCommand_Execute(null);
+                LookupRow.SetField("belLok", false);
+                LookupRow.SetField("belegID", 0);
+                LookupRow.SetField("vonVo", "");
 
                 //prüfung ob das ok ist
                 bool myOk = Table.DataView.Table.Rows[0].Field<bool>("elOk");

@@ -305,9 +305,8 @@ namespace dnView.ViewModels.Liforms
         {
             if (!LookupRow.Table.Columns.Contains("beaCaption")) LookupRow.Table.Columns.Add("beaCaption", typeof(string));
             ControlModel clickableControl = GetControl("tBeakz", "Panel1", true);
-            // The closure captures the variable clickableControl. It is reassigned at line 266, so
-            // when the extra-dates branch runs, a click on the staff caption acts on the date
-            // control.
+            // The closure captures the variable clickableControl, which is not reassigned, so a
+            // click on the staff caption always acts on the staff control.
             clickableControl.CaptionClickAction = () => 
             {
                 clickableControl.Caption = GetCaption(clickableControl.Caption);
@@ -317,11 +316,11 @@ namespace dnView.ViewModels.Liforms
             if (fenvoBex.Global.ExtraVerkaufTermine.Value)
             {
                 if (!LookupRow.Table.Columns.Contains("terminCaption")) LookupRow.Table.Columns.Add("terminCaption", typeof(string));
-                clickableControl = GetControl("cb_DatumT", "Panel9", true);
-                clickableControl.CaptionClickAction = () =>
+                ControlModel terminControl = GetControl("cb_DatumT", "Panel9", true);
+                terminControl.CaptionClickAction = () =>
                 {
-                    clickableControl.Caption = GetCaption(clickableControl.Caption, true);
-                    LookupRow.SetField<string>("terminCaption", clickableControl.Caption);
+                    terminControl.Caption = GetCaption(terminControl.Caption, true);
+                    LookupRow.SetField<string>("terminCaption", terminControl.Caption);
                 };
             }
         }
@@ -1215,6 +1214,8 @@ namespace dnView.ViewModels.Liforms
         /// </summary>
         private void GetBelegAnzeigeArt()
         {
+            SucheNichtLehr = false;
+            BelegTyp = string.Empty;
             int tbelegnr = 0;
             bool bellok = false;
             string tbelegtyp = "";
@@ -1228,15 +1229,15 @@ namespace dnView.ViewModels.Liforms
                 {
                     // For "R42", BelegTyp becomes "R" and tbelegtyp becomes "R4".
                     BelegTyp = tbelegtyp.Substring(0, 1);
-                    tbelegtyp = tbelegtyp.Substring(0, 2);
+                    tbelegtyp = tbelegtyp.Substring(0, Math.Min(2, tbelegtyp.Length));
                 }
             }
             else
             {
                 tbelegnr = LookupRow.Field<int>("tbelegnr");
             }
-            // BelegTyp is not cleared at the start of this method, so a type found in an earlier
-            // search still counts here.
+            // BelegTyp is cleared at the start of this method, so only a type found in this
+            // search counts here.
             if (!string.IsNullOrWhiteSpace(BelegTyp))
                  bellok = true;    
             else if (LookupRow.GetBool("cb_Beleg"))
@@ -1439,6 +1440,8 @@ namespace dnView.ViewModels.Liforms
                 // This call replaces Table.DataView with the reply, so the row must be read before
                 // it, at line 1277.
                 base.LookupCommand_Execute(null);
+                LookupRow["belLok"] = DBNull.Value;
+                LookupRow["belegID"] = DBNull.Value;
 
                 bool elOk = Table.DataView.Table.Rows[0].Field<bool>("elOk");
 

@@ -105,7 +105,7 @@ namespace dnView.ViewModels
             // checks runs this block first.
             if(parameter is BaseSuformViewModel suformSearchViewModel)
             {
-                SmartSearch = suformSearchViewModel.User.Settings.SmartSearch;
+                SmartSearch = suformSearchViewModel.User.Settings?.SmartSearch;
                 DefaultSmartSearch = suformSearchViewModel.SmartSearch;
                 AvailableSearchFields = GetFieldSelectors(suformSearchViewModel.GetAllTextSearchFields);
 
@@ -249,7 +249,7 @@ namespace dnView.ViewModels
             foreach ((string field, string caption) in selector())
             {
                 var fieldSelector = new SearchFieldSelector() { FieldName = field, Caption = caption };
-                if (SmartSearch.SearchFieldNames.Any(x => x == field))
+                if (SmartSearch?.SearchFieldNames?.Any(x => x == field) == true)
                 {
                     fieldSelector.IsSelected = true;
                 }
@@ -349,7 +349,7 @@ namespace dnView.ViewModels
                 // If there is no import method, or it returns null or an empty list, the columns
                 // are left unchanged and the no-data message is shown.
                 var presetResult = _prestFromFoxProMethod?.Invoke();
-                if (presetResult != null && presetResult.Any())
+                if (presetResult != null && presetResult.Any() && User.Settings.TableColumns != null)
                 {
                     foreach (var column in User.Settings.TableColumns)
                     {

@@ -67,9 +67,9 @@ namespace dnView.ViewModels.Suforms
     					// pass.
     					var countGrp = GroupMarker != GroupState.Article && !Table.DataView.Table.Columns.Contains("xInfoAusw") ?
 	    						selRows.Count(grp => { var str = grp.Field<string>("argruppe").Trim(); return str == "G" || str == "Z"; }) : 0;
-			    		// Since countGrp > 0 already means at least one row is selected, any
-			    		// selected group blocks the selection, even a single one.
-			    		if (countGrp > 0 && selRows.Count() > 0)
+			    		// Two or more selected groups block the selection; a single group
+			    		// alone is allowed.
+			    		if (countGrp > 1 && selRows.Count() > 1)
 			    		{
 							Dialog.Warning = $"{dnI18n.Properties.Resources._t1051_mehrfache_auswahl_von_gruppen}{System.Environment.NewLine}{System.Environment.NewLine}{Window.Title}";
 			    			User.CanSelect = false;

@@ -111,8 +111,8 @@ namespace dnView.ViewModels.Suforms
                             new("xname", "", default, HorizontalAlignment.Stretch, true, "", "", true, "", "", true,
                                 mentionSomeColumnNames: "adname2 + adname3 + adname1",
                                 func: row => row.GetFormattedAdressNames(false)),
-                            new("adstrasse", func:row => row.Field<string>("adstrasse")!.TrimEnd() + " " +
-                                                  row.Field<string>("adhausnr")!.TrimEnd()),
+                            new("adstrasse", func:row => row.Field<string>("adstrasse")?.TrimEnd() + " " +
+                                                  row.Field<string>("adhausnr")?.TrimEnd()),
                             InitXOrt(),
                         }
                     }

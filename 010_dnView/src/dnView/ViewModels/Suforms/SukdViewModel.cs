@@ -127,8 +127,8 @@ namespace dnView.ViewModels.Suforms
                         Bank + IBan, new List<TableColumnModel>
                         {
                             new TableColumnModel("adstrasse", "", ControlTypeCode.TextBox,
-                                                 xformatter: r => $"{r.Field<string>("adstrasse").TrimEnd()} "+
-                                                                  $"{r.Field<string>("adhausnr").TrimEnd()}"),
+                                                 xformatter: r => $"{r.Field<string>("adstrasse")?.TrimEnd()} "+
+                                                                  $"{r.Field<string>("adhausnr")?.TrimEnd()}"),
                             AddressOr(),
                             new TableColumnModel("abkonto", "", ControlTypeCode.TextBox),
                             new TableColumnModel("abiban", "", ControlTypeCode.TextBox)
@@ -139,8 +139,8 @@ namespace dnView.ViewModels.Suforms
                         Default, new List<TableColumnModel>
                         {
                             new TableColumnModel("adstrasse", "", ControlTypeCode.TextBox,
-                                                 xformatter: r => $"{r.Field<string>("adstrasse").TrimEnd()} " +
-                                                                  $"{r.Field<string>("adhausnr").TrimEnd()}"),
+                                                 xformatter: r => $"{r.Field<string>("adstrasse")?.TrimEnd()} " +
+                                                                  $"{r.Field<string>("adhausnr")?.TrimEnd()}"),
                             AddressOr()
                         }
                     },

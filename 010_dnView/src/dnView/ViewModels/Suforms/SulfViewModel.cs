@@ -66,7 +66,7 @@ namespace dnView.ViewModels.Suforms
                 {
                     new TableColumnModel("lfnummer"),
                     new TableColumnModel("xname", "", 0, HorizontalAlignment.Stretch, true, "", "", true, "", "", true, true, true, false, false, false, false, "adname2 + adname3 + adname1", row => row.GetFormattedAdressNames(false)),
-                    new TableColumnModel("adstrasse", "", 0, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", row => $"{row.Field<string>("adstrasse").TrimEnd()} {row.Field<string>("adhausnr").TrimEnd()}"),
+                    new TableColumnModel("adstrasse", "", 0, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", row => $"{row.Field<string>("adstrasse")?.TrimEnd()} {row.Field<string>("adhausnr")?.TrimEnd()}"),
                     vk()
                 });
 

@@ -54,8 +54,8 @@ namespace dnView.ViewModels.Tables
             if (parameter is string && (parameter as string) == _staffelnCommand)
             {
                 // Requires no pending unsaved changes and a current row with a key, because the
-                // editor works on the stored row; CurrentRow is read without a null check.
-                if (User.CanSave == false && !string.IsNullOrWhiteSpace(CurrentRow.Field<string>("ksbstaffkey")))
+                // editor works on the stored row; nothing happens when no row is selected.
+                if (User.CanSave == false && CurrentRow != null && !string.IsNullOrWhiteSpace(CurrentRow.Field<string>("ksbstaffkey")))
                 {
                     // Opens the scale table for this key and description before the scale data is
                     // read through the matching read object.

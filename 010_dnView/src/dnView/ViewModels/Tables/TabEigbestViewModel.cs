@@ -301,15 +301,15 @@ namespace dnView.ViewModels.Tables
             // The serial number is editable only for a new posting outside collective processing,
             // or during a search.
             this.User.Settings.DetailControls.SingleOrDefault(x => x.Name == "ebseriennr").IsDisabled = (lSammelabwicklung || _xSTATUS != "N") && _xSTATUS != "S";
-            this.User.Settings.DetailControls.SingleOrDefault(x => x.Name == "ebnotizen").IsDisabled = !"NA".Contains(_xSTATUS);
+            this.User.Settings.DetailControls.SingleOrDefault(x => x.Name == "ebnotizen").IsDisabled = !(_xSTATUS != "" && "NA".Contains(_xSTATUS));
             // The purchase price can be changed in states N, L and A, but never for articles of
             // type "L".
-            this.User.Settings.DetailControls.SingleOrDefault(x => x.Name == "ebekpreis").IsDisabled = !("NLA".Contains(_xSTATUS) && CurrentRow["artyp"].ToString() != "L");
+            this.User.Settings.DetailControls.SingleOrDefault(x => x.Name == "ebekpreis").IsDisabled = !(_xSTATUS != "" && "NLA".Contains(_xSTATUS) && CurrentRow["artyp"].ToString() != "L");
             // The storage location rule only applies when stock is booked per location and the
             // article type is not "L"; otherwise kolago1 keeps its previous enabled state.
             if (lLagerortEingabeErforderlich && CurrentRow["artyp"].ToString() != "L")
             {
-                this.User.Settings.DetailControls.SingleOrDefault(x => x.Name == "kolago1").IsDisabled = !"NL".Contains(_xSTATUS);
+                this.User.Settings.DetailControls.SingleOrDefault(x => x.Name == "kolago1").IsDisabled = !(_xSTATUS != "" && "NL".Contains(_xSTATUS));
             }
 
         }
@@ -378,9 +378,9 @@ namespace dnView.ViewModels.Tables
                         nSelectedRow = Convert.ToInt32(this.Table.DataView.ToTable().Rows[0]["ebsatzid"]);
                         DataRow ret = this.Table.DataView.Table.AsEnumerable().First(x => x.Field<int>("ebsatzid") == nSelectedRow);
                         this.Table.DataView.RowFilter = null;
-                        // Selection uses the row's index in the table as its index in the view,
-                        // which holds only while the view shows all rows in table order.
-                        this.SelectedRowView = this.Table.DataView[this.Table.DataView.Table.Rows.IndexOf(ret)];
+                        // Selection uses the view entry that wraps the found row, whatever the
+                        // view's sort order.
+                        this.SelectedRowView = this.Table.DataView.Cast<DataRowView>().First(x => x.Row == ret);
                     }
                     else
                     {

@@ -260,7 +260,7 @@ namespace dnView.ViewModels.Tables
                                 var modifiedRow = TableDataService.CreateCopy(row);
 
                                 // Nur die Änderungen übernehmen
-                                var changedColumnNames = rowResult.Table.Columns.Where(x => !x.ColumnName.StartsWith("btnenb_") && rowResult.Field<bool>("btnEnb_" + x.ColumnName)).Select(x => x.ColumnName);
+                                var changedColumnNames = rowResult.Table.Columns.Where(x => !x.ColumnName.StartsWith("btnenb_", StringComparison.OrdinalIgnoreCase) && rowResult.Field<bool>("btnEnb_" + x.ColumnName)).Select(x => x.ColumnName);
                                 foreach (var columnName in changedColumnNames)
                                 {
                                     modifiedRow[columnName] = rowResult[columnName];

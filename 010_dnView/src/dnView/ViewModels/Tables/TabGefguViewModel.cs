@@ -22,8 +22,8 @@ namespace dnView.ViewModels.Tables {
                 Columns = new List<TableColumnModel> {
                     new TableColumnModel("kogunnumm", ""),
                     new TableColumnModel("kogununter", ""),
-                    new TableColumnModel("kogbub1", "", default, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", (DataRow row) => row.Field<string>("kogbub1").Split(new[] { Environment.NewLine }, StringSplitOptions.None).FirstOrDefault()),
-                    new TableColumnModel("kogbub2", "", default, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", (DataRow row) => row.Field<string>("kogbub2").Split(new[] { Environment.NewLine }, StringSplitOptions.None).FirstOrDefault())
+                    new TableColumnModel("kogbub1", "", default, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", (DataRow row) => row.Field<string>("kogbub1")?.Split(new[] { Environment.NewLine }, StringSplitOptions.None).FirstOrDefault()),
+                    new TableColumnModel("kogbub2", "", default, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", (DataRow row) => row.Field<string>("kogbub2")?.Split(new[] { Environment.NewLine }, StringSplitOptions.None).FirstOrDefault())
                 }
             };
             // The edit form also holds kogbub3, kogbub4 and kogverpgru, which have no list column.

@@ -158,6 +158,20 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal("JA", Assert.Single(codes.fGetDataTable().AsEnumerable()).Field<string>("kuxmkz").Trim());
         }
 
+        [Fact]
+        public void WorkTimeProfileFormReadsARowWithAnEmptyDayAsZeroHours()
+        {
+            string profil = "Profil " + NeueNummer();
+            // Saturday left empty (NULL), as a new profile row or a cleared day leaves it.
+            Sql("INSERT INTO komearbprofil (komezapbez, komezapmomax, komezapdimax, komezapmimax, komezapdomax, komezapfrmax, komezapsamax, komezapsomax) VALUES (@p0, 8, 8, 8, 8, 8, NULL, 0)", profil);
+
+            var rows = DDFactoryRead.CreateRead("komearbprofil").fSelectAll();
+
+            Assert.True(rows.elOk, rows.ecMessage);
+            var row = Assert.Single(rows.fGetDataTable().AsEnumerable(), r => r.Field<string>("komezapbez").Trim() == profil);
+            Assert.StartsWith(40.00m.ToString() + " ", row.Field<string>("xwochenarbeitszeit"));
+        }
+
         // 2. A table form's save
 
         [Fact]

@@ -114,16 +114,16 @@ namespace dnView.ViewModels.Tables
         private static string CalculateWochenarbeitsZeit(DataRow row)
         {
             // Adds the seven daily maximums from Monday to Sunday and rounds to two places, e.g.
-            // 8.5 × 5 + 0 + 0 = 42.50, followed by the hours unit. Any DBNull field makes
-            // Field<decimal> throw.
+            // 8.5 × 5 + 0 + 0 = 42.50, followed by the hours unit. Any DBNull field counts
+            // as 0.
             var test = Math.Round(
-                    row.Field<decimal>("komezapmomax") +
-                    row.Field<decimal>("komezapdimax") +
-                    row.Field<decimal>("komezapmimax") +
-                    row.Field<decimal>("komezapdomax") +
-                    row.Field<decimal>("komezapfrmax") +
-                    row.Field<decimal>("komezapsamax") +
-                    row.Field<decimal>("komezapsomax"), 2).ToString();
+                    (row.Field<decimal?>("komezapmomax") ?? 0m) +
+                    (row.Field<decimal?>("komezapdimax") ?? 0m) +
+                    (row.Field<decimal?>("komezapmimax") ?? 0m) +
+                    (row.Field<decimal?>("komezapdomax") ?? 0m) +
+                    (row.Field<decimal?>("komezapfrmax") ?? 0m) +
+                    (row.Field<decimal?>("komezapsamax") ?? 0m) +
+                    (row.Field<decimal?>("komezapsomax") ?? 0m), 2).ToString();
             return test + " " + Resources._tsg_1284;
         }
 

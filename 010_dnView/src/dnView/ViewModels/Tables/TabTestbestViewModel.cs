@@ -69,7 +69,6 @@ namespace dnView.ViewModels.Tables
                 Table.Columns.Add(new TableColumnModel("arben"));
             }
             Table.Columns.Add(new TableColumnModel("xArtypAranummer"));
-            Table.Columns.Add(new TableColumnModel("arben"));
             Table.Columns.Add(new TableColumnModel("tbmenge"));
             Table.Columns.Add(new TableColumnModel("tbdatum", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, "DateTimeToShortDateTimeStringConverter"));
             Table.Columns.Add(new TableColumnModel("tbrdatum", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, "DateTimeToShortDateTimeStringConverter"));

@@ -17,6 +17,7 @@ namespace dnView.ViewModels.Tables
     /// </summary>
     internal sealed class TabVevkprunViewModel : BaseTabViewModel
     {
+        private bool _rundenAktiv;
         /// <summary>
         /// Builds the rounding-rule screen for table "vepprun": one block per price kind with mode,
         /// direction, decimal places and amount, each field suffixed a, e, l or g.
@@ -143,20 +144,30 @@ namespace dnView.ViewModels.Tables
                     , controlType  : ControlTypeCode.ddTextbox)
             };
 
-            // Only a change to a mode column (auart*) sets up its block again. Edits to direction,
-            // decimals or amount do not trigger this.
+            // A change to a mode (auart*), decimals (audez*) or amount (auzahl*) column sets up its
+            // block again. Edits to direction do not trigger this.
             AfterDataColumnIsChanged = e =>
             {
                 // Without a current row there is no row to read or write, so the change is
                 // ignored.
-                if (CurrentRow != null)
+                if (CurrentRow != null && !_rundenAktiv)
                 {
                     if (e.Column.ColumnName == "auarta"
                      || e.Column.ColumnName == "auarte"
                      || e.Column.ColumnName == "auartl"
-                     || e.Column.ColumnName == "auartg")
+                     || e.Column.ColumnName == "auartg"
+                     || e.Column.ColumnName.StartsWith("auzahl")
+                     || e.Column.ColumnName.StartsWith("audez"))
                     {
-                        RundenRefresh(CurrentRow, e.Column.ColumnName);
+                        _rundenAktiv = true;
+                        try
+                        {
+                            RundenRefresh(CurrentRow, "auart" + e.Column.ColumnName.Last());
+                        }
+                        finally
+                        {
+                            _rundenAktiv = false;
+                        }
                     }
                 }
             };

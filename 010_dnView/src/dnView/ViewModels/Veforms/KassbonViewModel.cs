@@ -359,6 +359,10 @@ namespace dnView.ViewModels.Veforms
                     useCase = veModel.Value.Equals(veModel.BackupValue);
                 }
 
+                // After a successful save the saved value, not the loaded one, is the baseline.
+                if (_savedValues.TryGetValue(veModel.Name, out object savedValue))
+                    useCase = (veModel.Value is null or false ? 0 : veModel.Value is true ? 1 : veModel.Value).Equals(savedValue);
+
                 // _idsToSave holds only the fields whose current value differs from the loaded
                 // value. The first change adds an entry, and returning to the loaded value removes
                 // it again.
@@ -385,6 +389,11 @@ namespace dnView.ViewModels.Veforms
         /// Keyed by control name, so each field has at most one pending entry.
         /// </summary>
         private readonly Dictionary<string, object> _idsToSave = new();
+
+        /// <summary>
+        /// Values last saved successfully, in the same form as _idsToSave, keyed by control name.
+        /// </summary>
+        private readonly Dictionary<string, object> _savedValues = new();
 
         private void InitKassbonRow()
         {
@@ -470,6 +479,8 @@ namespace dnView.ViewModels.Veforms
                 {
                     // Pending changes are cleared only after a successful save. On failure they
                     // are kept, so a retry sends the same set.
+                    foreach (KeyValuePair<string, object> saved in _idsToSave)
+                        _savedValues[saved.Key] = saved.Value;
                     _idsToSave.Clear();
                 }
             }

@@ -624,10 +624,10 @@ namespace dnView.ViewModels.Veforms
             var mask = target.Value.ToString() ?? string.Empty;
             var aktiveMasken = mask.Select(c => c.ToString()).ToList();
             // Each character of the value of preset 2018 is one form flag, and index 0 or 1 is the
-            // checkbox that changed. A non-null value writes "1" and null writes "0", so "00" with
+            // checkbox that changed. A checked value writes "1" and any other value writes "0", so "00" with
             // index 1 checked becomes "01". The stored string must already hold at least index + 1
             // characters.
-            aktiveMasken[control] = changedValue is not null ? "1" : "0";
+            aktiveMasken[control] = changedValue is true ? "1" : "0";
             target.Value = string.Join("", aktiveMasken);
         }
 

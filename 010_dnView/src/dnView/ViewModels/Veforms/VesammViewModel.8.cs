@@ -105,9 +105,9 @@ namespace dnView.ViewModels.Veforms
                 }
             }
 
-            // The cast throws if control 598 holds a null or a non-int value. Below 1, option 599
-            // is cleared and locked.
-            if ((int)FindVeModel(598).Value < 1)
+            // Control 598 is converted to a number, so true counts as 1 and null as 0. Below 1,
+            // option 599 is cleared and locked.
+            if (Convert.ToInt32(FindVeModel(598).Value) < 1)
             {
                 var zuordnungTrotzScan = FindVeModel(599);
                 zuordnungTrotzScan.Value = false;
@@ -588,10 +588,10 @@ namespace dnView.ViewModels.Veforms
 
 
         /// <summary>
-        /// Unlike UpdateTageValue, this writes Value.ToString() directly, so a new checkbox tag
-        /// gets "True" or "False" and a null value throws.
+        /// Checkboxes are written as "0" or "1" like in UpdateTageValue; other controls write
+        /// Value.ToString() directly, so a null value throws.
         /// </summary>
-        private void AddTagWithValueToXml(VEControlModel veModel, XDocument dokument) => dokument.Root.Add(new XElement(veModel.Name) { Value = veModel.Value.ToString() });
+        private void AddTagWithValueToXml(VEControlModel veModel, XDocument dokument) => dokument.Root.Add(new XElement(veModel.Name) { Value = veModel.ControlType == ControlTypeCode.CheckBox ? (veModel.Value is null or false ? 0.ToString() : 1.ToString()) : veModel.Value.ToString() });
 
         private void UpdateTageValue(VEControlModel veModel, XDocument dokument)
         {

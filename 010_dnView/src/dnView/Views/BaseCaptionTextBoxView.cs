@@ -104,9 +104,10 @@ namespace dnView.Views
                 string text = (string)GetValue(TextProperty);
                 // A rule is added only when Text is driven by a Binding; a literal or unbound Text
                 // gets no validation.
-                if (GetValue(IsValidationEnabledProperty) is bool && (bool)GetValue(IsValidationEnabledProperty) && BindingService.GetBinding(this, TextProperty) is Binding bind)
+                if (GetValue(IsValidationEnabledProperty) is bool && (bool)GetValue(IsValidationEnabledProperty) && BindingService.GetBinding(this, TextProperty) is Binding bind && !ReferenceEquals(bind, validatedBinding))
                 {
                     BindingService.AddValidationRule(bind, DataType);
+                    validatedBinding = bind;
                 }
                 // This is an exact type comparison, so classes derived from CaptionTextBoxView
                 // skip the mask and password handling.
@@ -116,6 +117,7 @@ namespace dnView.Views
                     // relay, mask or password handling is set up.
                     if (FindName("TextBox") is TextBox tb)
                     {
+                        tb.TextChanged -= TextChangedEvent;
                         tb.TextChanged += TextChangedEvent;
                         string tmask = GetValue(InputMaskProperty) as string;
                         if (!string.IsNullOrWhiteSpace(tmask))
@@ -155,6 +157,7 @@ namespace dnView.Views
                 }
             };
         }
+        private Binding validatedBinding;
         /// <summary>
         /// Forwards the inner TextBox change as this control's bubbling TextChanged event. The
         /// original TextChangedEventArgs, including its change list, is not passed on.

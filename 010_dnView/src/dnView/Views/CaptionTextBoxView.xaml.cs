@@ -307,6 +307,7 @@ namespace dnView.Views
                 // Date gets the short date and DateTime the full date and time, both in the
                 // current culture's format.
                 Text = ControlType == ControlTypeCode.Date ? DateTime.Now.ToShortDateString() : DateTime.Now.ToString();
+                e.Handled = true;
             }
             else if (InputService.IsAltKeyDownHolded() && (e.Key == Key.System ? e.SystemKey : e.Key) == Key.Down && DoIconBtnClick())
             {

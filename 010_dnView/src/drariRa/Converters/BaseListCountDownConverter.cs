@@ -34,7 +34,7 @@ namespace dnView.Converters
             }
             catch
             {
-                return value.ToString();
+                return System.Convert.ToString(value);
             }
         }
 

@@ -39,7 +39,7 @@ namespace dnView.Converters
                 throw new Exception("Property \"ListValuesTabFeld\" nicht gesetzt!");
             }
 
-            strIndex = Array.IndexOf(ListValuesTabFeld, value.ToString());
+            strIndex = Array.IndexOf(ListValuesTabFeld, value?.ToString() ?? string.Empty);
 
             // An unknown key falls back to index 0, so it shows the first caption instead of
             // failing.
@@ -51,7 +51,7 @@ namespace dnView.Converters
             }
             catch
             {
-                return value.ToString();
+                return value?.ToString() ?? string.Empty;
             }
         }
 

@@ -37,6 +37,7 @@ namespace dnView.Converters
             // Fresh per call because GridService accumulates the rows used per grid column while
             // indices are assigned.
             gridRowCountPerGridColumn = new List<int>();
+            targetNames = null;
             List<Control> controls = new List<Control>();
             IList<ControlModel> controlModels = values[2] as IList<ControlModel>;
 

@@ -13,8 +13,7 @@ namespace dnView.Converters
         public Dictionary<int, string> DictionaryValues { get; set; }
 
         /// <summary>
-        /// A missing key or a non-numeric value shows the value's own text; null throws inside the
-        /// catch.
+        /// A missing key or a non-numeric value shows the value's own text; null gives null.
         /// </summary>
         public virtual object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -29,7 +28,7 @@ namespace dnView.Converters
             }
             catch
             {
-                return value.ToString();
+                return value?.ToString();
             }
         }
 

@@ -484,9 +484,9 @@ namespace dnView.Services
                     case AlignmentCode.Vertical:
                         double horizontalSpace = contentGrid.ActualWidth / 2;
                         contentGrid.RowDefinitions[2].Height = new GridLength(0);
-                        // ActualWidth is NaN before layout, so 100 is used until a real width
+                        // ActualWidth is 0 before layout, so 100 is used until a real width
                         // exists.
-                        contentGrid.ColumnDefinitions[0].Width = new GridLength(double.IsNaN(horizontalSpace) ? 100 : horizontalSpace);
+                        contentGrid.ColumnDefinitions[0].Width = new GridLength(double.IsNaN(horizontalSpace) || horizontalSpace <= 0 ? 100 : horizontalSpace);
                         break;
                     //Mastetailansicht
                     case AlignmentCode.Horizontal:

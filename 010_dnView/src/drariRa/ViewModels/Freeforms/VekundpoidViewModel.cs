@@ -49,11 +49,12 @@ namespace dnView.ViewModels.Freeforms
 
         /// <summary>
         /// Compares the live row values with the snapshots taken at load or after the last
-        /// successful save. Both rows must already be loaded, because a null Express or snapshot
-        /// makes this property throw. Any single differing column in either record counts as a
+        /// successful save. If either row or its snapshot is not loaded, no change is reported.
+        /// Any single differing column in either record counts as a
         /// change.
         /// </summary>
-        private bool HasUserChangedData => !(Express.ItemArray.SequenceEqual(_savedExpressModel) && GeschaeftsKunden.ItemArray.SequenceEqual(_savedCustomerModel));
+        private bool HasUserChangedData => Express != null && _savedExpressModel != null && GeschaeftsKunden != null && _savedCustomerModel != null
+            && !(Express.ItemArray.SequenceEqual(_savedExpressModel) && GeschaeftsKunden.ItemArray.SequenceEqual(_savedCustomerModel));
 
         /// <summary>
         /// The View will be inidialized and the contentview will be set.

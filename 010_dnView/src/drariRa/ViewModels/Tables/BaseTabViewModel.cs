@@ -649,7 +649,8 @@ namespace dnView.ViewModels.Tables
         {
             //falls "BeforeDelete" hier aufgerufen wird, muss das Attribut "BeforeDeleteCommandIsExecuted" dennoch wegen BeforeDelete im Tab Laktose gelassen werden,
             //da beim Tab Laktose nicht über diese Funktion gelöscht wird.
-            BeforeDeleteCommandIsExecuted?.Invoke(Table.DataView[rowToDelete.Table.Rows.IndexOf(rowToDelete)]);
+            BeforeDeleteCommandIsExecuted?.Invoke(Table.DataView.Cast<DataRowView>().FirstOrDefault(v => v.Row == rowToDelete)
+                ?? new DataView(rowToDelete.Table).Cast<DataRowView>().First(v => v.Row == rowToDelete));
 
             var primKeys = DorteRex.fRowToPrimKey(rowToDelete);
 
@@ -678,7 +679,7 @@ namespace dnView.ViewModels.Tables
                 var deleteAllSelectedColumns = TableDataService.TableContainsSelectionColumn(Table) && TableDataService.GetSelectionColumnCount(Table.DataView.Table) > 1;
                 Dialog.Question = deleteAllSelectedColumns ? Resources._t0559_alle_markierte_eintraege_loeschen : Resources._t0030_eintrag_loeschen;
 
-                if (DialogResult.Value)
+                if (DialogResult == true)
                 {
                     pelveRel.DDretBool result = null;
 

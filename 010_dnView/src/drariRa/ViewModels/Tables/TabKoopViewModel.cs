@@ -149,7 +149,14 @@ namespace dnView.ViewModels.Tables
 
                 // This runs even when parsing failed, with the enum and the percent left at their
                 // default values. Only the check below keeps such results from being written.
-                CalculateExemplaryPrice(calculationType, surcharge, ref price, ref koopPrice);
+                try
+                {
+                    CalculateExemplaryPrice(calculationType, surcharge, ref price, ref koopPrice);
+                }
+                catch (DivideByZeroException)
+                {
+                    resultSurchargePercent = false;
+                }
 
                 // The non-short-circuit & lets both parses run before the check. On bad input the
                 // old sample texts stay in the row.

@@ -140,7 +140,15 @@ namespace dnView.ViewModels.Tables
             // uses the default banker's mode, while the edit handler rounds away from zero.
             AfterCurrentRowIsChanged = () =>
             {
-                CurrentRow.SetField("trapreisa", Math.Round((int)CurrentRow.Field<int>("raanzrat") * CurrentRow.Field<decimal>("raaufschl"), 2));
+                valueIsInEdit = true;
+                try
+                {
+                    CurrentRow.SetField("trapreisa", Math.Round((int)CurrentRow.Field<int>("raanzrat") * CurrentRow.Field<decimal>("raaufschl"), 2));
+                }
+                finally
+                {
+                    valueIsInEdit = false;
+                }
                 // The caption echoes the total just computed, for example "... % (9.00%)".
                 ChangeColumnCaption(Resources._tsg_2289 + " % (" + CurrentRow.Field<decimal>("trapreisa").ToString() + "%)", "trapreisa", "PanelAufschlag");
             };
@@ -153,6 +161,8 @@ namespace dnView.ViewModels.Tables
                 if (!valueIsInEdit)
                 {
                     valueIsInEdit = true;
+                    try
+                    {
                     string label = null;
                     int raanzrat = 0;
                     decimal trapreisa;
@@ -219,9 +229,12 @@ namespace dnView.ViewModels.Tables
                     // The row is a DataRow, so the view is told explicitly to re-read the fields
                     // set above.
                     RaiseCurrentRowPropertyChangedEvent();
-                    // Reset last. An exception thrown above would leave the flag set and disable
-                    // all further recalculation on this screen.
-                    valueIsInEdit = false;
+                    }
+                    finally
+                    {
+                        // Reset in all cases, so further recalculation on this screen keeps working.
+                        valueIsInEdit = false;
+                    }
                 }
             };
         }

@@ -18,7 +18,7 @@ namespace dnView.Views.Charts
         /// </summary>
         public static readonly DependencyProperty DateStringFormatProperty =
             DependencyProperty.Register("DateStringFormat"
-            , typeof(string), typeof(AnalyticView)
+            , typeof(string), typeof(BaseChartView)
             , new UIPropertyMetadata(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern));
 
         #endregion Dependency Properties

@@ -23,9 +23,9 @@ namespace solvaFen.Models.AnalyticModels
             {
                 _series = value;
                 OnPropertyChanged(nameof(Series));
-                // Sets HasNoValue only to true; assigning a non-empty collection later does not
-                // reset it. A null value throws.
-                if (value.Count < 1) HasNoValue = true;
+                // Sets HasNoValue according to whether the assigned collection is empty.
+                // A null value throws.
+                HasNoValue = value.Count < 1;
             }
         }
 

@@ -18,14 +18,16 @@ namespace CustomAction
             session.Message(WindowsInstaller.InstallMessage.Info, record);
 
             // only for debug, not for release
+#if DEBUG
             Debugger.Launch();
+#endif
             if (!new WindowsPrincipal(WindowsIdentity.GetCurrent()).IsInRole(WindowsBuiltInRole.Administrator))
             {
                 ProcessStartInfo processInfo = new ProcessStartInfo
                 {
                     Verb = "runas",
                     FileName = "msiexec",
-                    Arguments = "/i " + session["OriginalDatabase"]
+                    Arguments = "/i \"" + session["OriginalDatabase"] + "\""
                 };
                 try
                 {
@@ -48,9 +50,9 @@ namespace CustomAction
             // Genral log
             session.Log("Begin delete existing Registry Keys");
 
-            // This stays Failure unless at least one deletion below succeeds. Any later success
-            // sets it to Success, and a failure never resets it.
-            var returnValue = WindowsInstaller.ActionResult.Failure;
+            // This stays Success. A deletion below that fails is only logged and does not
+            // change it.
+            var returnValue = WindowsInstaller.ActionResult.Success;
 
             var classesRootKey = Registry.ClassesRoot;
             string subkeyShortName = "dnWin32.Client";

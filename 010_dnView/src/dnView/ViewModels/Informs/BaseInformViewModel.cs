@@ -40,6 +40,7 @@ public abstract class BaseInformViewModel : BaseViewModel, IInformViewModel
     /// after LoadTable; if it is empty, no row is selected.
     /// </summary>
     protected string filterExpressionForDataRowSelectionOnViewStart;
+    private object _filterValueListWithInsertedValues;
 
     #region Eigenschaften
 
@@ -253,20 +254,16 @@ public abstract class BaseInformViewModel : BaseViewModel, IInformViewModel
 
             var fields = new Dictionary<string, object>();
 
-            var isLookupFieldValueEmpty = false;
+            var isLookupFieldValueEmpty = true;
 
             //Suchfelder ausfüllen
             foreach (DataColumn column in LookupRow.Table.Columns)
             {
                 fields.Add(column.ColumnName, LookupRow[column.ColumnName]);
 
-                if (!isLookupFieldValueEmpty)
+                if (isLookupFieldValueEmpty)
                 {
-                    isLookupFieldValueEmpty = LookupRow[column.ColumnName] == null;
-                }
-                else
-                {
-                    break;
+                    isLookupFieldValueEmpty = LookupRow.IsNull(column.ColumnName);
                 }
             }
 
@@ -279,9 +276,8 @@ public abstract class BaseInformViewModel : BaseViewModel, IInformViewModel
                     DialogTypeCode.Question,
                     Window.Title);
 
-                // Only a dialog that returns no result ends the search; both Yes and No go on to
-                // load all data.
-                if (!result.HasValue)
+                // Only Yes goes on to load all data; No or no result ends the search.
+                if (result != true)
                 {
                     Window.IsBusy = false;
                     return;
@@ -574,6 +570,11 @@ public abstract class BaseInformViewModel : BaseViewModel, IInformViewModel
                 {
                     Dialog.Message = "Export abgebrochen!";
                 }
+                catch (Exception ex)
+                {
+                    Logger<BaseInformViewModel>.Error(ex);
+                    Dialog.Warning = ex.Message;
+                }
                 finally
                 {
                     // Always clears the busy flag so that Cancel closes the window again, even
@@ -617,9 +618,13 @@ public abstract class BaseInformViewModel : BaseViewModel, IInformViewModel
         User.IsAllowedToDesign = false;
 
         // Inserting at index 0 twice leaves FilterValue first and FilterValue2 second, ahead of
-        // any values already there. Each call of LoadTable adds the two again.
-        Table.FilterValueList.Insert(0, Table.FilterValue2);
-        Table.FilterValueList.Insert(0, Table.FilterValue);
+        // any values already there. They are added only once for the same list.
+        if (!ReferenceEquals(_filterValueListWithInsertedValues, Table.FilterValueList))
+        {
+            Table.FilterValueList.Insert(0, Table.FilterValue2);
+            Table.FilterValueList.Insert(0, Table.FilterValue);
+            _filterValueListWithInsertedValues = Table.FilterValueList;
+        }
 
         // Lookup rights with no lookup controls is a setup error, so it fails at once instead of
         // at the first search.

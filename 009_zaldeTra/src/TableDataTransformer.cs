@@ -1,6 +1,7 @@
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
+using Newtonsoft.Json;
 
 using dnI18n;
 
@@ -482,12 +483,12 @@ namespace zaldeTra
 
             for (int i = 0; i < dataArray.Length; i++)
             {
-                stringBuilder.Append("\"" + EscapeJson(captions.ElementAt(i)) + "\": ");
+                stringBuilder.Append(JsonConvert.ToString(captions.ElementAt(i)) + ": ");
 
                 switch (GetObjectType(dataArray[i]))
                 {
                     case ObjectType.STRING:
-                        stringBuilder.Append("\"" + EscapeJson(Convert.ToString(dataArray[i])) + "\"");
+                        stringBuilder.Append(JsonConvert.ToString(Convert.ToString(dataArray[i])));
                         break;
 
                     case ObjectType.INT:
@@ -564,29 +565,6 @@ namespace zaldeTra
             for (index++; index > 0; index = (index - 1) / 26)
                 name = (char)('A' + (index - 1) % 26) + name;
             return name;
-        }
-
-        private static string EscapeJson(string text)
-        {
-            StringBuilder escaped = new StringBuilder();
-            foreach (char c in text ?? "")
-            {
-                switch (c)
-                {
-                    case '"': escaped.Append("\\\""); break;
-                    case '\\': escaped.Append("\\\\"); break;
-                    case '\n': escaped.Append("\\n"); break;
-                    case '\r': escaped.Append("\\r"); break;
-                    case '\t': escaped.Append("\\t"); break;
-                    default:
-                        if (c < ' ')
-                            escaped.Append("\\u").Append(((int)c).ToString("x4"));
-                        else
-                            escaped.Append(c);
-                        break;
-                }
-            }
-            return escaped.ToString();
         }
 
         /// <summary>

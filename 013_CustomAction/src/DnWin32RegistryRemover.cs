@@ -81,7 +81,6 @@ namespace CustomAction
                 var clsidKey = classesRootKey.CreateSubKey(@"WOW6432Node\CLSID");
                 clsidKey.DeleteSubKeyTree(clsidKeyName);
                 clsidKey.Close();
-                returnValue = WindowsInstaller.ActionResult.Success;
             }
             catch (Exception ex)
             {
@@ -99,7 +98,6 @@ namespace CustomAction
             {
                 var clsidKey = localMachineKey.CreateSubKey(@"SOFTWARE\Classes");
                 clsidKey.DeleteSubKeyTree(subkeyName);
-                returnValue = WindowsInstaller.ActionResult.Success;
             }
             catch (Exception ex)
             {
@@ -112,7 +110,6 @@ namespace CustomAction
                 // so whichever exists on the machine is covered.
                 var clsidKey = localMachineKey.CreateSubKey(@"SOFTWARE\Classes\WOW6432Node\CLSID");
                 clsidKey.DeleteSubKeyTree(clsidKeyName);
-                returnValue = WindowsInstaller.ActionResult.Success;
             }
             catch (Exception ex)
             {
@@ -125,7 +122,6 @@ namespace CustomAction
                 var clsidKey = localMachineKey.CreateSubKey(@"SOFTWARE\WOW6432Node\Classes\CLSID");
                 clsidKey.DeleteSubKeyTree(clsidKeyName);
                 clsidKey.Close();
-                returnValue = WindowsInstaller.ActionResult.Success;
             }
             catch (Exception ex)
             {

@@ -212,7 +212,7 @@ namespace dnView.Controls
                 // binding as a search.
                 if (IsDropDownOpen && !string.IsNullOrWhiteSpace(text) && IsUserTagValid(text))
                 {
-                    SelectUserTagValue(text.StartsWith("##") ? text.Remove(0, 2) : text.StartsWith("#") ? text.Remove(0, 1) : text);
+                    SelectUserTagValue(RemoveTagMarks(text));
                 }
                 else
                 {
@@ -256,7 +256,7 @@ namespace dnView.Controls
 
                 // Single throws unless exactly one tag matches the name with the leading '#' marks
                 // stripped.
-                var tagSource = UserTagSource.Single(x => string.Equals(x.Name, textBackUp.StartsWith("##") ? textBackUp.Remove(0, 2) : textBackUp.StartsWith("#") ? textBackUp.Remove(0, 1) : textBackUp, StringComparison.OrdinalIgnoreCase));
+                var tagSource = UserTagSource.Single(x => string.Equals(x.Name, RemoveTagMarks(textBackUp), StringComparison.OrdinalIgnoreCase));
 
                 if (TagValueChangedCommand is not null)
                 {
@@ -376,17 +376,23 @@ namespace dnView.Controls
 
         private bool IsUserTagValid(string text)
         {
-            if (text.StartsWith("##"))
-            {
-                text = text.Remove(0, 2);
-            }
-            else if (text.StartsWith("#"))
-            {
-                text = text.Remove(0, 1);
-            }
+            text = RemoveTagMarks(text);
 
             // A null tag source means no tag is valid.
             return UserTagSource?.Any(x => string.Equals(x.Name, text, StringComparison.OrdinalIgnoreCase)) ?? false;
+        }
+
+        private static string RemoveTagMarks(string text)
+        {
+            if (text.StartsWith("##"))
+            {
+                return text.Remove(0, 2);
+            }
+            else if (text.StartsWith("#"))
+            {
+                return text.Remove(0, 1);
+            }
+            return text;
         }
 
         private void SelectUserTagValue(string tag)

@@ -1417,20 +1417,10 @@ namespace dnView.ViewModels.Freeforms
                         {
                             try
                             {
-                                // The file is stored as its raw bytes, Base64 encoded. For image
-                                // extensions the raw bytes are read again the same way. A storage
-                                // path of "" marks a record whose file is kept in the database.
+                                // The file is stored as its raw bytes, Base64 encoded, for images and
+                                // other files alike. A storage path of "" marks a record whose file is
+                                // kept in the database.
                                 varVollSuch = $"dodocval = '{Convert.ToBase64String(File.ReadAllBytes(dok.File))}'";
-
-                                List<string> imageExtentsion = new List<string>{ ".JPG", ".JPE", ".BMP", ".GIF", ".PNG", };
-                                // `dok.Ext` already holds an extension such as ".jpg", so
-                                // `GetExtension` returns it unchanged. The comparison is made in
-                                // upper case.
-                                if (imageExtentsion.Contains(System.IO.Path.GetExtension(dok.Ext).ToUpperInvariant()))
-                                {
-                                    byte[] bytes = File.ReadAllBytes(dok.File);
-                                    varVollSuch = $"dodocval = '{Convert.ToBase64String(bytes)}'";
-                                }                               
                             }
                             catch (FileNotFoundException e)
                             {

@@ -28,7 +28,14 @@ namespace dnView.ViewModels.Informs
 
             Table.FilterValue = ParameterService.GetValueFromParamByNumberAsString(parameter, 1);
 
-            ValidateUserCanAccessTagums(string.IsNullOrWhiteSpace(Table.FilterValue) ? abbreviationGrossProfit : Table.FilterValue);
+            // The default is applied before the access check, so an empty first parameter is
+            // checked against the gross-profit right.
+            if (string.IsNullOrWhiteSpace(Table.FilterValue))
+            {
+                Table.FilterValue = abbreviationGrossProfit;
+            }
+
+            ValidateUserCanAccessTagums(Table.FilterValue);
 
             var xml = ParameterService.GetValueFromParamByNumberAsString(parameter, 3);
             Table.FilterValueList.Add(xml);
@@ -36,13 +43,6 @@ namespace dnView.ViewModels.Informs
             // FilterValueList order is fixed: settings string, project marker, branch filter,
             // editor filter; consumers read these by position.
             Table.FilterValueList.Add(XmlContainsProjectElement(xml) ? "xmlContainsProjectElement" : "xmlDoesNotContainProjectElement");
-
-            // The default is applied after the access check, which already checks an empty first
-            // parameter against the gross-profit right.
-            if (string.IsNullOrWhiteSpace(Table.FilterValue))
-            {
-                Table.FilterValue = abbreviationGrossProfit;
-            }
 
             // Must run after FilterValue gets its default, because the extra-column flag depends
             // on FilterValue equalling the gross-profit abbreviation, and before

@@ -359,19 +359,21 @@ namespace dnView.ViewModels.Veforms
                     useCase = veModel.Value.Equals(veModel.BackupValue);
                 }
 
+                // Booleans are stored as 0 or 1, with null counted as 0, because that is how
+                // the save call expects them. Any other value, such as input text, is stored
+                // as it is.
+                object storedValue = veModel.Value is null or false ? 0 : veModel.Value is true ? 1 : veModel.Value;
+
                 // After a successful save the saved value, not the loaded one, is the baseline.
                 if (_savedValues.TryGetValue(veModel.Name, out object savedValue))
-                    useCase = (veModel.Value is null or false ? 0 : veModel.Value is true ? 1 : veModel.Value).Equals(savedValue);
+                    useCase = storedValue.Equals(savedValue);
 
                 // _idsToSave holds only the fields whose current value differs from the loaded
                 // value. The first change adds an entry, and returning to the loaded value removes
                 // it again.
                 if (!_idsToSave.ContainsKey(veModel.Name) && !useCase)
                 {
-                    // Booleans are stored as 0 or 1, with null counted as 0, because that is how
-                    // the save call expects them. Any other value, such as input text, is stored
-                    // as it is.
-                    _idsToSave.Add(veModel.Name, veModel.Value is null or false ? 0 : veModel.Value is true ? 1 : veModel.Value);
+                    _idsToSave.Add(veModel.Name, storedValue);
                 }
                 else if (_idsToSave.ContainsKey(veModel.Name) && useCase)
 

@@ -591,7 +591,7 @@ namespace dnView.ViewModels.Veforms
         /// Checkboxes are written as "0" or "1" like in UpdateTageValue; other controls write
         /// Value.ToString() directly, so a null value throws.
         /// </summary>
-        private void AddTagWithValueToXml(VEControlModel veModel, XDocument dokument) => dokument.Root.Add(new XElement(veModel.Name) { Value = veModel.ControlType == ControlTypeCode.CheckBox ? (veModel.Value is null or false ? 0.ToString() : 1.ToString()) : veModel.Value.ToString() });
+        private void AddTagWithValueToXml(VEControlModel veModel, XDocument dokument) => dokument.Root.Add(new XElement(veModel.Name) { Value = veModel.ControlType == ControlTypeCode.CheckBox ? (veModel.Value is null or false ? "0" : "1") : veModel.Value.ToString() });
 
         private void UpdateTageValue(VEControlModel veModel, XDocument dokument)
         {

@@ -63,7 +63,7 @@ pgrep -x sshd >/dev/null || /usr/sbin/sshd -o ListenAddress=127.0.0.1 -o Passwor
 
 # SQL Server stand-in: any earlier instance ends first; then build, and start it with a fresh data folder and
 # the logins example/settings.xml leads the code to use (bfSql's workstation user, EF6's sa); the schema
-# (001_pelveRel/sql/schema.sql) is applied to its fresh database mention before it listens.
+# (pelveRel/sql/schema.sql) is applied to its fresh database mention before it listens.
 SQL_STANDIN_PID=/tmp/sqlserver-standin.pid
 if [ -f "$SQL_STANDIN_PID" ]; then
   old_pid=$(cat "$SQL_STANDIN_PID")
@@ -76,7 +76,7 @@ ROOT=$(cd "$(dirname "$0")/.." && pwd)
 dotnet build "$ROOT/stubs/SqlServer/SqlServer.csproj" -nologo -v q
 SQL_DATA=$(mktemp -d /tmp/sqlserver-standin.XXXXXX)
 nohup dotnet "$ROOT/stubs/SqlServer/bin/Debug/net10.0/SqlServerStandIn.dll" --port 1433 --data "$SQL_DATA" \
-  --login WS01:beispiel --login sa:beispiel --script "mention:$ROOT/001_pelveRel/sql/schema.sql" > "$SQL_DATA.log" 2>&1 &
+  --login WS01:beispiel --login sa:beispiel --script "mention:$ROOT/pelveRel/sql/schema.sql" > "$SQL_DATA.log" 2>&1 &
 echo $! > "$SQL_STANDIN_PID"
 
 for port in 143 21 22 1433; do

@@ -16,8 +16,8 @@ namespace Enterprise.Tests.dnView
     /// </summary>
     public class FreeFormTests
     {
-        // Through the map to the free-form factory (the class in eight parts, drariRa's view model
-        // in dnView's namespace) and to the ve factory, by the map and by the prefix (the class in
+        // Through the map to the free-form factory (the class in eight parts, and
+        // a view model of dnView's own) and to the ve factory, by the map and by the prefix (the class in
         // nine parts, and the two whose Init stands in a part of its own).
         [Theory]
         [InlineData("liefrech", "FreeformViewModelFactory")]

@@ -20,7 +20,7 @@ namespace Enterprise.Tests.dnView
         private const string OneParameter = "<dnparams><param name=\"kdnr\" nr=\"1\">4711</param></dnparams>";
 
         // By tab + name, by the ko name of the table (ko to tab), by the form name the map holds,
-        // and drariRa's forms, which stand in dnView's namespace now.
+        // and forms of dnView's own.
         [Theory]
         [InlineData("anrede")]
         [InlineData("koanrede")]

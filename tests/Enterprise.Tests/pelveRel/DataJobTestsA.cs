@@ -16,7 +16,7 @@ namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
     /// Data jobs on the SQL Server stand-in (127.0.0.1:1433, database mention with the schema of
-    /// 001_pelveRel/sql/schema.sql): a table form's rows and save, a list, a search and the presets,
+    /// pelveRel/sql/schema.sql): a table form's rows and save, a list, a search and the presets,
     /// called through the factories as the forms call them. Every test writes its own rows under
     /// keys of its own, so the tests can share the database with other runs.
     /// </summary>

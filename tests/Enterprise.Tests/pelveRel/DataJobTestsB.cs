@@ -16,7 +16,7 @@ namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
     /// Data-job tests: the business functions, an evaluation and the help desk run on the SQL Server
-    /// stand-in (127.0.0.1:1433, database mention with 001_pelveRel/sql/schema.sql applied), as the
+    /// stand-in (127.0.0.1:1433, database mention with pelveRel/sql/schema.sql applied), as the
     /// program calls them. Each test writes its own rows, through the program's own writer where one
     /// exists and lets the example user write, else with parameters on bfSql's connection, under keys
     /// of its own run.

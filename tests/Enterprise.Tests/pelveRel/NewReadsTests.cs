@@ -17,7 +17,7 @@ namespace Enterprise.Tests.pelveRel
     /// The reads of the list and information forms likdan, insnsuch, invkpobs, invkpoia, inmischek, liprlago,
     /// inupsr, invkverf, invsstatus, inaelmerk, inaelmerk2, invkporg, likdrg, livkposmark and umsbea, of the searches bsvkkopf and bsekkopf and of the table form tabeigbest, reached through the factory by the name the form's table
     /// carries and run as LoadTable runs them on the SQL Server stand-in (127.0.0.1:1433, database
-    /// mention with 001_pelveRel/sql/schema.sql applied), with the example settings (client 1): the
+    /// mention with pelveRel/sql/schema.sql applied), with the example settings (client 1): the
     /// form's search terms to fSelectRows, or, for a form with search fields, to fGetVirtualTable and
     /// then the lookup fields to fSelectRows. Each test writes its own rows with parameters on bfSql's
     /// connection, under keys of its own run.

@@ -43,7 +43,7 @@ namespace dnView.ViewModels.Freeforms
                     {
                         // ds_mwst2 is used directly as a zero-based index into the form rates, so
                         // a value outside the list throws here.
-                        GetSteuer = Global.SteuerSaetzeAusFormular.Value[(int)CurrentRow.Field<int>("Ds_mwst2")];
+                        GetSteuer = Global.SteuerSaetzeAusFormular.Value[CurrentRow.Field<int>("Ds_mwst2")];
                     }
                 }
 
@@ -61,15 +61,15 @@ namespace dnView.ViewModels.Freeforms
                     // configured numbers are one-based while ds_mwst1 is zero-based. Example:
                     // ds_mwst1 = 0 and a shipping rate number of 1 adds tlrversend to net amount
                     // one.
-                    decimal _dNetto1 = CurrentRow.Field<decimal>("tlrnetto1") + (CurrentRow.Field<decimal>("tlrversend") != 0 && (int)CurrentRow.Field<int>("ds_mwst1") + 1 == ES.DDve._ve327VersandMwStSatzNummer ? CurrentRow.Field<decimal>("tlrversend") : 0.00M)
-                  + (CurrentRow.Field<decimal>("tlrverpack") != 0 && (int)CurrentRow.Field<int>("ds_mwst1") + 1 == ES.DDve._ve328VerpackungMwStSatzNummer ? CurrentRow.Field<decimal>("tlrverpack") : 0.00M)
-                  + (CurrentRow.Field<decimal>("tlrversich") != 0 && (int)CurrentRow.Field<int>("ds_mwst1") + 1 == ES.DDve._ve329VersicherungMwStSatzNummer ? CurrentRow.Field<decimal>("tlrversich") : 0.00M);
+                    decimal _dNetto1 = CurrentRow.Field<decimal>("tlrnetto1") + (CurrentRow.Field<decimal>("tlrversend") != 0 && CurrentRow.Field<int>("ds_mwst1") + 1 == ES.DDve._ve327VersandMwStSatzNummer ? CurrentRow.Field<decimal>("tlrversend") : 0.00M)
+                  + (CurrentRow.Field<decimal>("tlrverpack") != 0 && CurrentRow.Field<int>("ds_mwst1") + 1 == ES.DDve._ve328VerpackungMwStSatzNummer ? CurrentRow.Field<decimal>("tlrverpack") : 0.00M)
+                  + (CurrentRow.Field<decimal>("tlrversich") != 0 && CurrentRow.Field<int>("ds_mwst1") + 1 == ES.DDve._ve329VersicherungMwStSatzNummer ? CurrentRow.Field<decimal>("tlrversich") : 0.00M);
 
                     // Same rule for net amount two, matched against Ds_mwst2 + 1. A surcharge can
                     // count toward both nets only if both rate indexes are equal.
-                    decimal _dNetto2 = CurrentRow.Field<decimal>("tlrnetto2") + (CurrentRow.Field<decimal>("tlrversend") != 0 && (int)CurrentRow.Field<int>("Ds_mwst2") + 1 == ES.DDve._ve327VersandMwStSatzNummer ? CurrentRow.Field<decimal>("tlrversend") : 0.00M)
-                                      + (CurrentRow.Field<decimal>("tlrverpack") != 0 && (int)CurrentRow.Field<int>("Ds_mwst2") + 1 == ES.DDve._ve328VerpackungMwStSatzNummer ? CurrentRow.Field<decimal>("tlrverpack") : 0.00M)
-                                      + (CurrentRow.Field<decimal>("tlrversich") != 0 && (int)CurrentRow.Field<int>("Ds_mwst2") + 1 == ES.DDve._ve329VersicherungMwStSatzNummer ? CurrentRow.Field<decimal>("tlrversich") : 0.00M);
+                    decimal _dNetto2 = CurrentRow.Field<decimal>("tlrnetto2") + (CurrentRow.Field<decimal>("tlrversend") != 0 && CurrentRow.Field<int>("Ds_mwst2") + 1 == ES.DDve._ve327VersandMwStSatzNummer ? CurrentRow.Field<decimal>("tlrversend") : 0.00M)
+                                      + (CurrentRow.Field<decimal>("tlrverpack") != 0 && CurrentRow.Field<int>("Ds_mwst2") + 1 == ES.DDve._ve328VerpackungMwStSatzNummer ? CurrentRow.Field<decimal>("tlrverpack") : 0.00M)
+                                      + (CurrentRow.Field<decimal>("tlrversich") != 0 && CurrentRow.Field<int>("Ds_mwst2") + 1 == ES.DDve._ve329VersicherungMwStSatzNummer ? CurrentRow.Field<decimal>("tlrversich") : 0.00M);
 
                     decimal _dSteuerbetrag1 = CurrentRow.Field<decimal>("tlrmwst1");
                     decimal _dSteuerbetrag2 = CurrentRow.Field<decimal>("tlrmwst2");
@@ -88,7 +88,7 @@ namespace dnView.ViewModels.Freeforms
                     // indexes the form rates with ds_mwst1 even when the rates were never created,
                     // unlike GetSteuer above.
                     string _sFrage1 = "Das Verhältnis von Betrag Steuersatz_1 zu  Netto_1 entspricht nicht dem angegebenen Steuersatz1 von " +
-                                        $"{Global.SteuerSaetzeAusFormular.Value[(int)CurrentRow.Field<int>("ds_mwst1")] * 100} % ! " + "\r\n" + _sBasis + "\r\n" +
+                                        $"{Global.SteuerSaetzeAusFormular.Value[CurrentRow.Field<int>("ds_mwst1")] * 100} % ! " + "\r\n" + _sBasis + "\r\n" +
                                         $"(Netto_1 = {_dNetto1:N2} Betrag Steuersatz_1 = {_dSteuerbetrag1:N2})" + "\r\nTrotzdem weiter ?";
                     string _sFrage2 = "Das Verhältnis von Betrag Steuersatz_2 zu  Netto_2 entspricht nicht dem angegebenen Steuersatz2 von " +
                                         $"{GetSteuer * 100} % ! " + "\r\n" + _sBasis + "\r\n" +
@@ -191,7 +191,7 @@ namespace dnView.ViewModels.Freeforms
                     }
                     // With both nets positive, a tax amount of zero on one side is rejected when
                     // that side's rate is positive while the other side carries tax.
-                    if (blRet && _dNetto1 > 0 && _dNetto2 > 0 && ((_dSteuerbetrag1 > 0 && _dSteuerbetrag2 == 0 && GetSteuer > 0) || (_dSteuerbetrag2 > 0 && _dSteuerbetrag1 == 0 && Global.SteuerSaetzeAusFormular.Value[(int)CurrentRow.Field<int>("ds_mwst1")] > 0)))
+                    if (blRet && _dNetto1 > 0 && _dNetto2 > 0 && ((_dSteuerbetrag1 > 0 && _dSteuerbetrag2 == 0 && GetSteuer > 0) || (_dSteuerbetrag2 > 0 && _dSteuerbetrag1 == 0 && Global.SteuerSaetzeAusFormular.Value[CurrentRow.Field<int>("ds_mwst1")] > 0)))
                     {
                         Dialog.Warning = $"{_t0010_eingabe_ungueltig}\r\n{_tsg_535}";
                         if (_dSteuerbetrag2 == 0 && GetSteuer != 0)
@@ -334,7 +334,7 @@ namespace dnView.ViewModels.Freeforms
                     // When the ELO path and external display are both configured, a missing
                     // internal document number only asks for confirmation instead of failing.
                     if (blRet && !IsNullOrWhiteSpace(ES.DDve._ve530EloPfad) && !IsNullOrWhiteSpace(ES.DDve._ve1994EloDokumentAnzeigenBelegExtern) &&
-                        (int)CurrentRow.Field<int>("tlrintbelnr") == 0)
+                        CurrentRow.Field<int>("tlrintbelnr") == 0)
                     {
                         blRet.elOk = DialogService.Show(null,
                             "W1353: Keine Interne-Beleg-Nummer angegeben! Verknüpfung mit ELO-Schnittstelle nicht möglich! Trotzdem weiter ?", DialogTypeCode.Hint) == true;
@@ -346,7 +346,7 @@ namespace dnView.ViewModels.Freeforms
                         // for nets above 1.00, because on small nets rounding distorts the ratio.
                         // Tax with a zero net is also questioned. The user may confirm and
                         // continue anyway.
-                        if (_dSteuerbetrag != 0 && ((_dNetto1 > 0 && _dNetto1 > 1.00M && _dIstSteuerSatz1 != Global.SteuerSaetzeAusFormular.Value[(int)CurrentRow.Field<int>("ds_mwst1")]) ||
+                        if (_dSteuerbetrag != 0 && ((_dNetto1 > 0 && _dNetto1 > 1.00M && _dIstSteuerSatz1 != Global.SteuerSaetzeAusFormular.Value[CurrentRow.Field<int>("ds_mwst1")]) ||
                                                   (_dNetto1 == 0 && _dSteuerbetrag1 != 0)) &&
                             DialogService.Show(null, _sFrage1, DialogTypeCode.Yes) == false)
                         {
@@ -420,7 +420,7 @@ namespace dnView.ViewModels.Freeforms
                 // the save. It can be overridden only by entering the function-768 password, and
                 // only where that function permission is defined.
                 if (blRet && !_anzeigen &&
-                    lrBelegTyp == "R" && ES.DDve._ve1869EkDiffRgWe != 0 && !eWeDif && Math.Abs((decimal)CurrentRow.Field<decimal>("swediff")) > ES.DDve._ve1869EkDiffRgWe)
+                    lrBelegTyp == "R" && ES.DDve._ve1869EkDiffRgWe != 0 && !eWeDif && Math.Abs(CurrentRow.Field<decimal>("swediff")) > ES.DDve._ve1869EkDiffRgWe)
                 {
                     blRet.elOk = false;
                     if (FreeSelect.fSpeichern("berechtigung_funktion_definiert", CurrentRow))

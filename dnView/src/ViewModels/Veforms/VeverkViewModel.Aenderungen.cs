@@ -57,7 +57,7 @@ namespace dnView.ViewModels.Veforms
             {
                 // Only the Property children (the slots) count as preset controls; the button is
                 // left out of the map.
-                IEnumerable<VEControlModel> keyControls = ((ControlModel)model).Controls.Where(x => x.ControlType == ControlTypeCode.Property).Cast<VEControlModel>();
+                IEnumerable<VEControlModel> keyControls = model.Controls.Where(x => x.ControlType == ControlTypeCode.Property).Cast<VEControlModel>();
 
                 Dictionary<int, (VEControlModel controlModel, PresetChangerModel veModel)> dic = new();
                 foreach (var keyControl in keyControls)

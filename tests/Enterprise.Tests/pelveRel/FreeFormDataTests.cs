@@ -154,7 +154,7 @@ namespace Enterprise.Tests.pelveRel
         }
 
         // Choosing a supplier takes over his terms, read as the form reads them
-        // (LiefrechViewModel.4.cs 386-467).
+        // (LiefrechViewModel.InitBeleg.cs 386-467).
         [Fact]
         public void SupplierTermsAreReadForTheInvoice()
         {

@@ -90,9 +90,9 @@ namespace pelveRel
           // requirement stays 0, but the stock additions and deductions below still apply. The
           // first row takes precedence when both rows carry the column.
           if (dataRow1 != null && dataRow1.Table.Columns.Contains("arauftrbez"))
-            flag1 = (bool) Extensions.GetBool(dataRow1, "arauftrbez");
+            flag1 = Extensions.GetBool(dataRow1, "arauftrbez");
           else if (dataRow2 != null && dataRow2.Table.Columns.Contains("arauftrbez"))
-            flag1 = (bool) Extensions.GetBool(dataRow2, "arauftrbez");
+            flag1 = Extensions.GetBool(dataRow2, "arauftrbez");
           if (!flag1)
           {
             if (ExeStart.DDve._ve915BedarfausTagesumsatz == 1)
@@ -107,7 +107,7 @@ namespace pelveRel
               // the target stock is used; otherwise the minimum stock is used. This mirrors the
               // SQL case expression in the COLUMNS branch, and the two must stay in sync.
               bool flag2 = Extensions.GetInt(dataRow1, "mlanztagum") == 0;
-              Bedarf = (              flag2 ? (!((decimal) Extensions.GetDec(dataRow1, "mlsolbest") > 0M) || !((decimal) Extensions.GetDec(dataRow1, "mlminbest") > 0M) ? Extensions.GetDec(dataRow1, "mlminbest") : Extensions.GetDec(dataRow1, "mlsolbest")) : Extensions.GetDec(dataRow1, "mltagesvk") * (decimal) Extensions.GetInt(dataRow1, "mlanztagum"));
+              Bedarf = (              flag2 ? (!(Extensions.GetDec(dataRow1, "mlsolbest") > 0M) || !(Extensions.GetDec(dataRow1, "mlminbest") > 0M) ? Extensions.GetDec(dataRow1, "mlminbest") : Extensions.GetDec(dataRow1, "mlsolbest")) : Extensions.GetDec(dataRow1, "mltagesvk") * (decimal) Extensions.GetInt(dataRow1, "mlanztagum"));
             }
           }
           // SUMME depends on the list returned for SQLSTRING: entries 1 and 3 must each hold a
@@ -120,17 +120,17 @@ namespace pelveRel
           decimal num1 = 0.0M;
           decimal num2 = 0.0M;
           foreach (string str2 in source1)
-            num1 += (decimal) Extensions.GetDec(dataRow1, str2);
+            num1 += Extensions.GetDec(dataRow1, str2);
           foreach (string str2 in source2)
-            num2 += (decimal) Extensions.GetDec(dataRow1, str2);
+            num2 += Extensions.GetDec(dataRow1, str2);
           // Example: a daily sale of 2 over 10 days gives 20; with additions summing to 5 and
           // deductions summing to 8 the result is 17. It can go negative, and nothing here clamps
           // it.
-          Bedarf = (decimal) (        Bedarf + (num1 - num2));
+          Bedarf = Bedarf + (num1 - num2);
           // When sales-based demand is on, a positive requirement is replaced wholesale by the
           // precomputed xBedVKStk column. The SQL COLUMNS branch applies the same "if > 0" switch.
           if (ExeStart.DDve._ve1963BedarfAusVerkaufsmenge != 0 && Bedarf > 0M && dataRow1.Table.Columns.Contains("xBedVKStk"))
-            Bedarf = (decimal) Extensions.GetDec(dataRow1, "xBedVKStk");
+            Bedarf = Extensions.GetDec(dataRow1, "xBedVKStk");
           if (ExeStart.DDve._ve1106EkVpeVorschlagen)
           {
             if (dataRow1.Table.Columns.Contains("xnVpeKoef"))
@@ -138,29 +138,29 @@ namespace pelveRel
               // Rounds up to whole packaging units. Example: 17 with a factor of 6 gives
               // ceiling(2.83) * 6 = 18. A factor of zero or less leaves the value unrounded, which
               // avoids dividing by zero.
-              if ((decimal) Extensions.GetDec(dataRow1, "xnVpeKoef") > 0M)
-                Bedarf = (                  (decimal) (                    Math.Ceiling(               (decimal) Bedarf /                Extensions.GetDec(dataRow1, "xnVpeKoef")) *                    (decimal) Extensions.GetDec(dataRow1, "xnVpeKoef"))              );
+              if (Extensions.GetDec(dataRow1, "xnVpeKoef") > 0M)
+                Bedarf = Math.Ceiling(Bedarf / Extensions.GetDec(dataRow1, "xnVpeKoef")) * Extensions.GetDec(dataRow1, "xnVpeKoef");
             }
             else
             {
               // Falls back to looking up the packaging unit when the row carries no xnVpeKoef. The
               // item id comes from aridnr, then mlidnr, otherwise 0.
               int num3;
-              if (dataRow1.Table.Columns.Contains("aridnr") && (int) Extensions.GetInt(dataRow1, "aridnr") != 0)
-                num3 = (int) Extensions.GetInt(dataRow1, "aridnr");
-              else if (dataRow1.Table.Columns.Contains("mlidnr") && (int) Extensions.GetInt(dataRow1, "mlidnr") != 0)
-                num3 = (int) Extensions.GetInt(dataRow1, "mlidnr");
+              if (dataRow1.Table.Columns.Contains("aridnr") && Extensions.GetInt(dataRow1, "aridnr") != 0)
+                num3 = Extensions.GetInt(dataRow1, "aridnr");
+              else if (dataRow1.Table.Columns.Contains("mlidnr") && Extensions.GetInt(dataRow1, "mlidnr") != 0)
+                num3 = Extensions.GetInt(dataRow1, "mlidnr");
               else
                 num3 = 0;
               // Picks one packaging row, preferring the highest avpstandek and then the smallest
               // avpstueck.
               string cSql = "\r\n SELECT TOP 1 avpstueck\r\n FROM aelvpe with(nolock)\r\n WHERE avpidnr = " + SqlFuncString.CharExp(num3) + "\r\n ORDER BY avpstandek desc, avpstueck\r\n";
               DDretDataTable DDretDataTable = DDRFreeSelect.bSuchToDataTable(cSql, "");
-              if (DDretDataTable.elOk ? (DataRow) DDretDataTable.fGetTopOne() != null : false)
+              if (DDretDataTable.elOk ? DDretDataTable.fGetTopOne() != null : false)
               {
                 DataRow dataRow3 = DDretDataTable.fGetTopOne();
-                if ((decimal) Extensions.GetDec(dataRow3, "avpstueck") > 0M)
-                  Bedarf = (                    (decimal) (                      Math.Ceiling(                 (decimal) Bedarf /                  Extensions.GetDec(dataRow3, "avpstueck")) *                      (decimal) Extensions.GetDec(dataRow3, "avpstueck"))                );
+                if (Extensions.GetDec(dataRow3, "avpstueck") > 0M)
+                  Bedarf = Math.Ceiling(Bedarf / Extensions.GetDec(dataRow3, "avpstueck")) * Extensions.GetDec(dataRow3, "avpstueck");
               }
             }
           }

@@ -768,8 +768,8 @@ WHERE pffunction = {SqlFuncString.CharExp(nBerechtigung)}
         {
             // The limit is capped at 9 because ten nines would not fit the Int32.Parse below. For
             // example, maxStellen 6 gives a limit of 999999.
-            if (maxStellen > 9)
-                maxStellen = 9;
+            if (maxStellen > _maxLaufendeNummerStellen)
+                maxStellen = _maxLaufendeNummerStellen;
 
             using (Db db = new Db(false))
             {

@@ -364,9 +364,7 @@ PFMANKEY{Angegeben(cF1, cF2, cF3, cF4, cF5, cF6, cF7, cF8)}
             // The insert runs and commits in its own transaction ("oTranPrfu"), independent of any
             // transaction the caller has open.
             BfSqlWrite sqlwrite = new BfSqlWrite("oTranPrfu");
-            DDretBool ret = sqlwrite.bTranConnExecCommit(cCmd, "fkennwort_protokoll");
-
-            return ret;
+            return sqlwrite.bTranConnExecCommit(cCmd, "fkennwort_protokoll");
         }
 
         /// <summary>

@@ -872,8 +872,7 @@ namespace pelveRel
                 }
             }
             //
-            var k = string.Join(" ", stringValue);
-            return k;
+            return string.Join(" ", stringValue);
         }
     }
 }

@@ -1,8 +1,8 @@
 -- The database schema of the program (SQL Server, database "mention").
 -- Plain T-SQL: a real SQL Server takes it as it is; .ci/services.sh applies it to the SQL Server
 -- stand-in's fresh database before the tests. It is data, generated once from the code:
---  1. one table for each table that a writer (001_pelveRel/src/DDWrite/DDWTab/DDW*.cs and the
---     help-desk writers 001_pelveRel/src/ddwhd*.cs) defines with DDfeldDef: I int, N numeric(len,dec),
+--  1. one table for each table that a writer (pelveRel/src/DDWrite/DDWTab/DDW*.cs and the
+--     help-desk writers pelveRel/src/ddwhd*.cs) defines with DDfeldDef: I int, N numeric(len,dec),
 --     C varchar(len) (len -1: varchar(max), len 0: varchar(254)), M varchar(max), D and T datetime,
 --     L bit, Q varbinary(len); the key is the fields with a key position (enPkId), the identity the
 --     field so flagged (xsatzid, the auto key by name, also where no flag is set);
@@ -15,7 +15,7 @@
 -- Every column has a default (0, '', or GETDATE() where the definition asks the database for the
 -- value), because the writers leave empty values out of an INSERT "so database defaults apply".
 
--- writer DDWadressb (001_pelveRel/src/DDWrite/DDWTab/DDWadressb.cs:13); entity BankkontoAdresse (004_garraTro/src/Models/Mention/BankkontoAdresse.cs:12)
+-- writer DDWadressb (pelveRel/src/DDWrite/DDWTab/DDWadressb.cs:13); entity BankkontoAdresse (garraTro/src/Models/Mention/BankkontoAdresse.cs:12)
 CREATE TABLE dbo.adressb (
     abnummer int NOT NULL DEFAULT 0,
     ablfdnr int NOT NULL DEFAULT 0,
@@ -47,7 +47,7 @@ CREATE TABLE dbo.adressb (
 )
 GO
 
--- writer DDWadressen (001_pelveRel/src/DDWrite/DDWTab/DDWadressen.cs:14); entity Adresse (004_garraTro/src/Models/Mention/garraTro.Models.Mention.Adresse.cs:15)
+-- writer DDWadressen (pelveRel/src/DDWrite/DDWTab/DDWadressen.cs:14); entity Adresse (garraTro/src/Models/Mention/garraTro.Models.Mention.Adresse.cs:15)
 CREATE TABLE dbo.adressen (
     adnummer int NOT NULL IDENTITY(1,1),
     adbnummer int NULL DEFAULT 0,
@@ -83,7 +83,7 @@ CREATE TABLE dbo.adressen (
 )
 GO
 
--- writer DDWadresska (001_pelveRel/src/DDWrite/DDWTab/DDWadresska.cs:7)
+-- writer DDWadresska (pelveRel/src/DDWrite/DDWTab/DDWadresska.cs:7)
 CREATE TABLE dbo.adresska (
     kknummer int NOT NULL DEFAULT 0,
     kklfdnr int NOT NULL DEFAULT 0,
@@ -92,7 +92,7 @@ CREATE TABLE dbo.adresska (
 )
 GO
 
--- writer DDWadresspa (001_pelveRel/src/DDWrite/DDWTab/DDWadresspa.cs:9); entity Ansprechpartner (004_garraTro/src/Models/Mention/garraTro.Models.Mention.Ansprechpartner.cs:14)
+-- writer DDWadresspa (pelveRel/src/DDWrite/DDWTab/DDWadresspa.cs:9); entity Ansprechpartner (garraTro/src/Models/Mention/garraTro.Models.Mention.Ansprechpartner.cs:14)
 CREATE TABLE dbo.adresspa (
     panummer int NOT NULL DEFAULT 0,
     palfdnr int NOT NULL DEFAULT 0,
@@ -151,7 +151,7 @@ CREATE TABLE dbo.adresspa (
 )
 GO
 
--- writer DDWael (001_pelveRel/src/DDWrite/DDWTab/DDWael.cs:9)
+-- writer DDWael (pelveRel/src/DDWrite/DDWTab/DDWael.cs:9)
 CREATE TABLE dbo.ael (
     aridnr int NOT NULL IDENTITY(1,1),
     armankey int NULL DEFAULT 0,
@@ -406,7 +406,7 @@ CREATE TABLE dbo.ael (
 )
 GO
 
--- writer DDWaelaufllager (001_pelveRel/src/DDWrite/DDWTab/DDWaelaufllager.cs:10)
+-- writer DDWaelaufllager (pelveRel/src/DDWrite/DDWTab/DDWaelaufllager.cs:10)
 CREATE TABLE dbo.aelaufllager (
     aulidnr int NOT NULL DEFAULT 0,
     aulmankey int NULL DEFAULT 0,
@@ -417,7 +417,7 @@ CREATE TABLE dbo.aelaufllager (
 )
 GO
 
--- writer DDWaelboni (001_pelveRel/src/DDWrite/DDWTab/DDWaelboni.cs:12)
+-- writer DDWaelboni (pelveRel/src/DDWrite/DDWTab/DDWaelboni.cs:12)
 CREATE TABLE dbo.aelboni (
     xsatzid int NOT NULL IDENTITY(1,1),
     aboidnr int NULL DEFAULT 0,
@@ -433,7 +433,7 @@ CREATE TABLE dbo.aelboni (
 )
 GO
 
--- writer DDWaelek (001_pelveRel/src/DDWrite/DDWTab/DDWaelek.cs:10); entity EkPreis (004_garraTro/src/Models/Mention/EkPreis.cs:12)
+-- writer DDWaelek (pelveRel/src/DDWrite/DDWTab/DDWaelek.cs:10); entity EkPreis (garraTro/src/Models/Mention/EkPreis.cs:12)
 CREATE TABLE dbo.aelek (
     aeidnr int NOT NULL DEFAULT 0,
     aeekpreis numeric(15,2) NULL DEFAULT 0,
@@ -455,7 +455,7 @@ CREATE TABLE dbo.aelek (
 )
 GO
 
--- writer DDWaelka (001_pelveRel/src/DDWrite/DDWTab/DDWaelka.cs:13); entity ArtikelKategorie (004_garraTro/src/Models/Mention/garraTro.Models.Mention.ArtikelKategorie1.cs:12)
+-- writer DDWaelka (pelveRel/src/DDWrite/DDWTab/DDWaelka.cs:13); entity ArtikelKategorie (garraTro/src/Models/Mention/garraTro.Models.Mention.ArtikelKategorie1.cs:12)
 CREATE TABLE dbo.aelka (
     kklfdnr int NOT NULL DEFAULT 0,
     kkidnr int NOT NULL DEFAULT 0,
@@ -465,7 +465,7 @@ CREATE TABLE dbo.aelka (
 )
 GO
 
--- writer DDWaelka2 (001_pelveRel/src/DDWrite/DDWTab/DDWaelka2.cs:8); entity ArtikelKategorie2 (004_garraTro/src/Models/Mention/garraTro.Models.Mention.ArtikelKategorie2.cs:16)
+-- writer DDWaelka2 (pelveRel/src/DDWrite/DDWTab/DDWaelka2.cs:8); entity ArtikelKategorie2 (garraTro/src/Models/Mention/garraTro.Models.Mention.ArtikelKategorie2.cs:16)
 CREATE TABLE dbo.aelka2 (
     kkkat2 varchar(10) NULL DEFAULT '',
     kklfdnr2 int NOT NULL DEFAULT 0,
@@ -475,7 +475,7 @@ CREATE TABLE dbo.aelka2 (
 )
 GO
 
--- entity ArtikelKategorie3 (004_garraTro/src/Models/Mention/garraTro.Models.Mention.ArtikelKategorie.cs:12)
+-- entity ArtikelKategorie3 (garraTro/src/Models/Mention/garraTro.Models.Mention.ArtikelKategorie.cs:12)
 CREATE TABLE dbo.aelka3 (
     kklfdnr3 int NOT NULL DEFAULT 0,
     kkidnr3 int NOT NULL DEFAULT 0,
@@ -484,7 +484,7 @@ CREATE TABLE dbo.aelka3 (
 )
 GO
 
--- writer DDWaelkon (001_pelveRel/src/DDWrite/DDWTab/DDWaelkon.cs:16)
+-- writer DDWaelkon (pelveRel/src/DDWrite/DDWTab/DDWaelkon.cs:16)
 CREATE TABLE dbo.aelkon (
     axidnr int NOT NULL DEFAULT 0,
     axsts varchar(1) NOT NULL DEFAULT '',
@@ -499,7 +499,7 @@ CREATE TABLE dbo.aelkon (
 )
 GO
 
--- writer DDWaellager (001_pelveRel/src/DDWrite/DDWTab/DDWaellager.cs:10); entity Anfangsbestand (004_garraTro/src/Models/Mention/garraTro.Models.Mention.Anfangsbestand.cs:17); entity Bestand (004_garraTro/src/Models/Mention/garraTro.Models.Mention.Bestand.cs:15)
+-- writer DDWaellager (pelveRel/src/DDWrite/DDWTab/DDWaellager.cs:10); entity Anfangsbestand (garraTro/src/Models/Mention/garraTro.Models.Mention.Anfangsbestand.cs:17); entity Bestand (garraTro/src/Models/Mention/garraTro.Models.Mention.Bestand.cs:15)
 CREATE TABLE dbo.aellager (
     mllager varchar(10) NOT NULL DEFAULT '',
     mlekpreis numeric(15,2) NULL DEFAULT 0,
@@ -597,7 +597,7 @@ CREATE TABLE dbo.aellager (
 )
 GO
 
--- writer DDWaellagm (001_pelveRel/src/DDWrite/DDWTab/DDWaellagm.cs:5)
+-- writer DDWaellagm (pelveRel/src/DDWrite/DDWTab/DDWaellagm.cs:5)
 CREATE TABLE dbo.aellagm (
     amkey int NOT NULL IDENTITY(1,1),
     amaokey int NULL DEFAULT 0,
@@ -607,7 +607,7 @@ CREATE TABLE dbo.aellagm (
 )
 GO
 
--- writer DDWaellago (001_pelveRel/src/DDWrite/DDWTab/DDWaellago.cs:8)
+-- writer DDWaellago (pelveRel/src/DDWrite/DDWTab/DDWaellago.cs:8)
 CREATE TABLE dbo.aellago (
     aokey int NOT NULL IDENTITY(1,1),
     aoidnr int NULL DEFAULT 0,
@@ -629,7 +629,7 @@ CREATE TABLE dbo.aellago (
 )
 GO
 
--- writer DDWaellief (001_pelveRel/src/DDWrite/DDWTab/DDWaellief.cs:10); albestnr from the statements at 001_pelveRel/src/BfEk.6.cs:125, 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:497; the others from those at 001_pelveRel/src/DorteRex/DDRForView/DDRVekkouebers.cs:94, 001_pelveRel/src/BfEk.2.cs:235, 001_pelveRel/src/CalneRio/CalneRioForView/CalneRioForView.General.cs:385
+-- writer DDWaellief (pelveRel/src/DDWrite/DDWTab/DDWaellief.cs:10); albestnr from the statements at pelveRel/src/BfEk.GoodsReceiptTable.cs:125, pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:497; the others from those at pelveRel/src/DorteRex/DDRForView/DDRVekkouebers.cs:94, pelveRel/src/BfEk.PositionInsert.cs:235, pelveRel/src/CalneRio/CalneRioForView/CalneRioForView.General.cs:385
 CREATE TABLE dbo.aellief (
     alidnr int NOT NULL DEFAULT 0,
     allnummer int NOT NULL DEFAULT 0,
@@ -645,7 +645,7 @@ CREATE TABLE dbo.aellief (
 )
 GO
 
--- writer DDWaelmerk (001_pelveRel/src/DDWrite/DDWTab/DDWaelmerk.cs:11)
+-- writer DDWaelmerk (pelveRel/src/DDWrite/DDWTab/DDWaelmerk.cs:11)
 CREATE TABLE dbo.aelmerk (
     ammidnr int NOT NULL DEFAULT 0,
     ammkz varchar(50) NOT NULL DEFAULT '',
@@ -661,7 +661,7 @@ CREATE TABLE dbo.aelmerk (
 )
 GO
 
--- entity VkPreis (004_garraTro/src/Models/Mention/VkPreis.cs:14)
+-- entity VkPreis (garraTro/src/Models/Mention/VkPreis.cs:14)
 CREATE TABLE dbo.aelpwah (
     awidnr int NOT NULL DEFAULT 0,
     awmankey int NOT NULL DEFAULT 0,
@@ -702,7 +702,7 @@ CREATE TABLE dbo.aelpwah (
 )
 GO
 
--- writer DDWaelqual (001_pelveRel/src/DDWrite/DDWTab/DDWaelqual.cs:12)
+-- writer DDWaelqual (pelveRel/src/DDWrite/DDWTab/DDWaelqual.cs:12)
 CREATE TABLE dbo.aelqual (
     aqidnr int NOT NULL DEFAULT 0,
     aqbez varchar(150) NOT NULL DEFAULT '',
@@ -716,7 +716,7 @@ CREATE TABLE dbo.aelqual (
 )
 GO
 
--- writer DDWaelqulimit (001_pelveRel/src/DDWrite/DDWTab/DDWaelqulimit.cs:7)
+-- writer DDWaelqulimit (pelveRel/src/DDWrite/DDWTab/DDWaelqulimit.cs:7)
 CREATE TABLE dbo.aelqulimit (
     aisatzid int NULL DEFAULT 0,
     aiidnr int NOT NULL DEFAULT 0,
@@ -732,7 +732,7 @@ CREATE TABLE dbo.aelqulimit (
 )
 GO
 
--- writer DDWaelvpe (001_pelveRel/src/DDWrite/DDWTab/DDWaelvpe.cs:7); entity Verpackungseinheit (004_garraTro/src/Models/Mention/Verpackungseinheit.cs:10)
+-- writer DDWaelvpe (pelveRel/src/DDWrite/DDWTab/DDWaelvpe.cs:7); entity Verpackungseinheit (garraTro/src/Models/Mention/Verpackungseinheit.cs:10)
 CREATE TABLE dbo.aelvpe (
     avpidnr int NOT NULL DEFAULT 0,
     avpkz varchar(10) NOT NULL DEFAULT '',
@@ -752,7 +752,7 @@ CREATE TABLE dbo.aelvpe (
 )
 GO
 
--- writer DDWanlort (001_pelveRel/src/DDWrite/DDWTab/DDWanlort.cs:10)
+-- writer DDWanlort (pelveRel/src/DDWrite/DDWTab/DDWanlort.cs:10)
 CREATE TABLE dbo.anlort (
     aoort varchar(10) NOT NULL DEFAULT '',
     aomankey int NOT NULL DEFAULT 0,
@@ -762,7 +762,7 @@ CREATE TABLE dbo.anlort (
 )
 GO
 
--- writer DDWbestaa (001_pelveRel/src/DDWrite/DDWTab/DDWbestaa.cs:7)
+-- writer DDWbestaa (pelveRel/src/DDWrite/DDWTab/DDWbestaa.cs:7)
 CREATE TABLE dbo.bestaa (
     aabelnr int NOT NULL DEFAULT 0,
     aamankey int NULL DEFAULT 0,
@@ -780,7 +780,7 @@ CREATE TABLE dbo.bestaa (
 )
 GO
 
--- writer DDWbestkk (001_pelveRel/src/DDWrite/DDWTab/DDWbestkk.cs:13); entity LaufenderKundenVorgang (004_garraTro/src/Models/Mention/LaufenderKundenVorgang.cs:10); bstermstart, bstermfertig, bstermversand, bslangfrbem from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVbsvkkopf.cs:896
+-- writer DDWbestkk (pelveRel/src/DDWrite/DDWTab/DDWbestkk.cs:13); entity LaufenderKundenVorgang (garraTro/src/Models/Mention/LaufenderKundenVorgang.cs:10); bstermstart, bstermfertig, bstermversand, bslangfrbem from the statements at pelveRel/src/DorteRex/DDRForView/DDRVbsvkkopf.cs:896
 CREATE TABLE dbo.bestkk (
     bsbelid int NOT NULL IDENTITY(1,1),
     bsbeltyp varchar(1) NULL DEFAULT '',
@@ -1022,7 +1022,7 @@ CREATE TABLE dbo.bestkk (
 )
 GO
 
--- writer DDWbestkp (001_pelveRel/src/DDWrite/DDWTab/DDWbestkp.cs:14)
+-- writer DDWbestkp (pelveRel/src/DDWrite/DDWTab/DDWbestkp.cs:14)
 CREATE TABLE dbo.bestkp (
     xsatzid int NOT NULL IDENTITY(1,1),
     bpbeltyp varchar(1) NULL DEFAULT '',
@@ -1148,7 +1148,7 @@ CREATE TABLE dbo.bestkp (
 )
 GO
 
--- writer DDWbestlk (001_pelveRel/src/DDWrite/DDWTab/DDWbestlk.cs:12)
+-- writer DDWbestlk (pelveRel/src/DDWrite/DDWTab/DDWbestlk.cs:12)
 CREATE TABLE dbo.bestlk (
     lbbelid int NOT NULL DEFAULT 0,
     lbmankey int NULL DEFAULT 0,
@@ -1256,7 +1256,7 @@ CREATE TABLE dbo.bestlk (
 )
 GO
 
--- writer DDWbestlp (001_pelveRel/src/DDWrite/DDWTab/DDWbestlp.cs:11)
+-- writer DDWbestlp (pelveRel/src/DDWrite/DDWTab/DDWbestlp.cs:11)
 CREATE TABLE dbo.bestlp (
     xsatzid int NOT NULL IDENTITY(1,1),
     lpmankey int NULL DEFAULT 0,
@@ -1349,7 +1349,7 @@ CREATE TABLE dbo.bestlp (
 )
 GO
 
--- writer DDWbestw (001_pelveRel/src/DDWrite/DDWTab/DDWbestw.cs:8)
+-- writer DDWbestw (pelveRel/src/DDWrite/DDWTab/DDWbestw.cs:8)
 CREATE TABLE dbo.bestw (
     xsatzid int NOT NULL IDENTITY(1,1),
     bwbeltyp varchar(1) NULL DEFAULT '',
@@ -1406,7 +1406,7 @@ CREATE TABLE dbo.bestw (
 )
 GO
 
--- writer DDWbestwart (001_pelveRel/src/DDWrite/DDWTab/DDWbestwart.cs:7); entity Wartungsvertrag (004_garraTro/src/Models/Mention/Wartungsvertrag.cs:11)
+-- writer DDWbestwart (pelveRel/src/DDWrite/DDWTab/DDWbestwart.cs:7); entity Wartungsvertrag (garraTro/src/Models/Mention/Wartungsvertrag.cs:11)
 CREATE TABLE dbo.bestwart (
     bjbelid int NOT NULL DEFAULT 0,
     bjvkpreis numeric(15,2) NULL DEFAULT 0,
@@ -1439,7 +1439,7 @@ CREATE TABLE dbo.bestwart (
 )
 GO
 
--- writer DDWbonstaff (001_pelveRel/src/DDWrite/DDWTab/DDWbonstaff.cs:9)
+-- writer DDWbonstaff (pelveRel/src/DDWrite/DDWTab/DDWbonstaff.cs:9)
 CREATE TABLE dbo.bonstaff (
     xsatzid int NOT NULL IDENTITY(1,1),
     bsbstaffkey varchar(20) NULL DEFAULT '',
@@ -1450,7 +1450,7 @@ CREATE TABLE dbo.bonstaff (
 )
 GO
 
--- writer DDWdiskont (001_pelveRel/src/DDWrite/DDWTab/DDWdiskont.cs:8)
+-- writer DDWdiskont (pelveRel/src/DDWrite/DDWTab/DDWdiskont.cs:8)
 CREATE TABLE dbo.diskont (
     dsgueltig datetime NOT NULL,
     dsbsatz numeric(15,2) NULL DEFAULT 0,
@@ -1459,7 +1459,7 @@ CREATE TABLE dbo.diskont (
 )
 GO
 
--- writer DDWdokerw (001_pelveRel/src/DDWrite/DDWTab/DDWdokerw.cs:6)
+-- writer DDWdokerw (pelveRel/src/DDWrite/DDWTab/DDWdokerw.cs:6)
 CREATE TABLE dbo.dokerw (
     dewsname varchar(10) NOT NULL DEFAULT '',
     deerw varchar(10) NOT NULL DEFAULT '',
@@ -1469,7 +1469,7 @@ CREATE TABLE dbo.dokerw (
 )
 GO
 
--- writer DDWdokument (001_pelveRel/src/DDWrite/DDWTab/DDWdokument.cs:8); entity Dokument (004_garraTro/src/Models/Mention/Dokument.cs:13)
+-- writer DDWdokument (pelveRel/src/DDWrite/DDWTab/DDWdokument.cs:8); entity Dokument (garraTro/src/Models/Mention/Dokument.cs:13)
 CREATE TABLE dbo.dokument (
     dointnr int NOT NULL IDENTITY(1,1),
     domankey int NULL DEFAULT 0,
@@ -1522,7 +1522,7 @@ CREATE TABLE dbo.dokument (
 )
 GO
 
--- writer DDWdsvroute (001_pelveRel/src/DDWrite/DDWTab/DDWdsvroute.cs:8)
+-- writer DDWdsvroute (pelveRel/src/DDWrite/DDWTab/DDWdsvroute.cs:8)
 CREATE TABLE dbo.dsvroute (
     uzlandkz varchar(3) NOT NULL DEFAULT '',
     uzplzv varchar(8) NOT NULL DEFAULT '',
@@ -1532,7 +1532,7 @@ CREATE TABLE dbo.dsvroute (
 )
 GO
 
--- writer DDWeigbest (001_pelveRel/src/DDWrite/DDWTab/DDWeigbest.cs:14)
+-- writer DDWeigbest (pelveRel/src/DDWrite/DDWTab/DDWeigbest.cs:14)
 CREATE TABLE dbo.eigbest (
     ebdatum datetime NULL,
     ebidnr int NULL DEFAULT 0,
@@ -1559,7 +1559,7 @@ CREATE TABLE dbo.eigbest (
 )
 GO
 
--- writer DDWfeiertag (001_pelveRel/src/DDWrite/DDWTab/DDWfeiertag.cs:13)
+-- writer DDWfeiertag (pelveRel/src/DDWrite/DDWTab/DDWfeiertag.cs:13)
 CREATE TABLE dbo.feiertag (
     fdatumv datetime NOT NULL,
     fdatumb datetime NOT NULL,
@@ -1571,7 +1571,7 @@ CREATE TABLE dbo.feiertag (
 )
 GO
 
--- writer DDWfimand (001_pelveRel/src/DDWrite/DDWTab/DDWfimand.cs:9); entity Mandant (004_garraTro/src/Models/Mention/Mandant.cs:10)
+-- writer DDWfimand (pelveRel/src/DDWrite/DDWTab/DDWfimand.cs:9); entity Mandant (garraTro/src/Models/Mention/Mandant.cs:10)
 CREATE TABLE dbo.fimand (
     fmmankey int NOT NULL DEFAULT 0,
     fmkname varchar(15) NULL DEFAULT '',
@@ -1693,7 +1693,7 @@ CREATE TABLE dbo.fimand (
 )
 GO
 
--- writer DDWhashtag (001_pelveRel/src/DDWrite/DDWTab/DDWhashtag.cs:11); entity Hashtag (004_garraTro/src/Models/Mention/Hashtag.cs:12)
+-- writer DDWhashtag (pelveRel/src/DDWrite/DDWTab/DDWhashtag.cs:11); entity Hashtag (garraTro/src/Models/Mention/Hashtag.cs:12)
 CREATE TABLE dbo.hashtag (
     xsatzid int NOT NULL IDENTITY(1,1),
     htmankey int NULL DEFAULT 0,
@@ -1707,7 +1707,7 @@ CREATE TABLE dbo.hashtag (
 )
 GO
 
--- writer DDWhdaction (001_pelveRel/src/ddwhdaction.cs:18); entity HelpDeskTicketAktion (004_garraTro/src/Models/Mention/HelpDeskTicketAktion.cs:11)
+-- writer DDWhdaction (pelveRel/src/ddwhdaction.cs:18); entity HelpDeskTicketAktion (garraTro/src/Models/Mention/HelpDeskTicketAktion.cs:11)
 CREATE TABLE dbo.hdaction (
     hpaction int NOT NULL DEFAULT 0,
     hpaorder int NULL DEFAULT 0,
@@ -1717,7 +1717,7 @@ CREATE TABLE dbo.hdaction (
 )
 GO
 
--- writer DDWhdbaum (001_pelveRel/src/ddwhdbaum.cs:17)
+-- writer DDWhdbaum (pelveRel/src/ddwhdbaum.cs:17)
 CREATE TABLE dbo.hdbaum (
     hdbkey int NOT NULL IDENTITY(1,1),
     hdbparent int NULL DEFAULT 0,
@@ -1727,7 +1727,7 @@ CREATE TABLE dbo.hdbaum (
 )
 GO
 
--- writer DDWhdbea (001_pelveRel/src/DDWrite/DDWTab/DDWhdbea.cs:10)
+-- writer DDWhdbea (pelveRel/src/DDWrite/DDWTab/DDWhdbea.cs:10)
 CREATE TABLE dbo.hdbea (
     hbbnummer int NOT NULL DEFAULT 0,
     hbbarchiv int NULL DEFAULT 0,
@@ -1735,7 +1735,7 @@ CREATE TABLE dbo.hdbea (
 )
 GO
 
--- writer DDWhdcomments (001_pelveRel/src/ddwhdcomments.cs:17); entity HelpDeskTicketKommentar (004_garraTro/src/Models/Mention/HelpDeskTicketKommentar.cs:13)
+-- writer DDWhdcomments (pelveRel/src/ddwhdcomments.cs:17); entity HelpDeskTicketKommentar (garraTro/src/Models/Mention/HelpDeskTicketKommentar.cs:13)
 CREATE TABLE dbo.hdcomments (
     xsatzid int NOT NULL IDENTITY(1,1),
     hdcnummer int NULL DEFAULT 0,
@@ -1747,7 +1747,7 @@ CREATE TABLE dbo.hdcomments (
 )
 GO
 
--- writer DDWhdmain (001_pelveRel/src/ddwhdmain.cs:18); entity HelpDeskTicket (004_garraTro/src/Models/Mention/HelpDeskTicket.cs:11)
+-- writer DDWhdmain (pelveRel/src/ddwhdmain.cs:18); entity HelpDeskTicket (garraTro/src/Models/Mention/HelpDeskTicket.cs:11)
 CREATE TABLE dbo.hdmain (
     hdnummer int NOT NULL DEFAULT 0,
     hdhist int NOT NULL DEFAULT 0,
@@ -1806,7 +1806,7 @@ CREATE TABLE dbo.hdmain (
 )
 GO
 
--- writer DDWhdmatch (001_pelveRel/src/ddwhdmatch.cs:18)
+-- writer DDWhdmatch (pelveRel/src/ddwhdmatch.cs:18)
 CREATE TABLE dbo.hdmatch (
     xsatzid int NOT NULL IDENTITY(1,1),
     hmnummer int NULL DEFAULT 0,
@@ -1819,7 +1819,7 @@ CREATE TABLE dbo.hdmatch (
 )
 GO
 
--- writer DDWhdprio (001_pelveRel/src/ddwhdprio.cs:17); entity HelpDeskTicketPrioritaet (004_garraTro/src/Models/Mention/HelpDeskTicketPrioritaet.cs:11)
+-- writer DDWhdprio (pelveRel/src/ddwhdprio.cs:17); entity HelpDeskTicketPrioritaet (garraTro/src/Models/Mention/HelpDeskTicketPrioritaet.cs:11)
 CREATE TABLE dbo.hdprio (
     hpprio int NOT NULL DEFAULT 0,
     hpporder int NULL DEFAULT 0,
@@ -1831,7 +1831,7 @@ CREATE TABLE dbo.hdprio (
 )
 GO
 
--- writer DDWhdstatus (001_pelveRel/src/ddwhdstatus.cs:18); entity HelpDeskTicketStatus (004_garraTro/src/Models/Mention/HelpDeskTicketStatus.cs:11)
+-- writer DDWhdstatus (pelveRel/src/ddwhdstatus.cs:18); entity HelpDeskTicketStatus (garraTro/src/Models/Mention/HelpDeskTicketStatus.cs:11)
 CREATE TABLE dbo.hdstatus (
     hpstatus int NOT NULL DEFAULT 0,
     hpsorder int NULL DEFAULT 0,
@@ -1841,7 +1841,7 @@ CREATE TABLE dbo.hdstatus (
 )
 GO
 
--- writer DDWhdstatus2 (001_pelveRel/src/DDWrite/DDWTab/DDWhdstatus2.cs:5); entity HelpDeskTicketStatus2 (004_garraTro/src/Models/Mention/HelpDeskTicketStatus2.cs:12)
+-- writer DDWhdstatus2 (pelveRel/src/DDWrite/DDWTab/DDWhdstatus2.cs:5); entity HelpDeskTicketStatus2 (garraTro/src/Models/Mention/HelpDeskTicketStatus2.cs:12)
 CREATE TABLE dbo.hdstatus2 (
     hp2status tinyint NOT NULL DEFAULT 0,
     hp2order tinyint NULL DEFAULT 0,
@@ -1851,7 +1851,7 @@ CREATE TABLE dbo.hdstatus2 (
 )
 GO
 
--- writer DDWhdstatus3 (001_pelveRel/src/DDWrite/DDWTab/DDWhdstatus3.cs:5); entity HelpDeskTicketStatus3 (004_garraTro/src/Models/Mention/HelpDeskTicketStatus3.cs:12)
+-- writer DDWhdstatus3 (pelveRel/src/DDWrite/DDWTab/DDWhdstatus3.cs:5); entity HelpDeskTicketStatus3 (garraTro/src/Models/Mention/HelpDeskTicketStatus3.cs:12)
 CREATE TABLE dbo.hdstatus3 (
     hp3status tinyint NOT NULL DEFAULT 0,
     hp3order tinyint NULL DEFAULT 0,
@@ -1861,7 +1861,7 @@ CREATE TABLE dbo.hdstatus3 (
 )
 GO
 
--- writer DDWhdstatus4 (001_pelveRel/src/ddwhdstatus4.cs:18); entity HelpDeskTicketStatus4 (004_garraTro/src/Models/Mention/HelpDeskTicketStatus4.cs:12)
+-- writer DDWhdstatus4 (pelveRel/src/ddwhdstatus4.cs:18); entity HelpDeskTicketStatus4 (garraTro/src/Models/Mention/HelpDeskTicketStatus4.cs:12)
 CREATE TABLE dbo.hdstatus4 (
     hp4status tinyint NOT NULL DEFAULT 0,
     hp4order tinyint NULL DEFAULT 0,
@@ -1871,7 +1871,7 @@ CREATE TABLE dbo.hdstatus4 (
 )
 GO
 
--- writer DDWhdstatus5 (001_pelveRel/src/ddwhdstatus5.cs:18); entity HelpDeskTicketStatus5 (004_garraTro/src/Models/Mention/HelpDeskTicketStatus5.cs:12)
+-- writer DDWhdstatus5 (pelveRel/src/ddwhdstatus5.cs:18); entity HelpDeskTicketStatus5 (garraTro/src/Models/Mention/HelpDeskTicketStatus5.cs:12)
 CREATE TABLE dbo.hdstatus5 (
     hp5status tinyint NOT NULL DEFAULT 0,
     hp5order tinyint NULL DEFAULT 0,
@@ -1881,7 +1881,7 @@ CREATE TABLE dbo.hdstatus5 (
 )
 GO
 
--- writer DDWhdstatus6 (001_pelveRel/src/ddwhdstatus6.cs:18); entity HelpDeskTicketStatus6 (004_garraTro/src/Models/Mention/HelpDeskTicketStatus6.cs:12)
+-- writer DDWhdstatus6 (pelveRel/src/ddwhdstatus6.cs:18); entity HelpDeskTicketStatus6 (garraTro/src/Models/Mention/HelpDeskTicketStatus6.cs:12)
 CREATE TABLE dbo.hdstatus6 (
     hp6status tinyint NOT NULL DEFAULT 0,
     hp6order tinyint NULL DEFAULT 0,
@@ -1891,7 +1891,7 @@ CREATE TABLE dbo.hdstatus6 (
 )
 GO
 
--- writer DDWhdzeit (001_pelveRel/src/ddwhdzeit.cs:17); entity HelpDeskTicketZeit (004_garraTro/src/Models/Mention/HelpDeskTicketZeit.cs:16)
+-- writer DDWhdzeit (pelveRel/src/ddwhdzeit.cs:17); entity HelpDeskTicketZeit (garraTro/src/Models/Mention/HelpDeskTicketZeit.cs:16)
 CREATE TABLE dbo.hdzeit (
     hzsatzid int NOT NULL IDENTITY(1,1),
     hznummer int NULL DEFAULT 0,
@@ -1907,7 +1907,7 @@ CREATE TABLE dbo.hdzeit (
 )
 GO
 
--- entity IaDetail (004_garraTro/src/Models/Mention/IaDetail.cs:12); entity InfoModulAuswertungsDetail (004_garraTro/src/Models/Mention/InfoModulAuswertungsDetail.cs:12)
+-- entity IaDetail (garraTro/src/Models/Mention/IaDetail.cs:12); entity InfoModulAuswertungsDetail (garraTro/src/Models/Mention/InfoModulAuswertungsDetail.cs:12)
 CREATE TABLE dbo.iadetail (
     ianr int NULL DEFAULT 0,
     iatyp int NULL DEFAULT 0,
@@ -1950,7 +1950,7 @@ CREATE TABLE dbo.iadetail (
 )
 GO
 
--- writer DDWiaheader (001_pelveRel/src/DDWrite/DDWTab/DDWiaheader.cs:11); entity IaHeader (004_garraTro/src/Models/Mention/IaHeader..cs:13); entity InfoModulAuswertung (004_garraTro/src/Models/Mention/InfoModulAuswertung.cs:12)
+-- writer DDWiaheader (pelveRel/src/DDWrite/DDWTab/DDWiaheader.cs:11); entity IaHeader (garraTro/src/Models/Mention/IaHeader..cs:13); entity InfoModulAuswertung (garraTro/src/Models/Mention/InfoModulAuswertung.cs:12)
 CREATE TABLE dbo.iaheader (
     ihnr int NOT NULL DEFAULT 0,
     ihfileid int NULL DEFAULT 0,
@@ -1979,7 +1979,7 @@ CREATE TABLE dbo.iaheader (
 )
 GO
 
--- writer DDWimheader (001_pelveRel/src/DDWrite/DDWTab/DDWimheader.cs:11)
+-- writer DDWimheader (pelveRel/src/DDWrite/DDWTab/DDWimheader.cs:11)
 CREATE TABLE dbo.imheader (
     imhnr int NOT NULL DEFAULT 0,
     imhname varchar(254) NULL DEFAULT '',
@@ -2013,7 +2013,7 @@ CREATE TABLE dbo.imheader (
 )
 GO
 
--- writer DDWinter (001_pelveRel/src/DDWrite/DDWTab/DDWInter.cs:10)
+-- writer DDWinter (pelveRel/src/DDWrite/DDWTab/DDWInter.cs:10)
 CREATE TABLE dbo.inter (
     kdnummer int NOT NULL DEFAULT 0,
     kdmankey int NOT NULL DEFAULT 0,
@@ -2038,7 +2038,7 @@ CREATE TABLE dbo.inter (
 )
 GO
 
--- writer DDWinterka (001_pelveRel/src/DDWrite/DDWTab/DDWInterka.cs:10)
+-- writer DDWinterka (pelveRel/src/DDWrite/DDWTab/DDWInterka.cs:10)
 CREATE TABLE dbo.interka (
     xsatzid int NOT NULL IDENTITY(1,1),
     kkmankey int NULL DEFAULT 0,
@@ -2049,7 +2049,7 @@ CREATE TABLE dbo.interka (
 )
 GO
 
--- writer DDWinventur (001_pelveRel/src/DDWrite/DDWTab/DDWinventur.cs:11)
+-- writer DDWinventur (pelveRel/src/DDWrite/DDWTab/DDWinventur.cs:11)
 CREATE TABLE dbo.inventur (
     insatzid int NOT NULL DEFAULT 0,
     inmankey int NULL DEFAULT 0,
@@ -2088,7 +2088,7 @@ CREATE TABLE dbo.inventur (
 )
 GO
 
--- entity InfoTable (004_garraTro/src/Models/Mention/InfoTable.cs:11)
+-- entity InfoTable (garraTro/src/Models/Mention/InfoTable.cs:11)
 CREATE TABLE dbo.itab (
     field_data varchar(max) NULL DEFAULT '',
     field_dord int NULL DEFAULT 0,
@@ -2120,7 +2120,7 @@ CREATE TABLE dbo.itab (
 )
 GO
 
--- entity InfoTableRelation (004_garraTro/src/Models/Mention/InfoTableRelation.cs:11)
+-- entity InfoTableRelation (garraTro/src/Models/Mention/InfoTableRelation.cs:11)
 CREATE TABLE dbo.itabrela (
     rela_id int NOT NULL IDENTITY(1,1),
     rela_ord int NULL DEFAULT 0,
@@ -2136,7 +2136,7 @@ CREATE TABLE dbo.itabrela (
 )
 GO
 
--- writer DDWkassprot (001_pelveRel/src/DDWrite/DDWTab/DDWkassprot.cs:6)
+-- writer DDWkassprot (pelveRel/src/DDWrite/DDWTab/DDWkassprot.cs:6)
 CREATE TABLE dbo.kassprot (
     xsatzid int NOT NULL IDENTITY(1,1),
     kpknnummer int NULL DEFAULT 0,
@@ -2160,7 +2160,7 @@ CREATE TABLE dbo.kassprot (
 )
 GO
 
--- writer DDWkatkonten (001_pelveRel/src/DDWrite/DDWTab/DDWkatkonten.cs:12)
+-- writer DDWkatkonten (pelveRel/src/DDWrite/DDWTab/DDWkatkonten.cs:12)
 CREATE TABLE dbo.katkonten (
     kymankey int NOT NULL DEFAULT 0,
     kykat varchar(15) NOT NULL DEFAULT '',
@@ -2176,7 +2176,7 @@ CREATE TABLE dbo.katkonten (
 )
 GO
 
--- writer DDWkatppar (001_pelveRel/src/DDWrite/DDWTab/DDWkatppar.cs:6)
+-- writer DDWkatppar (pelveRel/src/DDWrite/DDWTab/DDWkatppar.cs:6)
 CREATE TABLE dbo.katppar (
     akkat varchar(10) NOT NULL DEFAULT '',
     akpid int NOT NULL DEFAULT 0,
@@ -2187,7 +2187,7 @@ CREATE TABLE dbo.katppar (
 )
 GO
 
--- writer DDWkdartnum (001_pelveRel/src/DDWrite/DDWTab/DDWkdartnum.cs:12)
+-- writer DDWkdartnum (pelveRel/src/DDWrite/DDWTab/DDWkdartnum.cs:12)
 CREATE TABLE dbo.kdartnum (
     kaaridnr int NOT NULL DEFAULT 0,
     kakdnummer int NOT NULL DEFAULT 0,
@@ -2206,7 +2206,7 @@ CREATE TABLE dbo.kdartnum (
 )
 GO
 
--- writer DDWkoabwes (001_pelveRel/src/DDWrite/DDWTab/DDWkoabwes.cs:7)
+-- writer DDWkoabwes (pelveRel/src/DDWrite/DDWTab/DDWkoabwes.cs:7)
 CREATE TABLE dbo.koabwes (
     xsatzid int NOT NULL IDENTITY(1,1),
     kbwmankey int NULL DEFAULT 0,
@@ -2218,7 +2218,7 @@ CREATE TABLE dbo.koabwes (
 )
 GO
 
--- writer DDWkoaelboni (001_pelveRel/src/DDWrite/DDWTab/DDWkoaelboni.cs:10)
+-- writer DDWkoaelboni (pelveRel/src/DDWrite/DDWTab/DDWkoaelboni.cs:10)
 CREATE TABLE dbo.koaelboni (
     kbabnummer varchar(20) NOT NULL DEFAULT '',
     kbabbez varchar(254) NULL DEFAULT '',
@@ -2232,7 +2232,7 @@ CREATE TABLE dbo.koaelboni (
 )
 GO
 
--- writer DDWkoaelparpro (001_pelveRel/src/DDWrite/DDWTab/DDWkoaelparpro.cs:10)
+-- writer DDWkoaelparpro (pelveRel/src/DDWrite/DDWTab/DDWkoaelparpro.cs:10)
 CREATE TABLE dbo.koaelparpro (
     bppidnr int NOT NULL DEFAULT 0,
     bppmankey int NOT NULL DEFAULT 0,
@@ -2242,7 +2242,7 @@ CREATE TABLE dbo.koaelparpro (
 )
 GO
 
--- writer DDWkoanrede (001_pelveRel/src/DDWrite/DDWTab/DDWkoanrede.cs:6)
+-- writer DDWkoanrede (pelveRel/src/DDWrite/DDWTab/DDWkoanrede.cs:6)
 CREATE TABLE dbo.koanrede (
     koanummer int NOT NULL DEFAULT 0,
     koatitel varchar(20) NULL DEFAULT '',
@@ -2252,7 +2252,7 @@ CREATE TABLE dbo.koanrede (
 )
 GO
 
--- writer DDWkoanz (001_pelveRel/src/DDWrite/DDWTab/DDWkoanz.cs:6)
+-- writer DDWkoanz (pelveRel/src/DDWrite/DDWTab/DDWkoanz.cs:6)
 CREATE TABLE dbo.koanz (
     kaznummer int NOT NULL DEFAULT 0,
     kazmankey int NOT NULL DEFAULT 0,
@@ -2268,14 +2268,14 @@ CREATE TABLE dbo.koanz (
 )
 GO
 
--- writer DDWkoapspez (001_pelveRel/src/DDWrite/DDWTab/DDWkoapspez.cs:7)
+-- writer DDWkoapspez (pelveRel/src/DDWrite/DDWTab/DDWkoapspez.cs:7)
 CREATE TABLE dbo.koapspez (
     apspez varchar(30) NOT NULL DEFAULT '',
     CONSTRAINT PK_koapspez PRIMARY KEY (apspez)
 )
 GO
 
--- writer DDWkoauto (001_pelveRel/src/DDWrite/DDWTab/DDWkoauto.cs:6)
+-- writer DDWkoauto (pelveRel/src/DDWrite/DDWTab/DDWkoauto.cs:6)
 CREATE TABLE dbo.koauto (
     koauto varchar(40) NOT NULL DEFAULT '',
     komankey int NOT NULL DEFAULT 0,
@@ -2283,7 +2283,7 @@ CREATE TABLE dbo.koauto (
 )
 GO
 
--- writer DDWkobea (001_pelveRel/src/DDWrite/DDWTab/DDWkobea.cs:16); entity Bearbeiter (004_garraTro/src/Models/Mention/garraTro.Models.Mention.Bearbeiter.cs:12)
+-- writer DDWkobea (pelveRel/src/DDWrite/DDWTab/DDWkobea.cs:16); entity Bearbeiter (garraTro/src/Models/Mention/garraTro.Models.Mention.Bearbeiter.cs:12)
 CREATE TABLE dbo.kobea (
     kobnummer int NOT NULL DEFAULT 0,
     kobmankey int NOT NULL DEFAULT 0,
@@ -2328,7 +2328,7 @@ CREATE TABLE dbo.kobea (
 )
 GO
 
--- writer DDWkobefe (001_pelveRel/src/DDWrite/DDWTab/DDWkobefe.cs:7)
+-- writer DDWkobefe (pelveRel/src/DDWrite/DDWTab/DDWkobefe.cs:7)
 CREATE TABLE dbo.kobefe (
     kbfid int NOT NULL DEFAULT 0,
     kbfarray int NOT NULL DEFAULT 0,
@@ -2339,7 +2339,7 @@ CREATE TABLE dbo.kobefe (
 )
 GO
 
--- writer DDWkobelkz (001_pelveRel/src/DDWrite/DDWTab/DDWkobelkz.cs:6)
+-- writer DDWkobelkz (pelveRel/src/DDWrite/DDWTab/DDWkobelkz.cs:6)
 CREATE TABLE dbo.kobelkz (
     bzkz varchar(10) NOT NULL DEFAULT '',
     bzbez varchar(100) NULL DEFAULT '',
@@ -2348,7 +2348,7 @@ CREATE TABLE dbo.kobelkz (
 )
 GO
 
--- writer DDWkobelsperr (001_pelveRel/src/DDWrite/DDWTab/DDWkobelsperr.cs:7)
+-- writer DDWkobelsperr (pelveRel/src/DDWrite/DDWTab/DDWkobelsperr.cs:7)
 CREATE TABLE dbo.kobelsperr (
     kobspkey varchar(3) NOT NULL DEFAULT '',
     kobsptext varchar(80) NULL DEFAULT '',
@@ -2364,7 +2364,7 @@ CREATE TABLE dbo.kobelsperr (
 )
 GO
 
--- writer DDWkobez (001_pelveRel/src/DDWrite/DDWTab/DDWkobez.cs:7)
+-- writer DDWkobez (pelveRel/src/DDWrite/DDWTab/DDWkobez.cs:7)
 CREATE TABLE dbo.kobez (
     kbebez varchar(150) NOT NULL DEFAULT '',
     kbetyp int NOT NULL DEFAULT 0,
@@ -2372,7 +2372,7 @@ CREATE TABLE dbo.kobez (
 )
 GO
 
--- writer DDWkoblz (001_pelveRel/src/DDWrite/DDWTab/DDWkoblz.cs:10)
+-- writer DDWkoblz (pelveRel/src/DDWrite/DDWTab/DDWkoblz.cs:10)
 CREATE TABLE dbo.koblz (
     bzblz varchar(254) NOT NULL DEFAULT '',
     bzbank varchar(50) NULL DEFAULT '',
@@ -2382,7 +2382,7 @@ CREATE TABLE dbo.koblz (
 )
 GO
 
--- writer DDWkobonstaff (001_pelveRel/src/DDWrite/DDWTab/DDWkobonstaff.cs:13)
+-- writer DDWkobonstaff (pelveRel/src/DDWrite/DDWTab/DDWkobonstaff.cs:13)
 CREATE TABLE dbo.kobonstaff (
     ksbstaffkey varchar(20) NOT NULL DEFAULT '',
     ksbstaffbez varchar(254) NULL DEFAULT '',
@@ -2390,7 +2390,7 @@ CREATE TABLE dbo.kobonstaff (
 )
 GO
 
--- writer DDWkobutxt (001_pelveRel/src/DDWrite/DDWTab/DDWkobutxt.cs:8)
+-- writer DDWkobutxt (pelveRel/src/DDWrite/DDWTab/DDWkobutxt.cs:8)
 CREATE TABLE dbo.kobutxt (
     kotnummer int NOT NULL DEFAULT 0,
     kotext varchar(80) NULL DEFAULT '',
@@ -2399,7 +2399,7 @@ CREATE TABLE dbo.kobutxt (
 )
 GO
 
--- writer DDWkocoupon (001_pelveRel/src/DDWrite/DDWTab/DDWkocoupon.cs:6)
+-- writer DDWkocoupon (pelveRel/src/DDWrite/DDWTab/DDWkocoupon.cs:6)
 CREATE TABLE dbo.kocoupon (
     kccode varchar(10) NOT NULL DEFAULT '',
     kcbez varchar(100) NULL DEFAULT '',
@@ -2414,7 +2414,7 @@ CREATE TABLE dbo.kocoupon (
 )
 GO
 
--- writer DDWkoebaycas (001_pelveRel/src/DDWrite/DDWTab/DDWkoebaycas.cs:7)
+-- writer DDWkoebaycas (pelveRel/src/DDWrite/DDWTab/DDWkoebaycas.cs:7)
 CREATE TABLE dbo.koebaycas (
     giacc int NOT NULL DEFAULT 0,
     giid varchar(254) NOT NULL DEFAULT '',
@@ -2426,7 +2426,7 @@ CREATE TABLE dbo.koebaycas (
 )
 GO
 
--- writer DDWkoebaycat (001_pelveRel/src/DDWrite/DDWTab/DDWkoebaycat.cs:6)
+-- writer DDWkoebaycat (pelveRel/src/DDWrite/DDWTab/DDWkoebaycat.cs:6)
 CREATE TABLE dbo.koebaycat (
     giid int NOT NULL DEFAULT 0,
     giparentid int NULL DEFAULT 0,
@@ -2437,7 +2437,7 @@ CREATE TABLE dbo.koebaycat (
 )
 GO
 
--- writer DDWkoebayitc (001_pelveRel/src/DDWrite/DDWTab/DDWkoebayitc.cs:9)
+-- writer DDWkoebayitc (pelveRel/src/DDWrite/DDWTab/DDWkoebayitc.cs:9)
 CREATE TABLE dbo.koebayitc (
     gisubject int NOT NULL DEFAULT 0,
     giname varchar(254) NULL DEFAULT '',
@@ -2447,7 +2447,7 @@ CREATE TABLE dbo.koebayitc (
 )
 GO
 
--- writer DDWkoebaylid (001_pelveRel/src/DDWrite/DDWTab/DDWkoebaylid.cs:9)
+-- writer DDWkoebaylid (pelveRel/src/DDWrite/DDWTab/DDWkoebaylid.cs:9)
 CREATE TABLE dbo.koebaylid (
     gisubject int NOT NULL DEFAULT 0,
     giname varchar(254) NULL DEFAULT '',
@@ -2457,7 +2457,7 @@ CREATE TABLE dbo.koebaylid (
 )
 GO
 
--- writer DDWkoebaypam (001_pelveRel/src/DDWrite/DDWTab/DDWkoebaypam.cs:9)
+-- writer DDWkoebaypam (pelveRel/src/DDWrite/DDWTab/DDWkoebaypam.cs:9)
 CREATE TABLE dbo.koebaypam (
     gisubject int NOT NULL DEFAULT 0,
     giname varchar(254) NULL DEFAULT '',
@@ -2468,7 +2468,7 @@ CREATE TABLE dbo.koebaypam (
 )
 GO
 
--- writer DDWkoebayshs (001_pelveRel/src/DDWrite/DDWTab/DDWkoebayshs.cs:9)
+-- writer DDWkoebayshs (pelveRel/src/DDWrite/DDWTab/DDWkoebayshs.cs:9)
 CREATE TABLE dbo.koebayshs (
     gisubject int NOT NULL DEFAULT 0,
     giname varchar(254) NULL DEFAULT '',
@@ -2484,7 +2484,7 @@ CREATE TABLE dbo.koebayshs (
 )
 GO
 
--- writer DDWkoeksperr (001_pelveRel/src/DDWrite/DDWTab/DDWkoeksperr.cs:11)
+-- writer DDWkoeksperr (pelveRel/src/DDWrite/DDWTab/DDWkoeksperr.cs:11)
 CREATE TABLE dbo.koeksperr (
     koespkey varchar(3) NOT NULL DEFAULT '',
     koesptext varchar(80) NULL DEFAULT '',
@@ -2497,7 +2497,7 @@ CREATE TABLE dbo.koeksperr (
 )
 GO
 
--- writer DDWkoekupd (001_pelveRel/src/DDWrite/DDWTab/DDWkoekupd.cs:8)
+-- writer DDWkoekupd (pelveRel/src/DDWrite/DDWTab/DDWkoekupd.cs:8)
 CREATE TABLE dbo.koekupd (
     koeukey varchar(3) NOT NULL DEFAULT '',
     koeumankey int NOT NULL DEFAULT 0,
@@ -2507,14 +2507,14 @@ CREATE TABLE dbo.koekupd (
 )
 GO
 
--- writer DDWkoenerg (001_pelveRel/src/DDWrite/DDWTab/DDWkoenerg.cs:9)
+-- writer DDWkoenerg (pelveRel/src/DDWrite/DDWTab/DDWkoenerg.cs:9)
 CREATE TABLE dbo.koenerg (
     eek varchar(5) NOT NULL DEFAULT '',
     CONSTRAINT PK_koenerg PRIMARY KEY (eek)
 )
 GO
 
--- writer DDWkoereig (001_pelveRel/src/DDWrite/DDWTab/DDWkoereig.cs:15)
+-- writer DDWkoereig (pelveRel/src/DDWrite/DDWTab/DDWkoereig.cs:15)
 CREATE TABLE dbo.koereig (
     xsatzid int NOT NULL IDENTITY(1,1),
     kermankey int NULL DEFAULT 0,
@@ -2546,7 +2546,7 @@ CREATE TABLE dbo.koereig (
 )
 GO
 
--- writer DDWkofil (001_pelveRel/src/DDWrite/DDWTab/DDWkofil.cs:9)
+-- writer DDWkofil (pelveRel/src/DDWrite/DDWTab/DDWkofil.cs:9)
 CREATE TABLE dbo.kofil (
     kflkz varchar(10) NOT NULL DEFAULT '',
     kfmankey int NOT NULL DEFAULT 0,
@@ -2568,7 +2568,7 @@ CREATE TABLE dbo.kofil (
 )
 GO
 
--- writer DDWkofilpc (001_pelveRel/src/DDWrite/DDWTab/DDWkofilpc.cs:9)
+-- writer DDWkofilpc (pelveRel/src/DDWrite/DDWTab/DDWkofilpc.cs:9)
 CREATE TABLE dbo.kofilpc (
     kfpkz varchar(10) NOT NULL DEFAULT '',
     kfppcname varchar(100) NOT NULL DEFAULT '',
@@ -2577,7 +2577,7 @@ CREATE TABLE dbo.kofilpc (
 )
 GO
 
--- writer DDWkoforcast (001_pelveRel/src/DDWrite/DDWTab/DDWkoforcast.cs:10)
+-- writer DDWkoforcast (pelveRel/src/DDWrite/DDWTab/DDWkoforcast.cs:10)
 CREATE TABLE dbo.koforcast (
     kfckz varchar(5) NOT NULL DEFAULT '',
     kfcbez varchar(100) NULL DEFAULT '',
@@ -2586,7 +2586,7 @@ CREATE TABLE dbo.koforcast (
 )
 GO
 
--- writer DDWkofunk (001_pelveRel/src/DDWrite/DDWTab/DDWkofunk.cs:9)
+-- writer DDWkofunk (pelveRel/src/DDWrite/DDWTab/DDWkofunk.cs:9)
 CREATE TABLE dbo.kofunk (
     kofunk varchar(25) NOT NULL DEFAULT '',
     kofkenn int NULL DEFAULT 0,
@@ -2595,7 +2595,7 @@ CREATE TABLE dbo.kofunk (
 )
 GO
 
--- writer DDWkogark (001_pelveRel/src/DDWrite/DDWTab/DDWkogark.cs:9)
+-- writer DDWkogark (pelveRel/src/DDWrite/DDWTab/DDWkogark.cs:9)
 CREATE TABLE dbo.kogark (
     kogkey varchar(3) NOT NULL DEFAULT '',
     kogmankey int NOT NULL DEFAULT 0,
@@ -2605,7 +2605,7 @@ CREATE TABLE dbo.kogark (
 )
 GO
 
--- writer DDWkogebiet (001_pelveRel/src/DDWrite/DDWTab/DDWkogebiet.cs:9)
+-- writer DDWkogebiet (pelveRel/src/DDWrite/DDWTab/DDWkogebiet.cs:9)
 CREATE TABLE dbo.kogebiet (
     gbnummer int NOT NULL DEFAULT 0,
     gbmankey int NOT NULL DEFAULT 0,
@@ -2614,7 +2614,7 @@ CREATE TABLE dbo.kogebiet (
 )
 GO
 
--- writer DDWkogefgu (001_pelveRel/src/DDWrite/DDWTab/DDWkogefgu.cs:13)
+-- writer DDWkogefgu (pelveRel/src/DDWrite/DDWTab/DDWkogefgu.cs:13)
 CREATE TABLE dbo.kogefgu (
     kogefgumau int NOT NULL IDENTITY(1,1),
     kogunnumm varchar(10) NULL DEFAULT '',
@@ -2632,7 +2632,7 @@ CREATE TABLE dbo.kogefgu (
 )
 GO
 
--- writer DDWkogeo (001_pelveRel/src/DDWrite/DDWTab/DDWkogeo.cs:10)
+-- writer DDWkogeo (pelveRel/src/DDWrite/DDWTab/DDWkogeo.cs:10)
 CREATE TABLE dbo.kogeo (
     gecountry varchar(2) NOT NULL DEFAULT '',
     gezip varchar(10) NOT NULL DEFAULT '',
@@ -2648,7 +2648,7 @@ CREATE TABLE dbo.kogeo (
 )
 GO
 
--- writer DDWkogesber (001_pelveRel/src/DDWrite/DDWTab/DDWkogesber.cs:10)
+-- writer DDWkogesber (pelveRel/src/DDWrite/DDWTab/DDWkogesber.cs:10)
 CREATE TABLE dbo.kogesber (
     kogkenn int NOT NULL DEFAULT 0,
     kogmankey int NOT NULL DEFAULT 0,
@@ -2657,7 +2657,7 @@ CREATE TABLE dbo.kogesber (
 )
 GO
 
--- writer DDWkoherst (001_pelveRel/src/DDWrite/DDWTab/DDWkoherst.cs:9)
+-- writer DDWkoherst (pelveRel/src/DDWrite/DDWTab/DDWkoherst.cs:9)
 CREATE TABLE dbo.koherst (
     xsatzid int NOT NULL IDENTITY(1,1),
     kohkenn varchar(6) NOT NULL DEFAULT '',
@@ -2678,7 +2678,7 @@ CREATE TABLE dbo.koherst (
 )
 GO
 
--- writer DDWkokadimens (001_pelveRel/src/DDWrite/DDWTab/DDWkokadimens.cs:13)
+-- writer DDWkokadimens (pelveRel/src/DDWrite/DDWTab/DDWkokadimens.cs:13)
 CREATE TABLE dbo.kokadimens (
     ktdcode varchar(30) NOT NULL DEFAULT '',
     ktddesc varchar(50) NULL DEFAULT '',
@@ -2689,7 +2689,7 @@ CREATE TABLE dbo.kokadimens (
 )
 GO
 
--- writer DDWkokasse (001_pelveRel/src/DDWrite/DDWTab/DDWkokasse.cs:10)
+-- writer DDWkokasse (pelveRel/src/DDWrite/DDWTab/DDWkokasse.cs:10)
 CREATE TABLE dbo.kokasse (
     koknummer int NOT NULL DEFAULT 0,
     komankey int NOT NULL DEFAULT 0,
@@ -2698,7 +2698,7 @@ CREATE TABLE dbo.kokasse (
 )
 GO
 
--- writer DDWkokassn (001_pelveRel/src/DDWrite/DDWTab/DDWkokassn.cs:11)
+-- writer DDWkokassn (pelveRel/src/DDWrite/DDWTab/DDWkokassn.cs:11)
 CREATE TABLE dbo.kokassn (
     koknnummer int NOT NULL DEFAULT 0,
     komankey int NOT NULL DEFAULT 0,
@@ -2719,7 +2719,7 @@ CREATE TABLE dbo.kokassn (
 )
 GO
 
--- writer DDWkokatad (001_pelveRel/src/DDWrite/DDWTab/DDWkokatad.cs:8)
+-- writer DDWkokatad (pelveRel/src/DDWrite/DDWTab/DDWkokatad.cs:8)
 CREATE TABLE dbo.kokatad (
     kakat varchar(10) NOT NULL DEFAULT '',
     katext varchar(30) NULL DEFAULT '',
@@ -2727,7 +2727,7 @@ CREATE TABLE dbo.kokatad (
 )
 GO
 
--- writer DDWkokatael (001_pelveRel/src/DDWrite/DDWTab/DDWkokatael.cs:10)
+-- writer DDWkokatael (pelveRel/src/DDWrite/DDWTab/DDWkokatael.cs:10)
 CREATE TABLE dbo.kokatael (
     xsatzid int NOT NULL IDENTITY(1,1),
     kaelkat varchar(10) NOT NULL DEFAULT '',
@@ -2752,7 +2752,7 @@ CREATE TABLE dbo.kokatael (
 )
 GO
 
--- writer DDWkokatael3 (001_pelveRel/src/DDWrite/DDWTab/DDWkokatael3.cs:13)
+-- writer DDWkokatael3 (pelveRel/src/DDWrite/DDWTab/DDWkokatael3.cs:13)
 CREATE TABLE dbo.kokatael3 (
     kaelkat3 varchar(10) NOT NULL DEFAULT '',
     kaelmankey3 int NOT NULL DEFAULT 0,
@@ -2776,7 +2776,7 @@ CREATE TABLE dbo.kokatael3 (
 )
 GO
 
--- writer DDWkokatael4 (001_pelveRel/src/DDWrite/DDWTab/DDWkokatael4.cs:15)
+-- writer DDWkokatael4 (pelveRel/src/DDWrite/DDWTab/DDWkokatael4.cs:15)
 CREATE TABLE dbo.kokatael4 (
     kaelkat4 varchar(10) NOT NULL DEFAULT '',
     kaelmankey4 int NOT NULL DEFAULT 0,
@@ -2785,7 +2785,7 @@ CREATE TABLE dbo.kokatael4 (
 )
 GO
 
--- writer DDWkokatar (001_pelveRel/src/DDWrite/DDWTab/DDWkokatar.cs:10)
+-- writer DDWkokatar (pelveRel/src/DDWrite/DDWTab/DDWkokatar.cs:10)
 CREATE TABLE dbo.kokatar (
     xsatzid int NOT NULL IDENTITY(1,1),
     kakat varchar(10) NOT NULL DEFAULT '',
@@ -2841,7 +2841,7 @@ CREATE TABLE dbo.kokatar (
 )
 GO
 
--- writer DDWkokatdef (001_pelveRel/src/DDWrite/DDWTab/DDWkokatdef.cs:7)
+-- writer DDWkokatdef (pelveRel/src/DDWrite/DDWTab/DDWkokatdef.cs:7)
 CREATE TABLE dbo.kokatdef (
     itkat varchar(100) NOT NULL DEFAULT '',
     itmankey int NOT NULL DEFAULT 0,
@@ -2850,7 +2850,7 @@ CREATE TABLE dbo.kokatdef (
 )
 GO
 
--- writer DDWkokatdo (001_pelveRel/src/DDWrite/DDWTab/DDWkokatdo.cs:7)
+-- writer DDWkokatdo (pelveRel/src/DDWrite/DDWTab/DDWkokatdo.cs:7)
 CREATE TABLE dbo.kokatdo (
     kakat varchar(10) NOT NULL DEFAULT '',
     kamankey int NOT NULL DEFAULT 0,
@@ -2860,7 +2860,7 @@ CREATE TABLE dbo.kokatdo (
 )
 GO
 
--- writer DDWkokatkd (001_pelveRel/src/DDWrite/DDWTab/DDWkokatkd.cs:7)
+-- writer DDWkokatkd (pelveRel/src/DDWrite/DDWTab/DDWkokatkd.cs:7)
 CREATE TABLE dbo.kokatkd (
     kakat varchar(15) NOT NULL DEFAULT '',
     kamankey int NOT NULL DEFAULT 0,
@@ -2873,7 +2873,7 @@ CREATE TABLE dbo.kokatkd (
 )
 GO
 
--- writer DDWkokatlf (001_pelveRel/src/DDWrite/DDWTab/DDWkokatlf.cs:7)
+-- writer DDWkokatlf (pelveRel/src/DDWrite/DDWTab/DDWkokatlf.cs:7)
 CREATE TABLE dbo.kokatlf (
     kakat varchar(10) NOT NULL DEFAULT '',
     kamankey int NOT NULL DEFAULT 0,
@@ -2883,7 +2883,7 @@ CREATE TABLE dbo.kokatlf (
 )
 GO
 
--- writer DDWkokatma (001_pelveRel/src/DDWrite/DDWTab/DDWkokatma.cs:7)
+-- writer DDWkokatma (pelveRel/src/DDWrite/DDWTab/DDWkokatma.cs:7)
 CREATE TABLE dbo.kokatma (
     kakat varchar(10) NOT NULL DEFAULT '',
     kamankey int NOT NULL DEFAULT 0,
@@ -2892,7 +2892,7 @@ CREATE TABLE dbo.kokatma (
 )
 GO
 
--- writer DDWkokatre (001_pelveRel/src/DDWrite/DDWTab/DDWkokatre.cs:7)
+-- writer DDWkokatre (pelveRel/src/DDWrite/DDWTab/DDWkokatre.cs:7)
 CREATE TABLE dbo.kokatre (
     kakat varchar(10) NOT NULL DEFAULT '',
     katext varchar(30) NULL DEFAULT '',
@@ -2900,7 +2900,7 @@ CREATE TABLE dbo.kokatre (
 )
 GO
 
--- writer DDWkokatver (001_pelveRel/src/DDWrite/DDWTab/DDWkokatver.cs:7)
+-- writer DDWkokatver (pelveRel/src/DDWrite/DDWTab/DDWkokatver.cs:7)
 CREATE TABLE dbo.kokatver (
     kkvkat varchar(5) NOT NULL DEFAULT '',
     kkvprio int NULL DEFAULT 0,
@@ -2908,7 +2908,7 @@ CREATE TABLE dbo.kokatver (
 )
 GO
 
--- writer DDWkokdrating (001_pelveRel/src/DDWrite/DDWTab/DDWkokdrating.cs:9); entity KundenRating (004_garraTro/src/Models/Mention/KundenRating.cs:13)
+-- writer DDWkokdrating (pelveRel/src/DDWrite/DDWTab/DDWkokdrating.cs:9); entity KundenRating (garraTro/src/Models/Mention/KundenRating.cs:13)
 CREATE TABLE dbo.kokdrating (
     krtname varchar(20) NOT NULL DEFAULT '',
     krtmankey int NOT NULL DEFAULT 0,
@@ -2920,7 +2920,7 @@ CREATE TABLE dbo.kokdrating (
 )
 GO
 
--- writer DDWkokdtyp (001_pelveRel/src/DDWrite/DDWTab/DDWkokdtyp.cs:7)
+-- writer DDWkokdtyp (pelveRel/src/DDWrite/DDWTab/DDWkokdtyp.cs:7)
 CREATE TABLE dbo.kokdtyp (
     kokdtyp varchar(1) NOT NULL DEFAULT '',
     kokdmankey int NOT NULL DEFAULT 0,
@@ -2929,7 +2929,7 @@ CREATE TABLE dbo.kokdtyp (
 )
 GO
 
--- writer DDWkokobar (001_pelveRel/src/DDWrite/DDWTab/DDWkokobar.cs:7)
+-- writer DDWkokobar (pelveRel/src/DDWrite/DDWTab/DDWkokobar.cs:7)
 CREATE TABLE dbo.kokobar (
     koobkat varchar(10) NOT NULL DEFAULT '',
     koobmankey int NOT NULL DEFAULT 0,
@@ -2939,7 +2939,7 @@ CREATE TABLE dbo.kokobar (
 )
 GO
 
--- writer DDWkokomanb (001_pelveRel/src/DDWrite/DDWTab/DDWkokomanb.cs:7)
+-- writer DDWkokomanb (pelveRel/src/DDWrite/DDWTab/DDWkokomanb.cs:7)
 CREATE TABLE dbo.kokomanb (
     kombkey varchar(3) NOT NULL DEFAULT '',
     kombmankey int NOT NULL DEFAULT 0,
@@ -2948,7 +2948,7 @@ CREATE TABLE dbo.kokomanb (
 )
 GO
 
--- writer DDWkokoop (001_pelveRel/src/DDWrite/DDWTab/DDWkokoop.cs:10)
+-- writer DDWkokoop (pelveRel/src/DDWrite/DDWTab/DDWkokoop.cs:10)
 CREATE TABLE dbo.kokoop (
     kookz varchar(4) NOT NULL DEFAULT '',
     kootext varchar(30) NULL DEFAULT '',
@@ -2966,7 +2966,7 @@ CREATE TABLE dbo.kokoop (
 )
 GO
 
--- writer DDWkokrvers (001_pelveRel/src/DDWrite/DDWTab/DDWkokrvers.cs:7)
+-- writer DDWkokrvers (pelveRel/src/DDWrite/DDWTab/DDWkokrvers.cs:7)
 CREATE TABLE dbo.kokrvers (
     krvkey varchar(10) NOT NULL DEFAULT '',
     krvtext varchar(100) NULL DEFAULT '',
@@ -2974,7 +2974,7 @@ CREATE TABLE dbo.kokrvers (
 )
 GO
 
--- writer DDWkokundparpro (001_pelveRel/src/DDWrite/DDWTab/DDWkokundparpro.cs:5)
+-- writer DDWkokundparpro (pelveRel/src/DDWrite/DDWTab/DDWkokundparpro.cs:5)
 CREATE TABLE dbo.kokundparpro (
     kuppkdnummer int NOT NULL DEFAULT 0,
     kuppkdmankey int NOT NULL DEFAULT 0,
@@ -2987,7 +2987,7 @@ CREATE TABLE dbo.kokundparpro (
 )
 GO
 
--- writer DDWkokz (001_pelveRel/src/DDWrite/DDWTab/DDWkokz.cs:7)
+-- writer DDWkokz (pelveRel/src/DDWrite/DDWTab/DDWkokz.cs:7)
 CREATE TABLE dbo.kokz (
     kkzkz varchar(10) NOT NULL DEFAULT '',
     kkztyp varchar(1) NOT NULL DEFAULT '',
@@ -2996,7 +2996,7 @@ CREATE TABLE dbo.kokz (
 )
 GO
 
--- writer DDWkolaglfek (001_pelveRel/src/DDWrite/DDWTab/DDWkolaglfek.cs:10)
+-- writer DDWkolaglfek (pelveRel/src/DDWrite/DDWTab/DDWkolaglfek.cs:10)
 CREATE TABLE dbo.kolaglfek (
     kqidnr int NOT NULL DEFAULT 0,
     kqlfnr int NOT NULL DEFAULT 0,
@@ -3008,7 +3008,7 @@ CREATE TABLE dbo.kolaglfek (
 )
 GO
 
--- writer DDWkolago (001_pelveRel/src/DDWrite/DDWTab/DDWkolago.cs:7)
+-- writer DDWkolago (pelveRel/src/DDWrite/DDWTab/DDWkolago.cs:7)
 CREATE TABLE dbo.kolago (
     kolago1 varchar(25) NOT NULL DEFAULT '',
     kolamankey int NOT NULL DEFAULT 0,
@@ -3020,7 +3020,7 @@ CREATE TABLE dbo.kolago (
 )
 GO
 
--- writer DDWkolagp (001_pelveRel/src/DDWrite/DDWTab/DDWkolagp.cs:10)
+-- writer DDWkolagp (pelveRel/src/DDWrite/DDWTab/DDWkolagp.cs:10)
 CREATE TABLE dbo.kolagp (
     lpplvstype int NOT NULL DEFAULT 0,
     lppdesc varchar(30) NULL DEFAULT '',
@@ -3037,7 +3037,7 @@ CREATE TABLE dbo.kolagp (
 )
 GO
 
--- writer DDWkolagr (001_pelveRel/src/DDWrite/DDWTab/DDWKOLAGR.cs:8)
+-- writer DDWkolagr (pelveRel/src/DDWrite/DDWTab/DDWKOLAGR.cs:8)
 CREATE TABLE dbo.kolagr (
     kolrort varchar(10) NOT NULL DEFAULT '',
     kolrbez varchar(100) NULL DEFAULT '',
@@ -3046,7 +3046,7 @@ CREATE TABLE dbo.kolagr (
 )
 GO
 
--- writer DDWkolandkz (001_pelveRel/src/DDWrite/DDWTab/DDWkolandkz.cs:11)
+-- writer DDWkolandkz (pelveRel/src/DDWrite/DDWTab/DDWkolandkz.cs:11)
 CREATE TABLE dbo.kolandkz (
     lkzlandkz varchar(3) NOT NULL DEFAULT '',
     lkzland varchar(40) NULL DEFAULT '',
@@ -3064,7 +3064,7 @@ CREATE TABLE dbo.kolandkz (
 )
 GO
 
--- writer DDWkolfherst (001_pelveRel/src/DDWrite/DDWTab/DDWkolfherst.cs:6)
+-- writer DDWkolfherst (pelveRel/src/DDWrite/DDWTab/DDWkolfherst.cs:6)
 CREATE TABLE dbo.kolfherst (
     lhlfnr int NOT NULL DEFAULT 0,
     lhherstkz varchar(6) NOT NULL DEFAULT '',
@@ -3076,7 +3076,7 @@ CREATE TABLE dbo.kolfherst (
 )
 GO
 
--- writer DDWkolinks (001_pelveRel/src/DDWrite/DDWTab/DDWkolinks.cs:10)
+-- writer DDWkolinks (pelveRel/src/DDWrite/DDWTab/DDWkolinks.cs:10)
 CREATE TABLE dbo.kolinks (
     lnknr int NOT NULL DEFAULT 0,
     lnklink varchar(254) NULL DEFAULT '',
@@ -3091,7 +3091,7 @@ CREATE TABLE dbo.kolinks (
 )
 GO
 
--- writer DDWkolobewa (001_pelveRel/src/DDWrite/DDWTab/DDWkolobewa.cs:9)
+-- writer DDWkolobewa (pelveRel/src/DDWrite/DDWTab/DDWkolobewa.cs:9)
 CREATE TABLE dbo.kolobewa (
     kmbewart int NOT NULL DEFAULT 0,
     xsatzid int NOT NULL IDENTITY(1,1),
@@ -3107,7 +3107,7 @@ CREATE TABLE dbo.kolobewa (
 )
 GO
 
--- writer DDWkomailtxt (001_pelveRel/src/DDWrite/DDWTab/DDWkomailtxt.cs:8)
+-- writer DDWkomailtxt (pelveRel/src/DDWrite/DDWTab/DDWkomailtxt.cs:8)
 CREATE TABLE dbo.komailtxt (
     mtkey varchar(20) NOT NULL DEFAULT '',
     mtsprach varchar(3) NOT NULL DEFAULT '',
@@ -3119,7 +3119,7 @@ CREATE TABLE dbo.komailtxt (
 )
 GO
 
--- writer DDWkomandauf (001_pelveRel/src/DDWrite/DDWTab/DDWkomandauf.cs:8)
+-- writer DDWkomandauf (pelveRel/src/DDWrite/DDWTab/DDWkomandauf.cs:8)
 CREATE TABLE dbo.komandauf (
     kmamandvon int NOT NULL DEFAULT 0,
     kmamandzu int NOT NULL DEFAULT 0,
@@ -3131,7 +3131,7 @@ CREATE TABLE dbo.komandauf (
 )
 GO
 
--- writer DDWkomarker (001_pelveRel/src/DDWrite/DDWTab/DDWkomarker.cs:10)
+-- writer DDWkomarker (pelveRel/src/DDWrite/DDWTab/DDWkomarker.cs:10)
 CREATE TABLE dbo.komarker (
     komakey varchar(10) NOT NULL DEFAULT '',
     komatext varchar(100) NULL DEFAULT '',
@@ -3144,7 +3144,7 @@ CREATE TABLE dbo.komarker (
 )
 GO
 
--- writer DDWkome (001_pelveRel/src/DDWrite/DDWTab/DDWkome.cs:4)
+-- writer DDWkome (pelveRel/src/DDWrite/DDWTab/DDWkome.cs:4)
 CREATE TABLE dbo.kome (
     komnummer int NOT NULL DEFAULT 0,
     kommankey int NOT NULL DEFAULT 0,
@@ -3157,7 +3157,7 @@ CREATE TABLE dbo.kome (
 )
 GO
 
--- writer DDWkomearbprofil (001_pelveRel/src/DDWrite/DDWTab/DDWkomearbprofil.cs:9)
+-- writer DDWkomearbprofil (pelveRel/src/DDWrite/DDWTab/DDWkomearbprofil.cs:9)
 CREATE TABLE dbo.komearbprofil (
     komezapbez varchar(50) NOT NULL DEFAULT '',
     komezapmomax numeric(9,2) NULL DEFAULT 0,
@@ -3173,7 +3173,7 @@ CREATE TABLE dbo.komearbprofil (
 )
 GO
 
--- writer DDWkomenmeuralmitstaffel (001_pelveRel/src/DDWrite/DDWTab/DDWkomenmeuralmitstaffel.cs:7)
+-- writer DDWkomenmeuralmitstaffel (pelveRel/src/DDWrite/DDWTab/DDWkomenmeuralmitstaffel.cs:7)
 CREATE TABLE dbo.komenmeuralmitstaffel (
     komemstkobnummer int NOT NULL DEFAULT 0,
     komestgueltigdatum datetime NOT NULL,
@@ -3182,7 +3182,7 @@ CREATE TABLE dbo.komenmeuralmitstaffel (
 )
 GO
 
--- writer DDWkomenmitarbeiter (001_pelveRel/src/DDWrite/DDWTab/DDWkomenmitarbeiter.cs:6)
+-- writer DDWkomenmitarbeiter (pelveRel/src/DDWrite/DDWTab/DDWkomenmitarbeiter.cs:6)
 CREATE TABLE dbo.komenmitarbeiter (
     komemebeanr int NOT NULL DEFAULT 0,
     komemezapbez varchar(50) NULL DEFAULT '',
@@ -3199,7 +3199,7 @@ CREATE TABLE dbo.komenmitarbeiter (
 )
 GO
 
--- writer DDWkomerk (001_pelveRel/src/DDWrite/DDWTab/DDWkomerk.cs:13)
+-- writer DDWkomerk (pelveRel/src/DDWrite/DDWTab/DDWkomerk.cs:13)
 CREATE TABLE dbo.komerk (
     xsatzid int NOT NULL IDENTITY(1,1),
     kmmkz varchar(50) NOT NULL DEFAULT '',
@@ -3218,7 +3218,7 @@ CREATE TABLE dbo.komerk (
 )
 GO
 
--- writer DDWkomerkgr (001_pelveRel/src/DDWrite/DDWTab/DDWkomerkgr.cs:10)
+-- writer DDWkomerkgr (pelveRel/src/DDWrite/DDWTab/DDWkomerkgr.cs:10)
 CREATE TABLE dbo.komerkgr (
     xsatzid int NOT NULL IDENTITY(1,1),
     kmgkz varchar(10) NOT NULL DEFAULT '',
@@ -3229,7 +3229,7 @@ CREATE TABLE dbo.komerkgr (
 )
 GO
 
--- writer DDWkomeuralstaffel (001_pelveRel/src/DDWrite/DDWTab/DDWkomeuralstaffel.cs:8)
+-- writer DDWkomeuralstaffel (pelveRel/src/DDWrite/DDWTab/DDWkomeuralstaffel.cs:8)
 CREATE TABLE dbo.komeuralstaffel (
     komeustafjahre int NOT NULL DEFAULT 0,
     komeustafurltage int NULL DEFAULT 0,
@@ -3238,7 +3238,7 @@ CREATE TABLE dbo.komeuralstaffel (
 )
 GO
 
--- writer DDWkontkat (001_pelveRel/src/DDWrite/DDWTab/DDWkontkat.cs:4)
+-- writer DDWkontkat (pelveRel/src/DDWrite/DDWTab/DDWkontkat.cs:4)
 CREATE TABLE dbo.kontkat (
     ntkat varchar(30) NOT NULL DEFAULT '',
     ntmankey int NULL DEFAULT 0,
@@ -3246,7 +3246,7 @@ CREATE TABLE dbo.kontkat (
 )
 GO
 
--- writer DDWkontkatael (001_pelveRel/src/DDWrite/DDWTab/DDWKONTKATAEL.cs:9)
+-- writer DDWkontkatael (pelveRel/src/DDWrite/DDWTab/DDWKONTKATAEL.cs:9)
 CREATE TABLE dbo.kontkatael (
     ntkat varchar(30) NOT NULL DEFAULT '',
     ntmankey int NOT NULL DEFAULT 0,
@@ -3254,7 +3254,7 @@ CREATE TABLE dbo.kontkatael (
 )
 GO
 
--- writer DDWkoopk (001_pelveRel/src/DDWrite/DDWTab/DDWKOOPK.cs:12)
+-- writer DDWkoopk (pelveRel/src/DDWrite/DDWTab/DDWKOOPK.cs:12)
 CREATE TABLE dbo.koopk (
     kookey varchar(3) NOT NULL DEFAULT '',
     kotext varchar(100) NULL DEFAULT '',
@@ -3264,7 +3264,7 @@ CREATE TABLE dbo.koopk (
 )
 GO
 
--- writer DDWkoorg (001_pelveRel/src/DDWrite/DDWTab/DDWKOORG.cs:9)
+-- writer DDWkoorg (pelveRel/src/DDWrite/DDWTab/DDWKOORG.cs:9)
 CREATE TABLE dbo.koorg (
     koorg varchar(40) NOT NULL DEFAULT '',
     komankey int NOT NULL DEFAULT 0,
@@ -3272,7 +3272,7 @@ CREATE TABLE dbo.koorg (
 )
 GO
 
--- writer DDWkoparpro (001_pelveRel/src/DDWrite/DDWTab/DDWkoparpro.cs:5)
+-- writer DDWkoparpro (pelveRel/src/DDWrite/DDWTab/DDWkoparpro.cs:5)
 CREATE TABLE dbo.koparpro (
     kppkz varchar(10) NOT NULL DEFAULT '',
     kppmankey int NOT NULL DEFAULT 0,
@@ -3282,7 +3282,7 @@ CREATE TABLE dbo.koparpro (
 )
 GO
 
--- writer DDWkope (001_pelveRel/src/DDWrite/DDWTab/DDWKOPE.cs:9)
+-- writer DDWkope (pelveRel/src/DDWrite/DDWTab/DDWKOPE.cs:9)
 CREATE TABLE dbo.kope (
     kope int NOT NULL DEFAULT 0,
     kopmankey int NOT NULL DEFAULT 0,
@@ -3291,7 +3291,7 @@ CREATE TABLE dbo.kope (
 )
 GO
 
--- writer DDWkoplz (001_pelveRel/src/DDWrite/DDWTab/DDWKOPLZ.cs:9)
+-- writer DDWkoplz (pelveRel/src/DDWrite/DDWTab/DDWKOPLZ.cs:9)
 CREATE TABLE dbo.koplz (
     pzplz varchar(10) NOT NULL DEFAULT '',
     pzort varchar(40) NOT NULL DEFAULT '',
@@ -3299,7 +3299,7 @@ CREATE TABLE dbo.koplz (
 )
 GO
 
--- writer DDWkoproj (001_pelveRel/src/DDWrite/DDWTab/DDWKOPROJ.cs:8)
+-- writer DDWkoproj (pelveRel/src/DDWrite/DDWTab/DDWKOPROJ.cs:8)
 CREATE TABLE dbo.koproj (
     koproj varchar(60) NOT NULL DEFAULT '',
     komankey int NOT NULL DEFAULT 0,
@@ -3320,7 +3320,7 @@ CREATE TABLE dbo.koproj (
 )
 GO
 
--- writer DDWkoprojkatkd (001_pelveRel/src/DDWrite/DDWTab/DDWkoprojkatkd.cs:10)
+-- writer DDWkoprojkatkd (pelveRel/src/DDWrite/DDWTab/DDWkoprojkatkd.cs:10)
 CREATE TABLE dbo.koprojkatkd (
     pyktkz varchar(50) NOT NULL DEFAULT '',
     pyktkat varchar(15) NOT NULL DEFAULT '',
@@ -3329,7 +3329,7 @@ CREATE TABLE dbo.koprojkatkd (
 )
 GO
 
--- writer DDWkoprojkd (001_pelveRel/src/DDWrite/DDWTab/DDWkoprojkd.cs:10)
+-- writer DDWkoprojkd (pelveRel/src/DDWrite/DDWTab/DDWkoprojkd.cs:10)
 CREATE TABLE dbo.koprojkd (
     pykdkz varchar(50) NOT NULL DEFAULT '',
     pykdnummer int NOT NULL DEFAULT 0,
@@ -3338,7 +3338,7 @@ CREATE TABLE dbo.koprojkd (
 )
 GO
 
--- writer DDWkoprojlf (001_pelveRel/src/DDWrite/DDWTab/DDWkoprojlf.cs:10)
+-- writer DDWkoprojlf (pelveRel/src/DDWrite/DDWTab/DDWkoprojlf.cs:10)
 CREATE TABLE dbo.koprojlf (
     pylfkz varchar(50) NOT NULL DEFAULT '',
     pylfnummer int NOT NULL DEFAULT 0,
@@ -3347,7 +3347,7 @@ CREATE TABLE dbo.koprojlf (
 )
 GO
 
--- writer DDWkoprojmappe (001_pelveRel/src/DDWrite/DDWTab/DDWkoprojmappe.cs:5)
+-- writer DDWkoprojmappe (pelveRel/src/DDWrite/DDWTab/DDWkoprojmappe.cs:5)
 CREATE TABLE dbo.koprojmappe (
     pjmkz varchar(10) NOT NULL DEFAULT '',
     pjmbez varchar(254) NULL DEFAULT '',
@@ -3364,7 +3364,7 @@ CREATE TABLE dbo.koprojmappe (
 )
 GO
 
--- writer DDWkoprojpr (001_pelveRel/src/DDWrite/DDWTab/DDWKOPROJPR.cs:9)
+-- writer DDWkoprojpr (pelveRel/src/DDWrite/DDWTab/DDWKOPROJPR.cs:9)
 CREATE TABLE dbo.koprojpr (
     pjkz varchar(10) NOT NULL DEFAULT '',
     pjmankey int NOT NULL DEFAULT 0,
@@ -3383,7 +3383,7 @@ CREATE TABLE dbo.koprojpr (
 )
 GO
 
--- writer DDWkoprojyy (001_pelveRel/src/DDWrite/DDWTab/DDWKOPROJYY.cs:9)
+-- writer DDWkoprojyy (pelveRel/src/DDWrite/DDWTab/DDWKOPROJYY.cs:9)
 CREATE TABLE dbo.koprojyy (
     pykz varchar(50) NOT NULL DEFAULT '',
     pyidnr int NOT NULL DEFAULT 0,
@@ -3398,7 +3398,7 @@ CREATE TABLE dbo.koprojyy (
 )
 GO
 
--- writer DDWkorabtyp (001_pelveRel/src/DDWrite/DDWTab/DDWKORABTYP.cs:11)
+-- writer DDWkorabtyp (pelveRel/src/DDWrite/DDWTab/DDWKORABTYP.cs:11)
 CREATE TABLE dbo.korabtyp (
     rbttyp varchar(10) NOT NULL DEFAULT '',
     rbtmankey int NOT NULL DEFAULT 0,
@@ -3409,7 +3409,7 @@ CREATE TABLE dbo.korabtyp (
 )
 GO
 
--- writer DDWkore (001_pelveRel/src/DDWrite/DDWTab/DDWKORE.cs:9)
+-- writer DDWkore (pelveRel/src/DDWrite/DDWTab/DDWKORE.cs:9)
 CREATE TABLE dbo.kore (
     kores varchar(30) NOT NULL DEFAULT '',
     komankey int NOT NULL DEFAULT 0,
@@ -3419,7 +3419,7 @@ CREATE TABLE dbo.kore (
 )
 GO
 
--- writer DDWkormalf (001_pelveRel/src/DDWrite/DDWTab/DDWKORMALF.cs:11)
+-- writer DDWkormalf (pelveRel/src/DDWrite/DDWTab/DDWKORMALF.cs:11)
 CREATE TABLE dbo.kormalf (
     slidnr int NOT NULL DEFAULT 0,
     sllfnummer int NOT NULL DEFAULT 0,
@@ -3431,7 +3431,7 @@ CREATE TABLE dbo.kormalf (
 )
 GO
 
--- writer DDWkoroute (001_pelveRel/src/DDWrite/DDWTab/DDWKOROUTE.cs:9)
+-- writer DDWkoroute (pelveRel/src/DDWrite/DDWTab/DDWKOROUTE.cs:9)
 CREATE TABLE dbo.koroute (
     krokz varchar(5) NOT NULL DEFAULT '',
     kromankey int NOT NULL DEFAULT 0,
@@ -3442,7 +3442,7 @@ CREATE TABLE dbo.koroute (
 )
 GO
 
--- writer DDWkosammpr (001_pelveRel/src/DDWrite/DDWTab/DDWKOSAMMPR.cs:10)
+-- writer DDWkosammpr (pelveRel/src/DDWrite/DDWTab/DDWKOSAMMPR.cs:10)
 CREATE TABLE dbo.kosammpr (
     kspid int NOT NULL DEFAULT 0,
     kspben varchar(30) NULL DEFAULT '',
@@ -3454,7 +3454,7 @@ CREATE TABLE dbo.kosammpr (
 )
 GO
 
--- writer DDWkosammprv (001_pelveRel/src/DDWrite/DDWTab/DDWKOSAMMPRV.cs:9)
+-- writer DDWkosammprv (pelveRel/src/DDWrite/DDWTab/DDWKOSAMMPRV.cs:9)
 CREATE TABLE dbo.kosammprv (
     kswid int NOT NULL DEFAULT 0,
     kswvart int NOT NULL DEFAULT 0,
@@ -3465,7 +3465,7 @@ CREATE TABLE dbo.kosammprv (
 )
 GO
 
--- writer DDWkosausr (001_pelveRel/src/DDWrite/DDWTab/DDWkosausr.cs:7)
+-- writer DDWkosausr (pelveRel/src/DDWrite/DDWTab/DDWkosausr.cs:7)
 CREATE TABLE dbo.kosausr (
     kosausr varchar(40) NOT NULL DEFAULT '',
     komankey int NOT NULL DEFAULT 0,
@@ -3474,7 +3474,7 @@ CREATE TABLE dbo.kosausr (
 )
 GO
 
--- writer DDWkosb (001_pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:12)
+-- writer DDWkosb (pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:12)
 CREATE TABLE dbo.kosb (
     ksbnummer int NOT NULL DEFAULT 0,
     ksbmankey int NOT NULL DEFAULT 0,
@@ -3487,7 +3487,7 @@ CREATE TABLE dbo.kosb (
 )
 GO
 
--- writer DDWkosbvk (001_pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:53)
+-- writer DDWkosbvk (pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:53)
 CREATE TABLE dbo.kosbvk (
     ksvkdkat varchar(15) NOT NULL DEFAULT '',
     ksvarkat varchar(10) NOT NULL DEFAULT '',
@@ -3501,7 +3501,7 @@ CREATE TABLE dbo.kosbvk (
 )
 GO
 
--- writer DDWkosellkat (001_pelveRel/src/DDWrite/DDWTab/DDWkosellkat.cs:5)
+-- writer DDWkosellkat (pelveRel/src/DDWrite/DDWTab/DDWkosellkat.cs:5)
 CREATE TABLE dbo.kosellkat (
     soukz varchar(50) NOT NULL DEFAULT '',
     soumankey int NOT NULL DEFAULT 0,
@@ -3509,7 +3509,7 @@ CREATE TABLE dbo.kosellkat (
 )
 GO
 
--- writer DDWkosellout (001_pelveRel/src/DDWrite/DDWTab/DDWkosellout.cs:8)
+-- writer DDWkosellout (pelveRel/src/DDWrite/DDWTab/DDWkosellout.cs:8)
 CREATE TABLE dbo.kosellout (
     xsatzid int NOT NULL IDENTITY(1,1),
     sokalkkatkz varchar(50) NULL DEFAULT '',
@@ -3531,7 +3531,7 @@ CREATE TABLE dbo.kosellout (
 )
 GO
 
--- writer DDWkosiproj (001_pelveRel/src/DDWrite/DDWTab/DDWkosiproj.cs:5)
+-- writer DDWkosiproj (pelveRel/src/DDWrite/DDWTab/DDWkosiproj.cs:5)
 CREATE TABLE dbo.kosiproj (
     xsatzid int NOT NULL IDENTITY(1,1),
     siprojkz varchar(50) NULL DEFAULT '',
@@ -3553,7 +3553,7 @@ CREATE TABLE dbo.kosiproj (
 )
 GO
 
--- writer DDWkosnrctrl (001_pelveRel/src/DDWrite/DDWTab/DDWkosnrctrl.cs:9)
+-- writer DDWkosnrctrl (pelveRel/src/DDWrite/DDWTab/DDWkosnrctrl.cs:9)
 CREATE TABLE dbo.kosnrctrl (
     kcsnrctrl int NOT NULL DEFAULT 0,
     kcbez varchar(254) NULL DEFAULT '',
@@ -3561,7 +3561,7 @@ CREATE TABLE dbo.kosnrctrl (
 )
 GO
 
--- writer DDWkososref (001_pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:154)
+-- writer DDWkososref (pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:154)
 CREATE TABLE dbo.kososref (
     lrsosrefid varchar(5) NOT NULL DEFAULT '',
     lrsosdesc varchar(150) NULL DEFAULT '',
@@ -3570,7 +3570,7 @@ CREATE TABLE dbo.kososref (
 )
 GO
 
--- writer DDWkospez (001_pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:193)
+-- writer DDWkospez (pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:193)
 CREATE TABLE dbo.kospez (
     kospez varchar(40) NOT NULL DEFAULT '',
     komankey int NOT NULL DEFAULT 0,
@@ -3578,7 +3578,7 @@ CREATE TABLE dbo.kospez (
 )
 GO
 
--- writer DDWkosprach (001_pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:241); entity KategorienArtikelSprache (004_garraTro/src/Models/Mention/KategorienArtikelSprache.cs:12)
+-- writer DDWkosprach (pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:241); entity KategorienArtikelSprache (garraTro/src/Models/Mention/KategorienArtikelSprache.cs:12)
 CREATE TABLE dbo.kosprach (
     kospkz varchar(3) NOT NULL DEFAULT '',
     kospbez varchar(20) NULL DEFAULT '',
@@ -3590,7 +3590,7 @@ CREATE TABLE dbo.kosprach (
 )
 GO
 
--- writer DDWkostrukt (001_pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:295)
+-- writer DDWkostrukt (pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:295)
 CREATE TABLE dbo.kostrukt (
     kostrukt varchar(40) NOT NULL DEFAULT '',
     komankey int NOT NULL DEFAULT 0,
@@ -3598,7 +3598,7 @@ CREATE TABLE dbo.kostrukt (
 )
 GO
 
--- writer DDWkostsatz (001_pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:342)
+-- writer DDWkostsatz (pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:342)
 CREATE TABLE dbo.kostsatz (
     kossid int NOT NULL DEFAULT 0,
     kossdat datetime NOT NULL,
@@ -3611,7 +3611,7 @@ CREATE TABLE dbo.kostsatz (
 )
 GO
 
--- writer DDWkosvk (001_pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:428)
+-- writer DDWkosvk (pelveRel/src/DDWrite/DDWTab/DDWkosb.cs:428)
 CREATE TABLE dbo.kosvk (
     koskey varchar(10) NOT NULL DEFAULT '',
     kostext varchar(100) NULL DEFAULT '',
@@ -3624,7 +3624,7 @@ CREATE TABLE dbo.kosvk (
 )
 GO
 
--- writer DDWkotbez (001_pelveRel/src/DDWrite/DDWTab/DDWkotbez.cs:9)
+-- writer DDWkotbez (pelveRel/src/DDWrite/DDWTab/DDWkotbez.cs:9)
 CREATE TABLE dbo.kotbez (
     kotnummer int NOT NULL DEFAULT 0,
     kotext varchar(40) NULL DEFAULT '',
@@ -3633,7 +3633,7 @@ CREATE TABLE dbo.kotbez (
 )
 GO
 
--- writer DDWkoterm (001_pelveRel/src/DDWrite/DDWTab/DDWkotbez.cs:55)
+-- writer DDWkoterm (pelveRel/src/DDWrite/DDWTab/DDWkotbez.cs:55)
 CREATE TABLE dbo.koterm (
     tatast varchar(4) NOT NULL DEFAULT '',
     tatext varchar(50) NULL DEFAULT '',
@@ -3642,7 +3642,7 @@ CREATE TABLE dbo.koterm (
 )
 GO
 
--- writer DDWkotolvers (001_pelveRel/src/DDWrite/DDWTab/DDWkotolvers.cs:8)
+-- writer DDWkotolvers (pelveRel/src/DDWrite/DDWTab/DDWkotolvers.cs:8)
 CREATE TABLE dbo.kotolvers (
     ktpackgew numeric(10,3) NOT NULL DEFAULT 0,
     ktabwunten numeric(7,3) NULL DEFAULT 0,
@@ -3651,7 +3651,7 @@ CREATE TABLE dbo.kotolvers (
 )
 GO
 
--- writer DDWkoustid (001_pelveRel/src/DDWrite/DDWTab/DDWkotbez.cs:85)
+-- writer DDWkoustid (pelveRel/src/DDWrite/DDWTab/DDWkotbez.cs:85)
 CREATE TABLE dbo.koustid (
     klulandkz varchar(3) NOT NULL DEFAULT '',
     klufil varchar(10) NOT NULL DEFAULT '',
@@ -3667,7 +3667,7 @@ CREATE TABLE dbo.koustid (
 )
 GO
 
--- writer DDWkovaraut (001_pelveRel/src/DDWrite/DDWTab/DDWkovaraut.cs:12)
+-- writer DDWkovaraut (pelveRel/src/DDWrite/DDWTab/DDWkovaraut.cs:12)
 CREATE TABLE dbo.kovaraut (
     auvlkz varchar(3) NOT NULL DEFAULT '',
     auidnr int NOT NULL DEFAULT 0,
@@ -3677,7 +3677,7 @@ CREATE TABLE dbo.kovaraut (
 )
 GO
 
--- writer DDWkovargw (001_pelveRel/src/DDWrite/DDWTab/DDWkovargw.cs:12)
+-- writer DDWkovargw (pelveRel/src/DDWrite/DDWTab/DDWkovargw.cs:12)
 CREATE TABLE dbo.kovargw (
     gwlkz varchar(3) NOT NULL DEFAULT '',
     gwgwkl varchar(5) NOT NULL DEFAULT '',
@@ -3687,7 +3687,7 @@ CREATE TABLE dbo.kovargw (
 )
 GO
 
--- writer DDWkovarid (001_pelveRel/src/DDWrite/DDWTab/DDWkovarid.cs:12)
+-- writer DDWkovarid (pelveRel/src/DDWrite/DDWTab/DDWkovarid.cs:12)
 CREATE TABLE dbo.kovarid (
     ktvarid int NOT NULL DEFAULT 0,
     ktvarbez varchar(15) NULL DEFAULT '',
@@ -3695,7 +3695,7 @@ CREATE TABLE dbo.kovarid (
 )
 GO
 
--- writer DDWkovart (001_pelveRel/src/DDWrite/DDWTab/DDWkovart.cs:13)
+-- writer DDWkovart (pelveRel/src/DDWrite/DDWTab/DDWkovart.cs:13)
 CREATE TABLE dbo.kovart (
     kovnummer int NOT NULL DEFAULT 0,
     kovmankey int NOT NULL DEFAULT 0,
@@ -3756,7 +3756,7 @@ CREATE TABLE dbo.kovart (
 )
 GO
 
--- writer DDWkovarva (001_pelveRel/src/DDWrite/DDWTab/DDWkovarva.cs:11)
+-- writer DDWkovarva (pelveRel/src/DDWrite/DDWTab/DDWkovarva.cs:11)
 CREATE TABLE dbo.kovarva (
     kvvarid int NOT NULL DEFAULT 0,
     kvvaria varchar(15) NOT NULL DEFAULT '',
@@ -3767,7 +3767,7 @@ CREATE TABLE dbo.kovarva (
 )
 GO
 
--- writer DDWkoverpackf (001_pelveRel/src/DDWrite/DDWTab/DDWkoverpackf.cs:5)
+-- writer DDWkoverpackf (pelveRel/src/DDWrite/DDWTab/DDWkoverpackf.cs:5)
 CREATE TABLE dbo.koverpackf (
     vfkenn varchar(6) NOT NULL DEFAULT '',
     vfbez varchar(50) NULL DEFAULT '',
@@ -3775,7 +3775,7 @@ CREATE TABLE dbo.koverpackf (
 )
 GO
 
--- writer DDWkoverspg (001_pelveRel/src/DDWrite/DDWTab/DDWkoverspg.cs:13)
+-- writer DDWkoverspg (pelveRel/src/DDWrite/DDWTab/DDWkoverspg.cs:13)
 CREATE TABLE dbo.koverspg (
     kvpgffid int NOT NULL DEFAULT 0,
     kvanzpak int NOT NULL DEFAULT 0,
@@ -3792,7 +3792,7 @@ CREATE TABLE dbo.koverspg (
 )
 GO
 
--- writer DDWkovkekminder (001_pelveRel/src/DDWrite/DDWTab/DDWkovkekminder.cs:5)
+-- writer DDWkovkekminder (pelveRel/src/DDWrite/DDWTab/DDWkovkekminder.cs:5)
 CREATE TABLE dbo.kovkekminder (
     kxmkz varchar(10) NOT NULL DEFAULT '',
     kxmbez varchar(100) NULL DEFAULT '',
@@ -3802,7 +3802,7 @@ CREATE TABLE dbo.kovkekminder (
 )
 GO
 
--- writer DDWkovkzuschl (001_pelveRel/src/DDWrite/DDWTab/DDWkovkzuschl.cs:12)
+-- writer DDWkovkzuschl (pelveRel/src/DDWrite/DDWTab/DDWkovkzuschl.cs:12)
 CREATE TABLE dbo.kovkzuschl (
     kvzkz varchar(20) NOT NULL DEFAULT '',
     kvzbez varchar(254) NULL DEFAULT '',
@@ -3814,7 +3814,7 @@ CREATE TABLE dbo.kovkzuschl (
 )
 GO
 
--- writer DDWkowaeh (001_pelveRel/src/DDWrite/DDWTab/DDWkowaeh.cs:11)
+-- writer DDWkowaeh (pelveRel/src/DDWrite/DDWTab/DDWkowaeh.cs:11)
 CREATE TABLE dbo.kowaeh (
     koukey varchar(4) NOT NULL DEFAULT '',
     koutext varchar(25) NULL DEFAULT '',
@@ -3835,7 +3835,7 @@ CREATE TABLE dbo.kowaeh (
 )
 GO
 
--- writer DDWkowaeh2 (001_pelveRel/src/DDWrite/DDWTab/DDWkowaeh2.cs:11)
+-- writer DDWkowaeh2 (pelveRel/src/DDWrite/DDWTab/DDWkowaeh2.cs:11)
 CREATE TABLE dbo.kowaeh2 (
     koukey2 varchar(4) NULL DEFAULT '',
     koudatum2 datetime NULL,
@@ -3851,7 +3851,7 @@ CREATE TABLE dbo.kowaeh2 (
 )
 GO
 
--- writer DDWkowetx (001_pelveRel/src/DDWrite/DDWTab/DDWkowetx.cs:12)
+-- writer DDWkowetx (pelveRel/src/DDWrite/DDWTab/DDWkowetx.cs:12)
 CREATE TABLE dbo.kowetx (
     kowekey varchar(3) NOT NULL DEFAULT '',
     kowemankey int NOT NULL DEFAULT 0,
@@ -3860,7 +3860,7 @@ CREATE TABLE dbo.kowetx (
 )
 GO
 
--- writer DDWkowmkat (001_pelveRel/src/DDWrite/DDWTab/DDWkowmkat.cs:11)
+-- writer DDWkowmkat (pelveRel/src/DDWrite/DDWTab/DDWkowmkat.cs:11)
 CREATE TABLE dbo.kowmkat (
     wmkat varchar(40) NOT NULL DEFAULT '',
     wmmankey int NOT NULL DEFAULT 0,
@@ -3870,7 +3870,7 @@ CREATE TABLE dbo.kowmkat (
 )
 GO
 
--- writer DDWkowstat (001_pelveRel/src/DDWrite/DDWTab/DDWkowstat.cs:11)
+-- writer DDWkowstat (pelveRel/src/DDWrite/DDWTab/DDWkowstat.cs:11)
 CREATE TABLE dbo.kowstat (
     awtast varchar(4) NOT NULL DEFAULT '',
     awmankey int NOT NULL DEFAULT 0,
@@ -3880,7 +3880,7 @@ CREATE TABLE dbo.kowstat (
 )
 GO
 
--- writer DDWkowterm (001_pelveRel/src/DDWrite/DDWTab/DDWkowterm.cs:12)
+-- writer DDWkowterm (pelveRel/src/DDWrite/DDWTab/DDWkowterm.cs:12)
 CREATE TABLE dbo.kowterm (
     awtast varchar(4) NOT NULL DEFAULT '',
     awmankey int NOT NULL DEFAULT 0,
@@ -3889,7 +3889,7 @@ CREATE TABLE dbo.kowterm (
 )
 GO
 
--- writer DDWkowzub (001_pelveRel/src/DDWrite/DDWTab/DDWkowzub.cs:12)
+-- writer DDWkowzub (pelveRel/src/DDWrite/DDWTab/DDWkowzub.cs:12)
 CREATE TABLE dbo.kowzub (
     kowzkey varchar(5) NOT NULL DEFAULT '',
     kowzmankey int NOT NULL DEFAULT 0,
@@ -3899,7 +3899,7 @@ CREATE TABLE dbo.kowzub (
 )
 GO
 
--- writer DDWkozalimit (001_pelveRel/src/DDWrite/DDWTab/DDWkozalimit.cs:12)
+-- writer DDWkozalimit (pelveRel/src/DDWrite/DDWTab/DDWkozalimit.cs:12)
 CREATE TABLE dbo.kozalimit (
     zlzahlkey varchar(3) NOT NULL DEFAULT '',
     zlmankey int NOT NULL DEFAULT 0,
@@ -3910,7 +3910,7 @@ CREATE TABLE dbo.kozalimit (
 )
 GO
 
--- writer DDWkozb (001_pelveRel/src/DDWrite/DDWTab/DDWkozb.cs:14); entity Zahlungsbedingung (004_garraTro/src/Models/Mention/Zahlungsbedingung.cs:13)
+-- writer DDWkozb (pelveRel/src/DDWrite/DDWTab/DDWkozb.cs:14); entity Zahlungsbedingung (garraTro/src/Models/Mention/Zahlungsbedingung.cs:13)
 CREATE TABLE dbo.kozb (
     kzzb int NOT NULL DEFAULT 0,
     kzmankey int NOT NULL DEFAULT 0,
@@ -3963,7 +3963,7 @@ CREATE TABLE dbo.kozb (
 )
 GO
 
--- writer DDWkundaut (001_pelveRel/src/DDWrite/DDWTab/DDWkundaut.cs:9)
+-- writer DDWkundaut (pelveRel/src/DDWrite/DDWTab/DDWkundaut.cs:9)
 CREATE TABLE dbo.kundaut (
     kskdnummer int NOT NULL DEFAULT 0,
     ksmankey int NOT NULL DEFAULT 0,
@@ -3973,7 +3973,7 @@ CREATE TABLE dbo.kundaut (
 )
 GO
 
--- writer DDWkundboni (001_pelveRel/src/DDWrite/DDWTab/DDWtab.cs:16)
+-- writer DDWkundboni (pelveRel/src/DDWrite/DDWTab/DDWtab.cs:16)
 CREATE TABLE dbo.kundboni (
     xsatzid int NOT NULL IDENTITY(1,1),
     kbokdnummer int NULL DEFAULT 0,
@@ -3985,7 +3985,7 @@ CREATE TABLE dbo.kundboni (
 )
 GO
 
--- writer DDWkunden (001_pelveRel/src/DDWrite/DDWTab/DDWkunden.cs:8); entity Kunde (004_garraTro/src/Models/Mention/Kunde.cs:13)
+-- writer DDWkunden (pelveRel/src/DDWrite/DDWTab/DDWkunden.cs:8); entity Kunde (garraTro/src/Models/Mention/Kunde.cs:13)
 CREATE TABLE dbo.kunden (
     kdnummer int NOT NULL DEFAULT 0,
     kdmankey int NOT NULL DEFAULT 0,
@@ -4157,7 +4157,7 @@ CREATE TABLE dbo.kunden (
 )
 GO
 
--- writer DDWkunden2 (001_pelveRel/src/DDWrite/DDWTab/DDWkunden2.cs:9); entity Kunde2 (004_garraTro/src/Models/Mention/Kunde2.cs:12)
+-- writer DDWkunden2 (pelveRel/src/DDWrite/DDWTab/DDWkunden2.cs:9); entity Kunde2 (garraTro/src/Models/Mention/Kunde2.cs:12)
 CREATE TABLE dbo.kunden2 (
     kunummer int NOT NULL DEFAULT 0,
     kumankey int NOT NULL DEFAULT 0,
@@ -4186,7 +4186,7 @@ CREATE TABLE dbo.kunden2 (
 )
 GO
 
--- writer DDWkundenan (001_pelveRel/src/DDWrite/DDWTab/DDWkundenan.cs:9); entity Kundenanschrift (004_garraTro/src/Models/Mention/Kundenanschrift.cs:12)
+-- writer DDWkundenan (pelveRel/src/DDWrite/DDWTab/DDWkundenan.cs:9); entity Kundenanschrift (garraTro/src/Models/Mention/Kundenanschrift.cs:12)
 CREATE TABLE dbo.kundenan (
     krnummer int NOT NULL DEFAULT 0,
     krlfdnr int NOT NULL DEFAULT 0,
@@ -4214,7 +4214,7 @@ CREATE TABLE dbo.kundenan (
 )
 GO
 
--- writer DDWkundenger (001_pelveRel/src/DDWrite/DDWTab/DDWkundenger.cs:8)
+-- writer DDWkundenger (pelveRel/src/DDWrite/DDWTab/DDWkundenger.cs:8)
 CREATE TABLE dbo.kundenger (
     kgsatzid int NOT NULL IDENTITY(1,1),
     kgkdnummer int NULL DEFAULT 0,
@@ -4236,7 +4236,7 @@ CREATE TABLE dbo.kundenger (
 )
 GO
 
--- writer DDWkundenka (001_pelveRel/src/DDWrite/DDWTab/DDWkundenka.cs:9)
+-- writer DDWkundenka (pelveRel/src/DDWrite/DDWTab/DDWkundenka.cs:9)
 CREATE TABLE dbo.kundenka (
     kknummer int NOT NULL DEFAULT 0,
     kkmankey int NOT NULL DEFAULT 0,
@@ -4247,7 +4247,7 @@ CREATE TABLE dbo.kundenka (
 )
 GO
 
--- writer DDWkundkon (001_pelveRel/src/DDWrite/DDWTab/DDWtab.cs:66)
+-- writer DDWkundkon (pelveRel/src/DDWrite/DDWTab/DDWtab.cs:66)
 CREATE TABLE dbo.kundkon (
     kxnummer int NOT NULL DEFAULT 0,
     kxssid int NOT NULL DEFAULT 0,
@@ -4261,7 +4261,7 @@ CREATE TABLE dbo.kundkon (
 )
 GO
 
--- writer DDWkundminderkz (001_pelveRel/src/DDWrite/DDWTab/DDWtab.cs:107)
+-- writer DDWkundminderkz (pelveRel/src/DDWrite/DDWTab/DDWtab.cs:107)
 CREATE TABLE dbo.kundminderkz (
     kuxmkdnummer int NOT NULL DEFAULT 0,
     kuxmkdmankey int NOT NULL DEFAULT 0,
@@ -4272,7 +4272,7 @@ CREATE TABLE dbo.kundminderkz (
 )
 GO
 
--- writer DDWkundpoid (001_pelveRel/src/DDWrite/DDWTab/DDWtab.cs:137); kupbenutzer and kupkennwort hold the encrypted bytes of 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvekundpoid.cs
+-- writer DDWkundpoid (pelveRel/src/DDWrite/DDWTab/DDWtab.cs:137); kupbenutzer and kupkennwort hold the encrypted bytes of pelveRel/src/CalneRio/CalneRioForView/DDFVvekundpoid.cs
 CREATE TABLE dbo.kundpoid (
     kupkdnummer int NOT NULL DEFAULT 0,
     kuppgpoid int NOT NULL DEFAULT 0,
@@ -4297,7 +4297,7 @@ CREATE TABLE dbo.kundpoid (
 )
 GO
 
--- writer DDWkundssp (001_pelveRel/src/DDWrite/DDWTab/DDWkundssp.cs:8)
+-- writer DDWkundssp (pelveRel/src/DDWrite/DDWTab/DDWkundssp.cs:8)
 CREATE TABLE dbo.kundssp (
     kskdnummer int NOT NULL DEFAULT 0,
     ksmankey int NOT NULL DEFAULT 0,
@@ -4307,7 +4307,7 @@ CREATE TABLE dbo.kundssp (
 )
 GO
 
--- writer DDWlief (001_pelveRel/src/DDWrite/DDWTab/DDWlief.cs:9); entity Lieferant (004_garraTro/src/Models/Mention/Lieferant.cs:11); lfbnummer from the read at 001_pelveRel/src/Wiedervorlage.cs:182; lfdsgvo, lfadvdokidnr, lfdsedokidnr, lfkreditdt from the search at 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:336; lfdistrib from 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:497; the supplier's terms from the read at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:196
+-- writer DDWlief (pelveRel/src/DDWrite/DDWTab/DDWlief.cs:9); entity Lieferant (garraTro/src/Models/Mention/Lieferant.cs:11); lfbnummer from the read at pelveRel/src/Wiedervorlage.cs:182; lfdsgvo, lfadvdokidnr, lfdsedokidnr, lfkreditdt from the search at pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:336; lfdistrib from pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:497; the supplier's terms from the read at pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:196
 CREATE TABLE dbo.lief (
     lfnummer int NOT NULL DEFAULT 0,
     lfmankey int NOT NULL DEFAULT 0,
@@ -4334,7 +4334,7 @@ CREATE TABLE dbo.lief (
 )
 GO
 
--- writer DDWliefabau (001_pelveRel/src/DDWrite/DDWTab/DDWtab.cs:226)
+-- writer DDWliefabau (pelveRel/src/DDWrite/DDWTab/DDWtab.cs:226)
 CREATE TABLE dbo.liefabau (
     xsatzid int NOT NULL IDENTITY(1,1),
     lfadatum datetime NULL,
@@ -4364,7 +4364,7 @@ CREATE TABLE dbo.liefabau (
 )
 GO
 
--- writer DDWliefan (001_pelveRel/src/DDWrite/DDWTab/DDWliefan.cs:10)
+-- writer DDWliefan (pelveRel/src/DDWrite/DDWTab/DDWliefan.cs:10)
 CREATE TABLE dbo.liefan (
     lanummer int NOT NULL DEFAULT 0,
     lalfdnr int NOT NULL DEFAULT 0,
@@ -4376,7 +4376,7 @@ CREATE TABLE dbo.liefan (
 )
 GO
 
--- writer DDWlieffil (001_pelveRel/src/DDWrite/DDWTab/DDWlieffil.cs:4)
+-- writer DDWlieffil (pelveRel/src/DDWrite/DDWTab/DDWlieffil.cs:4)
 CREATE TABLE dbo.lieffil (
     linummer int NOT NULL DEFAULT 0,
     lifil varchar(10) NOT NULL DEFAULT '',
@@ -4386,7 +4386,7 @@ CREATE TABLE dbo.lieffil (
 )
 GO
 
--- writer DDWliefkon (001_pelveRel/src/DDWrite/DDWTab/DDWtab.cs:191)
+-- writer DDWliefkon (pelveRel/src/DDWrite/DDWTab/DDWtab.cs:191)
 CREATE TABLE dbo.liefkon (
     lxnummer int NOT NULL DEFAULT 0,
     lxssid int NOT NULL DEFAULT 0,
@@ -4400,7 +4400,7 @@ CREATE TABLE dbo.liefkon (
 )
 GO
 
--- writer DDWliefwkz (001_pelveRel/src/DDWrite/DDWTab/DDWtab.cs:363)
+-- writer DDWliefwkz (pelveRel/src/DDWrite/DDWTab/DDWtab.cs:363)
 CREATE TABLE dbo.liefwkz (
     xsatzid int NOT NULL IDENTITY(1,1),
     lwmankey int NULL DEFAULT 0,
@@ -4424,7 +4424,7 @@ CREATE TABLE dbo.liefwkz (
 )
 GO
 
--- writer DDWlostord (001_pelveRel/src/DDWrite/DDWTab/DDWlostord.cs:10)
+-- writer DDWlostord (pelveRel/src/DDWrite/DDWTab/DDWlostord.cs:10)
 CREATE TABLE dbo.lostord (
     bzsatzid int NOT NULL DEFAULT 0,
     bzmankey int NULL DEFAULT 0,
@@ -4443,7 +4443,7 @@ CREATE TABLE dbo.lostord (
 )
 GO
 
--- writer DDWprbel (001_pelveRel/src/DDWrite/DDWTab/DDWprbel.cs:10)
+-- writer DDWprbel (pelveRel/src/DDWrite/DDWTab/DDWprbel.cs:10)
 CREATE TABLE dbo.prbel (
     prbid int NOT NULL DEFAULT 0,
     prbmankey int NULL DEFAULT 0,
@@ -4461,7 +4461,7 @@ CREATE TABLE dbo.prbel (
 )
 GO
 
--- writer DDWprbeldruck (001_pelveRel/src/DDWrite/DDWTab/DDWprbeldruck.cs:10)
+-- writer DDWprbeldruck (pelveRel/src/DDWrite/DDWTab/DDWprbeldruck.cs:10)
 CREATE TABLE dbo.prbeldruck (
     pdrsatzid int NOT NULL DEFAULT 0,
     pdrmankey int NULL DEFAULT 0,
@@ -4480,7 +4480,7 @@ CREATE TABLE dbo.prbeldruck (
 )
 GO
 
--- writer DDWprbest (001_pelveRel/src/DDWrite/DDWTab/DDWprbest.cs:10); entity BestandsAenderung (004_garraTro/src/Models/Mention/garraTro.Models.Mention.BestandsAenderung.cs:15)
+-- writer DDWprbest (pelveRel/src/DDWrite/DDWTab/DDWprbest.cs:10); entity BestandsAenderung (garraTro/src/Models/Mention/garraTro.Models.Mention.BestandsAenderung.cs:15)
 CREATE TABLE dbo.prbest (
     besatzid int NOT NULL IDENTITY(1,1),
     bemankey int NULL DEFAULT 0,
@@ -4509,7 +4509,7 @@ CREATE TABLE dbo.prbest (
 )
 GO
 
--- writer DDWpredi (001_pelveRel/src/DDWrite/DDWTab/DDWpredi.cs:10); entity Predi (004_garraTro/src/Models/Mention/Predi.cs:12)
+-- writer DDWpredi (pelveRel/src/DDWrite/DDWTab/DDWpredi.cs:10); entity Predi (garraTro/src/Models/Mention/Predi.cs:12)
 CREATE TABLE dbo.predi (
     pedsatzid int NOT NULL DEFAULT 0,
     pedmankey int NULL DEFAULT 0,
@@ -4539,7 +4539,7 @@ CREATE TABLE dbo.predi (
 )
 GO
 
--- writer DDWprotdsgvo (001_pelveRel/src/DDWrite/DDWTab/DDWprotdsgvo.cs:9); entity DsgvoProtokoll (004_garraTro/src/Models/Mention/DsgvoProtokoll.cs:14)
+-- writer DDWprotdsgvo (pelveRel/src/DDWrite/DDWTab/DDWprotdsgvo.cs:9); entity DsgvoProtokoll (garraTro/src/Models/Mention/DsgvoProtokoll.cs:14)
 CREATE TABLE dbo.protdsgvo (
     xsatzid int NOT NULL IDENTITY(1,1),
     dsvmankey int NULL DEFAULT 0,
@@ -4564,7 +4564,7 @@ CREATE TABLE dbo.protdsgvo (
 )
 GO
 
--- writer DDWprovgtab (001_pelveRel/src/DDWrite/DDWTab/DDWprovgtab.cs:9)
+-- writer DDWprovgtab (pelveRel/src/DDWrite/DDWTab/DDWprovgtab.cs:9)
 CREATE TABLE dbo.provgtab (
     pggnummer int NOT NULL DEFAULT 0,
     pgbnummer int NOT NULL DEFAULT 0,
@@ -4573,7 +4573,7 @@ CREATE TABLE dbo.provgtab (
 )
 GO
 
--- writer DDWprovkd (001_pelveRel/src/DDWrite/DDWTab/DDWprovkd.cs:7)
+-- writer DDWprovkd (pelveRel/src/DDWrite/DDWTab/DDWprovkd.cs:7)
 CREATE TABLE dbo.provkd (
     pkdnummer int NOT NULL DEFAULT 0,
     pkdbea int NOT NULL DEFAULT 0,
@@ -4583,7 +4583,7 @@ CREATE TABLE dbo.provkd (
 )
 GO
 
--- writer DDWprovktab (001_pelveRel/src/DDWrite/DDWTab/DDWprovktab.cs:13)
+-- writer DDWprovktab (pelveRel/src/DDWrite/DDWTab/DDWprovktab.cs:13)
 CREATE TABLE dbo.provktab (
     pbmankey int NOT NULL DEFAULT 0,
     pbart varchar(1) NOT NULL DEFAULT '',
@@ -4621,7 +4621,7 @@ CREATE TABLE dbo.provktab (
 )
 GO
 
--- writer DDWprovstab (001_pelveRel/src/DDWrite/DDWTab/DDWprovstab.cs:11)
+-- writer DDWprovstab (pelveRel/src/DDWrite/DDWTab/DDWprovstab.cs:11)
 CREATE TABLE dbo.provstab (
     xsatzid int NOT NULL IDENTITY(1,1),
     psbea int NULL DEFAULT 0,
@@ -4641,7 +4641,7 @@ CREATE TABLE dbo.provstab (
 )
 GO
 
--- writer DDWprpreislist (001_pelveRel/src/DDWrite/DDWTab/DDWprpreislist.cs:9)
+-- writer DDWprpreislist (pelveRel/src/DDWrite/DDWTab/DDWprpreislist.cs:9)
 CREATE TABLE dbo.prpreislist (
     pplschema varchar(20) NOT NULL DEFAULT '',
     ppluser varchar(40) NOT NULL DEFAULT '',
@@ -4657,7 +4657,7 @@ CREATE TABLE dbo.prpreislist (
 )
 GO
 
--- writer DDWraten (001_pelveRel/src/DDWrite/DDWTab/DDWraten.cs:11)
+-- writer DDWraten (pelveRel/src/DDWrite/DDWTab/DDWraten.cs:11)
 CREATE TABLE dbo.raten (
     ranummer int NOT NULL DEFAULT 0,
     raanzrat int NULL DEFAULT 0,
@@ -4667,7 +4667,7 @@ CREATE TABLE dbo.raten (
 )
 GO
 
--- entity ArtikelBelegPosition (004_garraTro/src/Models/Mention/garraTro.Models.Mention.ArtikelBelegPosition.cs:12)
+-- entity ArtikelBelegPosition (garraTro/src/Models/Mention/garraTro.Models.Mention.ArtikelBelegPosition.cs:12)
 CREATE TABLE dbo.rechkael (
     rrbelid int NOT NULL DEFAULT 0,
     rrposnr int NOT NULL DEFAULT 0,
@@ -4688,7 +4688,7 @@ CREATE TABLE dbo.rechkael (
 )
 GO
 
--- writer DDWrechkd (001_pelveRel/src/DDWrite/DDWTab/DDWrechkd.cs:13); entity KundenUmsatz (004_garraTro/src/Models/Mention/KundenUmsatz.cs:12)
+-- writer DDWrechkd (pelveRel/src/DDWrite/DDWTab/DDWrechkd.cs:13); entity KundenUmsatz (garraTro/src/Models/Mention/KundenUmsatz.cs:12)
 CREATE TABLE dbo.rechkd (
     xsatzid int NOT NULL IDENTITY(1,1),
     bdmankey int NULL DEFAULT 0,
@@ -4727,7 +4727,7 @@ CREATE TABLE dbo.rechkd (
 )
 GO
 
--- writer DDWrechkk (001_pelveRel/src/DDWrite/DDWTab/DDWrechkk.cs:14); entity Rechnung (004_garraTro/src/Models/Mention/Rechnung.cs:9); bstermstart, bstermfertig, bstermversand, bslangfrbem from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVbsvkkopf.cs:896
+-- writer DDWrechkk (pelveRel/src/DDWrite/DDWTab/DDWrechkk.cs:14); entity Rechnung (garraTro/src/Models/Mention/Rechnung.cs:9); bstermstart, bstermfertig, bstermversand, bslangfrbem from the statements at pelveRel/src/DorteRex/DDRForView/DDRVbsvkkopf.cs:896
 CREATE TABLE dbo.rechkk (
     bsbelid int NOT NULL IDENTITY(1,1),
     bsbeltyp varchar(1) NULL DEFAULT '',
@@ -4970,7 +4970,7 @@ CREATE TABLE dbo.rechkk (
 )
 GO
 
--- entity RechnungsSteuer (004_garraTro/src/Models/Mention/RechnungsSteuer.cs:13)
+-- entity RechnungsSteuer (garraTro/src/Models/Mention/RechnungsSteuer.cs:13)
 CREATE TABLE dbo.rechkkmwst (
     xsatzid int NOT NULL IDENTITY(1,1),
     bmbelid int NULL DEFAULT 0,
@@ -4986,7 +4986,7 @@ CREATE TABLE dbo.rechkkmwst (
 )
 GO
 
--- writer DDWrechkp (001_pelveRel/src/DDWrite/DDWTab/DDWrechkp.cs:14); entity RechnungsPosition (004_garraTro/src/Models/Mention/RechnungsPosition.cs:19); bpsellout, bpsiprojxml from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVekdiffek2ek.cs:89
+-- writer DDWrechkp (pelveRel/src/DDWrite/DDWTab/DDWrechkp.cs:14); entity RechnungsPosition (garraTro/src/Models/Mention/RechnungsPosition.cs:19); bpsellout, bpsiprojxml from the statements at pelveRel/src/DorteRex/DDRForView/DDRVekdiffek2ek.cs:89
 CREATE TABLE dbo.rechkp (
     xsatzid int NOT NULL IDENTITY(1,1),
     bpbeltyp varchar(1) NULL DEFAULT '',
@@ -5114,7 +5114,7 @@ CREATE TABLE dbo.rechkp (
 )
 GO
 
--- writer DDWrechkverpackf (001_pelveRel/src/DDWrite/DDWTab/DDWrechkverpackf.cs:12)
+-- writer DDWrechkverpackf (pelveRel/src/DDWrite/DDWTab/DDWrechkverpackf.cs:12)
 CREATE TABLE dbo.rechkverpackf (
     bvfsatzid int NOT NULL IDENTITY(1,1),
     bvfkpsatzid int NULL DEFAULT 0,
@@ -5127,7 +5127,7 @@ CREATE TABLE dbo.rechkverpackf (
 )
 GO
 
--- writer DDWrechlk (001_pelveRel/src/DDWrite/DDWTab/DDWrechlk.cs:9); lrbelid is the identity that DDFVliefrech.cs:1278 reads back with SCOPE_IDENTITY()
+-- writer DDWrechlk (pelveRel/src/DDWrite/DDWTab/DDWrechlk.cs:9); lrbelid is the identity that DDFVliefrech.cs:1278 reads back with SCOPE_IDENTITY()
 CREATE TABLE dbo.rechlk (
     lrbelid int NOT NULL IDENTITY(1,1),
     lrmankey int NULL DEFAULT 0,
@@ -5190,7 +5190,7 @@ CREATE TABLE dbo.rechlk (
 )
 GO
 
--- entity WerkstattUmsatz (004_garraTro/src/Models/Mention/WerkstattUmsatz.cs:11); bweingnr, bwhist and bwsammrmanr as in bestw, which BfAbw.cs:324 copies from rechw and DDRVbsvkkopf.cs:827 searches
+-- entity WerkstattUmsatz (garraTro/src/Models/Mention/WerkstattUmsatz.cs:11); bweingnr, bwhist and bwsammrmanr as in bestw, which BfAbw.cs:324 copies from rechw and DDRVbsvkkopf.cs:827 searches
 CREATE TABLE dbo.rechw (
     xsatzid int NOT NULL IDENTITY(1,1),
     bwmankey int NULL DEFAULT 0,
@@ -5209,7 +5209,7 @@ CREATE TABLE dbo.rechw (
 )
 GO
 
--- writer DDWrepben (001_pelveRel/src/DDWrite/DDWTab/DDWrepben.cs:9)
+-- writer DDWrepben (pelveRel/src/DDWrite/DDWTab/DDWrepben.cs:9)
 CREATE TABLE dbo.repben (
     rbnummer int NULL DEFAULT 0,
     rbmankey int NULL DEFAULT 0,
@@ -5227,7 +5227,7 @@ CREATE TABLE dbo.repben (
 )
 GO
 
--- writer DDWserien (001_pelveRel/src/DDWrite/DDWTab/DDWserien.cs:8)
+-- writer DDWserien (pelveRel/src/DDWrite/DDWTab/DDWserien.cs:8)
 CREATE TABLE dbo.serien (
     seserid int NOT NULL IDENTITY(1,1),
     sesernr varchar(40) NULL DEFAULT '',
@@ -5277,7 +5277,7 @@ CREATE TABLE dbo.serien (
 )
 GO
 
--- writer DDWserqual (001_pelveRel/src/DDWrite/DDWTab/DDWserqual.cs:13); cqbeltyp, cqbelnr and cqlpid as 001_pelveRel/src/DorteRex/DDRForView/DDRVinchanzqual.cs reads them
+-- writer DDWserqual (pelveRel/src/DDWrite/DDWTab/DDWserqual.cs:13); cqbeltyp, cqbelnr and cqlpid as pelveRel/src/DorteRex/DDRForView/DDRVinchanzqual.cs reads them
 CREATE TABLE dbo.serqual (
     cqidnr int NULL DEFAULT 0,
     cqcharge varchar(40) NULL DEFAULT '',
@@ -5295,7 +5295,7 @@ CREATE TABLE dbo.serqual (
 )
 GO
 
--- writer DDWstdtxtk (001_pelveRel/src/DDWrite/DDWTab/DDWstdtxtk.cs:4)
+-- writer DDWstdtxtk (pelveRel/src/DDWrite/DDWTab/DDWstdtxtk.cs:4)
 CREATE TABLE dbo.stdtxtk (
     txtitel varchar(40) NOT NULL DEFAULT '',
     tx varchar(max) NULL DEFAULT '',
@@ -5307,7 +5307,7 @@ CREATE TABLE dbo.stdtxtk (
 )
 GO
 
--- writer DDWstdtxtn (001_pelveRel/src/DDWrite/DDWTab/DDWstdtxtn.cs:11)
+-- writer DDWstdtxtn (pelveRel/src/DDWrite/DDWTab/DDWstdtxtn.cs:11)
 CREATE TABLE dbo.stdtxtn (
     txtitel varchar(40) NOT NULL DEFAULT '',
     tx varchar(max) NULL DEFAULT '',
@@ -5319,7 +5319,7 @@ CREATE TABLE dbo.stdtxtn (
 )
 GO
 
--- writer DDWstdtxtp (001_pelveRel/src/DDWrite/DDWTab/DDWstdtxtp.cs:7)
+-- writer DDWstdtxtp (pelveRel/src/DDWrite/DDWTab/DDWstdtxtp.cs:7)
 CREATE TABLE dbo.stdtxtp (
     txtitel varchar(40) NOT NULL DEFAULT '',
     tx varchar(max) NULL DEFAULT '',
@@ -5327,7 +5327,7 @@ CREATE TABLE dbo.stdtxtp (
 )
 GO
 
--- writer DDWstdtxts (001_pelveRel/src/DDWrite/DDWTab/DDWstdtxts.cs:7)
+-- writer DDWstdtxts (pelveRel/src/DDWrite/DDWTab/DDWstdtxts.cs:7)
 CREATE TABLE dbo.stdtxts (
     txtitel varchar(40) NOT NULL DEFAULT '',
     tx varchar(max) NULL DEFAULT '',
@@ -5335,7 +5335,7 @@ CREATE TABLE dbo.stdtxts (
 )
 GO
 
--- writer DDWtestbest (001_pelveRel/src/DDWrite/DDWTab/DDWtestbest.cs:10)
+-- writer DDWtestbest (pelveRel/src/DDWrite/DDWTab/DDWtestbest.cs:10)
 CREATE TABLE dbo.testbest (
     tbidnr int NULL DEFAULT 0,
     tbmenge numeric(15,0) NULL DEFAULT 0,
@@ -5353,7 +5353,7 @@ CREATE TABLE dbo.testbest (
 )
 GO
 
--- writer DDWvebild (001_pelveRel/src/DDWrite/DDWTab/DDWvebild.cs:12); entity Bild (004_garraTro/src/Models/Mention/Bild.cs:10)
+-- writer DDWvebild (pelveRel/src/DDWrite/DDWTab/DDWvebild.cs:12); entity Bild (garraTro/src/Models/Mention/Bild.cs:10)
 CREATE TABLE dbo.vebild (
     bilstammnr int NOT NULL DEFAULT 0,
     biltyp varchar(5) NOT NULL DEFAULT '',
@@ -5366,7 +5366,7 @@ CREATE TABLE dbo.vebild (
 )
 GO
 
--- writer DDWvefavor (001_pelveRel/src/DDWrite/DDWTab/DDWvefavor.cs:10)
+-- writer DDWvefavor (pelveRel/src/DDWrite/DDWTab/DDWvefavor.cs:10)
 CREATE TABLE dbo.vefavor (
     xsatzid int NOT NULL IDENTITY(1,1),
     mfvkz varchar(10) NULL DEFAULT '',
@@ -5385,7 +5385,7 @@ CREATE TABLE dbo.vefavor (
 )
 GO
 
--- writer DDWveforms (001_pelveRel/src/DDWrite/DDWTab/DDWveforms.cs:11)
+-- writer DDWveforms (pelveRel/src/DDWrite/DDWTab/DDWveforms.cs:11)
 CREATE TABLE dbo.veforms (
     vfrwsname varchar(10) NOT NULL DEFAULT '',
     vfrformname varchar(254) NOT NULL DEFAULT '',
@@ -5394,7 +5394,7 @@ CREATE TABLE dbo.veforms (
 )
 GO
 
--- entity VoreinstellungGlobal (004_garraTro/src/Models/Mention/VoreinstellungGlobal.cs:11)
+-- entity VoreinstellungGlobal (garraTro/src/Models/Mention/VoreinstellungGlobal.cs:11)
 CREATE TABLE dbo.veglobal (
     vgkey varchar(3) NOT NULL DEFAULT '',
     vglock varchar(10) NULL DEFAULT '',
@@ -5456,7 +5456,7 @@ CREATE TABLE dbo.veglobal (
 )
 GO
 
--- writer DDWvekontmenu (001_pelveRel/src/DDWrite/DDWTab/DDWvekontmenu.cs:10)
+-- writer DDWvekontmenu (pelveRel/src/DDWrite/DDWTab/DDWvekontmenu.cs:10)
 CREATE TABLE dbo.vekontmenu (
     xsatzid int NOT NULL IDENTITY(1,1),
     mtxkz varchar(10) NULL DEFAULT '',
@@ -5469,7 +5469,7 @@ CREATE TABLE dbo.vekontmenu (
 )
 GO
 
--- writer DDWvemandlagadr (001_pelveRel/src/DDWrite/DDWTab/DDWvemandlagadr.cs:9)
+-- writer DDWvemandlagadr (pelveRel/src/DDWrite/DDWTab/DDWvemandlagadr.cs:9)
 CREATE TABLE dbo.vemandlagadr (
     vallager varchar(10) NOT NULL DEFAULT '',
     valmankey int NOT NULL DEFAULT 0,
@@ -5480,7 +5480,7 @@ CREATE TABLE dbo.vemandlagadr (
 )
 GO
 
--- writer DDWveorga (001_pelveRel/src/DDWrite/DDWTab/DDWveorga.cs:8)
+-- writer DDWveorga (pelveRel/src/DDWrite/DDWTab/DDWveorga.cs:8)
 CREATE TABLE dbo.veorga (
     ornummer int NOT NULL DEFAULT 0,
     oraukt int NULL DEFAULT 0,
@@ -5740,7 +5740,7 @@ CREATE TABLE dbo.veorga (
 )
 GO
 
--- writer DDWvepprun (001_pelveRel/src/DDWrite/DDWTab/DDWvepprun.cs:7)
+-- writer DDWvepprun (pelveRel/src/DDWrite/DDWTab/DDWvepprun.cs:7)
 CREATE TABLE dbo.vepprun (
     aupid int NOT NULL DEFAULT 0,
     aumankey int NOT NULL DEFAULT 0,
@@ -5765,7 +5765,7 @@ CREATE TABLE dbo.vepprun (
 )
 GO
 
--- writer DDWveprpar (001_pelveRel/src/DDWrite/DDWTab/DDWveprpar.cs:12)
+-- writer DDWveprpar (pelveRel/src/DDWrite/DDWTab/DDWveprpar.cs:12)
 CREATE TABLE dbo.veprpar (
     aapid int NOT NULL DEFAULT 0,
     aamankey int NOT NULL DEFAULT 0,
@@ -5799,7 +5799,7 @@ CREATE TABLE dbo.veprpar (
 )
 GO
 
--- entity SuchFeldVoreinstellung (004_garraTro/src/Models/Mention/SuchFeldVoreinstellung.cs:11)
+-- entity SuchFeldVoreinstellung (garraTro/src/Models/Mention/SuchFeldVoreinstellung.cs:11)
 CREATE TABLE dbo.vesuch (
     xsatzid int NOT NULL IDENTITY(1,1),
     vstyp int NULL DEFAULT 0,
@@ -5810,7 +5810,7 @@ CREATE TABLE dbo.vesuch (
 )
 GO
 
--- writer DDWvetexte (001_pelveRel/src/DDWrite/DDWTab/DDWvetexte.cs:14)
+-- writer DDWvetexte (pelveRel/src/DDWrite/DDWTab/DDWvetexte.cs:14)
 CREATE TABLE dbo.vetexte (
     vekey varchar(3) NOT NULL DEFAULT '',
     vetextbez varchar(30) NULL DEFAULT '',
@@ -5822,7 +5822,7 @@ CREATE TABLE dbo.vetexte (
 )
 GO
 
--- entity Mandantenberechtigung (004_garraTro/src/Models/Mention/Mandantenberechtigung.cs:10)
+-- entity Mandantenberechtigung (garraTro/src/Models/Mention/Mandantenberechtigung.cs:10)
 CREATE TABLE dbo.vevema (
     xsatzid int NOT NULL IDENTITY(1,1),
     vmmankey int NULL DEFAULT 0,
@@ -5831,7 +5831,7 @@ CREATE TABLE dbo.vevema (
 )
 GO
 
--- writer DDWvevezb (001_pelveRel/src/DDWrite/DDWTab/DDWvevezb.cs:3)
+-- writer DDWvevezb (pelveRel/src/DDWrite/DDWTab/DDWvevezb.cs:3)
 CREATE TABLE dbo.vevezb (
     vymenu1 varchar(254) NULL DEFAULT '',
     vymenu2 varchar(254) NULL DEFAULT '',
@@ -5850,7 +5850,7 @@ CREATE TABLE dbo.vevezb (
 )
 GO
 
--- entity Bearbeitereinstellung (004_garraTro/src/Models/Mention/garraTro.Models.Mention.Bearbeitereinstellung.cs:13)
+-- entity Bearbeitereinstellung (garraTro/src/Models/Mention/garraTro.Models.Mention.Bearbeitereinstellung.cs:13)
 CREATE TABLE dbo.vews (
     wsid int NOT NULL IDENTITY(1,1),
     wsmankey int NULL DEFAULT 0,
@@ -5861,7 +5861,7 @@ CREATE TABLE dbo.vews (
 )
 GO
 
--- writer DDWvewws (001_pelveRel/src/DDWrite/DDWTab/DDWvewws.cs:3); entity Voreinstellung (004_garraTro/src/Models/Mention/Voreinstellung.cs:16)
+-- writer DDWvewws (pelveRel/src/DDWrite/DDWTab/DDWvewws.cs:3); entity Voreinstellung (garraTro/src/Models/Mention/Voreinstellung.cs:16)
 CREATE TABLE dbo.vewws (
     xsatzid int NOT NULL IDENTITY(1,1),
     vwmankey int NOT NULL DEFAULT 0,
@@ -5873,7 +5873,7 @@ CREATE TABLE dbo.vewws (
 )
 GO
 
--- writer DDWvkrabatt (001_pelveRel/src/DDWrite/DDWTab/DDWvkrabatt.cs:14)
+-- writer DDWvkrabatt (pelveRel/src/DDWrite/DDWTab/DDWvkrabatt.cs:14)
 CREATE TABLE dbo.vkrabatt (
     vrsatzid int NOT NULL IDENTITY(1,1),
     vrmankey int NOT NULL DEFAULT 0,
@@ -5916,7 +5916,7 @@ CREATE TABLE dbo.vkrabatt (
 )
 GO
 
--- writer DDWvsgpastd (001_pelveRel/src/DDWrite/DDWTab/DDWvsgpastd.cs:9)
+-- writer DDWvsgpastd (pelveRel/src/DDWrite/DDWTab/DDWvsgpastd.cs:9)
 CREATE TABLE dbo.vsgpastd (
     gpadgew numeric(15,2) NOT NULL DEFAULT 0,
     gpadgeb numeric(15,2) NULL DEFAULT 0,
@@ -5925,7 +5925,7 @@ CREATE TABLE dbo.vsgpastd (
 )
 GO
 
--- writer DDWvsgptaus (001_pelveRel/src/DDWrite/DDWTab/DDWvsgptaus.cs:10)
+-- writer DDWvsgptaus (pelveRel/src/DDWrite/DDWTab/DDWvsgptaus.cs:10)
 CREATE TABLE dbo.vsgptaus (
     gtlandkz varchar(3) NOT NULL DEFAULT '',
     gtzone int NOT NULL DEFAULT 0,
@@ -5935,7 +5935,7 @@ CREATE TABLE dbo.vsgptaus (
 )
 GO
 
--- writer DDWvsgpzaus (001_pelveRel/src/DDWrite/DDWTab/DDWvsgpzaus.cs:10)
+-- writer DDWvsgpzaus (pelveRel/src/DDWrite/DDWTab/DDWvsgpzaus.cs:10)
 CREATE TABLE dbo.vsgpzaus (
     gzlandkz varchar(3) NOT NULL DEFAULT '',
     gzplzv varchar(10) NOT NULL DEFAULT '',
@@ -5945,7 +5945,7 @@ CREATE TABLE dbo.vsgpzaus (
 )
 GO
 
--- writer DDWvstabxxx (001_pelveRel/src/DDWrite/DDWTab/DDWvstabxxx.cs:9)
+-- writer DDWvstabxxx (pelveRel/src/DDWrite/DDWTab/DDWvstabxxx.cs:9)
 CREATE TABLE dbo.vstabxxx (
     xxnr int NOT NULL DEFAULT 0,
     xxverskdnr varchar(10) NULL DEFAULT '',
@@ -5958,7 +5958,7 @@ CREATE TABLE dbo.vstabxxx (
 )
 GO
 
--- writer DDWvstofabn (001_pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:66)
+-- writer DDWvstofabn (pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:66)
 CREATE TABLE dbo.vstofabn (
     tofdgew numeric(15,2) NOT NULL DEFAULT 0,
     tofdgeb numeric(15,2) NULL DEFAULT 0,
@@ -5967,7 +5967,7 @@ CREATE TABLE dbo.vstofabn (
 )
 GO
 
--- writer DDWvstofaus (001_pelveRel/src/DDWrite/DDWTab/DDWvstofaus.cs:10)
+-- writer DDWvstofaus (pelveRel/src/DDWrite/DDWTab/DDWvstofaus.cs:10)
 CREATE TABLE dbo.vstofaus (
     tofagland varchar(3) NOT NULL DEFAULT '',
     tofaggew numeric(15,2) NOT NULL DEFAULT 0,
@@ -5977,7 +5977,7 @@ CREATE TABLE dbo.vstofaus (
 )
 GO
 
--- writer DDWvstofdir (001_pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:76)
+-- writer DDWvstofdir (pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:76)
 CREATE TABLE dbo.vstofdir (
     tofdgew numeric(15,2) NOT NULL DEFAULT 0,
     tofdgeb numeric(15,2) NULL DEFAULT 0,
@@ -5986,7 +5986,7 @@ CREATE TABLE dbo.vstofdir (
 )
 GO
 
--- writer DDWvstoffru (001_pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:56)
+-- writer DDWvstoffru (pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:56)
 CREATE TABLE dbo.vstoffru (
     tofdgew numeric(15,2) NOT NULL DEFAULT 0,
     tofdgeb numeric(15,2) NULL DEFAULT 0,
@@ -5995,7 +5995,7 @@ CREATE TABLE dbo.vstoffru (
 )
 GO
 
--- writer DDWvstofnl (001_pelveRel/src/DDWrite/DDWTab/DDWvstofnl.cs:8)
+-- writer DDWvstofnl (pelveRel/src/DDWrite/DDWTab/DDWvstofnl.cs:8)
 CREATE TABLE dbo.vstofnl (
     tofnlland varchar(3) NOT NULL DEFAULT '',
     tofnlplz int NOT NULL DEFAULT 0,
@@ -6005,7 +6005,7 @@ CREATE TABLE dbo.vstofnl (
 )
 GO
 
--- writer DDWvstofnn (001_pelveRel/src/DDWrite/DDWTab/DDWvstofnn.cs:8)
+-- writer DDWvstofnn (pelveRel/src/DDWrite/DDWTab/DDWvstofnn.cs:8)
 CREATE TABLE dbo.vstofnn (
     tofnnbetr numeric(15,2) NOT NULL DEFAULT 0,
     tofnngeb numeric(15,2) NULL DEFAULT 0,
@@ -6014,7 +6014,7 @@ CREATE TABLE dbo.vstofnn (
 )
 GO
 
--- writer DDWvstofsam (001_pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:71)
+-- writer DDWvstofsam (pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:71)
 CREATE TABLE dbo.vstofsam (
     tofdgew numeric(15,2) NOT NULL DEFAULT 0,
     tofdgeb numeric(15,2) NULL DEFAULT 0,
@@ -6023,7 +6023,7 @@ CREATE TABLE dbo.vstofsam (
 )
 GO
 
--- writer DDWvstofstd (001_pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:51)
+-- writer DDWvstofstd (pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:51)
 CREATE TABLE dbo.vstofstd (
     tofdgew numeric(15,2) NOT NULL DEFAULT 0,
     tofdgeb numeric(15,2) NULL DEFAULT 0,
@@ -6032,7 +6032,7 @@ CREATE TABLE dbo.vstofstd (
 )
 GO
 
--- writer DDWvstofver (001_pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:81)
+-- writer DDWvstofver (pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:81)
 CREATE TABLE dbo.vstofver (
     tofdgew numeric(15,2) NOT NULL DEFAULT 0,
     tofdgeb numeric(15,2) NULL DEFAULT 0,
@@ -6041,7 +6041,7 @@ CREATE TABLE dbo.vstofver (
 )
 GO
 
--- writer DDWvstofvers (001_pelveRel/src/DDWrite/DDWTab/DDWvstofvers.cs:9)
+-- writer DDWvstofvers (pelveRel/src/DDWrite/DDWTab/DDWvstofvers.cs:9)
 CREATE TABLE dbo.vstofvers (
     tofvsbetr numeric(15,2) NOT NULL DEFAULT 0,
     tofvssvs numeric(15,3) NULL DEFAULT 0,
@@ -6051,7 +6051,7 @@ CREATE TABLE dbo.vstofvers (
 )
 GO
 
--- writer DDWvstofvor (001_pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:61)
+-- writer DDWvstofvor (pelveRel/src/DDWrite/DDWTab/DDWvstofserv.cs:61)
 CREATE TABLE dbo.vstofvor (
     tofdgew numeric(15,2) NOT NULL DEFAULT 0,
     tofdgeb numeric(15,2) NULL DEFAULT 0,
@@ -6060,7 +6060,7 @@ CREATE TABLE dbo.vstofvor (
 )
 GO
 
--- writer DDWvsupsaus (001_pelveRel/src/DDWrite/DDWTab/DDWvsupsaus.cs:8)
+-- writer DDWvsupsaus (pelveRel/src/DDWrite/DDWTab/DDWvsupsaus.cs:8)
 CREATE TABLE dbo.vsupsaus (
     uauslandkz varchar(3) NOT NULL DEFAULT '',
     uausplzv varchar(10) NOT NULL DEFAULT '',
@@ -6077,7 +6077,7 @@ CREATE TABLE dbo.vsupsaus (
 )
 GO
 
--- writer DDWvsupsdat (001_pelveRel/src/DDWrite/DDWTab/DDWvsupsdat.cs:10)
+-- writer DDWvsupsdat (pelveRel/src/DDWrite/DDWTab/DDWvsupsdat.cs:10)
 CREATE TABLE dbo.vsupsdat (
     xsatzid int NOT NULL IDENTITY(1,1),
     udmankey int NULL DEFAULT 0,
@@ -6124,7 +6124,7 @@ CREATE TABLE dbo.vsupsdat (
 )
 GO
 
--- writer DDWvsupsdbn (001_pelveRel/src/DDWrite/DDWTab/DDWvsupsdbn.cs:3)
+-- writer DDWvsupsdbn (pelveRel/src/DDWrite/DDWTab/DDWvsupsdbn.cs:3)
 CREATE TABLE dbo.vsupsdbn (
     ubbeltyp varchar(1) NULL DEFAULT '',
     ubbelnr int NULL DEFAULT 0,
@@ -6135,7 +6135,7 @@ CREATE TABLE dbo.vsupsdbn (
 )
 GO
 
--- writer DDWvsupsepp (001_pelveRel/src/DDWrite/DDWTab/DDWvsupsepp.cs:10)
+-- writer DDWvsupsepp (pelveRel/src/DDWrite/DDWTab/DDWvsupsepp.cs:10)
 CREATE TABLE dbo.vsupsepp (
     ueppgew numeric(15,2) NOT NULL DEFAULT 0,
     ueppzone1 numeric(15,2) NULL DEFAULT 0,
@@ -6148,7 +6148,7 @@ CREATE TABLE dbo.vsupsepp (
 )
 GO
 
--- writer DDWvsupsexd (001_pelveRel/src/DDWrite/DDWTab/DDWvsupsexd.cs:9)
+-- writer DDWvsupsexd (pelveRel/src/DDWrite/DDWTab/DDWvsupsexd.cs:9)
 CREATE TABLE dbo.vsupsexd (
     uexdgew numeric(15,2) NOT NULL DEFAULT 0,
     uexdzone1 numeric(15,2) NULL DEFAULT 0,
@@ -6162,7 +6162,7 @@ CREATE TABLE dbo.vsupsexd (
 )
 GO
 
--- writer DDWvsupsexp (001_pelveRel/src/DDWrite/DDWTab/DDWvsupsexp.cs:10)
+-- writer DDWvsupsexp (pelveRel/src/DDWrite/DDWTab/DDWvsupsexp.cs:10)
 CREATE TABLE dbo.vsupsexp (
     uexpgew numeric(15,2) NOT NULL DEFAULT 0,
     uexpzone1 numeric(15,2) NULL DEFAULT 0,
@@ -6181,7 +6181,7 @@ CREATE TABLE dbo.vsupsexp (
 )
 GO
 
--- writer DDWvsupsexs (001_pelveRel/src/DDWrite/DDWTab/DDWvsupsexs.cs:9)
+-- writer DDWvsupsexs (pelveRel/src/DDWrite/DDWTab/DDWvsupsexs.cs:9)
 CREATE TABLE dbo.vsupsexs (
     uexsgew numeric(15,2) NOT NULL DEFAULT 0,
     uexszone1 numeric(15,2) NULL DEFAULT 0,
@@ -6192,7 +6192,7 @@ CREATE TABLE dbo.vsupsexs (
 )
 GO
 
--- writer DDWvsupsstd (001_pelveRel/src/DDWrite/DDWTab/DDWvsupsstd.cs:9)
+-- writer DDWvsupsstd (pelveRel/src/DDWrite/DDWTab/DDWvsupsstd.cs:9)
 CREATE TABLE dbo.vsupsstd (
     ustdgew numeric(15,2) NOT NULL DEFAULT 0,
     ustdzone1 numeric(15,2) NULL DEFAULT 0,
@@ -6204,7 +6204,7 @@ CREATE TABLE dbo.vsupsstd (
 )
 GO
 
--- writer DDWvsupssts (001_pelveRel/src/DDWrite/DDWTab/DDWvsupssts.cs:9)
+-- writer DDWvsupssts (pelveRel/src/DDWrite/DDWTab/DDWvsupssts.cs:9)
 CREATE TABLE dbo.vsupssts (
     ustsgew numeric(15,2) NOT NULL DEFAULT 0,
     ustszone1 numeric(15,2) NULL DEFAULT 0,
@@ -6216,7 +6216,7 @@ CREATE TABLE dbo.vsupssts (
 )
 GO
 
--- writer DDWvsupszon (001_pelveRel/src/DDWrite/DDWTab/DDWvsupszon.cs:9)
+-- writer DDWvsupszon (pelveRel/src/DDWrite/DDWTab/DDWvsupszon.cs:9)
 CREATE TABLE dbo.vsupszon (
     uzplz int NOT NULL DEFAULT 0,
     uzzone int NULL DEFAULT 0,
@@ -6225,7 +6225,7 @@ CREATE TABLE dbo.vsupszon (
 )
 GO
 
--- writer DDWvsvorein (001_pelveRel/src/DDWrite/DDWTab/DDWvsvorein.cs:12)
+-- writer DDWvsvorein (pelveRel/src/DDWrite/DDWTab/DDWvsvorein.cs:12)
 CREATE TABLE dbo.vsvorein (
     vvname1 varchar(30) NULL DEFAULT '',
     vvname2 varchar(30) NULL DEFAULT '',
@@ -6343,7 +6343,7 @@ CREATE TABLE dbo.vsvorein (
 )
 GO
 
--- writer DDWwebestlp (001_pelveRel/src/DDWrite/DDWTab/DDWwebestlp.cs:8); lpid is the identity, since the split copy at 001_pelveRel/src/BfEk.3.cs:82 leaves it to the database
+-- writer DDWwebestlp (pelveRel/src/DDWrite/DDWTab/DDWwebestlp.cs:8); lpid is the identity, since the split copy at pelveRel/src/BfEk.AbwTable.cs:82 leaves it to the database
 CREATE TABLE dbo.webestlp (
     lpid int NOT NULL IDENTITY(1,1),
     lpliefnr int NULL DEFAULT 0,
@@ -6381,7 +6381,7 @@ CREATE TABLE dbo.webestlp (
 )
 GO
 
--- writer DDWwvor (001_pelveRel/src/DDWrite/DDWTab/DDWwvor.cs:11)
+-- writer DDWwvor (pelveRel/src/DDWrite/DDWTab/DDWwvor.cs:11)
 CREATE TABLE dbo.wvor (
     wvmankey int NULL DEFAULT 0,
     wvbnummer int NULL DEFAULT 0,
@@ -6432,7 +6432,7 @@ CREATE TABLE dbo.wvor (
 )
 GO
 
--- entity XBankkontoAdresse (004_garraTro/src/Models/Mention/Historien/XBankkontoAdresse.cs:13)
+-- entity XBankkontoAdresse (garraTro/src/Models/Mention/Historien/XBankkontoAdresse.cs:13)
 CREATE TABLE dbo.xadressb (
     xsatzid int NOT NULL IDENTITY(1,1),
     ablfdnr int NULL DEFAULT 0,
@@ -6441,7 +6441,7 @@ CREATE TABLE dbo.xadressb (
 )
 GO
 
--- writer DDWxadressen (001_pelveRel/src/DDWrite/DDWTab/DDWxadressen.cs:7)
+-- writer DDWxadressen (pelveRel/src/DDWrite/DDWTab/DDWxadressen.cs:7)
 CREATE TABLE dbo.xadressen (
     adhistid int NOT NULL DEFAULT 0,
     adnummer int NULL DEFAULT 0,
@@ -6483,7 +6483,7 @@ CREATE TABLE dbo.xadressen (
 )
 GO
 
--- entity XAnsprechpartner (004_garraTro/src/Models/Mention/Historien/XAnsprechpartner.cs:16)
+-- entity XAnsprechpartner (garraTro/src/Models/Mention/Historien/XAnsprechpartner.cs:16)
 CREATE TABLE dbo.xadresspa (
     xsatzid int NOT NULL IDENTITY(1,1),
     pahistid int NULL DEFAULT 0,
@@ -6510,7 +6510,7 @@ CREATE TABLE dbo.xadresspa (
 )
 GO
 
--- entity XKunde (004_garraTro/src/Models/Mention/Historien/XKunde.cs:15)
+-- entity XKunde (garraTro/src/Models/Mention/Historien/XKunde.cs:15)
 CREATE TABLE dbo.xkunden (
     kdhistid int NOT NULL IDENTITY(1,1),
     kdnummer int NULL DEFAULT 0,
@@ -6528,7 +6528,7 @@ CREATE TABLE dbo.xkunden (
 )
 GO
 
--- entity XKunde2 (004_garraTro/src/Models/Mention/Historien/XKunde2.cs:13)
+-- entity XKunde2 (garraTro/src/Models/Mention/Historien/XKunde2.cs:13)
 CREATE TABLE dbo.xkunden2 (
     xsatzid int NOT NULL IDENTITY(1,1),
     kunummer int NULL DEFAULT 0,
@@ -6537,7 +6537,7 @@ CREATE TABLE dbo.xkunden2 (
 )
 GO
 
--- entity XKundenanschrift (004_garraTro/src/Models/Mention/Historien/XKundenanschrift.cs:14)
+-- entity XKundenanschrift (garraTro/src/Models/Mention/Historien/XKundenanschrift.cs:14)
 CREATE TABLE dbo.xkundenan (
     xsatzid int NOT NULL IDENTITY(1,1),
     krnummer int NULL DEFAULT 0,
@@ -6548,7 +6548,7 @@ CREATE TABLE dbo.xkundenan (
 )
 GO
 
--- writer DDWzaeb (001_pelveRel/src/DDWrite/DDWTab/DDWzaeb.cs:5)
+-- writer DDWzaeb (pelveRel/src/DDWrite/DDWTab/DDWzaeb.cs:5)
 CREATE TABLE dbo.zaeb (
     xsatzid int NOT NULL IDENTITY(1,1),
     zbmankey int NULL DEFAULT 0,
@@ -6568,7 +6568,7 @@ CREATE TABLE dbo.zaeb (
 )
 GO
 
--- writer DDWzazb (001_pelveRel/src/DDWrite/DDWTab/DDWzazb.cs:5)
+-- writer DDWzazb (pelveRel/src/DDWrite/DDWTab/DDWzazb.cs:5)
 CREATE TABLE dbo.zazb (
     zalfdnr int NOT NULL DEFAULT 0,
     zamankey int NULL DEFAULT 0,
@@ -6599,25 +6599,25 @@ CREATE TABLE dbo.zazb (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DDWrite/DDWTab/DDWaelkon.cs:160, 001_pelveRel/src/Historie.cs:261
+-- inferred from the statements at pelveRel/src/DDWrite/DDWTab/DDWaelkon.cs:160, pelveRel/src/Historie.cs:261
 CREATE TABLE dbo.ael2 (
     agaidnr int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/Historie.cs:217, 001_pelveRel/src/Historie.cs:220
+-- inferred from the statements at pelveRel/src/Historie.cs:217, pelveRel/src/Historie.cs:220
 CREATE TABLE dbo.aelbefe (
     axnummer int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/Historie.cs:282
+-- inferred from the statements at pelveRel/src/Historie.cs:282
 CREATE TABLE dbo.aelmand (
     atidnr int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:453, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:511
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:453, pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:511
 CREATE TABLE dbo.aelmbest (
     ammankey int NULL DEFAULT 0,
     amvemodi varchar(254) NULL DEFAULT '',
@@ -6626,7 +6626,7 @@ CREATE TABLE dbo.aelmbest (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.7.cs:151, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVeigenvb.cs:39, 001_pelveRel/src/DDTabIsnull.cs:157
+-- inferred from the statements at pelveRel/src/BfEk.Fetch.cs:151, pelveRel/src/CalneRio/CalneRioForView/DDFVeigenvb.cs:39, pelveRel/src/DDTabIsnull.cs:157
 CREATE TABLE dbo.aelnt (
     annotizen varchar(254) NULL DEFAULT '',
     annummer int NULL DEFAULT 0,
@@ -6634,13 +6634,13 @@ CREATE TABLE dbo.aelnt (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/Historie.cs:277
+-- inferred from the statements at pelveRel/src/Historie.cs:277
 CREATE TABLE dbo.aelonline (
     acidnr int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDTabJoin.cs:128, 001_pelveRel/src/Historie.cs:244, 001_pelveRel/src/Readitab.cs:251, 001_pelveRel/src/Readitab.cs:280
+-- inferred from the statements at pelveRel/src/DorteRex/DDTabJoin.cs:128, pelveRel/src/Historie.cs:244, pelveRel/src/Readitab.cs:251, pelveRel/src/Readitab.cs:280
 CREATE TABLE dbo.aelpprs (
     anidnr int NULL DEFAULT 0,
     anwaehrung varchar(254) NULL DEFAULT '',
@@ -6649,7 +6649,7 @@ CREATE TABLE dbo.aelpprs (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DDTabIsnull.cs:183, 001_pelveRel/src/DorteRex/DDTabJoin.cs:91, 001_pelveRel/src/Historie.cs:266
+-- inferred from the statements at pelveRel/src/DDTabIsnull.cs:183, pelveRel/src/DorteRex/DDTabJoin.cs:91, pelveRel/src/Historie.cs:266
 CREATE TABLE dbo.aelsprach (
     aspben varchar(254) NULL DEFAULT '',
     asperwben varchar(254) NULL DEFAULT '',
@@ -6658,19 +6658,19 @@ CREATE TABLE dbo.aelsprach (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/Historie.cs:249
+-- inferred from the statements at pelveRel/src/Historie.cs:249
 CREATE TABLE dbo.aelzub (
     azaidnr int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/Historie.cs:213
+-- inferred from the statements at pelveRel/src/Historie.cs:213
 CREATE TABLE dbo.barcodes (
     bcidnr int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.8.cs:329, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:308, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:312
+-- inferred from the statements at pelveRel/src/BfEk.VkTerminInfo.cs:329, pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:308, pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:312
 CREATE TABLE dbo.bestlkmwst (
     blbelid int NULL DEFAULT 0,
     blbetrag numeric(15,3) NULL DEFAULT 0,
@@ -6681,7 +6681,7 @@ CREATE TABLE dbo.bestlkmwst (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.2.cs:191, 001_pelveRel/src/bfEk.cs:359
+-- inferred from the statements at pelveRel/src/BfEk.PositionInsert.cs:191, pelveRel/src/BfEk.cs:359
 CREATE TABLE dbo.bestlplago (
     bobelid int NULL DEFAULT 0,
     bobelnr int NULL DEFAULT 0,
@@ -6695,13 +6695,13 @@ CREATE TABLE dbo.bestlplago (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVstdo.cs:238
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVstdo.cs:238
 CREATE TABLE dbo.dokunt (
     dnnummer int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDTabJoin.cs:53, 001_pelveRel/src/DorteRex/DDTabJoin.cs:72
+-- inferred from the statements at pelveRel/src/DorteRex/DDTabJoin.cs:53, pelveRel/src/DorteRex/DDTabJoin.cs:72
 CREATE TABLE dbo.grafik (
     gfidnr int NULL DEFAULT 0,
     gfmankey int NULL DEFAULT 0,
@@ -6709,7 +6709,7 @@ CREATE TABLE dbo.grafik (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DsInfo.6.cs:158, 001_pelveRel/src/Evaluation.2.cs:1625
+-- inferred from the statements at pelveRel/src/DsInfo.Itab.cs:158, pelveRel/src/Evaluation.Result.cs:1625
 CREATE TABLE dbo.iaprot (
     insnr int NULL DEFAULT 0,
     insdatum datetime NULL,
@@ -6723,13 +6723,13 @@ CREATE TABLE dbo.iaprot (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfBasis.cs:129
+-- inferred from the statements at pelveRel/src/BfBasis.cs:129
 CREATE TABLE dbo.impfields (
     titable varchar(254) NULL DEFAULT ''
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVkassbon.cs:101, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVkassbon.cs:119, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVkassbon.cs:16
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVkassbon.cs:101, pelveRel/src/CalneRio/CalneRioForView/DDFVkassbon.cs:119, pelveRel/src/CalneRio/CalneRioForView/DDFVkassbon.cs:16
 CREATE TABLE dbo.kassbon (
     detail1 varchar(254) NULL DEFAULT '',
     detail2 varchar(254) NULL DEFAULT '',
@@ -6791,7 +6791,7 @@ CREATE TABLE dbo.kassbon (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVtabherstonlid.cs:30, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVtabherstonlid.cs:61, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVtabherstonlid.cs:73
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVtabherstonlid.cs:30, pelveRel/src/CalneRio/CalneRioForView/DDFVtabherstonlid.cs:61, pelveRel/src/CalneRio/CalneRioForView/DDFVtabherstonlid.cs:73
 CREATE TABLE dbo.koheonlid (
     khekenn varchar(254) NULL DEFAULT '',
     khemankey int NULL DEFAULT 0,
@@ -6799,26 +6799,26 @@ CREATE TABLE dbo.koheonlid (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DDWrite/DDWTab/DDWkokatar.cs:157, 001_pelveRel/src/DDWrite/DDWTab/DDWkokatar.cs:174
+-- inferred from the statements at pelveRel/src/DDWrite/DDWTab/DDWkokatar.cs:157, pelveRel/src/DDWrite/DDWTab/DDWkokatar.cs:174
 CREATE TABLE dbo.kokatonlid1 (
     kkakat varchar(254) NULL DEFAULT ''
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DDWrite/DDWTab/DDWkokatael.cs:101
+-- inferred from the statements at pelveRel/src/DDWrite/DDWTab/DDWkokatael.cs:101
 CREATE TABLE dbo.kokatonlid2 (
     kkakat varchar(254) NULL DEFAULT '',
     kkamankey int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DDWrite/DDWTab/DDWkokatael3.cs:96
+-- inferred from the statements at pelveRel/src/DDWrite/DDWTab/DDWkokatael3.cs:96
 CREATE TABLE dbo.kokatonlid3 (
     kkakat varchar(254) NULL DEFAULT ''
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DDTabIsnull.cs:188, 001_pelveRel/src/DorteRex/DDTabJoin.cs:135
+-- inferred from the statements at pelveRel/src/DDTabIsnull.cs:188, pelveRel/src/DorteRex/DDTabJoin.cs:135
 CREATE TABLE dbo.kokatsp1 (
     ks1sprach varchar(254) NULL DEFAULT '',
     kslkat varchar(254) NULL DEFAULT '',
@@ -6828,7 +6828,7 @@ CREATE TABLE dbo.kokatsp1 (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DDTabIsnull.cs:189, 001_pelveRel/src/DorteRex/DDTabJoin.cs:136, 001_pelveRel/src/DorteRex/DDTabJoin.cs:283
+-- inferred from the statements at pelveRel/src/DDTabIsnull.cs:189, pelveRel/src/DorteRex/DDTabJoin.cs:136, pelveRel/src/DorteRex/DDTabJoin.cs:283
 CREATE TABLE dbo.kokatsp2 (
     ks2kat varchar(254) NULL DEFAULT '',
     ks2mankey int NULL DEFAULT 0,
@@ -6837,7 +6837,7 @@ CREATE TABLE dbo.kokatsp2 (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DDTabIsnull.cs:194, 001_pelveRel/src/DorteRex/DDTabJoin.cs:137, 001_pelveRel/src/DorteRex/DDTabJoin.cs:284
+-- inferred from the statements at pelveRel/src/DDTabIsnull.cs:194, pelveRel/src/DorteRex/DDTabJoin.cs:137, pelveRel/src/DorteRex/DDTabJoin.cs:284
 CREATE TABLE dbo.kokatsp3 (
     ks3kat varchar(254) NULL DEFAULT '',
     ks3mankey int NULL DEFAULT 0,
@@ -6846,7 +6846,7 @@ CREATE TABLE dbo.kokatsp3 (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DDWrite/DDWTab/DDWkomerk.cs:109, 001_pelveRel/src/DDWrite/DDWTab/DDWkomerk.cs:110, 001_pelveRel/src/DDWrite/DDWTab/DDWkomerk.cs:117
+-- inferred from the statements at pelveRel/src/DDWrite/DDWTab/DDWkomerk.cs:109, pelveRel/src/DDWrite/DDWTab/DDWkomerk.cs:110, pelveRel/src/DDWrite/DDWTab/DDWkomerk.cs:117
 CREATE TABLE dbo.komerksp (
     ksmdef varchar(254) NULL DEFAULT '',
     ksmmerk varchar(254) NULL DEFAULT '',
@@ -6856,7 +6856,7 @@ CREATE TABLE dbo.komerksp (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/ExeStart/ExeInit.cs:863
+-- inferred from the statements at pelveRel/src/ExeStart/ExeInit.cs:863
 CREATE TABLE dbo.kousstkz (
     kousort varchar(254) NULL DEFAULT '',
     kousplz varchar(254) NULL DEFAULT '',
@@ -6865,7 +6865,7 @@ CREATE TABLE dbo.kousstkz (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVbsvkkopf.cs:883
+-- inferred from the statements at pelveRel/src/DorteRex/DDRForView/DDRVbsvkkopf.cs:883
 CREATE TABLE dbo.kundennt (
     knbelnr int NULL DEFAULT 0,
     knbeltyp varchar(1) NULL DEFAULT '',
@@ -6876,7 +6876,7 @@ CREATE TABLE dbo.kundennt (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDTabJoin.cs:419, 001_pelveRel/src/DorteRex/DDTabJoin.cs:420, 001_pelveRel/src/Dsprod.cs:119; akbelid is the identity that Dsprod.lagerk_speichern takes as the line's apbelid
+-- inferred from the statements at pelveRel/src/DorteRex/DDTabJoin.cs:419, pelveRel/src/DorteRex/DDTabJoin.cs:420, pelveRel/src/Dsprod.cs:119; akbelid is the identity that Dsprod.lagerk_speichern takes as the line's apbelid
 CREATE TABLE dbo.lagerk (
     akmankey int NULL DEFAULT 0,
     akbeakz int NULL DEFAULT 0,
@@ -6893,7 +6893,7 @@ CREATE TABLE dbo.lagerk (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/Bf.2.cs:213, 001_pelveRel/src/Bf.2.cs:222, 001_pelveRel/src/Bf.2.cs:248
+-- inferred from the statements at pelveRel/src/Bf.Demand.cs:213, pelveRel/src/Bf.Demand.cs:222, pelveRel/src/Bf.Demand.cs:248
 CREATE TABLE dbo.lagerp (
     apbelid int NULL DEFAULT 0,
     apbelnr int NULL DEFAULT 0,
@@ -6913,7 +6913,7 @@ CREATE TABLE dbo.lagerp (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/Logistik/BuchenBestaendeJeLagerOrt.cs:180, :403
+-- inferred from the statements at pelveRel/src/Logistik/BuchenBestaendeJeLagerOrt.cs:180, :403
 CREATE TABLE dbo.lagerplago (
     bomankey int NULL DEFAULT 0,
     bobelid int NULL DEFAULT 0,
@@ -6929,7 +6929,7 @@ CREATE TABLE dbo.lagerplago (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.7.cs:318, 001_pelveRel/src/BfEk.7.cs:321
+-- inferred from the statements at pelveRel/src/BfEk.Fetch.cs:318, pelveRel/src/BfEk.Fetch.cs:321
 CREATE TABLE dbo.liefnt (
     lnbelnr int NULL DEFAULT 0,
     lnmankey int NULL DEFAULT 0,
@@ -6939,14 +6939,14 @@ CREATE TABLE dbo.liefnt (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVinupsr.cs:349
+-- inferred from the statements at pelveRel/src/DorteRex/DDRForView/DDRVinupsr.cs:349
 CREATE TABLE dbo.logcarrdat (
     cabvartnr int NULL DEFAULT 0,
     cabvsupsid int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/Logistik/Logistik.cs:200
+-- inferred from the statements at pelveRel/src/Logistik/Logistik.cs:200
 CREATE TABLE dbo.mexc_part (
     partno varchar(40) NULL DEFAULT '',
     ptname varchar(254) NULL DEFAULT '',
@@ -6966,7 +6966,7 @@ CREATE TABLE dbo.mexc_part (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVbevkntlist.cs:266
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVbevkntlist.cs:266
 CREATE TABLE dbo.mitarb (
     mamankey int NULL DEFAULT 0,
     maname varchar(254) NULL DEFAULT '',
@@ -6974,20 +6974,20 @@ CREATE TABLE dbo.mitarb (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDTabJoin.cs:470
+-- inferred from the statements at pelveRel/src/DorteRex/DDTabJoin.cs:470
 CREATE TABLE dbo.mitarbka (
     mamankey int NULL DEFAULT 0,
     manummer int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.7.cs:259
+-- inferred from the statements at pelveRel/src/BfEk.Fetch.cs:259
 CREATE TABLE dbo.prbellbest (
     xxprotnr int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfSqlAelTran.cs:1623, 001_pelveRel/src/BfSqlAelTran.cs:1674, 001_pelveRel/src/BfSqlAelTran.cs:1738
+-- inferred from the statements at pelveRel/src/BfSqlAelTran.cs:1623, pelveRel/src/BfSqlAelTran.cs:1674, pelveRel/src/BfSqlAelTran.cs:1738
 CREATE TABLE dbo.prbumb (
     pubesttyp varchar(254) NULL DEFAULT '',
     pudatum datetime NULL,
@@ -7007,7 +7007,7 @@ CREATE TABLE dbo.prbumb (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.7.cs:455, typed as its parameters' comments (BfEk.7.cs:383) describe them
+-- inferred from the statements at pelveRel/src/BfEk.Fetch.cs:455, typed as its parameters' comments (BfEk.7.cs:383) describe them
 CREATE TABLE dbo.prekupd (
     pkey varchar(254) NULL DEFAULT '',
     pidnr int NULL DEFAULT 0,
@@ -7042,7 +7042,7 @@ CREATE TABLE dbo.prekupd (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVinerrcon.cs:21, 001_pelveRel/src/DorteRex/DDRForView/DDRVliinerrcon.cs:14
+-- inferred from the statements at pelveRel/src/DorteRex/DDRForView/DDRVinerrcon.cs:21, pelveRel/src/DorteRex/DDRForView/DDRVliinerrcon.cs:14
 CREATE TABLE dbo.prerrconn (
     xsatzid int NOT NULL IDENTITY(1,1),
     pecapp varchar(254) NULL DEFAULT '',
@@ -7055,7 +7055,7 @@ CREATE TABLE dbo.prerrconn (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/Bf.4.cs:485
+-- inferred from the statements at pelveRel/src/Bf.PasswordApproval.cs:485
 CREATE TABLE dbo.prf (
     pffunction varchar(254) NULL DEFAULT '',
     pfmankey int NULL DEFAULT 0,
@@ -7065,7 +7065,7 @@ CREATE TABLE dbo.prf (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/Bf.4.cs:345, 001_pelveRel/src/Bf.4.cs:451, 001_pelveRel/src/Bf.4.cs:529
+-- inferred from the statements at pelveRel/src/Bf.PasswordApproval.cs:345, pelveRel/src/Bf.PasswordApproval.cs:451, pelveRel/src/Bf.PasswordApproval.cs:529
 CREATE TABLE dbo.prfu (
     pfsatzid int NOT NULL IDENTITY(1,1),
     pfbenutzer varchar(40) NULL DEFAULT '',
@@ -7086,7 +7086,7 @@ CREATE TABLE dbo.prfu (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVbevkntlist.cs:209, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVinekdvorb.cs:37, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVinekdvorb.cs:39, 001_pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:475
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVbevkntlist.cs:209, pelveRel/src/CalneRio/CalneRioForView/DDFVinekdvorb.cs:37, pelveRel/src/CalneRio/CalneRioForView/DDFVinekdvorb.cs:39, pelveRel/src/DorteRex/DDRSu/DDRSu_Funcs.cs:475
 CREATE TABLE dbo.prl (
     prben varchar(254) NULL DEFAULT '',
     prbestand varchar(254) NULL DEFAULT '',
@@ -7107,7 +7107,7 @@ CREATE TABLE dbo.prl (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVliprlago.cs:40, 001_pelveRel/src/Logistik/BuchenBestaendeJeLagerOrt.cs:825
+-- inferred from the statements at pelveRel/src/DorteRex/DDRForView/DDRVliprlago.cs:40, pelveRel/src/Logistik/BuchenBestaendeJeLagerOrt.cs:825
 CREATE TABLE dbo.prlago (
     blkey varchar(3) NULL DEFAULT '',
     blbeltyp varchar(1) NULL DEFAULT '',
@@ -7124,7 +7124,7 @@ CREATE TABLE dbo.prlago (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVliwebel.cs:367
+-- inferred from the statements at pelveRel/src/DorteRex/DDRForView/DDRVliwebel.cs:367
 CREATE TABLE dbo.prodfk (
     fkbeakz varchar(254) NULL DEFAULT '',
     fkbelid int NULL DEFAULT 0,
@@ -7138,7 +7138,7 @@ CREATE TABLE dbo.prodfk (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVinvkausgl.cs:170
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVinvkausgl.cs:170
 CREATE TABLE dbo.prvkausgl (
     pjmankey int NULL DEFAULT 0,
     pjausgl numeric(15,3) NULL DEFAULT 0,
@@ -7149,7 +7149,7 @@ CREATE TABLE dbo.prvkausgl (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVbsvkkopf.cs:265; btdrscheck is the cheque number the search by cheque (DDRVbsvkkopf.cs:524) reads as 15 characters
+-- inferred from the statements at pelveRel/src/DorteRex/DDRForView/DDRVbsvkkopf.cs:265; btdrscheck is the cheque number the search by cheque (DDRVbsvkkopf.cs:524) reads as 15 characters
 CREATE TABLE dbo.rechkkdr (
     btdrmankey int NULL DEFAULT 0,
     btdrnummer int NULL DEFAULT 0,
@@ -7157,7 +7157,7 @@ CREATE TABLE dbo.rechkkdr (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVbsekkopf.cs:363; ltdrbeleg is the cheque number the search by cheque (DDRVbsekkopf.cs:362) reads as 15 characters
+-- inferred from the statements at pelveRel/src/DorteRex/DDRForView/DDRVbsekkopf.cs:363; ltdrbeleg is the cheque number the search by cheque (DDRVbsekkopf.cs:362) reads as 15 characters
 CREATE TABLE dbo.rechlkdr (
     ltdrmankey int NULL DEFAULT 0,
     ltdrnummer int NULL DEFAULT 0,
@@ -7165,7 +7165,7 @@ CREATE TABLE dbo.rechlkdr (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1009, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1307, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1320; brknetto is the cost account, an int as LiefrechViewModel.4.cs:112 reads it
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1009, pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1307, pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1320; brknetto is the cost account, an int as LiefrechViewModel.4.cs:112 reads it
 CREATE TABLE dbo.rechlkmwst (
     brbelid int NULL DEFAULT 0,
     brknetto int NULL DEFAULT 0,
@@ -7175,7 +7175,7 @@ CREATE TABLE dbo.rechlkmwst (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1346, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1386, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1412
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1346, pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1386, pelveRel/src/CalneRio/CalneRioForView/DDFVliefrech.cs:1412
 CREATE TABLE dbo.rechlkwe (
     lrwbelid int NULL DEFAULT 0,
     lrwbelnr int NULL DEFAULT 0,
@@ -7189,7 +7189,7 @@ CREATE TABLE dbo.rechlkwe (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVinupsr.cs:214, 001_pelveRel/src/DorteRex/DDRForView/DDRVinupsr.cs:239, 001_pelveRel/src/DorteRex/DDRForView/DDRVinupsr.cs:455
+-- inferred from the statements at pelveRel/src/DorteRex/DDRForView/DDRVinupsr.cs:214, pelveRel/src/DorteRex/DDRForView/DDRVinupsr.cs:239, pelveRel/src/DorteRex/DDRForView/DDRVinupsr.cs:455
 CREATE TABLE dbo.rechsamm (
     babelid int NULL DEFAULT 0,
     babelnr int NULL DEFAULT 0,
@@ -7211,7 +7211,7 @@ CREATE TABLE dbo.rechsamm (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/VFPlib/ClassSqlProt.cs:72
+-- inferred from the statements at pelveRel/src/VFPlib/ClassSqlProt.cs:72
 CREATE TABLE dbo.sqlprot (
     sqdatsess varchar(254) NULL DEFAULT '',
     sqerrnr int NULL DEFAULT 0,
@@ -7239,7 +7239,7 @@ CREATE TABLE dbo.sqlprot (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvecheck.cs:318, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvecheck.cs:405, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvecheck.cs:417
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVvecheck.cs:318, pelveRel/src/CalneRio/CalneRioForView/DDFVvecheck.cs:405, pelveRel/src/CalneRio/CalneRioForView/DDFVvecheck.cs:417
 CREATE TABLE dbo.stcheck (
     stcfeld varchar(254) NULL DEFAULT '',
     stcmankey int NULL DEFAULT 0,
@@ -7247,7 +7247,7 @@ CREATE TABLE dbo.stcheck (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvelfd.cs:20, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvelfd.cs:80
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVvelfd.cs:20, pelveRel/src/CalneRio/CalneRioForView/DDFVvelfd.cs:80
 CREATE TABLE dbo.velfdnum (
     nrmankey int NOT NULL DEFAULT 0,
     nrkey varchar(10) NOT NULL DEFAULT '',
@@ -7257,7 +7257,7 @@ CREATE TABLE dbo.velfdnum (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.2.cs:514, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:186, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:350
+-- inferred from the statements at pelveRel/src/BfEk.PositionInsert.cs:514, pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:186, pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:350
 CREATE TABLE dbo.vemand (
     vmlandkz varchar(254) NULL DEFAULT '',
     vmlek int NULL DEFAULT 0,
@@ -7279,7 +7279,7 @@ CREATE TABLE dbo.vemand (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemenu.cs:131, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemenu.cs:168, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemenu.cs:171
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVvemenu.cs:131, pelveRel/src/CalneRio/CalneRioForView/DDFVvemenu.cs:168, pelveRel/src/CalneRio/CalneRioForView/DDFVvemenu.cs:171
 CREATE TABLE dbo.vemenu (
     mnkkz varchar(254) NULL DEFAULT '',
     mtxkz varchar(10) NULL DEFAULT '',
@@ -7292,7 +7292,7 @@ CREATE TABLE dbo.vemenu (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVveprintgr.cs:197, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVveprintgr.cs:223, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVveprintgr.cs:241
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVveprintgr.cs:197, pelveRel/src/CalneRio/CalneRioForView/DDFVveprintgr.cs:223, pelveRel/src/CalneRio/CalneRioForView/DDFVveprintgr.cs:241
 CREATE TABLE dbo.veprint (
     vpmankey int NULL DEFAULT 0,
     vpprinter varchar(254) NULL DEFAULT '',
@@ -7302,7 +7302,7 @@ CREATE TABLE dbo.veprint (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/ExeStart/ExeInit.cs:1186
+-- inferred from the statements at pelveRel/src/ExeStart/ExeInit.cs:1186
 CREATE TABLE dbo.version (
     vsekdez varchar(254) NULL DEFAULT '',
     vslog varchar(254) NULL DEFAULT '',
@@ -7312,26 +7312,26 @@ CREATE TABLE dbo.version (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVveserbar.cs:46, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVveserbar.cs:88
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVveserbar.cs:46, pelveRel/src/CalneRio/CalneRioForView/DDFVveserbar.cs:88
 CREATE TABLE dbo.veserbar (
     sbbelpref varchar(254) NULL DEFAULT ''
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:383
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVvemand.cs:383
 CREATE TABLE dbo.vevela (
     vllager varchar(254) NULL DEFAULT ''
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDRForView/DDRVvkwaehlen.cs:59
+-- inferred from the statements at pelveRel/src/DorteRex/DDRForView/DDRVvkwaehlen.cs:59
 CREATE TABLE dbo.vevevk (
     vvkenn1 varbinary(255) NULL,
     vvpid int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.2.cs:820, 001_pelveRel/src/DorteRex/DDRForView/DDRVinchanzqual.cs:56; the values, processor and stamp typed as serqual's, which the read shows in the same columns
+-- inferred from the statements at pelveRel/src/BfEk.PositionInsert.cs:820, pelveRel/src/DorteRex/DDRForView/DDRVinchanzqual.cs:56; the values, processor and stamp typed as serqual's, which the read shows in the same columns
 CREATE TABLE dbo.webestqk (
     lqbea int NULL DEFAULT 0,
     lqbelid int NULL DEFAULT 0,
@@ -7346,13 +7346,13 @@ CREATE TABLE dbo.webestqk (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/BfEk.2.cs:811
+-- inferred from the statements at pelveRel/src/BfEk.PositionInsert.cs:811
 CREATE TABLE dbo.webestsn (
     lsposnr int NULL DEFAULT 0
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/ExeStart/ExeInit.cs:613
+-- inferred from the statements at pelveRel/src/ExeStart/ExeInit.cs:613
 CREATE TABLE dbo.workkey (
     kykey1 varchar(254) NULL DEFAULT '',
     kykey2 varchar(254) NULL DEFAULT '',
@@ -7363,7 +7363,7 @@ CREATE TABLE dbo.workkey (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/CalneRio/CalneRioForView/DDFVwvorueb.cs:359, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVwvorueb.cs:389, 001_pelveRel/src/CalneRio/CalneRioForView/DDFVwvorueb.cs:397
+-- inferred from the statements at pelveRel/src/CalneRio/CalneRioForView/DDFVwvorueb.cs:359, pelveRel/src/CalneRio/CalneRioForView/DDFVwvorueb.cs:389, pelveRel/src/CalneRio/CalneRioForView/DDFVwvorueb.cs:397
 CREATE TABLE dbo.wvorbea (
     wbbnummer int NOT NULL DEFAULT 0,
     wbvnummer int NOT NULL DEFAULT 0,
@@ -7371,13 +7371,13 @@ CREATE TABLE dbo.wvorbea (
 )
 GO
 
--- inferred from the statements at 001_pelveRel/src/DorteRex/DDTabJoin.cs:206
+-- inferred from the statements at pelveRel/src/DorteRex/DDTabJoin.cs:206
 CREATE TABLE dbo.zezb (
     zelfdnr int NULL DEFAULT 0
 )
 GO
 
--- the history rows of wvor: its columns plus xsatzid, xuser, xtime (001_pelveRel/src/CalneRio/CalneRioForView/DDFVwvoreing.cs:71)
+-- the history rows of wvor: its columns plus xsatzid, xuser, xtime (pelveRel/src/CalneRio/CalneRioForView/DDFVwvoreing.cs:71)
 CREATE TABLE dbo.xwvor (
     xsatzid int NOT NULL IDENTITY(1,1),
     wvmankey int NULL DEFAULT 0,
@@ -7431,7 +7431,7 @@ CREATE TABLE dbo.xwvor (
 )
 GO
 
--- m_get_lfdnr: the next running numbers of a key for a tenant and branch (Bf.Get_Belegnr, 001_pelveRel/src/Bf.4.cs:753:
+-- m_get_lfdnr: the next running numbers of a key for a tenant and branch (Bf.Get_Belegnr, pelveRel/src/Bf.PasswordApproval.cs:753:
 -- "exec m_get_lfdnr 'KEY', tenant, count, 'branch'", read as one row, int column "column1"). Counts the key's last number
 -- in velfdnum (the table the running-number preset editor DDFVvelfd shows and sets) up by @nAnzahl and returns the first
 -- of the numbers so taken; a key without a row starts at 0.
@@ -7450,8 +7450,8 @@ END
 GO
 
 -- m_Get_Dsblfd: the next running number of a key without tenant or branch (MentionDbContext.Db.GetLaufendeNummer,
--- 001_pelveRel/src/MentionDbContext/Db.cs:131: EF6 "m_Get_Dsblfd @cKey", read as one decimal; Bf.GetLaufendeNummer,
--- 001_pelveRel/src/Bf.4.cs:793). Kept in velfdnum under tenant 0 and branch ''.
+-- pelveRel/src/MentionDbContext/Db.cs:131: EF6 "m_Get_Dsblfd @cKey", read as one decimal; Bf.GetLaufendeNummer,
+-- pelveRel/src/Bf.PasswordApproval.cs:793). Kept in velfdnum under tenant 0 and branch ''.
 CREATE PROCEDURE dbo.m_Get_Dsblfd
     @cKey varchar(10)
 AS

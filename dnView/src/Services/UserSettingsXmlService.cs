@@ -25,7 +25,7 @@ namespace dnView.Services
                 // A reset layout counts as worth saving even if the XML matches. That holds only
                 // when the layout was reset and not freshly created, so the stored, now outdated
                 // layout gets replaced.
-                if(AreSettingsEqual(settings.UserSettingsXmlOnViewStart, currentXmlUserSettings) ||
+                if(AreSettingsDifferent(settings.UserSettingsXmlOnViewStart, currentXmlUserSettings) ||
                    (settings.AreTableColumnsReseted && settings.AreTableColumnsNewlyCreated == false) ||
                    (settings.AreDetailControlsReseted && settings.AreDetailControlsNewlyCreated == false))
                 {
@@ -92,7 +92,7 @@ namespace dnView.Services
         /// <summary>
         /// Returns false whenever either XML string is null.
         /// </summary>
-        internal static bool AreSettingsEqual(string userSettingsXmlOnViewStart, string userSettingsXmlOnViewEnd)
+        internal static bool AreSettingsDifferent(string userSettingsXmlOnViewStart, string userSettingsXmlOnViewEnd)
         {
             if(userSettingsXmlOnViewStart != null && userSettingsXmlOnViewEnd != null)
             {

@@ -355,9 +355,8 @@ namespace dnView.ViewModels.Analytics
                 AnalyticSettings,
                 _analyticVeformsSettingsNodeName);
 
-            // Saving depends on the result of AreSettingsEqual between the start snapshot and the
-            // current XML.
-            if (UserSettingsXmlService.AreSettingsEqual(AnalyticSettings.AnalyticSettingsOnStart, newStringSettings))
+            // Saves only when the start snapshot and the current XML differ.
+            if (UserSettingsXmlService.AreSettingsDifferent(AnalyticSettings.AnalyticSettingsOnStart, newStringSettings))
             {
                 DDretBool ret = DDFactoryWrite.CreateVeForms().fXmlUserSettingsSpeichern(_analyticVeformsShortName + Window.Id, newStringSettings);
 

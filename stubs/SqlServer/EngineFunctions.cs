@@ -53,7 +53,7 @@ static class EngineFunctions
             if (s.TrimEnd(' ').Length <= n) return s[..n];
             throw new SqlFailure(2628, $"String or binary data would be truncated in table, column '{S(a[2])}'. Truncated value: '{s[..n]}'.");
         });
-        F("len", a => a[0] == null ? null : (object)(long)S(a[0]).TrimEnd(' ').Length);
+        F("len", a => a[0] == null ? null : (long)S(a[0]).TrimEnd(' ').Length);
         F("datalength", a => a[0] == null ? null : a[0] is byte[] b ? b.Length : (object)(long)S(a[0]).Length);
         F("upper", a => S(a[0])?.ToUpper(German));
         F("lower", a => S(a[0])?.ToLower(German));
@@ -144,9 +144,9 @@ static class EngineFunctions
             DateTime f = x.Value, t = y.Value;
             return Part(S(a[0])) switch
             {
-                "year" => (long)(t.Year - f.Year),
-                "quarter" => (long)((t.Year - f.Year) * 4 + (t.Month - 1) / 3 - (f.Month - 1) / 3),
-                "month" => (long)((t.Year - f.Year) * 12 + t.Month - f.Month),
+                "year" => t.Year - f.Year,
+                "quarter" => (t.Year - f.Year) * 4 + (t.Month - 1) / 3 - (f.Month - 1) / 3,
+                "month" => (t.Year - f.Year) * 12 + t.Month - f.Month,
                 "day" or "dayofyear" => (long)(t.Date - f.Date).TotalDays,
                 "week" => (long)((t.Date.AddDays(-(int)t.DayOfWeek) - f.Date.AddDays(-(int)f.DayOfWeek)).TotalDays / 7),
                 "hour" => (long)(new DateTime(t.Year, t.Month, t.Day, t.Hour, 0, 0) - new DateTime(f.Year, f.Month, f.Day, f.Hour, 0, 0)).TotalHours,

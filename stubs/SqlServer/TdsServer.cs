@@ -351,7 +351,7 @@ sealed class TdsConnection(TcpClient client, Engine engine, IReadOnlyDictionary<
                     break;
                 case SqlError error:
                     reply.Error(error.Number, 1, error.Class, error.Message, ServerName, "", error.Line);
-                    reply.Done(doneToken, (ushort)(TdsTokenWriter.DoneError | TdsTokenWriter.DoneMore), 0, null);
+                    reply.Done(doneToken, TdsTokenWriter.DoneError | TdsTokenWriter.DoneMore, 0, null);
                     return true;
                 case TransactionChange change:
                     if (change.Began) BeganTransaction(reply);

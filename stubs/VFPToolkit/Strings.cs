@@ -70,7 +70,7 @@ namespace VFPToolkit
             if (nStartPosition < 1 || nStartPosition > cExpression.Length || nCharactersReturned <= 0)
                 return "";
             int start = nStartPosition - 1;
-            return cExpression.Substring(start, (int)Math.Min((long)nCharactersReturned, cExpression.Length - start));
+            return cExpression.Substring(start, Math.Min(nCharactersReturned, cExpression.Length - start));
         }
 
         /// <summary>

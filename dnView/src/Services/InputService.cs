@@ -110,11 +110,11 @@ namespace dnView.Services
             }
             else if (keyGesture.Key >= Key.D0 && keyGesture.Key <= Key.D9)
             {
-                typed = ((int)(keyGesture.Key - Key.D0)).ToString();
+                typed = (keyGesture.Key - Key.D0).ToString();
             }
             else if (keyGesture.Key >= Key.NumPad0 && keyGesture.Key <= Key.NumPad9)
             {
-                typed = ((int)(keyGesture.Key - Key.NumPad0)).ToString();
+                typed = (keyGesture.Key - Key.NumPad0).ToString();
             }
 
             if (typed != null)

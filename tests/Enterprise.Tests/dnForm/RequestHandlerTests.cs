@@ -106,7 +106,7 @@ namespace Enterprise.Tests.dnForm
         {
             var parameters = (ParameterModel[])Invoke("GetParameters", parameterXml);
             var probe = new ProbeTabViewModel { IsDialog = isDialog };
-            probe.Init(parameters.Length == 1 ? (object)parameters[0].Value : parameters);
+            probe.Init(parameters.Length == 1 ? parameters[0].Value : parameters);
             return (string)Invoke("GetSelectedValue", probe);
         }
 

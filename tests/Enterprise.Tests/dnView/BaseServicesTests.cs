@@ -132,7 +132,7 @@ namespace Enterprise.Tests.dnView
         {
             var parameters = (ParameterModel[])typeof(RequestHandler).GetMethod("GetParameters", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(new RequestHandler(), new object[] { parameterXml });
-            return parameters.Length == 1 ? (object)parameters[0].Value : parameters;
+            return parameters.Length == 1 ? parameters[0].Value : parameters;
         }
     }
 }

@@ -243,7 +243,7 @@ namespace Enterprise.Tests.pelveRel
             Sql("INSERT INTO vsupsdbn (ubbelnr, ubbeltyp, ubmankey, ubintnr) VALUES (@p0, 'F', @p1, @p2)", belege.Keys.First(), DDman.nAktiverMandant, intnr);
             foreach (var (paket, zeit) in new[] { ("P2", "1100"), ("P1", "0900") })
                 Sql("INSERT INTO vsupsdat (udintnr, udpaketnr, udzeit) VALUES (@p0, @p1, @p2)", intnr, paket, zeit);
-            object Datum(int? tage) => tage == null ? (object)DBNull.Value : tag.AddDays(tage.Value);
+            object Datum(int? tage) => tage == null ? DBNull.Value : tag.AddDays(tage.Value);
             var read = DDFactoryReadSelect.CreateReadSelect("invsstatus");
             read.fGetVirtualTable(new[] { "", "" });
 

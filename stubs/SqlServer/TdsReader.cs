@@ -197,7 +197,6 @@ public sealed class TdsReader(byte[] data, int position = 0)
         var magnitude = new BigInteger(Bytes(len - 1), isUnsigned: true);
         var value = (decimal)magnitude;
         var bits = decimal.GetBits(value);
-        var result = new decimal(bits[0], bits[1], bits[2], !positive, scale);
-        return result;
+        return new decimal(bits[0], bits[1], bits[2], !positive, scale);
     }
 }

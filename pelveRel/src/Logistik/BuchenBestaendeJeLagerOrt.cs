@@ -934,14 +934,14 @@ AND ammenge <> 0 ";
                     sPackLagOrt = 
                         $" and lppfunc in(0, {8.CharExp()}, {1.CharExp()}, {3.CharExp()}, {4.CharExp()}, {7.CharExp()})";
                     if (!ohneLppKomm)
-                        sPackLagOrt += " AND lppkomm = 1"; // #112479: nicht abbuchen bei den neuen Lagerorteigenschaften
+                        sPackLagOrt += " AND lppkomm = 1"; // nicht abbuchen bei den neuen Lagerorteigenschaften
                 }
                 else
                 {
                     sPackLagOrt =
 $" and ((lppfunc in(0, {8.CharExp()}, {1.CharExp()}, {3.CharExp()}, {4.CharExp()}, {7.CharExp()})";
                     if (!ohneLppKomm)
-                        sPackLagOrt += " AND lppkomm = 1"; // #112479: nicht abbuchen bei den neuen Lagerorteigenschaften
+                        sPackLagOrt += " AND lppkomm = 1"; // nicht abbuchen bei den neuen Lagerorteigenschaften
                     sPackLagOrt += $") OR lppfunc = {5.CharExp()})";
                 }
 

@@ -101,9 +101,9 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(10m, ((DataRow)vorher.fGetDataTable().ExtendedProperties["oRowLg"]).Field<decimal>("mlbestand"));
             Assert.True(ersteZeile.elOk);
             Assert.True(saved.elOk, saved.ecMessage);
-            var lg = (DataRow)nachher.fGetDataTable().ExtendedProperties["oRowLg"];
-            Assert.Equal(7m, lg.Field<decimal>("mlbestand"));
-            Assert.Equal(3m, lg.Field<decimal>("mlbestand1"));
+            var lagerZeile = (DataRow)nachher.fGetDataTable().ExtendedProperties["oRowLg"];
+            Assert.Equal(7m, lagerZeile.Field<decimal>("mlbestand"));
+            Assert.Equal(3m, lagerZeile.Field<decimal>("mlbestand1"));
             Assert.Equal(2, (int)Wert("SELECT COUNT(*) FROM prbest WHERE beidnr = @p0 AND bebem = 'Umlagerung'", idNr));
             Assert.Equal(4.50m, (decimal)Wert("SELECT mlekpreis FROM aellager WHERE mlidnr = @p0 AND mllager = 'L2'", idNr));
         }

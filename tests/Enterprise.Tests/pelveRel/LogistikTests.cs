@@ -38,19 +38,19 @@ namespace Enterprise.Tests.pelveRel
         public void StrategyBooksTheQuantityFromTheStockList(int strategy, decimal menge, decimal avpStueck, string expected)
         {
             var table = StockList();
-            var bbl = new BuchenBestaendeJeLagerOrt();
-            bbl.BookInventory.AvpStueck = avpStueck;
-            bbl.BookInventory.Bookings.RestMenge = menge;
+            var abbuchen = new BuchenBestaendeJeLagerOrt();
+            abbuchen.BookInventory.AvpStueck = avpStueck;
+            abbuchen.BookInventory.Bookings.RestMenge = menge;
 
-            BaseOutsourcingStategy.GetStrategyById(strategy, bbl, table.AsEnumerable()).Transact();
+            BaseOutsourcingStategy.GetStrategyById(strategy, abbuchen, table.AsEnumerable()).Transact();
 
             var booked = table.AsEnumerable().Where(row => row.Field<decimal?>("xBuchMenge") > 0).OrderBy(row => row.Field<int>("amkey"))
                 .Select(row => $"{row.Field<int>("amkey")}:{row.Field<decimal>("xBuchMenge"):0}")
                 .Concat(table.AsEnumerable().Where(row => row.Field<decimal?>("xAbgMenge") < 0)
                 .Select(row => $"{row.Field<string>("aolago1")}:{row.Field<decimal>("xAbgMenge"):0}"));
             Assert.Equal(expected, string.Join(" ", booked));
-            Assert.Equal(0, bbl.BookInventory.Bookings.RestMenge);
-            Assert.True(bbl.BookInventory.Bookings.MengeGebucht);
+            Assert.Equal(0, abbuchen.BookInventory.Bookings.RestMenge);
+            Assert.True(abbuchen.BookInventory.Bookings.MengeGebucht);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace dnView.ViewModels.Freeforms
         public override void Init(object parameter)
         {
             InitWindow();
-            IsExclusiveMode();
+            AskExclusiveMode();
             AfterTableIsLoaded = new Action(() =>
             {
                 InitUserMode();
@@ -448,7 +448,7 @@ namespace dnView.ViewModels.Freeforms
         /// When the dialog reports the IsExclusive flag, the screen runs without a data class, and
         /// Init then shows no content.
         /// </summary>
-        private void IsExclusiveMode()
+        private void AskExclusiveMode()
         {
             DialogService.ExclusiveMode result = DialogService.AskReadModeOnExclusivViewOpen(Window.Title);
             if (result.HasFlag(DialogService.ExclusiveMode.IsExclusive))

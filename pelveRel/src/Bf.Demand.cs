@@ -43,11 +43,11 @@ namespace pelveRel
             // reduced expression. In daily-turnover mode neither is appended.
             if (cControl == Bf.ColumnsType.COLUMNS)
             {
-              List<string> stringList = (List<string>)(Bedarfsberechnung_get_Bestand(Bf.ColumnsType.SQLSTRING, (DataRow)null, false, lDirBedarfLeer, ""));
-              cxParm1 = cxParm1 + " " + string.Join("", (IEnumerable<string>) stringList);
+              List<string> stringList = (List<string>)(Bedarfsberechnung_get_Bestand(Bf.ColumnsType.SQLSTRING, null, false, lDirBedarfLeer, ""));
+              cxParm1 = cxParm1 + " " + string.Join("", stringList);
             }
             else
-              cxParm1 += string.Format(" {0}", Bedarfsberechnung_get_Bestand(Bf.ColumnsType.NURBEDARF_SQLSTRING, (DataRow)null, false, lDirBedarfLeer, ""));
+              cxParm1 += string.Format(" {0}", Bedarfsberechnung_get_Bestand(Bf.ColumnsType.NURBEDARF_SQLSTRING, null, false, lDirBedarfLeer, ""));
           }
           if (ExeStart.DDve._ve1963BedarfAusVerkaufsmenge > 0)
           {
@@ -57,7 +57,7 @@ namespace pelveRel
             // Here the cutoff uses DateTime.Now, whereas BEDVKSTK and ZUSATZSPALTEN use
             // DateTime.Now.Date. Both are formatted as yyyyMMdd, so the time of day is dropped
             // either way.
-            obj += " then mlkundbest + isnull((select sum(case when bpbeltyp in('G','N')then -bpstueck else bpstueck end) from rechkp with(nolock) " + DorteRex.DDTabJoin.InnerJoin_Rechkk_Rechkp + " where bpidnr=mlidnr and bplager=mllager and bpmankey=mlmankey and bpbeltyp in('F','G','M','N') and bpgrund in(' ','+','G','U') and bptime >= " + SqlFuncString.CharExp(DateTime.Now.AddDays((double)-ExeStart.DDve._ve1963BedarfAusVerkaufsmenge).ToString("yyyyMMdd"), false) + " and bsgara not in('G','U') and bsstbear=0),cast(0 as decimal(15,3)))";
+            obj += " then mlkundbest + isnull((select sum(case when bpbeltyp in('G','N')then -bpstueck else bpstueck end) from rechkp with(nolock) " + DorteRex.DDTabJoin.InnerJoin_Rechkk_Rechkp + " where bpidnr=mlidnr and bplager=mllager and bpmankey=mlmankey and bpbeltyp in('F','G','M','N') and bpgrund in(' ','+','G','U') and bptime >= " + SqlFuncString.CharExp(DateTime.Now.AddDays(-ExeStart.DDve._ve1963BedarfAusVerkaufsmenge).ToString("yyyyMMdd"), false) + " and bsgara not in('G','U') and bsstbear=0),cast(0 as decimal(15,3)))";
             cxParm1 = obj + ("else " + cxParm1 + " end ");
           }
           break;
@@ -69,13 +69,13 @@ namespace pelveRel
             cxParm1 += (" or (mltagesvk * case when mlanztagum = 0 then " + cmlbedtag + " else mlanztagum end)");
           else
             cxParm1 += (" or case when mlanztagum=0 and mlminbest>0 and mlsolbest>0 then mlsolbest when mlanztagum=0 then mlminbest else (mltagesvk * case when mlanztagum = 0 then " + cmlbedtag + " else mlanztagum end) end");
-          List<string> stringList1 = (List<string>)(Bedarfsberechnung_get_Bestand(Bf.ColumnsType.SQLSTRING, (DataRow)null, false, false, ""));
+          List<string> stringList1 = (List<string>)(Bedarfsberechnung_get_Bestand(Bf.ColumnsType.SQLSTRING, null, false, false, ""));
           // Under this licence check, only rows with a positive result pass; otherwise any
           // non-zero result passes.
           if (ExeStart.DDdspath.LizLeft("GARROVEX"))
-            cxParm1 = cxParm1 + " " + string.Join("", (IEnumerable<string>) stringList1) + " > 0)";
+            cxParm1 = cxParm1 + " " + string.Join("", stringList1) + " > 0)";
           else
-            cxParm1 = cxParm1 + " " + string.Join("", (IEnumerable<string>) stringList1) + " <> 0)";
+            cxParm1 = cxParm1 + " " + string.Join("", stringList1) + " <> 0)";
           string obj1;
           // Any extra filter text in cxParm is appended verbatim, after the closing parenthesis.
           if ((obj1 = cxParm as string) != null && !string.IsNullOrWhiteSpace(obj1))
@@ -99,7 +99,7 @@ namespace pelveRel
             {
               // With daily-turnover mode on, zero turnover days falls back to the configured
               // default day count.
-              Bedarf = (        Extensions.GetDec(dataRow1, "mltagesvk") * (decimal) (Extensions.GetInt(dataRow1, "mlanztagum") == 0 ? ExeStart.DDve._ve914BedarfTageTagesumsatz : Extensions.GetInt(dataRow1, "mlanztagum")));
+              Bedarf = (        Extensions.GetDec(dataRow1, "mltagesvk") * (Extensions.GetInt(dataRow1, "mlanztagum") == 0 ? ExeStart.DDve._ve914BedarfTageTagesumsatz : Extensions.GetInt(dataRow1, "mlanztagum")));
             }
             else
             {
@@ -107,7 +107,7 @@ namespace pelveRel
               // the target stock is used; otherwise the minimum stock is used. This mirrors the
               // SQL case expression in the COLUMNS branch, and the two must stay in sync.
               bool flag2 = Extensions.GetInt(dataRow1, "mlanztagum") == 0;
-              Bedarf = (              flag2 ? (!(Extensions.GetDec(dataRow1, "mlsolbest") > 0M) || !(Extensions.GetDec(dataRow1, "mlminbest") > 0M) ? Extensions.GetDec(dataRow1, "mlminbest") : Extensions.GetDec(dataRow1, "mlsolbest")) : Extensions.GetDec(dataRow1, "mltagesvk") * (decimal) Extensions.GetInt(dataRow1, "mlanztagum"));
+              Bedarf = (              flag2 ? (!(Extensions.GetDec(dataRow1, "mlsolbest") > 0M) || !(Extensions.GetDec(dataRow1, "mlminbest") > 0M) ? Extensions.GetDec(dataRow1, "mlminbest") : Extensions.GetDec(dataRow1, "mlsolbest")) : Extensions.GetDec(dataRow1, "mltagesvk") * dataRow1.GetInt("mlanztagum"));
             }
           }
           // SUMME depends on the list returned for SQLSTRING: entries 1 and 3 must each hold a
@@ -230,7 +230,7 @@ namespace pelveRel
             if (ValueService.IsValueEmpty(cxParm))
               cxParm1 = "";
             else
-              cxParm1 = "\r\n mlkundbest\r\n + isnull((select sum(case when bpbeltyp in('G','N')then -bpstueck else bpstueck end)\r\n from rechkp with(nolock)\r\n " + DorteRex.DDTabJoin.InnerJoin_Rechkk_Rechkp + "\r\n where bpidnr=mlidnr\r\n and bplager=mllager\r\n and bpmankey=mlmankey\r\n and bpbeltyp in('F','G','M','N')\r\n and bpgrund in(' ','+','G','U')\r\n and bptime >= " + SqlFuncString.CharExp(DateTime.Now.Date.AddDays((double)-ExeStart.DDve._ve1963BedarfAusVerkaufsmenge).ToString("yyyyMMdd"), false) + "\r\n and bsgara not in('G','U')\r\n and bsstbear=0),cast(0 as decimal(15,3)))\r\n from aellager with(nolock)\r\n";
+              cxParm1 = "\r\n mlkundbest\r\n + isnull((select sum(case when bpbeltyp in('G','N')then -bpstueck else bpstueck end)\r\n from rechkp with(nolock)\r\n " + DorteRex.DDTabJoin.InnerJoin_Rechkk_Rechkp + "\r\n where bpidnr=mlidnr\r\n and bplager=mllager\r\n and bpmankey=mlmankey\r\n and bpbeltyp in('F','G','M','N')\r\n and bpgrund in(' ','+','G','U')\r\n and bptime >= " + SqlFuncString.CharExp(DateTime.Now.Date.AddDays(-ExeStart.DDve._ve1963BedarfAusVerkaufsmenge).ToString("yyyyMMdd"), false) + "\r\n and bsgara not in('G','U')\r\n and bsstbear=0),cast(0 as decimal(15,3)))\r\n from aellager with(nolock)\r\n";
           }
           break;
 
@@ -249,10 +249,10 @@ namespace pelveRel
           else
             cxParm1 += ",cast(0 as decimal(15,3))as xBedWeOff";
           if (ExeStart.DDve._ve1963BedarfAusVerkaufsmenge > 0)
-            cxParm1 += ("\r\n ,mlkundbest\r\n + isnull((select sum(case when bpbeltyp in('G','N')then -bpstueck else bpstueck end)\r\n from rechkp with(nolock)\r\n " + DorteRex.DDTabJoin.InnerJoin_Rechkk_Rechkp + "\r\n where bpidnr=mlidnr\r\n and bplager=mllager\r\n and bpmankey=mlmankey\r\n and bpbeltyp in('F','G','M','N')\r\n and bpgrund in(' ','+','G','U')\r\n and bptime >= " + SqlFuncString.CharExp(DateTime.Now.Date.AddDays((double)-ExeStart.DDve._ve1963BedarfAusVerkaufsmenge).ToString("yyyyMMdd"), false) + "\r\n and bsgara not in('G','U')\r\n and bsstbear=0),cast(0 as decimal(15,3)))as xBedVKStk\r\n");
+            cxParm1 += ("\r\n ,mlkundbest\r\n + isnull((select sum(case when bpbeltyp in('G','N')then -bpstueck else bpstueck end)\r\n from rechkp with(nolock)\r\n " + DorteRex.DDTabJoin.InnerJoin_Rechkk_Rechkp + "\r\n where bpidnr=mlidnr\r\n and bplager=mllager\r\n and bpmankey=mlmankey\r\n and bpbeltyp in('F','G','M','N')\r\n and bpgrund in(' ','+','G','U')\r\n and bptime >= " + SqlFuncString.CharExp(DateTime.Now.Date.AddDays(-ExeStart.DDve._ve1963BedarfAusVerkaufsmenge).ToString("yyyyMMdd"), false) + "\r\n and bsgara not in('G','U')\r\n and bsstbear=0),cast(0 as decimal(15,3)))as xBedVKStk\r\n");
           break;
       }
-      return (object) cxParm1;
+      return cxParm1;
     }
   }
 }

@@ -504,7 +504,7 @@ AND vkveprpar.aamankey = {(fremdMandantVe != 0 ? SqlFuncString.CharExp(fremdMand
         if (berechnung.Verkauf == (decimal)-0.01)
           hIstVer1 = true;
         else if (berechnung.Verkauf > 0)
-          Brutto = Math.Round(berechnung.Verkauf * mehrWSt, (int)berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
+          Brutto = Math.Round(berechnung.Verkauf * mehrWSt, berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
 
         else if (berechnung.VerkaufBrutto > 0)
           Brutto = berechnung.VerkaufBrutto;
@@ -517,7 +517,7 @@ AND vkveprpar.aamankey = {(fremdMandantVe != 0 ? SqlFuncString.CharExp(fremdMand
           Brutto = berechnung.Verkauf;
 
         else if (berechnung.VerkaufBrutto > 0)
-          Brutto = Math.Round(berechnung.VerkaufBrutto / mehrWSt, (int)berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
+          Brutto = Math.Round(berechnung.VerkaufBrutto / mehrWSt, berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
       }
 
       var hLastnoVK1 = false;
@@ -671,13 +671,13 @@ AND kklfdnr = 0";
               // With a trade margin the percentage is taken from the selling price: purchase 80
               // and 20 percent give 80 / 80 * 100 = 100. A percentage of exactly 100 divides by
               // zero.
-              berechnung.Verkauf = Math.Round(berechnung.Einkauf / (100 - berechnung.FixVkPreisProzent) * 100, (int)berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
+              berechnung.Verkauf = Math.Round(berechnung.Einkauf / (100 - berechnung.FixVkPreisProzent) * 100, berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
             }
             else
             {
               // Without a trade margin the percentage is a markup on the purchase price: purchase
               // 80 and 20 percent give 80 + 16 = 96.
-              berechnung.Verkauf = berechnung.Einkauf + Math.Round(berechnung.Einkauf * berechnung.FixVkPreisProzent / 100, (int)berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
+              berechnung.Verkauf = berechnung.Einkauf + Math.Round(berechnung.Einkauf * berechnung.FixVkPreisProzent / 100, berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
             }
           }
         }
@@ -688,11 +688,11 @@ AND kklfdnr = 0";
 
       if (Brutto != 0 && berechnung.RabattProz != 0)
       {
-        Brutto = Math.Round(Brutto * (1 - (berechnung.RabattProz / 100)), (int)berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
+        Brutto = Math.Round(Brutto * (1 - (berechnung.RabattProz / 100)), berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
       }
 
       if (!hLastnoVK1 && berechnung.Brutto)
-        Brutto = Math.Round(Brutto * mehrWSt, (int)berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
+        Brutto = Math.Round(Brutto * mehrWSt, berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
 
       // Rounding rules apply only to a calculated price under another client with KeineRundung
       // set.

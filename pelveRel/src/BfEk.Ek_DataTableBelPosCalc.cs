@@ -19,22 +19,22 @@ internal static partial class BfEk
   {
     // Reset the per-tax-rate totals before they are summed again, so a repeated call does not add
     // to old values.
-    tableMwst.ReplaceAll((Action<DataRow>) (oRow =>
+    tableMwst.ReplaceAll(oRow =>
     {
-      oRow["blEkPreis"] = (object) 0;
-      oRow["blBetrag"] = (object) 0;
-      oRow["blMwst"] = (object) 0;
-    }));
+        oRow["blEkPreis"] = 0;
+        oRow["blBetrag"] = 0;
+        oRow["blMwst"] = 0;
+    });
     // Reset the position flags and counters; yyPosCount is counted up again once per processed
     // row.
-    dtAbw.ReplaceAll((Action<DataRow>) (oRow =>
+    dtAbw.ReplaceAll(oRow =>
     {
-      oRow["yyPosDa"] = (object) false;
-      oRow["yyPosCount"] = (object) 0;
-      oRow["yyGruppe"] = (object) 1;
-      oRow["yyGRecno"] = (object) 0;
-      oRow["yyGMenge"] = (object) 0;
-    }));
+        oRow["yyPosDa"] = false;
+        oRow["yyPosCount"] = 0;
+        oRow["yyGruppe"] = 1;
+        oRow["yyGRecno"] = 0;
+        oRow["yyGMenge"] = 0;
+    });
     int startPosDZ = 0;
     int startPosGI = 0;
     int startPosGruppe = 0;
@@ -123,30 +123,30 @@ internal static partial class BfEk
               // unchanged in that case.
               if (dtBelPos.Rows[index].GetDec("lpstueck") != 0M)
               {
-                dtBelPos.Rows[index]["lpekpreis"] = (object) Math.Round(nSumEkPreis / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpversand"] = (object) Math.Round(nSumVersand / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpverpack"] = (object) Math.Round(nSumVerpack / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpversich"] = (object) Math.Round(nSumVersich / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpversint"] = (object) Math.Round(nSumVersint / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpzoll"] = (object) Math.Round(nSumZoll / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpfracht"] = (object) Math.Round(nSumFracht / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpbelrab"] = (object) Math.Round(nSumBelRab / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpbonus"] = (object) Math.Round(nSumBonus / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpaufschl0"] = (object) Math.Round(nSumAufschl0 / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpaufschl1"] = (object) Math.Round(nSumAufschl1 / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpaufschl2"] = (object) Math.Round(nSumAufschl2 / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpekpreis"] = Math.Round(nSumEkPreis / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpversand"] = Math.Round(nSumVersand / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpverpack"] = Math.Round(nSumVerpack / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpversich"] = Math.Round(nSumVersich / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpversint"] = Math.Round(nSumVersint / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpzoll"] = Math.Round(nSumZoll / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpfracht"] = Math.Round(nSumFracht / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpbelrab"] = Math.Round(nSumBelRab / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpbonus"] = Math.Round(nSumBonus / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpaufschl0"] = Math.Round(nSumAufschl0 / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpaufschl1"] = Math.Round(nSumAufschl1 / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpaufschl2"] = Math.Round(nSumAufschl2 / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
                 // This surcharge keeps 6 decimals, while the others use the item's cost-price
                 // precision.
-                dtBelPos.Rows[index]["lpaufschl3"] = (object) Math.Round(nSumAufschl3 / dtBelPos.Rows[index].GetDec("lpstueck"), 6, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpwezuschl"] = (object) Math.Round(nSumWeZuschl / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lpearkost"] = (object) Math.Round(nSumEarKost / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
-                dtBelPos.Rows[index]["lprablag"] = (object) Math.Round(nSumRabLag / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpaufschl3"] = Math.Round(nSumAufschl3 / dtBelPos.Rows[index].GetDec("lpstueck"), 6, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpwezuschl"] = Math.Round(nSumWeZuschl / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lpearkost"] = Math.Round(nSumEarKost / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
+                dtBelPos.Rows[index]["lprablag"] = Math.Round(nSumRabLag / dtBelPos.Rows[index].GetDec("lpstueck"), nRundDez, MidpointRounding.AwayFromZero);
                 // The head's own weight is kept if it is set. Only a zero weight is filled from
                 // the members, with 3 decimals.
                 if (dtBelPos.Rows[index].GetDec("argewicht") == 0M)
-                  dtBelPos.Rows[index]["argewicht"] = (object) Math.Round(nSumGewicht / dtBelPos.Rows[index].GetDec("lpstueck"), 3, MidpointRounding.AwayFromZero);
+                  dtBelPos.Rows[index]["argewicht"] = Math.Round(nSumGewicht / dtBelPos.Rows[index].GetDec("lpstueck"), 3, MidpointRounding.AwayFromZero);
               }
-              dtBelPos.Rows[index]["lpmwst"] = (object) nMwst;
+              dtBelPos.Rows[index]["lpmwst"] = nMwst;
             }
           }
           else
@@ -195,7 +195,7 @@ internal static partial class BfEk
             // Each tax rate's cost total grows by the line amount minus the line's share of the
             // document discount.
             if (tableMwst != null)
-              tableMwst.Update((Action<DataRow>) (x => x["blekpreis"] = (object) (x.GetDec("blekpreis") + nEkPreis - nPosBelRab)), (Predicate<DataRow>) (r => r.GetInt("blmwstid") == nStSatzId));
+              tableMwst.Update(x => x["blekpreis"] = x.GetDec("blekpreis") + nEkPreis - nPosBelRab, r => r.GetInt("blmwstid") == nStSatzId);
           }
           // A head records its own row index as the group start. A plain row clears the group
           // start, and "+" rows keep the current one.
@@ -205,7 +205,7 @@ internal static partial class BfEk
             {
               if (cGrund.In("G", "P"))
               {
-                dtAbw.Rows[0]["yyGDa"] = (object) true;
+                dtAbw.Rows[0]["yyGDa"] = true;
                 startGruppeBeleg = dtBelPos.Rows.IndexOf(dtBelPos.Rows[index]);
                 lInGruppe = true;
               }
@@ -216,7 +216,7 @@ internal static partial class BfEk
               }
             }
           }
-          dtAbw.Rows[0]["yyPosDa"] = (object) true;
+          dtAbw.Rows[0]["yyPosDa"] = true;
           // Outside a group, and for each head, the main sort number rises and the sub-number
           // starts again at 0. Members only raise the sub-number.
           if (!lInGruppe)
@@ -244,64 +244,64 @@ internal static partial class BfEk
             "D"
           }.Contains<string>(dtBelPos.Rows[index].GetString("lpbeltyp")) && dtBelPos.Rows[index].GetDec("lpkalkek") != 0M)
             nKalkEk = dtBelPos.Rows[index].GetDec("lpkalkek");
-          dtBelPos.Rows[index]["lpGRecno"] = (object) startGruppeBeleg;
-          dtBelPos.Rows[index]["xSortNeu"] = (object) startPosDZ;
-          dtBelPos.Rows[index]["xSortGrNeu"] = (object) nPosDez;
-          dtBelPos.Rows[index]["xSortGuNeu"] = (object) 0;
-          dtBelPos.Rows[index]["xLfdNr"] = (object) ("GP ".Contains(cGrund) ? startPosGruppe : 0);
-          dtBelPos.Rows[index]["xposnrTmp"] = (object) startPosGI;
-          dtBelPos.Rows[index]["lpkalkek"] = (object) nKalkEk;
+          dtBelPos.Rows[index]["lpGRecno"] = startGruppeBeleg;
+          dtBelPos.Rows[index]["xSortNeu"] = startPosDZ;
+          dtBelPos.Rows[index]["xSortGrNeu"] = nPosDez;
+          dtBelPos.Rows[index]["xSortGuNeu"] = 0;
+          dtBelPos.Rows[index]["xLfdNr"] = "GP ".Contains(cGrund) ? startPosGruppe : 0;
+          dtBelPos.Rows[index]["xposnrTmp"] = startPosGI;
+          dtBelPos.Rows[index]["lpkalkek"] = nKalkEk;
           if (!"AB".Contains(dtAbw.Rows[0].GetString("yyBelTyp")))
-            dtBelPos.Rows[index]["xSernMark"] = (object) false;
+            dtBelPos.Rows[index]["xSernMark"] = false;
           // xRecno follows the row's current position unless the caller asks to keep it.
           if (!lXrecnoNichtAendern)
-            dtBelPos.Rows[index]["xRecno"] = (object) dtBelPos.Rows.IndexOf(dtBelPos.Rows[index]);
-          dtAbw.Rows[0]["yyPosCount"] = (object) (dtAbw.Rows[0].GetInt("yyPosCount") + 1);
+            dtBelPos.Rows[index]["xRecno"] = dtBelPos.Rows.IndexOf(dtBelPos.Rows[index]);
+          dtAbw.Rows[0]["yyPosCount"] = dtAbw.Rows[0].GetInt("yyPosCount") + 1;
         }
       }
       // The new sort values are copied over only after every row is numbered.
-      dtBelPos.ReplaceAll((Action<DataRow>) (xRow =>
+      dtBelPos.ReplaceAll(xRow =>
       {
-        xRow["xSort"] = (object) xRow.GetInt("xSortNeu");
-        xRow["xSortGr"] = (object) xRow.GetInt("xSortGrNeu");
-        xRow["xSortGu"] = (object) xRow.GetInt("xSortGuNeu");
-      }));
+          xRow["xSort"] = xRow.GetInt("xSortNeu");
+          xRow["xSortGr"] = xRow.GetInt("xSortGrNeu");
+          xRow["xSortGu"] = xRow.GetInt("xSortGuNeu");
+      });
       // Stock demand is filled only for A and B documents. It is cleared first so that rows
       // without an item or store show 0.
       if ("AB".Contains(dtAbw.Rows[0].GetString("yyBelTyp")))
       {
-        dtBelPos.ReplaceAll((Action<DataRow>) (xRow =>
+        dtBelPos.ReplaceAll(xRow =>
         {
-          xRow["xBedarf"] = (object) 0;
-          xRow["xBedarfC"] = (object) string.Empty;
-        }));
+            xRow["xBedarf"] = 0;
+            xRow["xBedarfC"] = string.Empty;
+        });
         string cIdListe = string.Empty;
         // Only rows with an item id and a store take part. The ids are joined with a leading
         // comma, which Substring removes.
-        foreach (DataRow oRow in ((IEnumerable<DataRow>) dtBelPos.AsEnumerable()).Where<DataRow>((Func<DataRow, bool>) (x => x.GetInt("lpidnr") > 0 && !string.IsNullOrWhiteSpace(x.GetString("lplager")))))
+        foreach (DataRow oRow in ((IEnumerable<DataRow>) dtBelPos.AsEnumerable()).Where<DataRow>(x => x.GetInt("lpidnr") > 0 && !string.IsNullOrWhiteSpace(x.GetString("lplager"))))
           cIdListe = cIdListe + "," + SqlFuncString.CharExp(oRow.GetInt("lpidnr"));
         if (!string.IsNullOrWhiteSpace(cIdListe))
         {
           string str = cIdListe.Substring(1);
-          string DdQueryString = $"\r\n SELECT mlidnr, mllager,\r\n {Bf.Bedarfsberechnung_get_Bedarf(Bf.ColumnsType.COLUMNS, (object) null, true, (object) true)} as xColBedarf\r\n FROM aellager WITH(NOLOCK)\r\n {DDTabJoin.InnerJoin_Aellager_Ael}\r\n WHERE mlidnr in({str})\r\n and mlmankey = {ExeStart.DDman.cAktiverMandant}\r\n";
+          string DdQueryString = $"\r\n SELECT mlidnr, mllager,\r\n {Bf.Bedarfsberechnung_get_Bedarf(Bf.ColumnsType.COLUMNS, null, true, true)} as xColBedarf\r\n FROM aellager WITH(NOLOCK)\r\n {DDTabJoin.InnerJoin_Aellager_Ael}\r\n WHERE mlidnr in({str})\r\n and mlmankey = {ExeStart.DDman.cAktiverMandant}\r\n";
           DDretDataTable retBedarf = DDRFreeSelect.bSuchToDataTable(DdQueryString);
           if (retBedarf.elOk && retBedarf.enCount > 0)
           {
-            foreach (DataRow oRow in ((IEnumerable<DataRow>) dtBelPos.AsEnumerable()).Where<DataRow>((Func<DataRow, bool>) (x => x.GetInt("lpidnr") > 0 && !string.IsNullOrWhiteSpace(x.GetString("lplager")))))
+            foreach (DataRow oRow in ((IEnumerable<DataRow>) dtBelPos.AsEnumerable()).Where<DataRow>(x => x.GetInt("lpidnr") > 0 && !string.IsNullOrWhiteSpace(x.GetString("lplager"))))
             {
               // An item and store pair with no demand row gets 0 from FirstOrDefault.
-              Decimal nBedarf = retBedarf.DataTable.AsEnumerable().Where<DataRow>((Func<DataRow, bool>) (x => x.GetInt("mlidnr") == oRow.GetInt("lpidnr") && x.GetString("mllager") == oRow.GetString("lplager"))).Select<DataRow, Decimal>((Func<DataRow, Decimal>) (x => x.GetDec("xColBedarf"))).FirstOrDefault<Decimal>();
-              oRow["xBedarf"] = (object) nBedarf;
+              Decimal nBedarf = retBedarf.DataTable.AsEnumerable().Where<DataRow>(x => x.GetInt("mlidnr") == oRow.GetInt("lpidnr") && x.GetString("mllager") == oRow.GetString("lplager")).Select<DataRow, Decimal>(x => x.GetDec("xColBedarf")).FirstOrDefault<Decimal>();
+              oRow["xBedarf"] = nBedarf;
               // The text form uses the item's quantity decimals and is right-aligned to 15
               // characters.
-              oRow["xBedarfC"] = (object) FuncString.ntocG(oRow.GetDec("xBedarf"), oRow.GetInt("ardez")).TrimStart().PadLeft(15);
+              oRow["xBedarfC"] = FuncString.ntocG(oRow.GetDec("xBedarf"), oRow.GetInt("ardez")).TrimStart().PadLeft(15);
             }
           }
         }
       }
       // Weight counts plain rows and G heads but not members, so a group's weight is not counted
       // twice. All rows fall into one group, so there is at most one result row.
-      var gewichte = ((IEnumerable<DataRow>) dtBelPos.AsEnumerable()).Where<DataRow>((Func<DataRow, bool>) (rows => " G".Contains(rows.GetString("lpgrund")))).GroupBy<DataRow, int>((Func<DataRow, int>) (rows => 1)).Select(groups => new
+      var gewichte = ((IEnumerable<DataRow>) dtBelPos.AsEnumerable()).Where<DataRow>(rows => " G".Contains(rows.GetString("lpgrund"))).GroupBy<DataRow, int>(rows => 1).Select(groups => new
       {
         aGewicht1 = groups.Sum<DataRow>((Func<DataRow, Decimal>) (x => x.GetDec("argewicht") * x.GetDec("lpstueck"))),
         aGewicht2 = groups.Min<DataRow>((Func<DataRow, Decimal>) (x => x.GetDec("argewicht")))
@@ -312,13 +312,13 @@ internal static partial class BfEk
         rowGewicht = retGewicht.fGetTopOne();
         if (rowGewicht != null)
         {
-          dtBelKopf.Rows[0]["lbgewicht"] = (object) rowGewicht.GetDec("aGewicht1");
+          dtBelKopf.Rows[0]["lbgewicht"] = rowGewicht.GetDec("aGewicht1");
           // This flag marks that at least one counted row has weight 0.
-          dtBelKopf.Rows[0]["xGew0Da"] = (object) (rowGewicht.GetDec("aGewicht2") == 0M);
+          dtBelKopf.Rows[0]["xGew0Da"] = rowGewicht.GetDec("aGewicht2") == 0M;
         }
       }
       // Volume and packing index count plain rows and members, but not heads.
-      var volumen = ((IEnumerable<DataRow>) dtBelPos.AsEnumerable()).Where<DataRow>((Func<DataRow, bool>) (rows => " +".Contains(rows.GetString("lpgrund")))).GroupBy<DataRow, int>((Func<DataRow, int>) (rows => 1)).Select(groups => new
+      var volumen = ((IEnumerable<DataRow>) dtBelPos.AsEnumerable()).Where<DataRow>(rows => " +".Contains(rows.GetString("lpgrund"))).GroupBy<DataRow, int>(rows => 1).Select(groups => new
       {
         aGewicht1 = groups.Sum<DataRow>((Func<DataRow, Decimal>) (x => x.GetDec("arvolum") * x.GetDec("lpstueck"))),
         aGewicht2 = groups.Sum<DataRow>((Func<DataRow, Decimal>) (x => x.GetDec("arpakindex") * x.GetDec("lpstueck")))
@@ -329,15 +329,15 @@ internal static partial class BfEk
         rowVolumen = retVolumen.fGetTopOne();
         if (rowVolumen != null)
         {
-          dtBelKopf.Rows[0]["xVolum"] = (object) rowVolumen.GetDec("aGewicht1");
-          dtBelKopf.Rows[0]["xPakIndex"] = (object) rowVolumen.GetDec("aGewicht2");
+          dtBelKopf.Rows[0]["xVolum"] = rowVolumen.GetDec("aGewicht1");
+          dtBelKopf.Rows[0]["xPakIndex"] = rowVolumen.GetDec("aGewicht2");
         }
       }
       // The net total is written only in edit mode, after the document discount is subtracted.
       if (dtAbw.Rows[0].GetBool("yyEdit"))
       {
         nEkGesamt -= dtBelKopf.Rows[0].GetDec("lbbelrab");
-        dtBelKopf.Rows[0]["lbekpreis"] = (object) nEkGesamt;
+        dtBelKopf.Rows[0]["lbekpreis"] = nEkGesamt;
       }
     }
   }

@@ -107,7 +107,7 @@ GROUP BY mlidnr";
                                 // Example: old kalk-EK 10.00 over 20 pieces, plus 10 pieces at
                                 // 13.00, gives (200+130)/30 = 11.00. The result is rounded to
                                 // arekdez decimals with halves rounded away from zero.
-                                neuerKalkEk = Math.Round(((altKalkEk * neuerGesamtbestand) + (kalkEkAenderung * bestandsAenderung)) / (neuerGesamtbestand + bestandsAenderung), (int)rowEk.Field<byte>("xEkDez"), MidpointRounding.AwayFromZero);
+                                neuerKalkEk = Math.Round(((altKalkEk * neuerGesamtbestand) + (kalkEkAenderung * bestandsAenderung)) / (neuerGesamtbestand + bestandsAenderung), rowEk.Field<byte>("xEkDez"), MidpointRounding.AwayFromZero);
                             }
                             else
                             {
@@ -231,7 +231,7 @@ AND aemankey = {ManKey.CharExp()}";
                 {
                     // Example: old mixed price 4.00 over 50 pieces, with 25 added at 5.50, gives
                     // (200+137.50)/75 = 4.50, rounded to arekdez decimals.
-                    neuerMischEk = Math.Round(((altMischEk * gesamtbestand) + (ekAenderung * bestandaenderung)) / (gesamtbestand + bestandaenderung), (int)_tmpAelTranRow.Field<byte>("arekdez"), MidpointRounding.AwayFromZero);
+                    neuerMischEk = Math.Round(((altMischEk * gesamtbestand) + (ekAenderung * bestandaenderung)) / (gesamtbestand + bestandaenderung), _tmpAelTranRow.Field<byte>("arekdez"), MidpointRounding.AwayFromZero);
                 } 
                 else
                 {
@@ -845,7 +845,7 @@ AND aemankey = {ExeStart.DDve._ve1046EKAusEk2FremdMandant.CharExp()}";
                                     decimal neuerEkInAbwick;
                                     if (altInAbwick + inAbwickAenderung != 0)
                                     {
-                                        neuerEkInAbwick = Math.Round(((altEkInAbwick * altInAbwick) + (ekInAbwick * inAbwickAenderung)) / (altInAbwick + inAbwickAenderung), (int)tmpAelTranRow.Field<byte>("arekdez"), MidpointRounding.AwayFromZero);
+                                        neuerEkInAbwick = Math.Round(((altEkInAbwick * altInAbwick) + (ekInAbwick * inAbwickAenderung)) / (altInAbwick + inAbwickAenderung), tmpAelTranRow.Field<byte>("arekdez"), MidpointRounding.AwayFromZero);
                                     }
                                     else
                                     {
@@ -1288,7 +1288,7 @@ AND aemankey = {sqlManKey}";
                 if (!ExeStart.DDve._ve771Bestand2NichtInMischEk) { gesamtbestand += _tmpAelTranRow.Field<decimal>("mlbest2"); }
                 if ((gesamtbestand + bestandsAenderung) != 0)
                 {
-                    neuerReinEk = Math.Round(((altReinEk * gesamtbestand) + (ekAenderung * bestandsAenderung)) / (gesamtbestand + bestandsAenderung), (int)_tmpAelTranRow.Field<byte>("arekdez"), MidpointRounding.AwayFromZero);
+                    neuerReinEk = Math.Round(((altReinEk * gesamtbestand) + (ekAenderung * bestandsAenderung)) / (gesamtbestand + bestandsAenderung), _tmpAelTranRow.Field<byte>("arekdez"), MidpointRounding.AwayFromZero);
                 }
                 else
                 {
@@ -1610,7 +1610,7 @@ AND mllager = {lager.CharExp(false)}";
                         && !(bestandTyp == "B" && rowQuelle.Field<decimal>("mlbestand") + rowQuelle.Field<decimal>("mlresbest") < menge)
                         && !(bestandTyp == "R" && rowQuelle.Field<decimal>("mlrepbest") < menge))
                     {
-                        int dez = (int)rowQuelle.Field<byte>("arekdez");
+                        int dez = rowQuelle.Field<byte>("arekdez");
                         char belegTypChar = belegTypNr.FirstOrDefault();
                         string bestTyp = string.IsNullOrWhiteSpace(belegTypNr) ? belegTypChar.ToString() : belegTypNr;
 
@@ -1696,13 +1696,13 @@ WHERE pusatzid = {vUmbId.CharExp()}";
                                     // A markup of 10 divides a price of 11.00 down to 10.00.
                                     // Without aufschlagStattAbschlag, it multiplies 10.00 up to
                                     // 11.00. Both are rounded to arekdez decimals.
-                                    neuerEkLager = Math.Round(ekPreis / (decimal)(1 + ExeStart.DDve._ve980EKMandantenuebegreifendAufschlag / 100), dez, MidpointRounding.AwayFromZero);
-                                    neuerKalkEk = Math.Round(kalkEk / (decimal)(1 + ExeStart.DDve._ve980EKMandantenuebegreifendAufschlag / 100), dez, MidpointRounding.AwayFromZero);
+                                    neuerEkLager = Math.Round(ekPreis / (1 + ExeStart.DDve._ve980EKMandantenuebegreifendAufschlag / 100), dez, MidpointRounding.AwayFromZero);
+                                    neuerKalkEk = Math.Round(kalkEk / (1 + ExeStart.DDve._ve980EKMandantenuebegreifendAufschlag / 100), dez, MidpointRounding.AwayFromZero);
                                 }
                                 else
                                 {
-                                    neuerEkLager = Math.Round(ekPreis * (decimal)(1 + ExeStart.DDve._ve980EKMandantenuebegreifendAufschlag / 100), dez, MidpointRounding.AwayFromZero);
-                                    neuerKalkEk = Math.Round(kalkEk * (decimal)(1 + ExeStart.DDve._ve980EKMandantenuebegreifendAufschlag / 100), dez, MidpointRounding.AwayFromZero);
+                                    neuerEkLager = Math.Round(ekPreis * (1 + ExeStart.DDve._ve980EKMandantenuebegreifendAufschlag / 100), dez, MidpointRounding.AwayFromZero);
+                                    neuerKalkEk = Math.Round(kalkEk * (1 + ExeStart.DDve._ve980EKMandantenuebegreifendAufschlag / 100), dez, MidpointRounding.AwayFromZero);
                                 }
                             }
                             else

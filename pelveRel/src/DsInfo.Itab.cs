@@ -267,7 +267,7 @@ VALUES(
                 var datCalc = new DDtabFelderDef();
                 foreach (FieldModel field in Fields.Where(x => x.IaCol > 0))
                 {
-                    ((Dictionary<string, DDfeldDef>)datCalc).Add(field.Feldname.ToLower(), new DDfeldDef { ecTyp = field.IaCalcTyp == 'N' ? field.Dec > 0 ? "N" : "I" : field.IaCalcTyp.ToString(), enLen = field.Length, enDez = field.Dec, ePruefKz = ""});
+                    datCalc.Add(field.Feldname.ToLower(), new DDfeldDef { ecTyp = field.IaCalcTyp == 'N' ? field.Dec > 0 ? "N" : "I" : field.IaCalcTyp.ToString(), enLen = field.Length, enDez = field.Dec, ePruefKz = ""});
                 }
                 _infoShowSql.DataTable.ExtendedProperties.Add("EXTPROP_FelderDef", datCalc);
                 _infoShowSql.DataTable.ExtendedProperties.Add("caption", Header.Name);
@@ -530,7 +530,7 @@ VALUES(
 
                     // Relations are read without tracking, since they are only read and modified
                     // in memory.
-                    IQueryable<InfoTableRelation> itabRelaQuery = ((DbQuery<InfoTableRelation>)db.InformationRelation).AsNoTracking().Select(itabRela => itabRela);
+                    IQueryable<InfoTableRelation> itabRelaQuery = db.InformationRelation.AsNoTracking().Select(itabRela => itabRela);
                     List<InfoTableRelation> itabRela = null;
                     doit = ValidateQuery(itabRelaQuery, "itabrela");
                     if (doit is not null) return (null, null, doit);

@@ -234,7 +234,7 @@ namespace pelveRel
                             joinart = "";
                         }
 
-                        var rela = ((IEnumerable<InfoTable>)Itab).AsEnumerable().Where(x => x.ID == relation.Rid).FirstOrDefault();
+                        var rela = Itab.AsEnumerable().Where(x => x.ID == relation.Rid).FirstOrDefault();
                         if (rela == null)
                         {
                             return new DDretBool(false, $"{Resources._t1044_verknuepfung_in_itabrela_nicht_gefunden}\r\n{Resources._tsg_681} ID {relation.Rid} {Resources._t0537_2_nicht_gefunden}\r\n", "", nMessageId: 0);

@@ -580,12 +580,12 @@ namespace pelveRel
                                             values[count][count1] = values1[count][count1];
                                         else if (der.Funktion == 5)
                                         {
-                                            if ((decimal)values1[count][count1] == (decimal)1.0 || row.GetDec(der.Feld) < (decimal)values[count][count1])
+                                            if (values1[count][count1] == (decimal)1.0 || row.GetDec(der.Feld) < (decimal)values[count][count1])
                                                 values[count][count1] = row.GetDec(der.Feld);
                                         }
                                         else if (der.Funktion == 6)
                                         {
-                                            if ((decimal)values1[count][count1] == (decimal)1.0 || row.GetDec(der.Feld) > (decimal)values[count][count1])
+                                            if (values1[count][count1] == (decimal)1.0 || row.GetDec(der.Feld) > (decimal)values[count][count1])
                                                 values[count][count1] = row.GetDec(der.Feld);
                                         }
                                         else if (der.Funktion == 9)
@@ -747,7 +747,7 @@ namespace pelveRel
                             if (der.Count == 0)
                                 der.Funktion = 0;
                             else
-                                der.Summe = (decimal)der.Summe / (decimal)der.Count;
+                                der.Summe = (decimal)der.Summe / der.Count;
                         }
                         else if (der.Funktion == 9)
                         {

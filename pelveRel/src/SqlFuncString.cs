@@ -116,7 +116,7 @@ namespace pelveRel
             string cResult = Convert.ToString(dWert);
             DateTime dFrom = new DateTime(1900, 1, 1);
             DateTime dTo = new DateTime(2079, 1, 1);
-            if (! dWert.HasValue || ((object)dWert).GetType().Equals(typeof(DBNull))) {
+            if (! dWert.HasValue || dWert.GetType().Equals(typeof(DBNull))) {
                 cResult = " NULL ";
             } else {
                 if (dWert < dFrom) {

@@ -152,7 +152,7 @@ namespace pelveRel
 
             try
             {
-                oConn = new SqlConnection((string)cConnect);
+                oConn = new SqlConnection(cConnect);
                 oConn.Open();
 
                 ol.elOk = true;
@@ -283,7 +283,7 @@ namespace pelveRel
 
                         try
                         {
-                            result = (int)sqlComm.ExecuteNonQuery();
+                            result = sqlComm.ExecuteNonQuery();
                         }
                         // Stored procedure etc
                         catch (SqlException poException)
@@ -335,7 +335,7 @@ namespace pelveRel
                     //----------------
                     try
                     {
-                        nTally = (int)SqlAdap.Fill(oReturnDataSet, cCursorname);
+                        nTally = SqlAdap.Fill(oReturnDataSet, cCursorname);
                     }
                     catch (SqlException poException9)
                     {
@@ -360,7 +360,7 @@ namespace pelveRel
                     {
                         nTally = -1;
                     }
-                    else if ((int)nTally >= 0)
+                    else if (nTally >= 0)
                     {
                         bColumnDefSetzen(oReturnDataSet.Tables[cCursorname]);
                         cXmlResult = bTableToString(oReturnDataSet.Tables[cCursorname]);
@@ -381,7 +381,7 @@ namespace pelveRel
                     //----------------
                     try
                     {
-                        nTally = (int)SqlAdap.Fill(oReturnDataTable);
+                        nTally = SqlAdap.Fill(oReturnDataTable);
                     }
                     catch (SqlException poException99)
                     {
@@ -404,7 +404,7 @@ namespace pelveRel
                     {
                         nTally = -1;
                     }
-                    else if ((int)nTally >= 0)
+                    else if (nTally >= 0)
                     {
                         bColumnDefSetzen(oReturnDataTable);
                         cXmlResult = bTableToString(oReturnDataTable);
@@ -538,7 +538,7 @@ namespace pelveRel
             if (this.oConn != null)
             {
                 var aByteArray = this.oConn.ClientConnectionId.ToByteArray();
-                pnHandle = (int)aByteArray[0];
+                pnHandle = aByteArray[0];
             }
             else if (nHandleAltVorDisconnect > 0)
             {

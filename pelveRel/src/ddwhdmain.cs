@@ -100,10 +100,10 @@ namespace pelveRel
                  
                        
                           // The next statement reads eFelder, so this assignment must come first.
-                          eFelder = aFel;  
-                          
-                      
-                          ((DDtabFelderDef)eFelder)["hdzeiteinh"].eInListStringArray = DDlistCap.ListStringKeysForListCaption["_aHdmainHdzeiteinh"];
+                          eFelder = aFel;
+
+
+                    eFelder["hdzeiteinh"].eInListStringArray = DDlistCap.ListStringKeysForListCaption["_aHdmainHdzeiteinh"];
                      // Edit permission for the main ticket table; it is set after the field list
                      // changes, before fInit.
                      elBerEdit_Main         = ExeStart.DDvbkenn._vb_HdNeu;

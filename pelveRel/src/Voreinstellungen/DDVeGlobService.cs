@@ -164,7 +164,7 @@ internal sealed class DDVeGlobService : IDDVe, IDDVeGlobal
                 {
                     // Only string input is parsed and stored as a short date string; a DateTime
                     // object or unparsable text is stored as an empty string.
-                    valueRO = veData.Value is string strData && DateTime.TryParse((string)strData, out var value2) ? value2.ToShortDateString() : string.Empty;
+                    valueRO = veData.Value is string strData && DateTime.TryParse(strData, out var value2) ? value2.ToShortDateString() : string.Empty;
                 }
 
                 (string columnName, string vgKey) = GetColumnInfo(veData.ID);

@@ -60,7 +60,7 @@ namespace pelveRel.CalneRio.CalneRioForView
             }
 
             // Any document type other than order or RMA lists both 'C' and 'D' positions.
-            string sqlFilterBelArt = (int)oRow.Field<int>("cb_BelTyp") switch
+            string sqlFilterBelArt = oRow.Field<int>("cb_BelTyp") switch
             {
                 (int)emBelProArt.EinkaufBestell => "lpbeltyp = 'C'",
                 (int)emBelProArt.EinkaufRma     => "lpbeltyp = 'D'",

@@ -171,7 +171,7 @@ and aomankey = {mengeMankey.CharExp(false)}";
                             // Insert_Mandantenzuordnung replaces a zManKey of 0 with the row's own
                             // mandant. -999 gives "n00000-999", which is no column, so no box is
                             // ticked.
-                            var tmpRab = (int)(row.Field<int>("fmwwmanrab") > 0 ? row.Field<int>("fmwwmanrab") : -999);
+                            var tmpRab = row.Field<int>("fmwwmanrab") > 0 ? row.Field<int>("fmwwmanrab") : -999;
                             Insert_Mandantenzuordnung(ref dt, "- " + Resources._tsg_3958, "6", row.Field<int>("fmmankey"), zManKey: tmpRab);
                             // The loaded values are kept so that saving only writes FIMAND columns
                             // that changed.

@@ -405,7 +405,7 @@ namespace pelveRel.DDWrite.DDWTab {
 					string lTabKonflikt = "";
 					for (int lIdx = 0; lIdx < eFremdKeys.Count; ++lIdx)
 					{
-						DDtabFeldPaar lFremdKey = (DDtabFeldPaar)eFremdKeys[lIdx];
+						DDtabFeldPaar lFremdKey = eFremdKeys[lIdx];
 					string lWhere = lFremdKey.ecFeldName + " = " + lWert;
 
 						// The ManKey condition is only added when this table has a ManKey field
@@ -711,7 +711,7 @@ namespace pelveRel.DDWrite.DDWTab {
 
 				for (int lIdx = 0; lIdx < eFremdKeys.Count; ++lIdx)
 				{
-					DDtabFeldPaar lFrmKey = (DDtabFeldPaar)eFremdKeys[lIdx];
+					DDtabFeldPaar lFrmKey = eFremdKeys[lIdx];
 					// The statements are built first and run only after every referencing table
 					// has been locked. That keeps all the key changes inside one transaction.
 					string lUpdate = "UPDATE " + lFrmKey.ecTabName + " SET " + lFrmKey.ecFeldName + " = " + lNeuWert;  
@@ -736,7 +736,7 @@ namespace pelveRel.DDWrite.DDWTab {
 				{
 					for (int lIdx = 0; lIdx < eFremdKeys.Count; ++lIdx)
 					{
-						DDtabFeldPaar lFrmKey = (DDtabFeldPaar)eFremdKeys[lIdx];
+						DDtabFeldPaar lFrmKey = eFremdKeys[lIdx];
 					// The whole referencing table is locked ("1=1"), not just the matching rows.
 					// The loop stops at the first lock that fails, and the rollback below undoes
 					// the earlier ones.

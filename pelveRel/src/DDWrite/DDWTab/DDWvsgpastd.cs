@@ -14,9 +14,9 @@ namespace pelveRel.DDWrite.DDWTab
       // Numeric weight key cast to text as the row name.
       ecGetNameFeld = "CAST(gpadgew as VARCHAR(15))";
       DDtabFelderDef ddtabFelderDef = new DDtabFelderDef();
-      ((Dictionary<string, DDfeldDef>) ddtabFelderDef).Add("gpadgew", new DDfeldDef("N", 15, 2, 0, 0, "", false, 1, -1, false, false, false, false, "", false, false, "99999.99", "", -1, false));
-      ((Dictionary<string, DDfeldDef>) ddtabFelderDef).Add("gpadgeb", new DDfeldDef("N", 15, 2, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "999999.99", "", -1, false));
-      ((Dictionary<string, DDfeldDef>) ddtabFelderDef).Add("gpadeinh", new DDfeldDef("I", 0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
+            ddtabFelderDef.Add("gpadgew", new DDfeldDef("N", 15, 2, 0, 0, "", false, 1, -1, false, false, false, false, "", false, false, "99999.99", "", -1, false));
+            ddtabFelderDef.Add("gpadgeb", new DDfeldDef("N", 15, 2, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "999999.99", "", -1, false));
+            ddtabFelderDef.Add("gpadeinh", new DDfeldDef("I", 0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
       // The three fields are written through this map.
       this.eFelder = ddtabFelderDef;
       this.elBerNichtDefiniert = true;

@@ -17,10 +17,10 @@ namespace pelveRel.DDWrite.DDWTab
       // Only the country code is used as the row name, so several rows share one name.
       ecGetNameFeld = "gtlandkz";
       DDtabFelderDef ddtabFelderDef = new DDtabFelderDef();
-      ((Dictionary<string, DDfeldDef>) ddtabFelderDef).Add("gtlandkz", new DDfeldDef("C", 3, 0, 0, 0, "", false, 1, -1, false, false, false, false, "", false, false, "", "", -1, false));
-      ((Dictionary<string, DDfeldDef>) ddtabFelderDef).Add("gtzone", new DDfeldDef("I", 0, 0, 0, 0, "", false, 2, -1, false, false, false, false, "", false, false, "99", "", -1, false));
-      ((Dictionary<string, DDfeldDef>) ddtabFelderDef).Add("gtgewicht", new DDfeldDef("N", 15, 2, 0, 0, "", false, 3, -1, false, false, false, false, "", false, false, "999.99", "", -1, false));
-      ((Dictionary<string, DDfeldDef>) ddtabFelderDef).Add("gtbetrag", new DDfeldDef("N", 15, 2, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "9999999.99", "", -1, false));
+            ddtabFelderDef.Add("gtlandkz", new DDfeldDef("C", 3, 0, 0, 0, "", false, 1, -1, false, false, false, false, "", false, false, "", "", -1, false));
+            ddtabFelderDef.Add("gtzone", new DDfeldDef("I", 0, 0, 0, 0, "", false, 2, -1, false, false, false, false, "", false, false, "99", "", -1, false));
+            ddtabFelderDef.Add("gtgewicht", new DDfeldDef("N", 15, 2, 0, 0, "", false, 3, -1, false, false, false, false, "", false, false, "999.99", "", -1, false));
+            ddtabFelderDef.Add("gtbetrag", new DDfeldDef("N", 15, 2, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "9999999.99", "", -1, false));
       // Weight mask 999.99 caps entries at 999.99, while the charge allows 9999999.99.
       this.eFelder = ddtabFelderDef;
       this.elBerNichtDefiniert = true;

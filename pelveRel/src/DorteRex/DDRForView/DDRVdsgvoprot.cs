@@ -14,7 +14,7 @@ namespace pelveRel.DorteRex.DDRForView
   /// </summary>
   internal sealed class DDRVdsgvoprot : DDRV000
   {
-    private string _dsvkz = (string) null;
+    private string _dsvkz = null;
     private bool _lWithDecrypt = false;
 
     public DDRVdsgvoprot() => this.aSqlTabellen = new string[1]
@@ -28,7 +28,7 @@ namespace pelveRel.DorteRex.DDRForView
     /// </summary>
     protected override string fBuildSqlSelect()
     {
-      this._dsvkz = (string) null;
+      this._dsvkz = null;
       this._lWithDecrypt = false;
       // This condition is always present, so the WHERE clause is never empty even when no other
       // filter applies.
@@ -87,7 +87,7 @@ namespace pelveRel.DorteRex.DDRForView
       // dsvnotiz is returned as a 245-character blank placeholder and dsvkatBez as a 40-character
       // blank, giving both columns a width; the real text comes from dsvnotiz1 and the label from
       // the resources in fTableKalkulieren.
-      string str = "\r\nSELECT dsvwsname, dsvbea, dsvdate, dsvkat, CAST('' as char(40)) AS dsvkatBez, dsvlfdnr,\r\ndsvnotiz AS dsvnotiz1, CAST(' ' AS char(245)) AS dsvnotiz, dsvkz, dsvnum, dsvdecrypt,\r\nupdtime, dsvadnum, dsvmankey\r\nFROM protdsgvo WITH(NOLOCK)\r\nWHERE " + pelveRel.Extensions.JoinToAnd((IEnumerable<string>) stringList, false);
+      string str = "\r\nSELECT dsvwsname, dsvbea, dsvdate, dsvkat, CAST('' as char(40)) AS dsvkatBez, dsvlfdnr,\r\ndsvnotiz AS dsvnotiz1, CAST(' ' AS char(245)) AS dsvnotiz, dsvkz, dsvnum, dsvdecrypt,\r\nupdtime, dsvadnum, dsvmankey\r\nFROM protdsgvo WITH(NOLOCK)\r\nWHERE " + pelveRel.Extensions.JoinToAnd(stringList, false);
       return str;
     }
 
@@ -96,18 +96,18 @@ namespace pelveRel.DorteRex.DDRForView
       if (oTable.Rows.Count <= 0)
         return;
       // Copies the note into the placeholder column, truncated to 254 characters.
-      Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvnotiz"] = (object) pelveRel.Extensions.Truncate(oRow.GetString("dsvnotiz1"), 254)));
+      Extensions.ReplaceAll(oTable, oRow => oRow["dsvnotiz"] = oRow.GetString("dsvnotiz1").Truncate(254));
       // Every row gets the same label because the query filtered on one kind; at most one of the
       // following conditions holds, and with no kind filter the label stays blank.
-      Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvkatBez"] = (object) Resources._tsg_131), oRowF => this._dsvkz == "K" && !this._lWithDecrypt);
-      Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvkatBez"] = (object) Resources._tsg_133), oRowF => this._dsvkz == "L" && !this._lWithDecrypt);
-      Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvkatBez"] = (object) Resources._tsg_847), oRowF => this._dsvkz == "A" && !this._lWithDecrypt);
-      Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvkatBez"] = (object) (Resources._tsg_4204 + Resources._tsg_131)), oRowF => this._dsvkz == "K" && this._lWithDecrypt);
-      Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvkatBez"] = (object) (Resources._tsg_4204 + Resources._tsg_133)), oRowF => this._dsvkz == "L" && this._lWithDecrypt);
-      Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvkatBez"] = (object) (Resources._tsg_4204 + Resources._tsg_847)), oRowF => this._dsvkz == "A" && this._lWithDecrypt);
-      Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvkatBez"] = (object) (Resources._tsg_4208 + " " + Resources._tsg_131)), oRowF => this._dsvkz == "KP");
-      Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvkatBez"] = (object) (Resources._tsg_4208 + " " + Resources._tsg_133)), oRowF => this._dsvkz == "LP");
-      Extensions.ReplaceAll(oTable, (Action<DataRow>) (oRow => oRow["dsvkatBez"] = (object) (Resources._tsg_4208 + " " + Resources._tsg_847)), oRowF => this._dsvkz == "AP");
+      Extensions.ReplaceAll(oTable, oRow => oRow["dsvkatBez"] = Resources._tsg_131, oRowF => this._dsvkz == "K" && !this._lWithDecrypt);
+      Extensions.ReplaceAll(oTable, oRow => oRow["dsvkatBez"] = Resources._tsg_133, oRowF => this._dsvkz == "L" && !this._lWithDecrypt);
+      Extensions.ReplaceAll(oTable, oRow => oRow["dsvkatBez"] = Resources._tsg_847, oRowF => this._dsvkz == "A" && !this._lWithDecrypt);
+      Extensions.ReplaceAll(oTable, oRow => oRow["dsvkatBez"] = Resources._tsg_4204 + Resources._tsg_131, oRowF => this._dsvkz == "K" && this._lWithDecrypt);
+      Extensions.ReplaceAll(oTable, oRow => oRow["dsvkatBez"] = Resources._tsg_4204 + Resources._tsg_133, oRowF => this._dsvkz == "L" && this._lWithDecrypt);
+      Extensions.ReplaceAll(oTable, oRow => oRow["dsvkatBez"] = Resources._tsg_4204 + Resources._tsg_847, oRowF => this._dsvkz == "A" && this._lWithDecrypt);
+      Extensions.ReplaceAll(oTable, oRow => oRow["dsvkatBez"] = Resources._tsg_4208 + " " + Resources._tsg_131, oRowF => this._dsvkz == "KP");
+      Extensions.ReplaceAll(oTable, oRow => oRow["dsvkatBez"] = Resources._tsg_4208 + " " + Resources._tsg_133, oRowF => this._dsvkz == "LP");
+      Extensions.ReplaceAll(oTable, oRow => oRow["dsvkatBez"] = Resources._tsg_4208 + " " + Resources._tsg_847, oRowF => this._dsvkz == "AP");
     }
   }
 }

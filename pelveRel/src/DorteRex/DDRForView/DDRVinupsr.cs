@@ -601,7 +601,7 @@ namespace pelveRel.DorteRex.DDRForView
 
                                     // The first parcel number found is the starting value. The
                                     // piece-based parcel counts below are added to it.
-                                    xPakete = (decimal)tmpRechsamm.DataTable.AsEnumerable()
+                                    xPakete = tmpRechsamm.DataTable.AsEnumerable()
                                         .Where(row => row.GetInt("BALFDPAKNR") > 0)
                                         .GroupBy(row => row.GetInt("BALFDPAKNR"))
                                         .Select(grpRow => grpRow.Key)

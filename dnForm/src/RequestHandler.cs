@@ -144,11 +144,11 @@ namespace dnForm
             // not checked for null or empty.
             if (parameterList is object && parameterList.Length == 1)
             {
-                viewModel = ViewModelFactory.CreateAnalytic(formName, (object)parameterList[0].Value);
+                viewModel = ViewModelFactory.CreateAnalytic(formName, parameterList[0].Value);
             }
             else
             {
-                viewModel = ViewModelFactory.CreateAnalytic(formName, (object)parameterList);
+                viewModel = ViewModelFactory.CreateAnalytic(formName, parameterList);
             }
             
             viewModel.ShowView();

@@ -109,12 +109,12 @@ namespace norreDor.Exchange
                     // deduplicated results rather than throwing.
                     if (cancelToken.IsCancellationRequested)
                     {
-                        return ExchangeServiceProxy.RemoveIdDuplicates(soughtContacts)?.Select(item => (ExchangeId)item);
+                        return ExchangeServiceProxy.RemoveIdDuplicates(soughtContacts)?.Select(item => item);
                     }
                 }
 
                 // May return null if RemoveIdDuplicates returns null.
-                IEnumerable<ExchangeId> uniqueSoughtContacts = ExchangeServiceProxy.RemoveIdDuplicates(soughtContacts)?.Select(item => (ExchangeId)item);
+                IEnumerable<ExchangeId> uniqueSoughtContacts = ExchangeServiceProxy.RemoveIdDuplicates(soughtContacts)?.Select(item => item);
 
                 return uniqueSoughtContacts;
             });
@@ -141,7 +141,7 @@ namespace norreDor.Exchange
                 }
             }
 
-            IEnumerable<ExchangeId> uniqueSoughtContacts = ExchangeServiceProxy.RemoveIdDuplicates(soughtContacts)?.Select(item => (ExchangeId)item);
+            IEnumerable<ExchangeId> uniqueSoughtContacts = ExchangeServiceProxy.RemoveIdDuplicates(soughtContacts)?.Select(item => item);
 
             return uniqueSoughtContacts;
         }

@@ -18,7 +18,7 @@ namespace dnView.Actions
         // Blank text opens the picker with the model's default brush.
         if (!string.IsNullOrWhiteSpace(parent.Text))
         {
-          model.Brush = (Brush)ColorService.ConvertRgbStringToBrush(parent.Text);
+          model.Brush = ColorService.ConvertRgbStringToBrush(parent.Text);
         }
 
         if (DialogService.ShowColorPicker(parent, model))

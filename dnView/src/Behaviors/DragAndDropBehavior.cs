@@ -222,7 +222,7 @@ namespace dnView.Behaviors
         }
 
         private bool ControlBelongsToControlModel(UIElement control, ControlModel controlModel)
-            => string.Equals((control as FrameworkElement)?.Name, ((BaseDataColumnModel)controlModel).Name, StringComparison.OrdinalIgnoreCase);
+            => string.Equals((control as FrameworkElement)?.Name, controlModel.Name, StringComparison.OrdinalIgnoreCase);
 
         private void UpdateGridPositionOfControlModel(ControlModel controlModel, UIElement uIElement)
         {

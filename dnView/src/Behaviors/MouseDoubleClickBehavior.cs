@@ -25,7 +25,7 @@ namespace dnView.Behaviors
 
     private void AssociatedObjectMouseDoubleClick(object sender, RoutedEventArgs routedEventArgs)
     {
-      var tb = AssociatedObject as TextBox;
+      var tb = AssociatedObject;
       tb.SelectAll();
     }
   }

@@ -66,7 +66,7 @@ namespace dnView.Behaviors
     /// <returns>Caret position relative to the text box.</returns>
     private int GetCaretRelativeToMouse()
     {
-      Point position = Mouse.GetPosition(AssociatedObject as IInputElement);
+      Point position = Mouse.GetPosition(AssociatedObject);
 
       // https://docs.microsoft.com/en-us/dotnet/api/system.windows.controls.textbox.getcharacterindexfrompoint?redirectedfrom=MSDN&view=netframework-4.7.2#System_Windows_Controls_TextBox_GetCharacterIndexFromPoint_System_Windows_Point_System_Boolean_
       // https://docs.microsoft.com/en-us/dotnet/api/system.windows.controls.textbox.getcharacterfromline?redirectedfrom=MSDN&view=netframework-4.7.2#System_Windows_Controls_TextBox_GetCharacterFromLineIndex_System_Int32_

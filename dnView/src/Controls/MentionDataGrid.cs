@@ -1451,7 +1451,7 @@ namespace dnView.Controls
                                     // edit-ending pass has finished, because changing them during
                                     // that pass would be overridden by the grid's own commit
                                     // handling.
-                                    Dispatcher.BeginInvoke((Action)(() =>
+                                    Dispatcher.BeginInvoke(() =>
                                     {
                                         SelectedItem = e.EditingElement.DataContext;
                                         var actionTextBox = e.EditingElement.GetVisualChild<ActionTextBox>();
@@ -1460,7 +1460,7 @@ namespace dnView.Controls
                                             FocusManager.SetFocusedElement(actionTextBox, actionTextBox.TextBox);
                                             Keyboard.Focus(actionTextBox.TextBox);
                                         }
-                                    }));
+                                    });
                                     break;
                             }
 
@@ -1502,7 +1502,7 @@ namespace dnView.Controls
 
         private void SetFocusOnTabPressedKey(DataGridColumn column)
         {
-            System.Windows.Threading.Dispatcher.CurrentDispatcher?.BeginInvoke((Action)(() =>
+            System.Windows.Threading.Dispatcher.CurrentDispatcher?.BeginInvoke(() =>
             {
                 MentionDataGridTemplateColumn dataGridColumn;
                 // Runs later on the dispatcher, so the edit has fully ended and
@@ -1549,7 +1549,7 @@ namespace dnView.Controls
                         }
                     }
                 }
-            }));
+            });
         }
 
         protected override void OnBeginningEdit(DataGridBeginningEditEventArgs e)
@@ -1632,7 +1632,7 @@ namespace dnView.Controls
 
                     // Focus and selection are set once the editor is in the visual tree; doing
                     // this inside the factory would act on a control that is not yet displayed.
-                    System.Windows.Threading.Dispatcher.CurrentDispatcher?.BeginInvoke((Action<ActionTextBox>)((ActionTextBox actTextBox) =>
+                    System.Windows.Threading.Dispatcher.CurrentDispatcher?.BeginInvoke((ActionTextBox actTextBox) =>
                     {
                         FocusManager.SetFocusedElement(actTextBox, actTextBox.TextBox);
                         switch (column.ColumnType)
@@ -1647,7 +1647,7 @@ namespace dnView.Controls
                                 break;
                         }
                         Keyboard.Focus(actTextBox.TextBox);
-                    }), actionTextBox);
+                    }, actionTextBox);
 
                     cellEditingControl = actionTextBox;
                 }

@@ -604,7 +604,7 @@ namespace dnView.Controls
             {
                 // Deferred to ContextIdle so the calendar templates have been rebuilt for the new
                 // range before the day button is searched and focused.
-                Dispatcher.BeginInvoke((Action)(() =>
+                Dispatcher.BeginInvoke(() =>
                     {
                         var day = GetCalendarDayButton(SelectedDate);
 
@@ -613,7 +613,7 @@ namespace dnView.Controls
                             Keyboard.Focus(day);
                             day.Focus();
                         }
-                    }), DispatcherPriority.ContextIdle);
+                    }, DispatcherPriority.ContextIdle);
             }
         }
 

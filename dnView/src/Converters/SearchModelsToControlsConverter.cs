@@ -196,7 +196,7 @@ namespace dnView.Converters
                         // rejected.
                         if (searchModel.ControlType == ControlTypeCode.Decimal)
                         {
-                            ((FreezableCollection<Microsoft.Xaml.Behaviors.Behavior>)Microsoft.Xaml.Behaviors.Interaction.GetBehaviors(captionControl.TextBox))
+                            Microsoft.Xaml.Behaviors.Interaction.GetBehaviors(captionControl.TextBox)
                                 .Add(new Behaviors.TextBoxInputRegExBehaviour
                                 {
                                     RegularExpression = "^[0-9]+$"

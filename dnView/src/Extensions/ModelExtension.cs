@@ -20,7 +20,7 @@ namespace dnView.Extensions
             {
                 StockTypeCode.BranchOffice => DDlag.GetAlleAktMandantenLaeger(false).SingleOrDefault(x => x.Bezeichnung.Equals(designation, System.StringComparison.OrdinalIgnoreCase)),
                 StockTypeCode.User => DDlag.GetAlleUserLaeger(false).SingleOrDefault(x => x.Bezeichnung.Equals(designation, System.StringComparison.OrdinalIgnoreCase)),
-                _ => (Stock?)DDlag.GetAlleLaeger(false).SingleOrDefault(x => x.Bezeichnung.Equals(designation, System.StringComparison.OrdinalIgnoreCase))
+                _ => DDlag.GetAlleLaeger(false).SingleOrDefault(x => x.Bezeichnung.Equals(designation, System.StringComparison.OrdinalIgnoreCase))
             };
 
             return stock;

@@ -124,7 +124,7 @@ namespace dnView.Services
                      // skipped.
                      if (groupModel.SearchModels == null || groupModel.SearchModels.Count() == 0)
                      {
-                         throw new ArgumentException(((BaseDataColumnModel)groupModel).Name + " beinhaltet keine Controls");
+                         throw new ArgumentException(groupModel.Name + " beinhaltet keine Controls");
                      }
                      else
                      {

@@ -565,11 +565,11 @@ namespace dnView.ViewModels
 
 
         public void SetVisibleState(bool isVisibile, string name, string panelName = "", bool editLookUpControl = false) =>
-            SetControlProperty(name, panelName, editLookUpControl, ct => ((BaseDataColumnModel)ct).IsVisible = isVisibile);
+            SetControlProperty(name, panelName, editLookUpControl, ct => ct.IsVisible = isVisibile);
 
 
         protected void ChangeColumnCaption(string caption, string name, string panelName = "", bool editLookUpControl = false) =>
-            SetControlProperty(name, panelName, editLookUpControl, ct => ((BaseDataColumnModel)ct).Caption = caption);
+            SetControlProperty(name, panelName, editLookUpControl, ct => ct.Caption = caption);
 
 
         protected void ChangeAdditionalText(string text, string name, string panelName = "", bool editLookUpControl = false) =>
@@ -591,15 +591,15 @@ namespace dnView.ViewModels
 
             if (string.IsNullOrWhiteSpace(panelName))
             {
-                propertySet(controls.First(x => ((BaseDataColumnModel)x).Name.ToLower() == columnName.ToLower()));
+                propertySet(controls.First(x => x.Name.ToLower() == columnName.ToLower()));
             }
             else
             {
                 // With a panel name, the panel is found first and the column is then searched only
                 // among that panel's child controls.
                 propertySet(
-                   controls.First(x => ((BaseDataColumnModel)x).Name.ToLower() == panelName.ToLower())
-                   .Controls.First(x => ((BaseDataColumnModel)x).Name.ToLower() == columnName.ToLower()));
+                   controls.First(x => x.Name.ToLower() == panelName.ToLower())
+                   .Controls.First(x => x.Name.ToLower() == columnName.ToLower()));
             }
         }
 
@@ -612,9 +612,9 @@ namespace dnView.ViewModels
             IEnumerable<solvaFen.Models.ControlModel> controls = inLookUp ? LookupControls : User.Settings.DetailControls;
 
             solvaFen.Models.ControlModel control = string.IsNullOrWhiteSpace(panelName) ?
-                controls.First(x => ((BaseDataColumnModel)x).Name.ToLower() == name.ToLower()) :
-                controls.First(x => ((BaseDataColumnModel)x).Name.ToLower() == panelName.ToLower())
-                    .Controls.First(x => ((BaseDataColumnModel)x).Name.ToLower() == name.ToLower());
+                controls.First(x => x.Name.ToLower() == name.ToLower()) :
+                controls.First(x => x.Name.ToLower() == panelName.ToLower())
+                    .Controls.First(x => x.Name.ToLower() == name.ToLower());
 
             return control;
         }

@@ -90,7 +90,7 @@ namespace dnView.Views
         /// </summary>
         public override void OnApplyTemplate()
         {
-            InputControl = CheckBox as MentionCheckBox;
+            InputControl = CheckBox;
             base.OnApplyTemplate();
         }
     }

@@ -191,8 +191,8 @@ namespace dnView.ViewModels.Freeforms
             SetDisablingState(!enable, "tukurs", string.Empty);
             SetVisibleState(enable, "swebetrageur");
 
-            ((BaseDataColumnModel)GetControl("swebetrag")).Caption = Resources._tsg_44 + " " + waehrung;
-            ((BaseDataColumnModel)GetControl("swediff")).Caption = Resources._tsg_274 + " " + waehrung;
+            GetControl("swebetrag").Caption = Resources._tsg_44 + " " + waehrung;
+            GetControl("swediff").Caption = Resources._tsg_274 + " " + waehrung;
 
             if (betragAusWeBerechnen)
             {

@@ -218,11 +218,11 @@ namespace dnView.ViewModels.Freeforms
             bool output;
             if (!(string.IsNullOrWhiteSpace(panelName)))
             {
-                output = ((BaseDataColumnModel)User.Settings.DetailControls.SingleOrDefault(panel => panel.Name == panelName).Controls.SingleOrDefault(ctrl => ctrl.Name == control)).IsVisible;
+                output = User.Settings.DetailControls.SingleOrDefault(panel => panel.Name == panelName).Controls.SingleOrDefault(ctrl => ctrl.Name == control).IsVisible;
             }
             else
             {
-                output = ((BaseDataColumnModel)User.Settings.DetailControls.SingleOrDefault(ctrl => ctrl.Name == control)).IsVisible;
+                output = User.Settings.DetailControls.SingleOrDefault(ctrl => ctrl.Name == control).IsVisible;
             }
             return output;
         }
@@ -314,7 +314,7 @@ namespace dnView.ViewModels.Freeforms
                         // value, or to DBNull if there was none.
                         if (tlrFaelligN > 999)
                         {
-                            CurrentRow["tlrfaellig"] = CurrentRow.Field<DateTime?>("tlrfaellig", DataRowVersion.Original) == null ? (object)DBNull.Value : CurrentRow.Field<DateTime?>("tlrfaellig", DataRowVersion.Original);
+                            CurrentRow["tlrfaellig"] = CurrentRow.Field<DateTime?>("tlrfaellig", DataRowVersion.Original) == null ? DBNull.Value : CurrentRow.Field<DateTime?>("tlrfaellig", DataRowVersion.Original);
                         }
                         else
                         {
@@ -407,7 +407,7 @@ namespace dnView.ViewModels.Freeforms
                     else
                     {
                         Dialog.Message = dnI18n.Properties.Resources._tsg_119;
-                        CurrentRow["tlrskfaed"] = CurrentRow.Field<DateTime?>("tlrskfaed", DataRowVersion.Original) == null ? (object)DBNull.Value : CurrentRow.Field<DateTime?>("tlrskfaed", DataRowVersion.Original);
+                        CurrentRow["tlrskfaed"] = CurrentRow.Field<DateTime?>("tlrskfaed", DataRowVersion.Original) == null ? DBNull.Value : CurrentRow.Field<DateTime?>("tlrskfaed", DataRowVersion.Original);
                     }
 
                     CurrentRow.AcceptChanges();
@@ -568,7 +568,7 @@ namespace dnView.ViewModels.Freeforms
                          CurrentRow.Field<decimal>("tlrbrutto") == 0)
                     {
                         Dialog.Warning = dnI18n.Properties.Resources._t0010_eingabe_ungueltig + "\r\n" +
-                                ((BaseDataColumnModel)GetControl("tlrbrutto", "Betrag", false)).Caption;
+                                GetControl("tlrbrutto", "Betrag", false).Caption;
                         CurrentRow.SetField("tlrbrutto", CurrentRow.Field<decimal>("tlrbrutto", DataRowVersion.Original));
                     }
                     else if (!_beleg.Netto_get)
@@ -629,7 +629,7 @@ namespace dnView.ViewModels.Freeforms
                 if (CurrentRow.Field<decimal>(columnName) < 0)
                 {
                     Dialog.Warning = dnI18n.Properties.Resources._t0010_eingabe_ungueltig + "\r\n" +
-                                     ((BaseDataColumnModel)GetControl(columnName, panel, false)).Caption;
+                                     GetControl(columnName, panel, false).Caption;
 
 
                     CurrentRow.SetField(columnName, CurrentRow.Field<decimal>(columnName, DataRowVersion.Original));
@@ -710,7 +710,7 @@ namespace dnView.ViewModels.Freeforms
                 if (CurrentRow.Field<decimal>(colName) < 0)
                 {
                     Dialog.Warning = dnI18n.Properties.Resources._t0010_eingabe_ungueltig + "\r\n" +
-                                     ((BaseDataColumnModel)GetControl(colName, panel, false)).Caption;
+                                     GetControl(colName, panel, false).Caption;
 
                     CurrentRow.SetField(colName, CurrentRow.Field<decimal>(colName, DataRowVersion.Original));
                 }

@@ -268,7 +268,7 @@ namespace dnView.ViewModels.Freeforms
             {
                 // The follow-up button gets the document's internal number as the master key with
                 // type "DO". The other contact fields are cleared.
-                Wiedervorlage_Stamm = (Action)(() =>
+                Wiedervorlage_Stamm = () =>
                     {
                         string wvTyp = "DO";
                         if (!_rowDokument.IsFieldEmpty("dointnr"))
@@ -280,7 +280,7 @@ namespace dnView.ViewModels.Freeforms
                             Global.Wvor.Value.PaLfdNr = 0;
                             Global.Wvor.Value.Telefon = string.Empty;
                         }
-                    });
+                    };
             }
         }
 

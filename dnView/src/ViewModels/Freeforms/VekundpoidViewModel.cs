@@ -89,7 +89,7 @@ namespace dnView.ViewModels.Freeforms
             DDretString name = pelveRel.DDFactory.DDFactoryRead.CreateRead("kunden", "", "").fGetNamePlus(_kundenNummer);
             // The customer name is shown when the lookup succeeds; otherwise the customer number
             // is shown.
-            Window.Title += " ( " + (name.elOk ? name.ecString : (object)_kundenNummer) + " )";
+            Window.Title += " ( " + (name.elOk ? name.ecString : _kundenNummer) + " )";
 
             //LEFT CONTENT
             #region CONTROLS

@@ -87,20 +87,20 @@ namespace dnView.ViewModels.Freeforms
 
             if (string.IsNullOrWhiteSpace(CurrentRow.Field<string>("udpaketnr")))
             {
-                Dialog.Message = ((BaseDataColumnModel)GetControl("udpaketnr", "", false)).Caption;
+                Dialog.Message = GetControl("udpaketnr", "", false).Caption;
                 GetControl("udpaketnr", "", false).IsFocused = true;
                 b.elOk = false;
             }
             // Zero weight or fee passes; only negative values are refused.
             if (CurrentRow.Field<decimal>("udgewicht") < 0)
             {
-                Dialog.Message = ((BaseDataColumnModel)GetControl("udgewicht", "", false)).Caption;
+                Dialog.Message = GetControl("udgewicht", "", false).Caption;
                 GetControl("udgewicht", "", false).IsFocused = true;
                 b.elOk = false;
             }
             if (CurrentRow.Field<decimal>("udgeb") < 0)
             {
-                Dialog.Message = ((BaseDataColumnModel)GetControl("udgeb", "", false)).Caption;
+                Dialog.Message = GetControl("udgeb", "", false).Caption;
                 GetControl("udgeb", "", false).IsFocused = true;
                 b.elOk = false;
             }

@@ -42,7 +42,7 @@ namespace dnView.ViewModels.Informs
                     new TableColumnModel("bsstatkz", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true),
                     new TableColumnModel("bssammstat", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true),
                     new TableColumnModel("bsfaellig", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true),
-                    new TableColumnModel("bsopk", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true, valueFunc:(v)=> !string.IsNullOrWhiteSpace(v.Field<string>("bsopk")) ? v.Field<string>("bsopk") : (object)v.Field<decimal>("xoffen")),
+                    new TableColumnModel("bsopk", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true, valueFunc:(v)=> !string.IsNullOrWhiteSpace(v.Field<string>("bsopk")) ? v.Field<string>("bsopk") : v.Field<decimal>("xoffen")),
                     new TableColumnModel("bpvkpreis", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true, valueFunc:(v)=> FuncString.RowNtocG(v, "bpvkpreis", "arvkdez", false, false, false)),
                     new TableColumnModel("bswaehrung", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true),
                     new TableColumnModel("bszb", "", default(ControlTypeCode), HorizontalAlignment.Stretch, true, alwaysVisibleOutOfCard:true),

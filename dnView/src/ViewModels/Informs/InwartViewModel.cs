@@ -590,7 +590,7 @@ namespace dnView.ViewModels.Informs
             {
                 // Indexes 1 to 3 rely on the order of the entries in LookupControls. Reordering
                 // that list changes which captions end up in the string.
-                LookupRow["xcaption"] = (string)(LookupControls[1].Controls[0].Caption + "." + LookupControls[2].Controls[0].Caption + "." + LookupControls[3].Controls[0].Caption);
+                LookupRow["xcaption"] = LookupControls[1].Controls[0].Caption + "." + LookupControls[2].Controls[0].Caption + "." + LookupControls[3].Controls[0].Caption;
             }
             base.LookupCommand_Execute(parameter);
         }

@@ -82,7 +82,7 @@ namespace dnView.ViewModels.Liforms
         this.BeforeSelectCommandIsExecuted();
       // The empty string is the result when the list is empty or selection is not allowed;
       // DialogResult then stays unset.
-      this.SelectedValue = (object) string.Empty;
+      this.SelectedValue = string.Empty;
       if (this.Table.DataView.Count == 0 || !this.User.CanSelect)
         return;
       if (this.SelectedRowView != null)
@@ -96,7 +96,7 @@ namespace dnView.ViewModels.Liforms
             // With a selection column, every marked row is returned as one string joined by ";",
             // e.g. "10;12;15".
             string[] strColumnValues = TableDataService.GetSelectedRows(this.Table).Select(row => row[this.SelectedValueColumnNames[0]].ToString()).ToArray();
-            this.SelectedValue = (object)string.Join(";", strColumnValues);
+            this.SelectedValue = string.Join(";", strColumnValues);
           }
           else
             this.SelectedValue = this.SelectedRowView.Row[this.SelectedValueColumnNames[0]];
@@ -111,9 +111,9 @@ namespace dnView.ViewModels.Liforms
           {
             if (string.IsNullOrWhiteSpace(this.SelectedValueColumnNames[index]))
               throw new ArgumentException("Spaltenname für zusammengesetzten Rückgabewert darf nicht leer sein!");
-            parameterModelArray[index] = ParameterService.CreateParameter(index + 1, this.SelectedValueColumnNames[index].ToLower(), (object) this.SelectedRowView.Row[this.SelectedValueColumnNames[index].ToLower()].ToString().Trim());
+            parameterModelArray[index] = ParameterService.CreateParameter(index + 1, this.SelectedValueColumnNames[index].ToLower(), this.SelectedRowView.Row[this.SelectedValueColumnNames[index].ToLower()].ToString().Trim());
           }
-          this.SelectedValue = (object) parameterModelArray;
+          this.SelectedValue = parameterModelArray;
         }
         //one returnvalue: Primkey
         else
@@ -123,7 +123,7 @@ namespace dnView.ViewModels.Liforms
           if (this is BaseTabViewModel)
             this.SelectedValue = this.DorteRex.fRowToFirstPrimKeyWert(this.SelectedRowView.Row);
           else if (this is BaseFreeFormViewModel)
-            this.SelectedValue = (object) true;
+            this.SelectedValue = true;
           else
             throw new Exception("Kein Rückgabewert definiert!");
         }
@@ -141,7 +141,7 @@ namespace dnView.ViewModels.Liforms
       // with DialogResult true. Others keep the base cancel behaviour.
       if (this.UseNoDataClass || !(this.Table?.SelectionColumnName == "xselect"))
         return;
-      this.SelectedValue = (object) "#ABORT#";
+      this.SelectedValue = "#ABORT#";
       this.DialogResult = new bool?(true);
     }
 
@@ -149,7 +149,7 @@ namespace dnView.ViewModels.Liforms
     {
       // Space toggles the mark of the current row, but only when the table has a selection column.
       if (parameter is KeyGesture keyGesture && keyGesture.Key == Key.Space && this.SelectedRowView != null && TableDataService.TableContainsSelectionColumn(this.Table))
-        this.SelectedRowView["xselect"] = (object) !TableDataService.IsMarkedAsSelected(this.SelectedRowView.Row);
+        this.SelectedRowView["xselect"] = !TableDataService.IsMarkedAsSelected(this.SelectedRowView.Row);
       base.KeyCommand_Execute(parameter);
     }
 
@@ -161,7 +161,7 @@ namespace dnView.ViewModels.Liforms
       {
         if (!this.IsUnitTestModus)
         {
-          bool? nullable = DialogService.Show((IBaseViewModel) null, Resources._t0004_kein_suchbegriff_eingegeben_alle_daten, DialogTypeCode.QuestionNo, this.Window.Title, false);
+          bool? nullable = DialogService.Show(null, Resources._t0004_kein_suchbegriff_eingegeben_alle_daten, DialogTypeCode.QuestionNo, this.Window.Title, false);
           // Answering No makes the load silent, so nothing is loaded.
           if (nullable.HasValue && !nullable.GetValueOrDefault())
             this.IsSilent = true;
@@ -182,7 +182,7 @@ namespace dnView.ViewModels.Liforms
         if (string.IsNullOrWhiteSpace(this.Table.SelectionColumnName))
         {
           this.SelectedRowView = this.Table.DataView[0];
-          this.SelectCommand_Execute((object) null);
+          this.SelectCommand_Execute(null);
         }
         this.IsSilent = true;
       }

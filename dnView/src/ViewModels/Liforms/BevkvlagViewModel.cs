@@ -51,25 +51,25 @@ namespace dnView.ViewModels.Liforms
       }
       InfoModelList infoModelList = new InfoModelList
       {
-        (InfoModel) string.Format("{0,-13}\t", (object) (Resources._tsg_67 + ": ")),
+        (InfoModel) string.Format("{0,-13}\t",  Resources._tsg_67 + ": "),
         new InfoModel(param4Value, new ContentStyleCode?(ContentStyleCode.StatusNormal)),
         InfoModel.NewLine,
-        (InfoModel) string.Format("{0,-13}\t", (object) (Resources._tsg_76 + ": ")),
+        (InfoModel) string.Format("{0,-13}\t",  Resources._tsg_76 + ": "),
         new InfoModel(param5Value, new ContentStyleCode?(ContentStyleCode.StatusNormal)),
         InfoModel.NewLine,
-        (InfoModel) string.Format("{0,-13}\t", (object) (Resources._tsg_213 + ": ")),
+        (InfoModel) string.Format("{0,-13}\t",  Resources._tsg_213 + ": "),
         new InfoModel(formattedNumber, new ContentStyleCode?(ContentStyleCode.StatusNormal))
       };
       HeaderInfoBox = infoModelList;
       Table = new TableModel(Window.Id, "", null, null, "", "")
       {
-        Columns = (IList<TableColumnModel>) new List<TableColumnModel>()
+        Columns = new List<TableColumnModel>()
         {
           // mlbestand is shown formatted with the article's decimal count taken from the "ardez"
           // column of the same row.
           new TableColumnModel("mlmankey"),
           new TableColumnModel("mllager"),
-          new TableColumnModel("mlbestand", "", ControlTypeCode.Text, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", (System.Func<DataRow, object>) (oRow => (object) FuncString.RowNtocG(oRow, "mlbestand", "ardez", false, false, false))),
+          new TableColumnModel("mlbestand", "", ControlTypeCode.Text, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "",  oRow =>  oRow.RowNtocG("mlbestand", "ardez", false, false, false)),
           new TableColumnModel("aeekpreis")
         }
       };
@@ -77,7 +77,7 @@ namespace dnView.ViewModels.Liforms
       // FilterValue2 is parameter 2. BaseLiformViewModel.LoadTable needs it not null and asks
       // before loading when it is "*".
       Table.FilterValue2 = ParameterService.GetValueFromParamByNumberAsString(parameter, 2);
-      (Table.FilterValueList as List<string>).AddRange((IEnumerable<string>) new List<string>()
+      (Table.FilterValueList as List<string>).AddRange(new List<string>()
       {
         ParameterService.GetValueFromParamByNumberAsString(parameter, 3),
         ParameterService.GetValueFromParamByNumberAsString(parameter, 4),

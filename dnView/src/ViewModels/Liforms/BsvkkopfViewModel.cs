@@ -507,7 +507,7 @@ namespace dnView.ViewModels.Liforms
                     new TableColumnModel("bsfaellig")
                     {
                         HorizontalAlignment = System.Windows.HorizontalAlignment.Stretch,
-                        CustomValueGetter = oRow => (oRow.IsFieldEmpty("bsstbear") ? (object)oRow.GetDateTime("bsfaellig") : Resources._tsg_66)
+                        CustomValueGetter = oRow => (oRow.IsFieldEmpty("bsstbear") ? oRow.GetDateTime("bsfaellig") : Resources._tsg_66)
                     },
                     new TableColumnModel("bszb")
                     {
@@ -927,7 +927,7 @@ namespace dnView.ViewModels.Liforms
                     new TableColumnModel("bsfaellig")
                     {
                         HorizontalAlignment = System.Windows.HorizontalAlignment.Stretch,
-                        CustomValueGetter = oRow => (oRow.IsFieldEmpty("bsstbear") ? (object)oRow.GetDateTime("bsfaellig") : Resources._tsg_66)
+                        CustomValueGetter = oRow => (oRow.IsFieldEmpty("bsstbear") ? oRow.GetDateTime("bsfaellig") : Resources._tsg_66)
                     },
                     new TableColumnModel("bszb")
                     {

@@ -43,12 +43,12 @@ namespace dnView.ViewModels.Suforms
               new List<TableColumnModel>()
               {
                 new TableColumnModel("adname2"),
-                new TableColumnModel("xOrt", "", ControlTypeCode.Text, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "", (Func<DataRow, object>) (row => (object) string.Join(" ", ((IEnumerable<string>) new string[3]
+                new TableColumnModel("xOrt", "", ControlTypeCode.Text, HorizontalAlignment.Stretch, true, "", "", true, "", "", false, true, true, false, false, false, false, "",  row =>  string.Join(" ", ( new string[3]
                 {
                   "adlandkz",
                   "adplz",
                   "adort"
-                }).Select<string, string>((Func<string, string>) (x => row.Field<string>(x)))))),
+                }).Select<string, string>( x => row.Field<string>(x)))),
                 new TableColumnModel("patelefon1"),
                 new TableColumnModel("patelefon2"),
                 new TableColumnModel("patelefon3"),
@@ -71,7 +71,7 @@ namespace dnView.ViewModels.Suforms
 
       this.SearchControls = new List<BaseDataColumnModel>()
       {
-        (BaseDataColumnModel) new GroupSearchControlModel("Names", Resources._tsg_847, (IEnumerable<BaseDataColumnModel>) new List<SearchControlModel>()
+         new GroupSearchControlModel("Names", Resources._tsg_847,  new List<SearchControlModel>()
         {
           // The three name fields share one label and differ only by the appended number 1, 2 and
           // 3.
@@ -79,7 +79,7 @@ namespace dnView.ViewModels.Suforms
           new SearchControlModel("kdname2", Resources._tsg_90 + " 2"),
           new SearchControlModel("kdname3", Resources._tsg_90 + " 3")
         }, false),
-        (BaseDataColumnModel) new GroupSearchControlModel("Adress", Resources._tmzsdadr, (IEnumerable<BaseDataColumnModel>) new List<SearchControlModel>()
+         new GroupSearchControlModel("Adress", Resources._tmzsdadr,  new List<SearchControlModel>()
         {
           // Address criteria are kept in their own group, separate from the name criteria above.
           new SearchControlModel("kdstrasse", Resources._tsg_6),

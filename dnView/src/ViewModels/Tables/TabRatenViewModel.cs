@@ -143,7 +143,7 @@ namespace dnView.ViewModels.Tables
                 valueIsInEdit = true;
                 try
                 {
-                    CurrentRow.SetField("trapreisa", Math.Round((int)CurrentRow.Field<int>("raanzrat") * CurrentRow.Field<decimal>("raaufschl"), 2));
+                    CurrentRow.SetField("trapreisa", Math.Round(CurrentRow.Field<int>("raanzrat") * CurrentRow.Field<decimal>("raaufschl"), 2));
                 }
                 finally
                 {

@@ -35,7 +35,7 @@ namespace dnView.ViewModels.Tables
             table.Columns = new List<TableColumnModel>
             {
                 new TableColumnModel("kvvnummer"),
-                new TableColumnModel("kvpgffid", func: oRow => _schnittstelle_Polling_Values.ElementAtOrDefault((int)oRow.Field<int>("xpolling"))),
+                new TableColumnModel("kvpgffid", func: oRow => _schnittstelle_Polling_Values.ElementAtOrDefault(oRow.Field<int>("xpolling"))),
                 new TableColumnModel("kvlandkz"),
                 new TableColumnModel("kvplzvon"),
                 new TableColumnModel("kvplzbis"),

@@ -163,11 +163,11 @@ namespace dnView.ViewModels.Veforms
                 // A window opened exclusively elsewhere loads nothing when the user did not accept
                 // read-only mode. In that case the whole block below is skipped.
                 IsSilent = !exclusiveState.HasFlag(DialogService.ExclusiveMode.AcceptedReadOnly);
-                if (!IsSilent) _mainThreadDispatcher.BeginInvoke((Action)(() =>
+                if (!IsSilent) _mainThreadDispatcher.BeginInvoke(() =>
                 {
                     SetDisableStateOnAllControls(true);
                     Window.CanRefresh = true;
-                }));
+                });
             }
             if (IsSilent == false)
             {
@@ -776,11 +776,11 @@ namespace dnView.ViewModels.Veforms
             if (!_isLoadingFaulted)
             {   // Fehlermeldung nur einmal im UI-Thread anzeigen
                 _isLoadingFaulted = true;
-                _mainThreadDispatcher.BeginInvoke((Action)(() =>
+                _mainThreadDispatcher.BeginInvoke(() =>
                 {
                     DialogService.ShowFatalErrorMessage(faultedTask.Exception);
                     Window.CanClose = true;
-                }));
+                });
             }
         }
         private void OnCompletionTask(int vEID)
@@ -850,7 +850,7 @@ namespace dnView.ViewModels.Veforms
         /// after the current UI work has finished.
         /// </summary>
         private void TryToBlockVE() =>
-            System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke((Action)(() =>
+            System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(() =>
             {
                 if (!_isLoadingFaulted)
                 {
@@ -892,7 +892,7 @@ namespace dnView.ViewModels.Veforms
                         if (errExit) Window.CanClose = true;
                     }
                 }
-            }));
+            });
         #endregion
     }
 }

@@ -444,7 +444,7 @@ namespace dnView.ViewModels.Veforms
                                 // column names in _kassbonRow.
                                 fields.Value = fields.ControlType == ControlTypeCode.Input
                                     ? _kassbonRow.GetString(fields.Name).Trim()
-                                    : (object)_kassbonRow.GetBool(fields.Name);
+                                    : _kassbonRow.GetBool(fields.Name);
 
                                 // A checked checkbox unlocks the first input in its row, which
                                 // matches the rule in OnVeValueChanged. Every row starts with its

@@ -59,7 +59,7 @@ namespace dnView.ViewModels.Veforms
             }
             else if (veKey.IsBetween(1192, 1198))
             {
-                ((BaseDataColumnModel)veModel).Caption = string.Empty;
+                veModel.Caption = string.Empty;
             }
             else if (veKey.IsBetween(1356, 1357))
             {
@@ -299,7 +299,7 @@ namespace dnView.ViewModels.Veforms
             {
                 // While automatic numbering is on, the last document number is reset to zero and
                 // locked.
-                letzteBelegNummer.Value = (int)0;
+                letzteBelegNummer.Value = 0;
                 letzteBelegNummer.IsDisabled = true;
             }
             else

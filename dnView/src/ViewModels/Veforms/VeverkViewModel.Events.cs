@@ -290,7 +290,7 @@ namespace dnView.ViewModels.Veforms
                 {
                     // Only the Property children are slots; the trailing button in the same stack
                     // panel is excluded.
-                    var zbKuerzelFuerNeuKunden = ((IEnumerable<solvaFen.Models.ControlModel>) ZahlungsbedingungFuerNeuKundenModel.Controls).Where(x => x.ControlType == ControlTypeCode.Property)
+                    var zbKuerzelFuerNeuKunden = ZahlungsbedingungFuerNeuKundenModel.Controls.Where(x => x.ControlType == ControlTypeCode.Property)
                                                                                                                                .Cast<VEControlModel>();
                     var isAdded = false;
                     foreach (var model in zbKuerzelFuerNeuKunden)

@@ -76,11 +76,11 @@ namespace zaldeTra.WebServices.Exchange
 
           if (cancelToken.IsCancellationRequested)
           {
-            return itemsList == null ? null : this.ExchangeServiceProxy.RemoveIdDuplicates(itemsList).Select(item => (ExchangeId)item);
+            return itemsList == null ? null : this.ExchangeServiceProxy.RemoveIdDuplicates(itemsList).Select(item => item);
           }
         }
 
-        return itemsList == null ? null : this.ExchangeServiceProxy.RemoveIdDuplicates(itemsList).Select(item => (ExchangeId)item);
+        return itemsList == null ? null : this.ExchangeServiceProxy.RemoveIdDuplicates(itemsList).Select(item => item);
       });
     }
 
@@ -100,7 +100,7 @@ namespace zaldeTra.WebServices.Exchange
       }
 
       // The list is never null here, so this always returns the deduplicated ids.
-      return itemsList == null ? null : this.ExchangeServiceProxy.RemoveIdDuplicates(itemsList).Select(item => (ExchangeId)item);
+      return itemsList == null ? null : this.ExchangeServiceProxy.RemoveIdDuplicates(itemsList).Select(item => item);
     }
   }
 }

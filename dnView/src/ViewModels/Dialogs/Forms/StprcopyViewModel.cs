@@ -38,7 +38,7 @@ namespace dnView.ViewModels.Dialogs.Forms
             };
 
             // The result is "A" when article copy is chosen, otherwise "E".
-            SetSelectedValue = (Func<string>)(() => CurrentRow.Field<bool>("xArtCopy") ? "A" : "E");
+            SetSelectedValue = () => CurrentRow.Field<bool>("xArtCopy") ? "A" : "E";
             AfterDataColumnIsChanged += OnCurrentRowColumnChanged;
             base.Init(Resources._twtstprcopy);
         }

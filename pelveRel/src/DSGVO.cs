@@ -292,10 +292,10 @@ namespace pelveRel
             };
 
             // The contacts for all the customer's Anschriften are encrypted here, before
-            // AnschrfitenUndRelationsUpdaten clears them.
+            // AnschriftenUndRelationsUpdaten clears them.
             var protokollApAndBanken = PruefUndErstelleXmlAusApUndBankenfuerAnschriften(kunde);
 
-            AnschrfitenUndRelationsUpdaten(kunde, protokollierung);
+            AnschriftenUndRelationsUpdaten(kunde, protokollierung);
 
             var xmlProtokollierung = ParseAdressSperrungProtokollierungToXml(protokollierung);
 
@@ -346,7 +346,7 @@ namespace pelveRel
             return protokollApAndBankenXml;
         }
 
-        private void AnschrfitenUndRelationsUpdaten(Kunde kunde, IList<AdressSperrungProtokollierung> protokollierung)
+        private void AnschriftenUndRelationsUpdaten(Kunde kunde, IList<AdressSperrungProtokollierung> protokollierung)
         {
             var kundenAnschriften = Db.KundenAnschriften.Where(x => x.KundenNr == kunde.KundenNr && x.MandantenNr == kunde.MandantenNr);
             foreach (var kundenanschrift in kundenAnschriften)

@@ -884,7 +884,7 @@ namespace dnView.Controls
 
                     break;
                 case DateCountNextValue:
-                    SelectedDateRange = datePeriodSelection.GetNextFourWeeksRenage();
+                    SelectedDateRange = datePeriodSelection.GetNextFourWeeksRange();
 
                     break;
             }

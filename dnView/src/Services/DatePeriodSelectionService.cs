@@ -62,7 +62,7 @@ namespace dnView.Services
 
         internal Range<DateTime> GetLastFourWeeksRange() => CreateRange(DateTime.Today.AddDays(-27), DateTime.Today);
 
-        internal Range<DateTime> GetNextFourWeeksRenage() => CreateRange(DateTime.Today, DateTime.Today.AddDays(27));
+        internal Range<DateTime> GetNextFourWeeksRange() => CreateRange(DateTime.Today, DateTime.Today.AddDays(27));
 
         internal Range<DateTime> GetLastThirtyDaysRange() => CreateRange(DateTime.Today.AddDays(-29), DateTime.Today);
 

@@ -42,7 +42,7 @@ namespace Enterprise.Tests.pelveRel
             abbuchen.BookInventory.AvpStueck = avpStueck;
             abbuchen.BookInventory.Bookings.RestMenge = menge;
 
-            BaseOutsourcingStategy.GetStrategyById(strategy, abbuchen, table.AsEnumerable()).Transact();
+            BaseOutsourcingStrategy.GetStrategyById(strategy, abbuchen, table.AsEnumerable()).Transact();
 
             var booked = table.AsEnumerable().Where(row => row.Field<decimal?>("xBuchMenge") > 0).OrderBy(row => row.Field<int>("amkey"))
                 .Select(row => $"{row.Field<int>("amkey")}:{row.Field<decimal>("xBuchMenge"):0}")

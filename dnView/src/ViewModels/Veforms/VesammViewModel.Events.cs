@@ -306,7 +306,7 @@ namespace dnView.ViewModels.Veforms
             }
             else if (veModel.VEID == 588)
             {
-                ValidateApEingabeoeoeglichkeitPaketNraktiv(veModel.Value);
+                ValidateApEingabemoeglichkeitPaketNraktiv(veModel.Value);
             }
             else if (veModel.VEID == 854)
             {

@@ -366,7 +366,7 @@ namespace dnView.ViewModels.Veforms
             }
         }
 
-        private void ValidateApEingabeoeoeglichkeitPaketNraktiv(object value)
+        private void ValidateApEingabemoeglichkeitPaketNraktiv(object value)
         {
             VEControlModel veControlModel = FindVeModel(502);
             // 502 stays editable only while this is a bool true. Anything else locks it and sets

@@ -9,7 +9,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
     /// <summary>
     /// Auslagerstrategie First in, first out.
     /// </summary>
-    internal sealed class FiFo : BaseOutsourcingStategy
+    internal sealed class FiFo : BaseOutsourcingStrategy
     {
         public FiFo(BuchenBestaendeJeLagerOrt bbl,
                     IEnumerable<DataRow> tmpTranRow) : base(bbl, tmpTranRow)

@@ -8,7 +8,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
     /// <summary>
     /// Implementiert die Strategie, bei der die Lagermengen einem LagerOrt nach der niedrigsten Menge ausgelagert werden.
     /// </summary>
-    internal sealed class NiedrigsteMenge : BaseOutsourcingStategy
+    internal sealed class NiedrigsteMenge : BaseOutsourcingStrategy
     {
         public NiedrigsteMenge(BuchenBestaendeJeLagerOrt bbl,
                                IEnumerable<DataRow> tmpTranRow) : base(bbl, tmpTranRow)

@@ -9,7 +9,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
     /// Removes stock first as full pallets, then full cartons, then from loose stock, and finally
     /// piece by piece from cartons and pallets.
     /// </summary>
-    internal sealed class VerpEinheitenUeberVPE : BaseOutsourcingStategy
+    internal sealed class VerpEinheitenUeberVPE : BaseOutsourcingStrategy
     {
         public VerpEinheitenUeberVPE(BuchenBestaendeJeLagerOrt bbl, IEnumerable<DataRow> tmpTranRow)
             : base(bbl, tmpTranRow)

@@ -9,7 +9,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
     /// Books stock removal in whole packaging units of AvpStueck pieces first, then covers the
     /// remainder from the locations that fit best.
     /// </summary>
-    internal sealed class Verpackungseinheiten : BaseOutsourcingStategy
+    internal sealed class Verpackungseinheiten : BaseOutsourcingStrategy
     {
         public Verpackungseinheiten(BuchenBestaendeJeLagerOrt bbl, IEnumerable<DataRow> tmpTranRow)
             : base(bbl, tmpTranRow)

@@ -10,7 +10,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
 	/// Books the open quantity out of storage locations, grouped by priority and location,
 	/// preferring a group whose stock matches the rest quantity exactly.
 	/// </summary>
-	internal sealed class VollstMenge : BaseOutsourcingStategy
+	internal sealed class VollstMenge : BaseOutsourcingStrategy
 	{
 		public VollstMenge(BuchenBestaendeJeLagerOrt bbl, IEnumerable<DataRow> tmpTranRow)
 			: base(bbl, tmpTranRow)

@@ -9,7 +9,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
     /// <summary>
     /// Elementarer Grundkonzept von Auslagerrangierungstragien.
     /// </summary>
-    internal abstract class BaseOutsourcingStategy
+    internal abstract class BaseOutsourcingStrategy
     {
         protected readonly BuchenBestaendeJeLagerOrt BBL;
         protected readonly IEnumerable<DataRow> TmpTranLago;
@@ -20,9 +20,9 @@ namespace pelveRel.Logistik.Auslagerstrategien
         internal abstract void Transact();
 
         /// <summary>
-        /// Gets the <see cref="BaseOutsourcingStategy"/> strategy instance by id.
+        /// Gets the <see cref="BaseOutsourcingStrategy"/> strategy instance by id.
         /// </summary>
-        internal static BaseOutsourcingStategy GetStrategyById(int id, BuchenBestaendeJeLagerOrt bbl, IEnumerable<DataRow> tmpTranRow)
+        internal static BaseOutsourcingStrategy GetStrategyById(int id, BuchenBestaendeJeLagerOrt bbl, IEnumerable<DataRow> tmpTranRow)
             => id switch
             {
                 1 => new NiedrigsteMenge(bbl, tmpTranRow),
@@ -33,7 +33,7 @@ namespace pelveRel.Logistik.Auslagerstrategien
                 _ => throw new NotImplementedException($"Stategie Id nicht vorhanden:{id}")
             };
 
-        protected BaseOutsourcingStategy(BuchenBestaendeJeLagerOrt bbl,
+        protected BaseOutsourcingStrategy(BuchenBestaendeJeLagerOrt bbl,
                                             IEnumerable<DataRow> tmpTranLago)
         {
             BBL = bbl;

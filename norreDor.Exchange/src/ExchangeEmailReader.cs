@@ -79,13 +79,8 @@ namespace norreDor.Exchange
                 IEnumerable<ExchangeMailbox> mailboxes = ExchangeServiceProxy.GetSearchableMailboxes();
                 foreach (var mailbox in mailboxes)
                 {
-                    // Only the mailbox with this exact address is searched; all other mailboxes
-                    // are skipped.
-                    if(mailbox.MailboxSmtpAddress == "test.user@mailhost.example")
-                    {
-                        searchResults.AddRange(ExchangeServiceProxy.GetEmailIds(
-                            mailbox.MailboxSmtpAddress, nameSoughtPerson, emailSoughtPerson));
-                    }                    
+                    searchResults.AddRange(ExchangeServiceProxy.GetEmailIds(
+                        mailbox.MailboxSmtpAddress, nameSoughtPerson, emailSoughtPerson));
                     // Cancellation is checked only after each mailbox, so a running mailbox query
                     // always finishes first, and the partial results gathered so far are still
                     // returned.
@@ -109,12 +104,8 @@ namespace norreDor.Exchange
             IEnumerable<ExchangeMailbox> mailboxes = ExchangeServiceProxy.GetSearchableMailboxes();
             foreach (var mailbox in mailboxes)
             {
-                // Same single-mailbox filter as in the asynchronous variant.
-                if (mailbox.MailboxSmtpAddress == "test.user@mailhost.example")
-                {
-                    searchResults.AddRange(ExchangeServiceProxy.GetEmailIds(
-                        mailbox.MailboxSmtpAddress, nameSoughtPerson, emailSoughtPerson));
-                }
+                searchResults.AddRange(ExchangeServiceProxy.GetEmailIds(
+                    mailbox.MailboxSmtpAddress, nameSoughtPerson, emailSoughtPerson));
             }
             return searchResults == null ? null : ExchangeServiceProxy.RemoveIdDuplicates(searchResults).Select(item => item);
         }

@@ -37,6 +37,8 @@ namespace Enterprise.Tests.norreDorExchange
             var remover = new ExchangeEmailRemover("admin@firma.example", "geheim", Url);
 
             var found = remover.SearchEmails(Name, Address).ToList();
+            Assert.Equal(erika.Length, remover.SearchEmailIds(Name, Address).Count());
+            Assert.Equal(erika.Length, remover.SearchEmailIdsAsync(Name, Address, default).Result.Count());
             var responses = remover.ProcessEmails(found, root, "mails");
 
             AssertRemoved(found.Count, responses, "mails", ".eml", erika, otto);

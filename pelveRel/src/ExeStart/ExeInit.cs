@@ -871,13 +871,13 @@ ORDER BY xsatzid";
                         // newer one gives 19.
                         var lRetRows = firstTable.Value.DataTable.AsEnumerable().GroupBy(row => row.Field<int>("kossid")).Select(grpRow => new
                         {
-                            FirstId = grpRow.FirstOrDefault().Field<int>("kossid"),
-                            Steuersatz = grpRow.LastOrDefault().Field<decimal>("kosssatz"),
-                            Valid = grpRow.LastOrDefault().Field<DateTime>("kossdat")
+                            kossid = grpRow.FirstOrDefault().Field<int>("kossid"),
+                            kosssatz = grpRow.LastOrDefault().Field<decimal>("kosssatz"),
+                            kossdat = grpRow.LastOrDefault().Field<DateTime>("kossdat")
                         });
-                        // Builds a fresh table with one row per tax id, holding columns FirstId,
-                        // Steuersatz and Valid. Later lambdas read "kossid" and "kosssatz" from
-                        // secondTable in the non-US case.
+                        // Builds a fresh table with one row per tax id, holding columns kossid,
+                        // kosssatz and kossdat, which later lambdas read from secondTable in the
+                        // non-US case.
                         return new DDretDataTable(Convert.ToInt32(lRetRows.Count()), lRetRows.ToDataTable());
                     }
                 }

@@ -143,6 +143,32 @@ namespace Enterprise.Tests.pelveRel
 
         #endregion
 
+        #region tax rates
+
+        /// <summary>The example settings with a tax key of its own (nMwst), so that only this run's tax rates count.</summary>
+        private static int EigenerSteuerschluessel()
+        {
+            var mwst = Neu(100000, 2000000000);
+            AppGlob.Instance.VfpDotNetXmlInit(Beispiel().Replace("<_MAN.nMwst>1<", $"<_MAN.nMwst>{mwst}<"));
+            return mwst;
+        }
+
+        [Fact]
+        public void TaxRatesAreTheRatesInForceOfTheClientsTaxIds()
+        {
+            var mwst = EigenerSteuerschluessel();
+            // Id 1: 16 %, then 19 %; id 3: 7 %; no id 2.
+            foreach (var (id, tag, satz) in new[] { (1, new DateTime(2020, 1, 1), 16m), (1, new DateTime(2021, 1, 1), 19m), (3, new DateTime(2020, 1, 1), 7m) })
+                Sql("INSERT INTO kostsatz (kossid, kossdat, kosslandkz, kossmankey, kosssatz) VALUES (@p0, @p1, '', @p2, @p3)", id, tag, mwst, satz);
+
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+
+            Assert.Equal(new[] { 0.19m, 0m, 0.07m }, fenvoBex.Global.SteuerSaetze.Value);
+            Assert.Equal(1, fenvoBex.Global.StandardMwst.Value);
+        }
+
+        #endregion
+
         #region cash closing
 
         [Fact]

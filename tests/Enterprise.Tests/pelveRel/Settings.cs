@@ -34,7 +34,7 @@ namespace Enterprise.Tests.pelveRel
             AppGlob.Instance.VfpDotNetXmlInit(settings);
         }
 
-        private static string Beispiel()
+        internal static string Beispiel()
         {
             var directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(directory.FullName, "example", "settings.xml")))

@@ -847,7 +847,7 @@ ORDER BY xsatzid";
             });
             var secondTable = new Lazy<DDretDataTable>(delegate
             {
-                // Yields null when the first query fails or returns no rows.
+                // Yields an empty result when the first query fails or returns no rows.
                 if (firstTable.Value.elOk && firstTable.Value.enCount > 0)
                 {
                     DataRow dRow;
@@ -883,7 +883,7 @@ ORDER BY xsatzid";
                 }
                 else
                 {
-                    return null;
+                    return new DDretDataTable();
                 }
             });
             Global.MwstProzentInDezimalZahl = new Lazy<int>(delegate

@@ -167,6 +167,17 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(1, fenvoBex.Global.StandardMwst.Value);
         }
 
+        [Fact]
+        public void WithoutTaxRatesTheStandardTaxIdIsOneAndTheListEmpty()
+        {
+            EigenerSteuerschluessel();
+
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+
+            Assert.Equal(1, fenvoBex.Global.StandardMwst.Value);
+            Assert.Empty(fenvoBex.Global.SteuerSaetze.Value);
+        }
+
         #endregion
 
         #region cash closing

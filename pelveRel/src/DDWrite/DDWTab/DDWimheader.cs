@@ -52,11 +52,8 @@ namespace pelveRel.DDWrite.DDWTab {
         { "imhtstamp",    new DDfeldDef("L",   0, 0, 0, 0, "", false,  0, -1, false, false, false, false, "", false, false, "", "", -1, false) }
       };
 
-      // This constructor ends after assigning eFelder and never calls fInit, although every other
-      // table class shown here calls fInit last. Any setup that fInit would do does not happen in
-      // this constructor, so it is left to the caller or the base class.
       eFelder = lDic;
-        fInit();
+      fInit();
     }
     #endregion Konstruktor
 

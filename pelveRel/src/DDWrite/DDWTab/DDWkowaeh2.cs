@@ -27,8 +27,6 @@ namespace pelveRel.DDWrite.DDWTab
             oFelder.Add("kouwsname2", new DDfeldDef("C", 10, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
             oFelder.Add("kouwsdat2", new DDfeldDef("D", 0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
 
-            // Unlike the other tables, this constructor does not call fInit after assigning
-            // eFelder.
             eFelder = oFelder;
             fInit();
         }

@@ -27,7 +27,6 @@ namespace pelveRel.DDWrite.DDWTab
             oFelder.Add("lamankey", new DDfeldDef("I", 0, 0, 0, 0, "", false, 3, enManKeyWert, false, false, false, false, "", false, false, "", "", -1, false));
             oFelder.Add("lanoaktiv", new DDfeldDef("I", 0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
 
-            // eFelder is assigned without a following fInit call.
             eFelder = oFelder;
             fInit();
         }

@@ -161,6 +161,19 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void WorksOrderLineWithoutAGoodsReceiptIsListedForTheReceipt()
+        {
+            Init();
+            var belnr = Beleg("bestkk", "L", Kunde("Kunde"), new DateTime(2026, 3, 10), Artikel());
+            Sql("UPDATE bestkp SET bpgrund = 'R', bpstueck = 2 WHERE bpbelnr = @p0 AND bpbeltyp = 'L'", belnr);
+
+            // As LiwerkViewModel loads its list: no terms.
+            var zeilen = Zeilen(DDFactoryReadSelect.CreateReadSelect("liwerk").fSelectRows("", ""), "bsbelnr", "xWeCount");
+
+            Assert.Contains($"{belnr} 0.000", zeilen);
+        }
+
+        [Fact]
         public void StockPostingsOfAnItemNameTheirDocumentByItsNumber()
         {
             Init();

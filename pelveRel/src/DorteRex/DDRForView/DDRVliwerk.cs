@@ -28,8 +28,7 @@ AND lpkdbelman = bestkp.bpmankey
 ";
 
             // A position stays listed while its received quantity is below the ordered quantity;
-            // with no receipts the sum is NULL, so the comparison fails and the position is
-            // dropped from the filter.
+            // with no receipts the sum counts as 0, so a completely open position is listed.
             string ret = @"
 SELECT bsbeltyp, bsbelnr, bsdatum, bskundennr, adressen.adname2, bpstueck,
 ISNULL(xLa.adname2, SPACE(60)) as xLfName2,
@@ -48,7 +47,7 @@ LEFT JOIN adressen as xLA WITH(NOLOCK) on lfadnummer = xLa.adnummer
 " + DDTabJoin.LeftJoin_Bestkp_Ael + @"
 WHERE bsbeltyp = 'L' AND bpgrund in('R','T','B')
 " + strBest + @"
-AND (" + strWhere + @") < bpstueck
+AND ISNULL((" + strWhere + @"), 0) < bpstueck
 ORDER BY bsbeltyp, bsbelnr
 ";
 

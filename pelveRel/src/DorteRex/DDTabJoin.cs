@@ -422,11 +422,7 @@ AND semankey = {DDman.cAktiverMandant}";
         #endregion
         #region Testbest
         internal static string InnerJoin_Testbest_Ael { get; } = $@"INNER JOIN ael WITH(NOLOCK) ON aridnr = tbidnr ";
-        /// <summary>
-        /// This condition tests tbmankey, a column of the outer table, instead of kobea's company
-        /// key. Staff rows therefore match across every company set.
-        /// </summary>
-        internal static string LeftJoin_Testbest_Kobea { get; } = $@"LEFT JOIN kobea WITH(NOLOCK) ON kobnummer = tbbeakz and tbmankey = {DDman.nAktiverMandant}";
+        internal static string LeftJoin_Testbest_Kobea { get; } = $@"LEFT JOIN kobea WITH(NOLOCK) ON kobnummer = tbbeakz and kobmankey = {DDman.nBearbeiter}";
         #endregion
         #region Eigbest
         internal static string InnerJoin_Eigbest_Ael { get; } = $@"INNER JOIN ael WITH(NOLOCK) ON aridnr = ebidnr ";

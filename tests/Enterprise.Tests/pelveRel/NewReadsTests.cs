@@ -389,6 +389,21 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(new[] { artikel.ToString() }, zeilen);
         }
 
+        [Fact]
+        public void TestPostingOfTheItemShowsItsProcessorOnceFromTheProcessorsSet()
+        {
+            Init();
+            int artikel = Artikel(), bea = Neu();
+            // The processor's number also exists in another set of processors.
+            Sql("INSERT INTO kobea (kobnummer, kobmankey, kobname) VALUES (@p0, @p1, 'Eigener'), (@p0, @p2, 'Fremder')", bea, DDman.nBearbeiter, DDman.nBearbeiter + 1);
+            Sql("INSERT INTO testbest (tbidnr, tbdatum, tbmenge, tbbeakz, tbmankey) VALUES (@p0, @p1, 2, @p2, @p3)", artikel, new DateTime(2026, 7, 1), bea, DDman.nAktiverMandant);
+
+            // The filter as TabTestbestViewModel builds it: the item's id.
+            var zeilen = Zeilen(DDFactoryRead.CreateRead("testbest", artikel.ToString()).fSelectAll("", false), "tbbeakz", "kobname");
+
+            Assert.Equal(new[] { $"{bea} Eigener" }, zeilen.Select(z => z.Trim()));
+        }
+
         [Theory]
         [InlineData("tNummer")]
         [InlineData("tmanummer")]

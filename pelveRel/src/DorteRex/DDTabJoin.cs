@@ -159,7 +159,7 @@ namespace pelveRel.DorteRex
         /// This is the only member with a setter, so other code may replace it at run time. Every
         /// later query then uses the replaced text.
         /// </summary>
-        internal static string LeftJoin_HdMain_Kobea_HdLeiter { get; set; } = @"LEFT JOIN kobea WITH(NOLOCK) on kobnummer = hdleiter";
+        internal static string LeftJoin_HdMain_Kobea_HdLeiter { get; set; } = @"LEFT JOIN kobea WITH(NOLOCK) on kobnummer = hdleiter and kobmankey = " + DDman.nBearbeiter;
         #endregion
         #region KatPAr
         internal static string InnerJoin_Veprpar_Kokatar { get; } = @"INNER JOIN kokatar WITH(NOLOCK) ON kakat = akkat AND kamankey = " + DDman.nKatArtikel;

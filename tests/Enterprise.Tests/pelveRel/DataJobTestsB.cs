@@ -539,6 +539,21 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void OpenTicketIsListedOnceWithItsLeaderFromTheProcessorsSet()
+        {
+            Init();
+            int kunde = Kunde("Muster GmbH"), leiter = Neu(), nummer = Neu(100000, 2000000000);
+            // The leader's number also exists in another set of processors.
+            Sql("INSERT INTO kobea (kobnummer, kobmankey, kobname) VALUES (@p0, @p1, 'Eigener'), (@p0, @p2, 'Fremder')", leiter, DDman.nBearbeiter, DDman.nBearbeiter + 1);
+            Sql("INSERT INTO hdmain (hdnummer, hdhist, hdtitel, hdkdmankey, hdkdnummer, hdleiter) VALUES (@p0, 0, 'Drucker', @p1, @p2, @p3)", nummer, DDman.nKunden, kunde, leiter);
+
+            var liste = DDFactoryReadSelect.CreateReadSelect("lihd").fSelectRows(kunde.ToString());
+
+            Assert.True(liste.elOk, liste.ecMessage);
+            Assert.Equal("Eigener", Assert.Single(liste.fGetDataTable().AsEnumerable()).Field<string>("kobname").Trim());
+        }
+
+        [Fact]
         public void ReminderWrittenIsDeletedWithItsHistoryKept()
         {
             Init();

@@ -169,7 +169,7 @@ SELECT ISNULL(aspben, arben) as arben
                     tdtAelbest.DefaultView.RowFilter = csel;
                     var lVorhanden = tdtAelbest.DefaultView.ToTable().Rows.Count > 0;
 
-                    if (!oRow.IsFieldEmpty("ebinvnr") && (oRow.RowState == DataRowState.Added || (oRow.RowState == DataRowState.Modified && !(oRow["ebinvnr"] == oRow["ebinvnr", System.Data.DataRowVersion.Original]) & lVorhanden)))
+                    if (!oRow.IsFieldEmpty("ebinvnr") && (oRow.RowState == DataRowState.Added || (oRow.RowState == DataRowState.Modified && !(oRow["ebinvnr"] == oRow["ebinvnr", System.Data.DataRowVersion.Original]))) && lVorhanden)
                     {
                         oePruefListe.fAddFeldFehlerText(this.ecDbTabName, "ebinvnr", dnI18n.Properties.Resources._t0029_eintrag_bereits_vorhanden);
                         lok = false;

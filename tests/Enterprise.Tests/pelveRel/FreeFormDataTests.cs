@@ -269,6 +269,42 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(kunde, beleg.fGetTopOne().Field<int>("bskundennr"));
         }
 
+        // A reminder changed with a control date keeps its processor and date, and the control date
+        // files one more reminder for the user (WvoreingViewModel's save of a loaded reminder).
+        [Fact]
+        public void ReminderChangedWithAControlDateFilesAControlReminder()
+        {
+            int bearbeiter = Neu();
+            string nummer = "WV" + Neu();
+            int wvid = (int)Wert("INSERT INTO wvor (wvbnummer, wvam, wvnummer, wvmankey) VALUES (@p0, @p1, @p2, @p3); SELECT CAST(SCOPE_IDENTITY() AS int)",
+                bearbeiter, DateTime.Today.AddDays(3), nummer, DDman.nAktiverMandant);
+            var form = new DataTable();
+            foreach (var name in new[] { "wvbnummer", "wvum", "wvpertag", "wvperwoche", "wvstatus", "wvaktion", "wvprio", "kontrollet" })
+                form.Columns.Add(name, typeof(int)).DefaultValue = 0;
+            foreach (var name in new[] { "wvam", "wvfaellig", "wvbegin", "wvend", "kontrolled" })
+                form.Columns.Add(name, typeof(DateTime));
+            foreach (var name in new[] { "wvaufwandp", "wvaufwandf", "wverled" })
+                form.Columns.Add(name, typeof(decimal)).DefaultValue = 0m;
+            foreach (var name in new[] { "wvmo", "wvdi", "wvmi", "wvdo", "wvfr", "wvsa", "wvso", "wverstloe", "wvprivat" })
+                form.Columns.Add(name, typeof(bool)).DefaultValue = false;
+            foreach (var name in new[] { "wvhinweis", "wvnotizen", "wvergebnis", "wvmerkmal", "xkenn", "libeawahl" })
+                form.Columns.Add(name, typeof(string)).DefaultValue = "";
+            var row = form.Rows.Add();
+            row["wvbnummer"] = bearbeiter;
+            row["wvam"] = DateTime.Today.AddDays(3);
+            row["wvhinweis"] = "Rueckruf";
+            row["kontrolled"] = DateTime.Today.AddDays(10);
+            form.ExtendedProperties["EXTPROP_PARAMETER"] = new[] { wvid.ToString(), nummer, "", "0", "0", "", "", "" };
+
+            var saved = DDFactoryFree.Create("wvoreing").fSpeichern("Update", row);
+
+            Assert.True(saved.elOk, saved.ecMessage);
+            var wvor = Sql("SELECT wvid, wvbnummer, wvam FROM wvor WHERE wvnummer = @p0 ORDER BY wvid", nummer).Rows.Cast<DataRow>().ToList();
+            Assert.Equal(2, wvor.Count);
+            Assert.Equal((bearbeiter, DateTime.Today.AddDays(3)), (wvor[0].Field<int>("wvbnummer"), wvor[0].Field<DateTime>("wvam")));
+            Assert.Equal((DDwsglob._wsglobbnummer, DateTime.Today.AddDays(10)), (wvor[1].Field<int>("wvbnummer"), wvor[1].Field<DateTime>("wvam")));
+        }
+
         /// <summary>The lookup row of vefavor and vemenu: the area combo cb_menus at an index.</summary>
         private static DataRow Bereich(int index)
         {

@@ -454,10 +454,48 @@ updtime = default
                     if (!oRow.IsFieldEmpty("kontrolled"))
                     {
                         wvum = oRow.GetInt("kontrollet") == 0 ? "" : oRow.GetString("kontrollet");
-                        wvAnlegeFelderSyntax = $@"
-SET wvbnummer = {ExeStart.DDwsglob._wsglobbnummer}, 
-wvam = {oRow.GetDateTime("kontrolled").CharExp()}, 
-wvum = {wvum.CharExp()}";
+                        wvAnlegeFelderValues = GetInsertFields();
+                        wvAnlegeFelderSyntax = $"({ExeStart.DDwsglob._wsglobbnummer}, {oRow.GetDateTime("kontrolled").CharExp()}, {wvum.CharExp()},";
+                        wvAnlegeNeu = $@"
+{ExeStart.DDwsglob._wsglobbnummer},
+{oRow.GetString("xkenn").CharExp()},
+{extProp[1].CharExp()},
+{extProp[2].CharExp()},
+{int.Parse(extProp[3])},
+{oRow.Field<string>("wvhinweis").CharExp()},
+{oRow.Field<string>("wvnotizen").CharExp()},
+{oRow.Field<string>("wvErgebnis").CharExp()},
+{ExeStart.DDdspath._dWorkStation.CharExp()},
+{fSysDateC()},
+{fSysTimeC()},
+{oRow.Field<int>("wvpertag")},
+{oRow.Field<int>("wvperwoche")},
+{oRow.GetBool("wvmo").CharExp()},
+{oRow.GetBool("wvdi").CharExp()},
+{oRow.GetBool("wvmi").CharExp()},
+{oRow.GetBool("wvdo").CharExp()},
+{oRow.GetBool("wvfr").CharExp()},
+{oRow.GetBool("wvsa").CharExp()},
+{oRow.GetBool("wvso").CharExp()},
+{int.Parse(extProp[4])},
+{extProp[5].CharExp()},
+{extProp[6].CharExp()},
+1,
+{ExeStart.DDman.nAktiverMandant},
+{extProp[7].CharExp()},
+{oRow.GetDateTime("wvfaellig").CharExp()},
+{oRow.GetDateTime("wvbegin").CharExp()},
+{oRow.GetDateTime("wvend").CharExp()},
+{oRow.GetDec("wvaufwandp").CharExp()},
+{oRow.GetDec("wvaufwandf").CharExp()},
+{oRow.GetDec("wverled").CharExp()},
+{wvstatus},
+{wvaktion},
+{wvprio},
+{oRow.Field<string>("wvmerkmal").CharExp()},
+{oRow.GetBool("wvprivat").CharExp()},
+{oRow.GetBool("wverstloe").CharExp()})
+";
 
                         _syntax = _syntax + " " + wvAnlegeFelderValues + wvAnlegeFelderSyntax + wvAnlegeNeu;
                     }

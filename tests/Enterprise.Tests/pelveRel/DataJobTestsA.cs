@@ -220,6 +220,24 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void TableFormKeyChangeOntoATakenKeyLeavesTheReferencesOnTheOldKey()
+        {
+            Settings.Init(("_vbkenn", "159", "1"));
+            string alt = "Org " + NeueNummer(), belegt = "Org " + NeueNummer();
+            int kdnummer = NeueNummer();
+            Sql("INSERT INTO koorg (koorg, komankey) VALUES (@p0, @p2), (@p1, @p2)", alt, belegt, ExeStart.DDman.nMerkOrganisation);
+            Sql("INSERT INTO kunden (kdnummer, kdmankey, kdorg) VALUES (@p0, @p1, @p2)", kdnummer, ExeStart.DDman.nKunden, alt);
+            var key = new DDprimKey { { "koorg", alt }, { "komankey", ExeStart.DDman.nMerkOrganisation } };
+            var row = Sql("SELECT koorg, komankey FROM koorg WHERE koorg = @p0", alt).Rows[0];
+            row["koorg"] = belegt;
+
+            var updated = DDFactoryWrite.CreateWrite("koorg").fUpdate(key, row, true);
+
+            Assert.False(updated.elOk);
+            Assert.Equal(alt, ((string)Wert("SELECT kdorg FROM kunden WHERE kdnummer = @p0 AND kdmankey = @p1", kdnummer, ExeStart.DDman.nKunden)).Trim());
+        }
+
+        [Fact]
         public void CustomerFormSavesNothingWithoutAnEditRight()
         {
             int kdnummer = NeueNummer();

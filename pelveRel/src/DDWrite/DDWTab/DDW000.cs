@@ -233,6 +233,7 @@ namespace pelveRel.DDWrite.DDWTab {
 		{
 			DDretBool lRetBool = new DDretBool(true, "", "", 0);
 			DataTable dtTabValues = oRow.Table;
+			DDprimKey lPrimKeyCascade = null;
 
 			lRetBool = fBerechtigungPruefen();
 
@@ -261,10 +262,9 @@ namespace pelveRel.DDWrite.DDWTab {
 							lRetBool = lRetBoolCasc;
 						else
 						{ 
-						 // When the cascade succeeds, lRetBool is ok and the row update below
-						 // still runs with oPrimKeyAlt in the WHERE clause. If the cascade fails,
-						 // its result stops the row update.
-						 lRetBool = fUpdateCascade(oPrimKeyAlt, lPrimKeyNeu);
+						 // The cascade runs below together with the row update, in one
+						 // transaction, so a failing row update leaves the references unchanged.
+						 lPrimKeyCascade = lPrimKeyNeu;
 						}
 					}
 				}
@@ -278,7 +278,7 @@ namespace pelveRel.DDWrite.DDWTab {
 				string lSql = DDsql.fFieldsToUpdate(oPrimKeyAlt, ecDbTabName, oRow, eFelder);
 				lSql +=" " + fUpdateGetSqlPlus(oPrimKeyAlt, oRow);
 				eTranIntern.lFehlerPrimaryKeyNichtAnzeigen = true;
-				lRetBool = eTranIntern.bTranConnExecCommit(lSql);
+				lRetBool = lPrimKeyCascade == null ? eTranIntern.bTranConnExecCommit(lSql) : fUpdateCascade(oPrimKeyAlt, lPrimKeyCascade, lSql);
 				eTranIntern.lFehlerPrimaryKeyNichtAnzeigen = false;
 			}
 
@@ -693,10 +693,11 @@ namespace pelveRel.DDWrite.DDWTab {
 		}
 
 		/// <summary>
-		/// Rewrites every foreign-key column that holds the old first key value to the new value.
-		/// It does nothing and returns ok when no foreign keys are defined.
+		/// Rewrites every foreign-key column that holds the old first key value to the new value,
+		/// and runs cSqlUpdate (the row's own update) in the same transaction. It does nothing and
+		/// returns ok when no foreign keys are defined.
 		/// </summary>
-		protected virtual DDretBool fUpdateCascade(DDprimKey oPrimKeyAlt, DDprimKey oPrimKeyNeu)
+		protected virtual DDretBool fUpdateCascade(DDprimKey oPrimKeyAlt, DDprimKey oPrimKeyNeu, string cSqlUpdate = "")
 		{
 			DDretBool lRetBool = new DDretBool(true, "", "", 0);
 
@@ -749,7 +750,7 @@ namespace pelveRel.DDWrite.DDWTab {
 				}
 
 				if (lRetBool.elOk)
-					lRetBool = eTranIntern.bSql(lSql, false);
+					lRetBool = eTranIntern.bSql(lSql + cSqlUpdate, false);
 
 				if (lRetBool.elOk)
 					lRetBool = eTranIntern.bTranCommit();

@@ -46,7 +46,7 @@ namespace pelveRel.DDWrite.DDWTab
         
         // --------------------------------------------------------------------
         protected override DDretBool fUpdateCascade(DDprimKey oPrimKeyAlt, 
-                DDprimKey oPrimKeyNeu)
+                DDprimKey oPrimKeyNeu, string cSqlUpdate = "")
         // --------------------------------------------------------------------
         {
             // The new key is written into bonstaff.bsbstaffkey and kundboni.kbobonummer, and both
@@ -63,7 +63,7 @@ namespace pelveRel.DDWrite.DDWTab
                      
             // Both updates run and commit together in the internal transaction, so the two child
             // tables change in the same step.
-            DDretBool rt = eTranIntern.bTranConnExecCommit(ec, "ANONYMOUS");
+            DDretBool rt = eTranIntern.bTranConnExecCommit(ec + " " + cSqlUpdate, "ANONYMOUS");
             
             return rt;
         }

@@ -161,7 +161,7 @@ namespace pelveRel.DDWrite.DDWTab {
     }
 
     //============================================================================
-    protected override DDretBool fUpdateCascade(DDprimKey oPrimKeyAlt, DDprimKey oPrimKeyNeu) {
+    protected override DDretBool fUpdateCascade(DDprimKey oPrimKeyAlt, DDprimKey oPrimKeyNeu, string cSqlUpdate = "") {
       // The statements are joined into one batch with only a leading space between them. They run
       // and commit together in bTranConnExecCommit, so either all the referencing tables get the
       // new code or none do.
@@ -194,7 +194,7 @@ namespace pelveRel.DDWrite.DDWTab {
       }
       // Unlike fRelationsLoeschen, this call opens, runs and commits its own transaction instead
       // of using bSql on the current one.
-      DDretBool bRet = eTranIntern.bTranConnExecCommit(ccSql, "ANONYMOUS");
+      DDretBool bRet = eTranIntern.bTranConnExecCommit(ccSql + " " + cSqlUpdate, "ANONYMOUS");
       return bRet;
     }
 

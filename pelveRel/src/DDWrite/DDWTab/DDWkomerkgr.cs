@@ -43,7 +43,7 @@ namespace pelveRel.DDWrite.DDWTab
             //fInit ausführen
             fInit();
         }
-        protected override DDretBool fUpdateCascade(DDprimKey oPrimKeyAlt, DDprimKey oPrimKeyNeu)
+        protected override DDretBool fUpdateCascade(DDprimKey oPrimKeyAlt, DDprimKey oPrimKeyNeu, string cSqlUpdate = "")
         {
             // Rückgabe
             DDretBool oRet;
@@ -78,7 +78,7 @@ WHERE  ';' + rtrim(kamerkgr) + ';' like '%;{5};%'";
             string lcSql = string.Format(ecSql, lcParms);
 
             //dnData.SQL
-            oRet = eTranIntern.bTranConnExecCommit(lcSql);
+            oRet = eTranIntern.bTranConnExecCommit(lcSql + " " + cSqlUpdate);
 
             return oRet;
         }

@@ -49,7 +49,7 @@ namespace pelveRel.DDWrite.DDWTab
             // the property's value at that moment.
             tFelder.Add(key: "ebkst", new DDfeldDef("I", 0, 0, 0, 0, "GG0", false, 0, -1, false, false, false, false, (string.IsNullOrWhiteSpace(_nMandantFibuVonMan) ? "" : "fiskst"), false, false, "", "", -1, false));
             tFelder.Add(key: "ebort", new DDfeldDef("C", 10, 0, 0, 0, "", false, 0, -1, false, false, false, false, "anlort", false, false, "", "", -1, false));
-            tFelder.Add(key: "ebbelnr", new DDfeldDef("I", 0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "kobea", false, false, "", "", -1, false));
+            tFelder.Add(key: "ebbelnr", new DDfeldDef("I", 0, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
             tFelder.Add(key: "eblager", new DDfeldDef("C", 10, 0, 0, 0, "", false, 0, -1, false, false, false, false, "", false, false, "", "", -1, false));
             tFelder.Add(key: "ebsatzid", new DDfeldDef("I", 0, 0, 0, 0, "", false, 1, -1, true, false, false, false, "", false, false, "", "", -1, false));
             tFelder.Add(key: "ebmankey", new DDfeldDef("I", 0, 0, 0, 0, "", false, 0, this.enManKeyWert, false, false, false, false, "", false, false, "", "", -1, false));
@@ -169,7 +169,7 @@ SELECT ISNULL(aspben, arben) as arben
                     tdtAelbest.DefaultView.RowFilter = csel;
                     var lVorhanden = tdtAelbest.DefaultView.ToTable().Rows.Count > 0;
 
-                    if (!oRow.IsFieldEmpty("ebinvnr") && (oRow.RowState == DataRowState.Added || (oRow.RowState == DataRowState.Modified && !(oRow["ebinvnr"] == oRow["ebinvnr", System.Data.DataRowVersion.Original]))) && lVorhanden)
+                    if (!oRow.IsFieldEmpty("ebinvnr") && (oRow.RowState == DataRowState.Added || (oRow.RowState == DataRowState.Modified && !object.Equals(oRow["ebinvnr"], oRow["ebinvnr", System.Data.DataRowVersion.Original]))) && lVorhanden)
                     {
                         oePruefListe.fAddFeldFehlerText(this.ecDbTabName, "ebinvnr", dnI18n.Properties.Resources._t0029_eintrag_bereits_vorhanden);
                         lok = false;

@@ -695,12 +695,12 @@ AND kklfdnr = 0";
         Brutto = Math.Round(Brutto * mehrWSt, berechnung.VerkaufDez, MidpointRounding.AwayFromZero);
 
       // Rounding rules apply only to a calculated price under another client with KeineRundung
-      // set.
-      if (Brutto != 0 && !hLastnoVK1 && fremdMandant != 0 && berechnung.KeineRundung)
+      // not set, and only where its currency has a rounding row.
+      if (Brutto != 0 && !hLastnoVK1 && fremdMandant != 0 && !berechnung.KeineRundung)
       {
         var dzwaehr = hVersEKWaeh ? berechnung.Waehrung : hWaehEk;
         var dz = Vk_Par_Runden(berechnung.AApId, berechnung.Gruppe ? "G" : berechnung.ArtikelTyp, dzwaehr);
-        if (dz.Art != RundungsArt.KeineRundung)
+        if (dz != null && dz.Art != RundungsArt.KeineRundung)
           Brutto = berechnung.Brutto ? Runden_Brutto(Brutto, dz.Art, dz.Dezimal, dz.Zahl, dz.Rich, mehrWSt, 2) : Runden_Netto(Brutto, dz.Art, dz.Dezimal, dz.Zahl, dz.Rich, mehrWSt, 2);
       }
 

@@ -89,6 +89,52 @@ namespace Enterprise.Tests.pelveRel
             Assert.Throws<ArgumentException>(() => bfBelInfo.RowBetragToMandWaeh(row, "preis", "waeh", "datum", "kurs", "einheit"));
         }
 
+        [Theory]
+        [InlineData("EUR", 12.99)]
+        [InlineData("USD", 12.96)]
+        public void PriceCalculatedForAnotherClientIsRoundedByTheRuleOfItsCurrency(string waehrung, decimal expected)
+        {
+            Settings.Init();
+            var preise = new DataTable();
+            foreach (var spalte in new[] { "aapid", "aapidkun", "aapidavk", "aapidmit" })
+                preise.Columns.Add(spalte, typeof(int));
+            preise.Columns.Add("aapformel", typeof(string));
+            foreach (var spalte in new[] { "aapPrEkA", "aapPrEkE", "aapPrEkL", "aapPrEkG" })
+                preise.Columns.Add(spalte, typeof(decimal));
+            preise.Rows.Add(1, 0, 0, 0, "", 0m, 0m, 0m, 0m);
+            // Net prices of A articles in EUR go up to the next ,99; USD has no rule.
+            var rundungen = new DataTable();
+            rundungen.Columns.Add("aupid", typeof(int));
+            rundungen.Columns.Add("auwaehrung", typeof(string));
+            foreach (var typ in "aelg")
+            {
+                rundungen.Columns.Add("auart" + typ, typeof(byte));
+                rundungen.Columns.Add("audez" + typ, typeof(int));
+                rundungen.Columns.Add("auzahl" + typ, typeof(decimal));
+                rundungen.Columns.Add("aurich" + typ, typeof(byte));
+            }
+            rundungen.Rows.Add(1, "EUR", (byte)1, 0, 0.99m, (byte)1, (byte)0, 0, 0m, (byte)0, (byte)0, 0, 0m, (byte)0, (byte)0, 0, 0m, (byte)0);
+            var (vkPreise, vkRundungen, steuerSaetze) = (fenvoBex.Global.VerkaufsPreise, fenvoBex.Global.VerkaufsPreisRundungen, fenvoBex.Global.SteuerSaetze);
+            fenvoBex.Global.VerkaufsPreise = new Lazy<DataTable>(() => preise);
+            fenvoBex.Global.VerkaufsPreisRundungen = new Lazy<DataTable>(() => rundungen);
+            fenvoBex.Global.SteuerSaetze = new Lazy<List<decimal>>(() => new List<decimal>());
+            try
+            {
+                var preis = Bf.Vk_Berechnen(new Bf.VerkaufBerechnung
+                {
+                    ArtikelTyp = "A", Einkauf = 10.37m, FixVkPreisProzent = 25, AApId = 1, VerkaufDez = 2,
+                    FremdMandant = new Bf.FremdMandantBerechnung { FremdMandantenNummer = 2, WaehrungsKuerzel = waehrung, VerkaufsPreis = preise.Rows[0] },
+                });
+
+                // 10.37 and 25 percent give 12.96.
+                Assert.Equal(expected, preis);
+            }
+            finally
+            {
+                (fenvoBex.Global.VerkaufsPreise, fenvoBex.Global.VerkaufsPreisRundungen, fenvoBex.Global.SteuerSaetze) = (vkPreise, vkRundungen, steuerSaetze);
+            }
+        }
+
         [Fact]
         public void DevaluationOfAPositionKeepsTheRestOfItsExtraXml()
         {

@@ -329,7 +329,7 @@ VALUES ({(Global.ControlNotizen.Value[notizInsert.Control].Mandant ? ExeStart.DD
     /// <summary>
     /// ADSz_ANGB2.PRG
     /// </summary>
-    internal static decimal Runden_Brutto(decimal brutto, RundungsArt rundArt, int rundungDez, decimal rundenDez, byte rundenRich, int mwstKoef, int waehDez)
+    internal static decimal Runden_Brutto(decimal brutto, RundungsArt rundArt, int rundungDez, decimal rundenDez, byte rundenRich, decimal mwstKoef, int waehDez)
     {
       var vkPreis = brutto;
 
@@ -358,7 +358,7 @@ VALUES ({(Global.ControlNotizen.Value[notizInsert.Control].Mandant ? ExeStart.DD
     /// <summary>
     /// ADSz_ANGB2.PRG
     /// </summary>
-    internal static decimal Runden_Netto(decimal netto, RundungsArt rundArt, int rundenDez, decimal rundenZahl, byte rundenRich, int mwstKoef, int waehDez)
+    internal static decimal Runden_Netto(decimal netto, RundungsArt rundArt, int rundenDez, decimal rundenZahl, byte rundenRich, decimal mwstKoef, int waehDez)
     {
       decimal vkPreis;
 
@@ -489,9 +489,10 @@ AND vkveprpar.aamankey = {(fremdMandantVe != 0 ? SqlFuncString.CharExp(fremdMand
       // stays 1, so no tax is applied.
       berechnung.MwStSatz = Math.Max(berechnung.MwStSatz, 1);
 
-      int mehrWSt = 1;
+      // The rates are held as fractions, so 0.19 gives the factor 1.19.
+      decimal mehrWSt = 1;
       if (Global.SteuerSaetze.Value.Count > berechnung.MwStSatz)
-        mehrWSt = Convert.ToInt32(Global.SteuerSaetze.Value[Convert.ToInt32(berechnung.MwStSatz)]);
+        mehrWSt = 1 + Global.SteuerSaetze.Value[Convert.ToInt32(berechnung.MwStSatz)];
 
       var hIstVer1 = false;
       decimal Brutto;

@@ -90,9 +90,10 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Theory]
-        [InlineData("EUR", 12.99)]
-        [InlineData("USD", 12.96)]
-        public void PriceCalculatedForAnotherClientIsRoundedByTheRuleOfItsCurrency(string waehrung, decimal expected)
+        [InlineData("EUR", 0, 12.99)]
+        [InlineData("USD", 0, 12.96)]
+        [InlineData("EUR", 11.90, 10.00)]
+        public void PriceForAnotherClientIsRoundedByTheRuleOfItsCurrencyOrTakenNetFromItsGrossPrice(string waehrung, decimal verkaufBrutto, decimal expected)
         {
             Settings.Init();
             var preise = new DataTable();
@@ -117,16 +118,16 @@ namespace Enterprise.Tests.pelveRel
             var (vkPreise, vkRundungen, steuerSaetze) = (fenvoBex.Global.VerkaufsPreise, fenvoBex.Global.VerkaufsPreisRundungen, fenvoBex.Global.SteuerSaetze);
             fenvoBex.Global.VerkaufsPreise = new Lazy<DataTable>(() => preise);
             fenvoBex.Global.VerkaufsPreisRundungen = new Lazy<DataTable>(() => rundungen);
-            fenvoBex.Global.SteuerSaetze = new Lazy<List<decimal>>(() => new List<decimal>());
+            fenvoBex.Global.SteuerSaetze = new Lazy<List<decimal>>(() => new List<decimal> { 0.19m, 0.19m });
             try
             {
                 var preis = Bf.Vk_Berechnen(new Bf.VerkaufBerechnung
                 {
-                    ArtikelTyp = "A", Einkauf = 10.37m, FixVkPreisProzent = 25, AApId = 1, VerkaufDez = 2,
+                    ArtikelTyp = "A", Einkauf = 10.37m, FixVkPreisProzent = 25, AApId = 1, VerkaufDez = 2, VerkaufBrutto = verkaufBrutto,
                     FremdMandant = new Bf.FremdMandantBerechnung { FremdMandantenNummer = 2, WaehrungsKuerzel = waehrung, VerkaufsPreis = preise.Rows[0] },
                 });
 
-                // 10.37 and 25 percent give 12.96.
+                // 10.37 and 25 percent give 12.96; a gross price of 11.90 is 10.00 net at 19 percent, and stays unrounded.
                 Assert.Equal(expected, preis);
             }
             finally

@@ -1171,6 +1171,8 @@ CREATE TABLE dbo.bestlk (
     lbstdatum datetime NULL,
     lbkdnummer int NULL DEFAULT 0,
     lbvanummer int NULL DEFAULT 0,
+    lbkdapnr int NULL DEFAULT 0,
+    lbvaapnr int NULL DEFAULT 0,
     lbstorntxt varchar(max) NULL DEFAULT '',
     lbzusatzt varchar(max) NULL DEFAULT '',
     lbwaehrung varchar(4) NULL DEFAULT '',

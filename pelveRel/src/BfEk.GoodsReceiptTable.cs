@@ -134,7 +134,7 @@ namespace pelveRel
  cast('' as varchar(254)) as xRsSerien,
  isnull(bpreserv, ' ') as xBpReserv,
  ' ' as xAusRechkk
- FROM bestlp WITH(NOLOCK)
+ FROM bestlk WITH(NOLOCK)
  {4}
  {5}
  LEFT JOIN aellief WITH(NOLOCK) on alidnr = aridnr and allnummer = {6}
@@ -170,7 +170,7 @@ namespace pelveRel
     , aennr.CharExp()                                                         // {6}
     , ExeStart.DDman.cLief                                                    // {7}
     , DorteRex.DDTabJoin.LeftJoin_Ael_Aelsprach                                 // {8}
-    , DorteRex.DDTabJoin.LeftJoin_Bestkp_Bestkk                                 // {9}
+    , DorteRex.DDTabJoin.LeftJoin_Bestkk_Bestkp                                 // {9}
     , DorteRex.DDTabJoin.LeftJoin_Bestkk_Kunden                                 // {10}
     , DorteRex.DDTabJoin.LeftJoin_Kunden_Adressen                               // {11}
     , ccbel                                                                   // {12}

@@ -351,6 +351,7 @@ AND semankey = {DDman.cAktiverMandant}";
         internal static string LeftJoin_Bestkk_Bestwart { get; } = @"LEFT JOIN bestwart WITH(NOLOCK) ON bsbelid = bjbelid";
         internal static string LeftJoin_Bestkk_Kovart { get; } = @"LEFT JOIN kovart WITH(NOLOCK) ON kovnummer = bsvartnr and kovmankey = " + DDman.nVersandArt;
         internal static string InnerJoin_Bestkk_Bestkp { get; } = @"INNER JOIN bestkp WITH(NOLOCK) ON bsbelid = bpbelid";
+        internal static string LeftJoin_Bestkk_Bestkp { get; } = @"LEFT JOIN bestkp WITH(NOLOCK) ON bsbelid = bpbelid";
         #endregion
         #region Koprojpr
         internal static string LeftJoin_Koprojpr_Lief { get; } = @"LEFT JOIN lief WITH(NOLOCK) ON lfnummer = pjlfnummer AND lfmankey = pjlfmankey";

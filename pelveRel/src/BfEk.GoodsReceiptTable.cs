@@ -275,8 +275,8 @@ namespace pelveRel
                         #region webestlp nicht angelegte Warenzugänge von Positionen ohne belbez
                         // Receipt rows with lpbelid 0 have no order document. They are grouped by
                         // item, store, position and status and added as extra lines with no
-                        // document number. lpwebem must be at least 100 characters long, or
-                        // Substring(0, 100) throws.
+                        // document number. A remark counts when its first 100 characters
+                        // are not blank.
                         table = dtDetail.DataTable.AsEnumerable().Where(table => table.GetInt("lpbelid") == 0).GroupBy(table => new
                         {
                             lpbelid = table.Field<int>("lpbelid"),
@@ -289,7 +289,7 @@ namespace pelveRel
                             lpdatum = grpRow.Max(r => r.GetDateTime("lpdatum")),
                             lpmgist = grpRow.Sum(r => r.GetDec("lpmgist")),
                             xKeyCount = grpRow.Sum(r => r.GetString("lpwekey") == " " ? 0 : 1),
-                            xBemCount = grpRow.Sum(r => string.IsNullOrWhiteSpace(r.GetString("lpwebem").Substring(0, 100)) ? 0 : 1),
+                            xBemCount = grpRow.Sum(r => string.IsNullOrWhiteSpace(VFPToolkit.Strings.Left(r.GetString("lpwebem"), 100)) ? 0 : 1),
                             artyp = grpRow.Min(r => r.GetString("artyp")),
                             aranummer = grpRow.Min(r => r.GetInt("aranummer")),
                             arben = grpRow.Min(r => r.GetString("arben")),
@@ -345,7 +345,7 @@ namespace pelveRel
                                                                         lpdatum = grpRow.Max(r => r.GetDateTime("lpdatum")),
                                                                         lpmgist = grpRow.Sum(r => r.GetDec("lpmgist")),
                                                                         xKeyCount = grpRow.Sum(r => r.GetString("lpwekey") == " " ? 0 : 1),
-                                                                        xBemCount = grpRow.Sum(r => string.IsNullOrWhiteSpace(r.GetString("lpwebem").Substring(0, 100)) ? 0 : 1),
+                                                                        xBemCount = grpRow.Sum(r => string.IsNullOrWhiteSpace(VFPToolkit.Strings.Left(r.GetString("lpwebem"), 100)) ? 0 : 1),
                                                                     })
                                                                     .ToDataTable("");
 
@@ -471,7 +471,7 @@ namespace pelveRel
                                          lpdatum = grpRow.Max(r => r.GetDateTime("lpdatum")),
                                          lpmgist = grpRow.Sum(r => r.GetDec("lpmgist")),
                                          xKeyCount = grpRow.Sum(r => r.GetString("lpwekey") == " " ? 0 : 1),
-                                         xBemCount = grpRow.Sum(r => string.IsNullOrWhiteSpace(r.GetString("lpwebem").Substring(0, 100)) ? 0 : 1),
+                                         xBemCount = grpRow.Sum(r => string.IsNullOrWhiteSpace(VFPToolkit.Strings.Left(r.GetString("lpwebem"), 100)) ? 0 : 1),
                                      })
                                      .ToDataTable("");
 

@@ -352,8 +352,8 @@ namespace pelveRel
                                 if (table != null && table.Rows.Count > 0)
                                 {
                                     oRow["xStatus"] = table.Rows[0].GetString("lpstatus");
-                                    oRow["xWeDatum"] = table.Rows[0].GetDateTime("xWeDatum");
-                                    oRow["xMgIst"] = table.Rows[0].GetDec("xMgIst");
+                                    oRow["xWeDatum"] = table.Rows[0].GetDateTime("lpdatum");
+                                    oRow["xMgIst"] = table.Rows[0].GetDec("lpmgist");
                                     oRow["xKeyCount"] = table.Rows[0].GetInt("xKeyCount");
                                     oRow["xBemCount"] = table.Rows[0].GetInt("xBemCount");
                                     dtDetail.DataTable.Update(x => x["nAssigned"] = 1
@@ -478,8 +478,8 @@ namespace pelveRel
                                 if (table != null && table.Rows.Count > 0)
                                 {
                                     oRow["xStatus"] = table.Rows[0].GetString("lpstatus");
-                                    oRow["xWeDatum"] = table.Rows[0].GetDateTime("xWeDatum");
-                                    oRow["xMgIst"] = table.Rows[0].GetDec("xMgIst");
+                                    oRow["xWeDatum"] = table.Rows[0].GetDateTime("lpdatum");
+                                    oRow["xMgIst"] = table.Rows[0].GetDec("lpmgist");
                                     oRow["xKeyCount"] = table.Rows[0].GetInt("xKeyCount");
                                     oRow["xBemCount"] = table.Rows[0].GetInt("xBemCount");
                                 }

@@ -798,7 +798,9 @@ namespace pelveRel
                 {
                     #region Sonderwährungen
                     // The first currency row is the header currency at rate 1 and unit 1. Other
-                    // line currencies start at 0.
+                    // line currencies start at 0. A currency the table held a rate for before
+                    // (the header's and the home currency) gets that rate back below.
+                    var kurse = dtWeWae.Copy();
                     dtWeWae.Clear();
                     dtWeWae.Insert("wwWae, wwKurs, wwEinh"
                                  , new Object[] { rowBelKop.GetString("lbwaehrung"), 1, 1 }
@@ -809,14 +811,13 @@ namespace pelveRel
                                         .Select(grpRow => grpRow.Key).ToList();
                     foreach (string s in distinctWae) dtWeWae.Insert("wwWae, wwKurs, wwEinh", new Object[] { s, 0, 0 });
 
-                    // wkWae, wkKurs and wkEinh are read from dtWeWae's own rows. Those columns
-                    // must exist in dtWeWae for this lookup to work.
-                    foreach (DataRow oRow in dtWeWae.AsEnumerable())
+                    // A currency that had a rate before gets it back.
+                    foreach (DataRow oRow in kurse.AsEnumerable())
                     {
-                        foreach (DataRow oRow1 in dtWeWae.AsEnumerable().Where(x => x.GetString("wwWae") == oRow.GetString("wkWae")))
+                        foreach (DataRow oRow1 in dtWeWae.AsEnumerable().Where(x => x.GetString("wwWae") == oRow.GetString("wwWae")))
                         {
-                            oRow1["wwKurs"] = oRow.GetDec("wkKurs");
-                            oRow1["wwEinh"] = oRow.GetDec("wkEinh");
+                            oRow1["wwKurs"] = oRow.GetDec("wwKurs");
+                            oRow1["wwEinh"] = oRow.GetDec("wwEinh");
                         }
                     }
                     #endregion

@@ -286,19 +286,23 @@ namespace pelveRel
                             lpstatus = table.GetString("lpstatus"),
                         }).Select(grpRow => new
                         {
+                            grpRow.Key.lpidnr,
+                            grpRow.Key.lplager,
+                            grpRow.Key.lpposnr,
+                            grpRow.Key.lpstatus,
                             lpdatum = grpRow.Max(r => r.GetDateTime("lpdatum")),
                             lpmgist = grpRow.Sum(r => r.GetDec("lpmgist")),
                             xKeyCount = grpRow.Sum(r => r.GetString("lpwekey") == " " ? 0 : 1),
                             xBemCount = grpRow.Sum(r => string.IsNullOrWhiteSpace(VFPToolkit.Strings.Left(r.GetString("lpwebem"), 100)) ? 0 : 1),
                             artyp = grpRow.Min(r => r.GetString("artyp")),
-                            aranummer = grpRow.Min(r => r.GetInt("aranummer")),
+                            aranummer = grpRow.Min(r => r.GetString("aranummer")),
                             arben = grpRow.Min(r => r.GetString("arben")),
                             ardez = grpRow.Min(r => r.GetInt("ardez")),
                             arekdez = grpRow.Min(r => r.GetInt("arekdez")),
-                            arherstnr = grpRow.Min(r => r.GetInt("arherstnr")),
+                            arherstnr = grpRow.Min(r => r.GetString("arherstnr")),
                             arenaender = grpRow.Min(r => r.GetInt("arenaender")),
                             arweet = grpRow.Min(r => r.GetInt("arweet")),
-                            albestnr = grpRow.Min(r => r.GetInt("albestnr")),
+                            albestnr = grpRow.Min(r => r.GetString("albestnr")),
                         })
                         .ToDataTable("");
 
@@ -307,13 +311,10 @@ namespace pelveRel
                         {
                             foreach (DataRow dRow in dt1.DataTable.AsEnumerable())
                             {
-                                // The anonymous type names lpdatum and lpmgist, but xWeDatum and
-                                // xMgIst are read here. The copied values therefore depend on what
-                                // GetDateTime and GetDec return for a missing column.
                                 dStockTmp.DataTable.Insert("lpidnr, lplager, lpposnr, xStatus, xMgIst, xKeyCount, xBemCount, xWeDatum,artyp, aranummer, arben, ardez, arekdez, arherstnr, arenaender, arweet, albestnr"
                                                             , new Object[] {
-                                    dRow.GetInt("lpidnr"), dRow.GetString("lplager"), dRow.GetInt("lpposnr"), dRow.GetString("lpstatus"), dRow.GetDec("xMgIst"), dRow.GetInt("xKeyCount"), dRow.GetInt("xBemCount"), dRow.GetDateTime("xWeDatum")
-                                    , dRow.GetString("artyp"), dRow.GetInt("aranummer"), dRow.GetString("arben"), dRow.GetInt("ardez"), dRow.GetInt("arekdez"), dRow.GetInt("arherstnr"), dRow.GetInt("arenaender"), dRow.GetInt("arweet"), dRow.GetInt("albestnr")
+                                    dRow.GetInt("lpidnr"), dRow.GetString("lplager"), dRow.GetInt("lpposnr"), dRow.GetString("lpstatus"), dRow.GetDec("lpmgist"), dRow.GetInt("xKeyCount"), dRow.GetInt("xBemCount"), dRow.GetDateTime("lpdatum")
+                                    , dRow.GetString("artyp"), dRow.GetString("aranummer"), dRow.GetString("arben"), dRow.GetInt("ardez"), dRow.GetInt("arekdez"), dRow.GetString("arherstnr"), dRow.GetInt("arenaender"), dRow.GetInt("arweet"), dRow.GetString("albestnr")
                                 }
                                 );
                             }

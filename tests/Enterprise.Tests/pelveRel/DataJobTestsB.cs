@@ -344,6 +344,54 @@ namespace Enterprise.Tests.pelveRel
 
         #endregion
 
+        #region goods receipts
+
+        /// <summary>A receipt of 1 of the article from the supplier for the order (0: without an order) in status E, its id.</summary>
+        private static int Wareneingang(int lieferant, int artikel, int belid, string lager) =>
+            Convert.ToInt32(Wert("INSERT INTO webestlp (lpliefnr, lpbelid, lpbelnr, lpposnr, lpidnr, lplager, lpmgist, lpstatus, lpmankey, lpdatum) VALUES (@p0, @p1, @p1, 1, @p2, @p3, 1, 'E', @p4, @p5); SELECT CAST(SCOPE_IDENTITY() AS int)",
+                lieferant, belid, artikel, lager, DDman.nAktiverMandant, DateTime.Today));
+
+        private static int Artikel(string aranummer) =>
+            Convert.ToInt32(Wert("INSERT INTO ael (aranummer, arben) VALUES (@p0, 'Schraube'); SELECT CAST(SCOPE_IDENTITY() AS int)", aranummer));
+
+        /// <summary>The goods receipt lines of a supplier invoice (F) of the supplier, as opening the document builds them.</summary>
+        private static DataTable Wareneingaenge(int lieferant)
+        {
+            var kopf = new DataTable();
+            foreach (var (name, type) in new[] { ("lbstatkz", typeof(string)), ("lbwaehrung", typeof(string)), ("lbukurs", typeof(decimal)), ("lbueinh", typeof(decimal)) })
+                kopf.Columns.Add(name, type);
+            kopf.Rows.Add("", "EUR", 1m, 1m);
+            var abw = BfEk.DataTableAbwCreate();
+            abw.Rows[0]["yyBelTyp"] = "F";
+            abw.Rows[0]["yyWEBelegTyp"] = "B";
+            var stamm = new DataTable();
+            stamm.Columns.Add("lfnummer", typeof(int));
+            stamm.Rows.Add(lieferant);
+            var waehrungen = BfEk.Ek_DataTableWeWaeInit(kopf).TableWeWae;
+            DDretDataTable positionen = null;
+
+            BfEk.Ek_DataTableWeInit(false, ref waehrungen, stamm.Rows[0], new DataTable(), abw, kopf, false, ref positionen);
+
+            Assert.NotNull(positionen);
+            return positionen.DataTable;
+        }
+
+        [Fact]
+        public void ReceiptWithoutAnOrderIsListedWithItsArticleAndQuantity()
+        {
+            Init();
+            int lieferant = Neu();
+            var aranummer = NeuerKey("A", 20);
+            Wareneingang(lieferant, Artikel(aranummer), 0, "HL");
+
+            var zeile = Assert.Single(Wareneingaenge(lieferant).AsEnumerable());
+
+            Assert.Equal(aranummer, zeile.GetString("aranummer").Trim());
+            Assert.Equal(1m, zeile.GetDec("xMgIst"));
+        }
+
+        #endregion
+
         #region evaluation
 
         /// <summary>

@@ -433,11 +433,9 @@ namespace pelveRel
                                     oRow["xStatIds"] = cInlist;
                                     if (oRow.GetInt("lpbelid") != 0)
                                     {
-                                        // int.Parse succeeds only when the list holds a single id;
-                                        // with two or more ids the comma makes it throw. The
-                                        // position becomes that id's last five digits, for example
-                                        // 1234567 % 100000 = 34567.
-                                        oRow["lpposnr"] = int.Parse(cInlist.Trim(), NumberStyles.Any) % 100000;
+                                        // The position becomes the first id's last five digits, for
+                                        // example 1234567 % 100000 = 34567.
+                                        oRow["lpposnr"] = int.Parse(cInlist.Split(',')[0].Trim(), NumberStyles.Any) % 100000;
                                     }
                                     // Receipts consumed here are moved to lpbelid and lpidnr -1,
                                     // so no later match can pick them up a second time. Each id is
@@ -497,9 +495,8 @@ namespace pelveRel
                                 oRow["xStatIds"] = cInlist;
                                 if (oRow.GetInt("lpbelid") != 0)
                                 {
-                                    // Unlike the first pass, this parses without Trim(). The same
-                                    // single-id precondition applies.
-                                    oRow["lpposnr"] = int.Parse(cInlist, NumberStyles.Any) % 100000;
+                                    // As in the first pass, the first id gives the position.
+                                    oRow["lpposnr"] = int.Parse(cInlist.Split(',')[0], NumberStyles.Any) % 100000;
                                 }
                                 dtDetail.DataTable.Update(x =>
                                 {

@@ -376,6 +376,25 @@ namespace Enterprise.Tests.pelveRel
             return positionen.DataTable;
         }
 
+        [Theory]
+        [InlineData("DEF")]
+        [InlineData("HL")]
+        public void OrderLineListsItsReceiptsAndTakesThePositionOfTheFirst(string lager)
+        {
+            // DEF is the defect store of the workstation.
+            Init(("_ws", "228", "DEF"));
+            int lieferant = Neu(), belid = Neu(), artikel = Artikel(NeuerKey("A", 20));
+            Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbmankey, lbliefnr, lbwaehrung) VALUES (@p0, 'B', @p0, @p1, @p2, 'EUR')", belid, DDman.nAktiverMandant, lieferant);
+            Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lplager, lpmankey, lpliefnr, lpstueck, lpwaehrung) VALUES (@p0, 'B', @p0, 1, @p1, @p2, @p3, @p4, 5, 'EUR')",
+                belid, artikel, lager, DDman.nAktiverMandant, lieferant);
+            var ids = new[] { Wareneingang(lieferant, artikel, belid, lager), Wareneingang(lieferant, artikel, belid, lager) };
+
+            var zeile = Assert.Single(Wareneingaenge(lieferant).AsEnumerable(), r => r.GetInt("lpbelid") == belid);
+
+            Assert.Equal(string.Join(",", ids), zeile.GetString("xStatIds"));
+            Assert.Equal(ids[0] % 100000, zeile.GetInt("lpposnr"));
+        }
+
         [Fact]
         public void ReceiptWithoutAnOrderIsListedWithItsArticleAndQuantity()
         {

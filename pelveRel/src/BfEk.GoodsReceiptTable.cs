@@ -321,9 +321,8 @@ namespace pelveRel
                         }
                         #endregion
 
-                        // These four totals are declared once, outside the row loop, and are never
-                        // reset. In interface mode 5, each line therefore receives the running sum
-                        // of all earlier lines plus its own.
+                        // These four totals are declared once, outside the row loop, and start
+                        // again at 0 for each line in interface mode 5.
                         decimal decWMSF = 0;
                         decimal decWMSR = 0;
                         decimal decWMSU = 0;
@@ -372,6 +371,7 @@ namespace pelveRel
                                 // In mode 5, 'E' receipts with a container id are summed per id
                                 // into the four x-WMS buckets. Any id other than R, U or G counts
                                 // toward xWMSF.
+                                decWMSF = decWMSR = decWMSU = decWMSG = 0;
                                 table = dtDetail.DataTable.AsEnumerable().Where(table => table.GetInt("lpbelid") == oRow.GetInt("lpbelid") && table.GetInt("lpposnr") == oRow.GetInt("lpposnr") && table.GetString("lplager") == oRow.GetString("lplager") && table.GetInt("lpidnr") == oRow.GetInt("lpidnr") && table.GetString("lpstatus") == "E" && !string.IsNullOrWhiteSpace(table.GetString("lpcontid"))).GroupBy(table => new { lpcontid = table.GetString("lpcontid") })
                                        .Select(grpRow => new
                                        {

@@ -346,10 +346,10 @@ namespace Enterprise.Tests.pelveRel
 
         #region goods receipts
 
-        /// <summary>A receipt of 1 of the article from the supplier for the order (0: without an order) in status E, its id.</summary>
-        private static int Wareneingang(int lieferant, int artikel, int belid, string lager) =>
-            Convert.ToInt32(Wert("INSERT INTO webestlp (lpliefnr, lpbelid, lpbelnr, lpposnr, lpidnr, lplager, lpmgist, lpstatus, lpmankey, lpdatum) VALUES (@p0, @p1, @p1, 1, @p2, @p3, 1, 'E', @p4, @p5); SELECT CAST(SCOPE_IDENTITY() AS int)",
-                lieferant, belid, artikel, lager, DDman.nAktiverMandant, DateTime.Today));
+        /// <summary>A receipt of 1 of the article from the supplier for the order (0: without an order) and its position in status E, its id.</summary>
+        private static int Wareneingang(int lieferant, int artikel, int belid, string lager, int posnr = 1, string contid = "") =>
+            Convert.ToInt32(Wert("INSERT INTO webestlp (lpliefnr, lpbelid, lpbelnr, lpposnr, lpidnr, lplager, lpmgist, lpstatus, lpmankey, lpdatum, lpcontid) VALUES (@p0, @p1, @p1, @p6, @p2, @p3, 1, 'E', @p4, @p5, @p7); SELECT CAST(SCOPE_IDENTITY() AS int)",
+                lieferant, belid, artikel, lager, DDman.nAktiverMandant, DateTime.Today, posnr, contid));
 
         private static int Artikel(string aranummer) =>
             Convert.ToInt32(Wert("INSERT INTO ael (aranummer, arben) VALUES (@p0, 'Schraube'); SELECT CAST(SCOPE_IDENTITY() AS int)", aranummer));
@@ -393,6 +393,25 @@ namespace Enterprise.Tests.pelveRel
 
             Assert.Equal(string.Join(",", ids), zeile.GetString("xStatIds"));
             Assert.Equal(ids[0] % 100000, zeile.GetInt("lpposnr"));
+        }
+
+        [Fact]
+        public void BacklogOfTheWarehouseSystemIsCountedPerOrderLine()
+        {
+            // Interface 5: receipts in container R are the line's backlog.
+            Init(("_ve", "1334", "5"));
+            int lieferant = Neu(), belid = Neu(), artikel = Artikel(NeuerKey("A", 20));
+            Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbmankey, lbliefnr, lbwaehrung) VALUES (@p0, 'B', @p0, @p1, @p2, 'EUR')", belid, DDman.nAktiverMandant, lieferant);
+            foreach (var posnr in new[] { 1, 2 })
+            {
+                Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lplager, lpmankey, lpliefnr, lpstueck, lpwaehrung) VALUES (@p0, 'B', @p0, @p1, @p2, 'HL', @p3, @p4, 5, 'EUR')",
+                    belid, posnr, artikel, DDman.nAktiverMandant, lieferant);
+                Wareneingang(lieferant, artikel, belid, "HL", posnr, "R");
+            }
+
+            var zeilen = Wareneingaenge(lieferant).AsEnumerable().Where(r => r.GetInt("lpbelid") == belid);
+
+            Assert.Equal(new[] { 1m, 1m }, zeilen.Select(r => r.GetDec("xWMSR")));
         }
 
         [Fact]

@@ -472,15 +472,15 @@ WHERE blbelid = " + cBelId;
                     // The placeholders in the text template are replaced by document and position
                     // data. The item, date and date-type placeholders are filled only in
                     // non-consolidated mode, because one consolidated text covers several
-                    // positions.
+                    // positions. The first QQQQQQQ takes the new date type, the second the old.
                     cText = cText.Replace("BBBBBBB", Extensions.FormatNumberToString(nVkBelNr, 10, 0).TrimStart());
                     if (!lKonsolidiert) {
                         cText = cText.Replace("NNNNNNN", _rowPos.GetInt("aranummer").ToString());
                         cText = cText.Replace("AAAAAAA", _rowPos.GetString("arben"));
                         cText = cText.Replace("TT.TT.TTTT", _rowPos.GetDateTime("lptermin").ToString());
                         cText = cText.Replace("AA.AA.AAAA", _rowPos.GetDateTime("lpterminX").ToString());
-                        cText = cText.Replace("QQQQQQQ", _rowPos.GetString("lptermart"));
-                        cText = cText.Replace("QQQQQQQ", _rowPos.GetString("lptermartX"));
+                        cText = VFPToolkit.Strings.StrTran(cText, "QQQQQQQ", _rowPos.GetString("lptermart"), 1, 1);
+                        cText = VFPToolkit.Strings.StrTran(cText, "QQQQQQQ", _rowPos.GetString("lptermartX"), 1, 1);
                     }
                     nKundenNr = row.GetInt("bpkundennr");
                     cKdName = row.GetString("adname2").Truncate(40);

@@ -430,6 +430,37 @@ namespace Enterprise.Tests.pelveRel
 
         #endregion
 
+        #region delivery date notice
+
+        [Fact]
+        public void DateTypeChangeNoticeNamesTheNewAndTheOldDateType()
+        {
+            // Sales processors are informed (setting 878), with the notice text EMT.
+            Init(("_ve", "878", "1"));
+            int artikel = Artikel(NeuerKey("A", 20)), bearbeiter = Neu(), kunde = Kunde("Terminkunde");
+            Sql("IF NOT EXISTS (SELECT * FROM vetexte WHERE vekey = 'EMT' AND vemankey = @p0 AND vesprach = '') INSERT INTO vetexte (vekey, vemankey, vesprach) VALUES ('EMT', @p0, '')", DDman.nBelegtexte);
+            Sql("UPDATE vetexte SET vetextbez = 'Termin', vetext = 'Terminart QQQQQQQ, bisher QQQQQQQ' WHERE vekey = 'EMT' AND vemankey = @p0 AND vesprach = ''", DDman.nBelegtexte);
+            Sql("INSERT INTO kobea (kobnummer, kobmankey, kobemail) VALUES (@p0, @p1, 'verkauf@example.org')", bearbeiter, DDman.nBearbeiter);
+            // A customer order of the processor that reserves the article.
+            var belid = Convert.ToInt32(Wert("INSERT INTO bestkk (bsbeltyp, bsbelnr, bsmankey, bsbeakz, bskundennr, bskdmankey) VALUES ('B', @p0, @p1, @p2, @p3, @p4); SELECT CAST(SCOPE_IDENTITY() AS int)",
+                Neu(), DDman.nAktiverMandant, bearbeiter, kunde, DDman.nKunden));
+            Sql("INSERT INTO bestkp (bpbelid, bpbeltyp, bpbelnr, bpposnr, bpidnr, bpreserv, bpmankey, bpkundennr) VALUES (@p0, 'B', @p0, 1, @p1, 'V', @p2, @p3)", belid, artikel, DDman.nAktiverMandant, kunde);
+            // The purchase position whose date type changes from F to K.
+            var position = new DataTable();
+            foreach (var (name, type) in new[] { ("lpidnr", typeof(int)), ("lpkdbelnr", typeof(int)), ("lpkdbeltyp", typeof(string)), ("lptermin", typeof(DateTime)), ("lpterminX", typeof(DateTime)),
+                ("lptermart", typeof(string)), ("lptermartX", typeof(string)), ("aranummer", typeof(string)), ("arben", typeof(string)) })
+                position.Columns.Add(name, type);
+            position.Rows.Add(artikel, 0, "", DateTime.Today, DateTime.Today, "K", "F", "4711", "Schraube");
+            var info = DDFactoryBf.CreateEk_VkTerminInfoClass();
+
+            Assert.True(info.InitTerminInfo(position.Rows[0]));
+            var (_, text, email) = Assert.Single(info.EmailErstellen(true));
+
+            Assert.Equal(("Terminart K, bisher F", "verkauf@example.org"), (text, email));
+        }
+
+        #endregion
+
         #region evaluation
 
         /// <summary>

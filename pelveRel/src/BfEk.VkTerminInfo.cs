@@ -475,7 +475,7 @@ WHERE blbelid = " + cBelId;
                     // positions. The first QQQQQQQ takes the new date type, the second the old.
                     cText = cText.Replace("BBBBBBB", Extensions.FormatNumberToString(nVkBelNr, 10, 0).TrimStart());
                     if (!lKonsolidiert) {
-                        cText = cText.Replace("NNNNNNN", _rowPos.GetInt("aranummer").ToString());
+                        cText = cText.Replace("NNNNNNN", _rowPos.GetString("aranummer"));
                         cText = cText.Replace("AAAAAAA", _rowPos.GetString("arben"));
                         cText = cText.Replace("TT.TT.TTTT", _rowPos.GetDateTime("lptermin").ToString());
                         cText = cText.Replace("AA.AA.AAAA", _rowPos.GetDateTime("lpterminX").ToString());

@@ -439,7 +439,7 @@ namespace Enterprise.Tests.pelveRel
             Init(("_ve", "878", "1"));
             int artikel = Artikel(NeuerKey("A", 20)), bearbeiter = Neu(), kunde = Kunde("Terminkunde");
             Sql("IF NOT EXISTS (SELECT * FROM vetexte WHERE vekey = 'EMT' AND vemankey = @p0 AND vesprach = '') INSERT INTO vetexte (vekey, vemankey, vesprach) VALUES ('EMT', @p0, '')", DDman.nBelegtexte);
-            Sql("UPDATE vetexte SET vetextbez = 'Termin', vetext = 'Terminart QQQQQQQ, bisher QQQQQQQ' WHERE vekey = 'EMT' AND vemankey = @p0 AND vesprach = ''", DDman.nBelegtexte);
+            Sql("UPDATE vetexte SET vetextbez = 'Termin', vetext = 'NNNNNNN: Terminart QQQQQQQ, bisher QQQQQQQ' WHERE vekey = 'EMT' AND vemankey = @p0 AND vesprach = ''", DDman.nBelegtexte);
             Sql("INSERT INTO kobea (kobnummer, kobmankey, kobemail) VALUES (@p0, @p1, 'verkauf@example.org')", bearbeiter, DDman.nBearbeiter);
             // A customer order of the processor that reserves the article.
             var belid = Convert.ToInt32(Wert("INSERT INTO bestkk (bsbeltyp, bsbelnr, bsmankey, bsbeakz, bskundennr, bskdmankey) VALUES ('B', @p0, @p1, @p2, @p3, @p4); SELECT CAST(SCOPE_IDENTITY() AS int)",
@@ -450,13 +450,13 @@ namespace Enterprise.Tests.pelveRel
             foreach (var (name, type) in new[] { ("lpidnr", typeof(int)), ("lpkdbelnr", typeof(int)), ("lpkdbeltyp", typeof(string)), ("lptermin", typeof(DateTime)), ("lpterminX", typeof(DateTime)),
                 ("lptermart", typeof(string)), ("lptermartX", typeof(string)), ("aranummer", typeof(string)), ("arben", typeof(string)) })
                 position.Columns.Add(name, type);
-            position.Rows.Add(artikel, 0, "", DateTime.Today, DateTime.Today, "K", "F", "4711", "Schraube");
+            position.Rows.Add(artikel, 0, "", DateTime.Today, DateTime.Today, "K", "F", "A4711", "Schraube");
             var info = DDFactoryBf.CreateEk_VkTerminInfoClass();
 
             Assert.True(info.InitTerminInfo(position.Rows[0]));
             var (_, text, email) = Assert.Single(info.EmailErstellen(true));
 
-            Assert.Equal(("Terminart K, bisher F", "verkauf@example.org"), (text, email));
+            Assert.Equal(("A4711: Terminart K, bisher F", "verkauf@example.org"), (text, email));
         }
 
         #endregion

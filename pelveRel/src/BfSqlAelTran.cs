@@ -640,10 +640,8 @@ WHERE aridnr = " + sqlIdNr;
                             {
                                 if (tmpAelTranRow.Field<decimal>("mlresbest") > 0)
                                 {
-                                    // ResBest here receives the whole current reserved stock, not
-                                    // just the part that is consumed.
-                                    ResBest = tmpAelTranRow.Field<decimal>("mlresbest");
-                                    Bestand = ResOderBest + ResBest;
+                                    ResBest = -Math.Min(tmpAelTranRow.Field<decimal>("mlresbest"), -ResOderBest);
+                                    Bestand = ResOderBest - ResBest;
                                 }
                                 else
                                 {

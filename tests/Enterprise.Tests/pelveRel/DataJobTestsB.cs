@@ -342,6 +342,25 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal("A:1 B:5", string.Join(" ", bestand.AsEnumerable().Select(r => $"{r.Field<string>("aolago1").Trim()}:{r.Field<decimal>("menge"):0}")));
         }
 
+        [Fact]
+        public void BookingOffReservedOrFreeStockTakesTheReservedStockFirst()
+        {
+            Init();
+            var artikel = Artikel(NeuerKey("A", 20));
+            Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager, mlbestand, mlresbest) VALUES (@p0, @p1, 'HL', 10, 3)", artikel, DDman.nAktiverMandant);
+
+            using (var buchung = new BfSqlAelTran())
+            {
+                // 5 off: the 3 reserved, then 2 of the free stock.
+                buchung.ResOderBest = -5;
+                var result = buchung.BestandBuchen(artikel, "HL", "MBB");
+                Assert.True(result.elOk, result.ecMessage);
+            }
+
+            var lager = Sql("SELECT mlbestand, mlresbest FROM aellager WHERE mlidnr = @p0 AND mllager = 'HL'", artikel).Rows[0];
+            Assert.Equal("8:0", $"{lager["mlbestand"]:0}:{lager["mlresbest"]:0}");
+        }
+
         #endregion
 
         #region goods receipts

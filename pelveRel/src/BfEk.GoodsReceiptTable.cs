@@ -612,8 +612,8 @@ namespace pelveRel
 
                             foreach (DataRow oRow in dStockTmp.DataTable.AsEnumerable())
                             {
-                                // The key is type + order number (9) + position (5). It must match
-                                // how lpbelkey is built for dtBelPosWe.
+                                // The key is type + order number (9) + position (5), built the same
+                                // way from the rows of dtBelPosWe.
                                 if (oRow.GetInt("lpbelnr") != 0) //Belegposition mit BelegID
                                 {
                                     #region Durchlaufen dtBelPosWe (wenn es einen Beleg gibt)
@@ -622,9 +622,9 @@ namespace pelveRel
                                                 + oRow.GetInt("lpposnr").FormatNumberToString(5, 0);
 
                                     if (rowBelPosWe != null)
-                                        dr = rowBelPosWe.GetString("lpbelkey") == seekValue ? rowBelPosWe : null;
+                                        dr = rowBelPosWe.GetString("lpbeltyp") + rowBelPosWe.GetInt("lpbelnr").FormatNumberToString(9, 0) + rowBelPosWe.GetInt("lpposnr").FormatNumberToString(5, 0) == seekValue ? rowBelPosWe : null;
                                     else
-                                        dr = dtBelPosWe.DataTable.AsEnumerable().Where(x => seekValue == x.GetString("lpbelkey")).FirstOrDefault();
+                                        dr = dtBelPosWe.DataTable.AsEnumerable().Where(x => seekValue == x.GetString("lpbeltyp") + x.GetInt("lpbelnr").FormatNumberToString(9, 0) + x.GetInt("lpposnr").FormatNumberToString(5, 0)).FirstOrDefault();
 
                                     if (dr != null)
                                     {
@@ -858,9 +858,9 @@ namespace pelveRel
                         {
                             seekValue = oRow.GetString("lpbeltyp") + oRow.GetInt("lpbelnr").FormatNumberToString(9, 0) + oRow.GetInt("lpposnr").FormatNumberToString(5, 0);
                             if (rowBelPosWe != null)
-                                dr = rowBelPosWe.GetString("lpbelkey") == seekValue ? rowBelPosWe : null;
+                                dr = rowBelPosWe.GetString("lpbeltyp") + rowBelPosWe.GetInt("lpbelnr").FormatNumberToString(9, 0) + rowBelPosWe.GetInt("lpposnr").FormatNumberToString(5, 0) == seekValue ? rowBelPosWe : null;
                             else
-                                dr = dtBelPosWe.DataTable.AsEnumerable().Where(x => seekValue == x.GetString("lpbelkey")).FirstOrDefault();
+                                dr = dtBelPosWe.DataTable.AsEnumerable().Where(x => seekValue == x.GetString("lpbeltyp") + x.GetInt("lpbelnr").FormatNumberToString(9, 0) + x.GetInt("lpposnr").FormatNumberToString(5, 0)).FirstOrDefault();
 
                             if (dr != null)
                             {

@@ -373,8 +373,22 @@ namespace Enterprise.Tests.pelveRel
         private static int Artikel(string aranummer) =>
             Convert.ToInt32(Wert("INSERT INTO ael (aranummer, arben) VALUES (@p0, 'Schraube'); SELECT CAST(SCOPE_IDENTITY() AS int)", aranummer));
 
-        /// <summary>The goods receipt lines of a supplier invoice (F) of the supplier, as opening the document builds them.</summary>
-        private static DataTable Wareneingaenge(int lieferant)
+        /// <summary>An order of 5 of the article from the supplier into the store, with the given positions, its id.</summary>
+        private static int Bestellung(int lieferant, int artikel, string lager, params int[] positionen)
+        {
+            var belid = Neu();
+            Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbmankey, lbliefnr, lbwaehrung) VALUES (@p0, 'B', @p0, @p1, @p2, 'EUR')", belid, DDman.nAktiverMandant, lieferant);
+            foreach (var posnr in positionen)
+                Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lplager, lpmankey, lpliefnr, lpstueck, lpwaehrung) VALUES (@p0, 'B', @p0, @p1, @p2, @p3, @p4, @p5, 5, 'EUR')",
+                    belid, posnr, artikel, lager, DDman.nAktiverMandant, lieferant);
+            return belid;
+        }
+
+        /// <summary>
+        /// The goods receipt lines of a supplier invoice (F) of the supplier, as opening the document builds them; with
+        /// the lines of the document it is copied from (mode T) when given.
+        /// </summary>
+        private static DataTable Wareneingaenge(int lieferant, DataTable kopie = null)
         {
             var kopf = new DataTable();
             foreach (var (name, type) in new[] { ("lbstatkz", typeof(string)), ("lbwaehrung", typeof(string)), ("lbukurs", typeof(decimal)), ("lbueinh", typeof(decimal)) })
@@ -383,13 +397,14 @@ namespace Enterprise.Tests.pelveRel
             var abw = BfEk.DataTableAbwCreate();
             abw.Rows[0]["yyBelTyp"] = "F";
             abw.Rows[0]["yyWEBelegTyp"] = "B";
+            abw.Rows[0]["yyBearbArt"] = kopie == null ? "A" : "T";
             var stamm = new DataTable();
             stamm.Columns.Add("lfnummer", typeof(int));
             stamm.Rows.Add(lieferant);
             var waehrungen = BfEk.Ek_DataTableWeWaeInit(kopf).TableWeWae;
             DDretDataTable positionen = null;
 
-            BfEk.Ek_DataTableWeInit(false, ref waehrungen, stamm.Rows[0], new DataTable(), abw, kopf, false, ref positionen);
+            BfEk.Ek_DataTableWeInit(false, ref waehrungen, stamm.Rows[0], kopie ?? new DataTable(), abw, kopf, false, ref positionen);
 
             Assert.NotNull(positionen);
             return positionen.DataTable;
@@ -402,10 +417,7 @@ namespace Enterprise.Tests.pelveRel
         {
             // DEF is the defect store of the workstation.
             Init(("_ws", "228", "DEF"));
-            int lieferant = Neu(), belid = Neu(), artikel = Artikel(NeuerKey("A", 20));
-            Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbmankey, lbliefnr, lbwaehrung) VALUES (@p0, 'B', @p0, @p1, @p2, 'EUR')", belid, DDman.nAktiverMandant, lieferant);
-            Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lplager, lpmankey, lpliefnr, lpstueck, lpwaehrung) VALUES (@p0, 'B', @p0, 1, @p1, @p2, @p3, @p4, 5, 'EUR')",
-                belid, artikel, lager, DDman.nAktiverMandant, lieferant);
+            int lieferant = Neu(), artikel = Artikel(NeuerKey("A", 20)), belid = Bestellung(lieferant, artikel, lager, 1);
             var ids = new[] { Wareneingang(lieferant, artikel, belid, lager), Wareneingang(lieferant, artikel, belid, lager) };
 
             var zeile = Assert.Single(Wareneingaenge(lieferant).AsEnumerable(), r => r.GetInt("lpbelid") == belid);
@@ -419,18 +431,30 @@ namespace Enterprise.Tests.pelveRel
         {
             // Interface 5: receipts in container R are the line's backlog.
             Init(("_ve", "1334", "5"));
-            int lieferant = Neu(), belid = Neu(), artikel = Artikel(NeuerKey("A", 20));
-            Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbmankey, lbliefnr, lbwaehrung) VALUES (@p0, 'B', @p0, @p1, @p2, 'EUR')", belid, DDman.nAktiverMandant, lieferant);
+            int lieferant = Neu(), artikel = Artikel(NeuerKey("A", 20)), belid = Bestellung(lieferant, artikel, "HL", 1, 2);
             foreach (var posnr in new[] { 1, 2 })
-            {
-                Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lplager, lpmankey, lpliefnr, lpstueck, lpwaehrung) VALUES (@p0, 'B', @p0, @p1, @p2, 'HL', @p3, @p4, 5, 'EUR')",
-                    belid, posnr, artikel, DDman.nAktiverMandant, lieferant);
                 Wareneingang(lieferant, artikel, belid, "HL", posnr, "R");
-            }
 
             var zeilen = Wareneingaenge(lieferant).AsEnumerable().Where(r => r.GetInt("lpbelid") == belid);
 
             Assert.Equal(new[] { 1m, 1m }, zeilen.Select(r => r.GetDec("xWMSR")));
+        }
+
+        [Fact]
+        public void InvoiceCopiedFromAnOrderKeepsTheDeliveredQuantityOfItsLine()
+        {
+            Init();
+            int lieferant = Neu(), artikel = Artikel(NeuerKey("A", 20)), belid = Bestellung(lieferant, artikel, "HL", 1);
+            // The order's line with 2 of its 5 delivered.
+            var kopie = new DataTable();
+            foreach (var (name, type) in new[] { ("lpbeltyp", typeof(string)), ("lpbelnr", typeof(int)), ("lpposnr", typeof(int)), ("lpidnr", typeof(int)), ("lpteilst", typeof(decimal)),
+                ("lpbest2", typeof(decimal)), ("lpresbst", typeof(decimal)), ("lpfakbst", typeof(decimal)), ("lpbestwe", typeof(decimal)), ("lprepbest", typeof(decimal)), ("lperled", typeof(decimal)) })
+                kopie.Columns.Add(name, type);
+            kopie.Rows.Add("B", belid, 1, artikel, 2m, 0m, 0m, 0m, 0m, 0m, 0m);
+
+            var zeile = Assert.Single(Wareneingaenge(lieferant, kopie).AsEnumerable());
+
+            Assert.Equal(2m, zeile.GetDec("lpteilst"));
         }
 
         [Fact]

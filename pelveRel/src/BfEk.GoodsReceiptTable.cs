@@ -598,7 +598,7 @@ namespace pelveRel
                             oRow["xAktuell"] = false;
                             oRow["xStatus"] = "";
                             oRow["xStatIds"] = "";
-                            oRow["xWeDatum"] = null;
+                            oRow["xWeDatum"] = DBNull.Value;
                             oRow["xMgIst"] = 0;
                             oRow["xKeyCount"] = 0;
                             oRow["xBemCount"] = 0;
@@ -631,9 +631,10 @@ namespace pelveRel
                                         ndow = dtBelPosWe.DataTable.Rows.IndexOf(dr);
                                         dtBelPosWe.DataTable.Rows[ndow]["xStatus"] = oRow.GetString("xStatus");
                                         dtBelPosWe.DataTable.Rows[ndow]["xStatIds"] = oRow.GetString("xStatIds");
-                                        // These values are stored as strings and rely on the
-                                        // column types to convert them back.
-                                        dtBelPosWe.DataTable.Rows[ndow]["xWeDatum"] = oRow.GetString("xWeDatum");
+                                        // The date is copied as it is; the other values are
+                                        // stored as strings and rely on the column types to
+                                        // convert them back.
+                                        dtBelPosWe.DataTable.Rows[ndow]["xWeDatum"] = oRow["xWeDatum"];
                                         dtBelPosWe.DataTable.Rows[ndow]["xMgIst"] = oRow.GetString("xMgIst");
                                         dtBelPosWe.DataTable.Rows[ndow]["xKeyCount"] = oRow.GetString("xKeyCount");
                                         dtBelPosWe.DataTable.Rows[ndow]["xBemCount"] = oRow.GetString("xBemCount");
@@ -684,7 +685,7 @@ namespace pelveRel
                                             ndow = dtBelPosWe.DataTable.Rows.IndexOf(dr);
                                             dtBelPosWe.DataTable.Rows[ndow]["xStatus"] = oRow.GetString("xStatus");
                                             dtBelPosWe.DataTable.Rows[ndow]["xStatIds"] = oRow.GetString("xStatIds");
-                                            dtBelPosWe.DataTable.Rows[ndow]["xWeDatum"] = oRow.GetString("xWeDatum");
+                                            dtBelPosWe.DataTable.Rows[ndow]["xWeDatum"] = oRow["xWeDatum"];
                                             dtBelPosWe.DataTable.Rows[ndow]["xMgIst"] = oRow.GetString("xMgIst");
                                             dtBelPosWe.DataTable.Rows[ndow]["xKeyCount"] = oRow.GetString("xKeyCount");
                                             dtBelPosWe.DataTable.Rows[ndow]["xBemCount"] = oRow.GetString("xBemCount");

@@ -388,7 +388,7 @@ namespace Enterprise.Tests.pelveRel
         /// The goods receipt lines of a supplier invoice (F) of the supplier, as opening the document builds them; with
         /// the lines of the document it is copied from (mode T) when given.
         /// </summary>
-        private static DataTable Wareneingaenge(int lieferant, DataTable kopie = null)
+        private static DataTable Wareneingaenge(int lieferant, DataTable kopie = null, DDretDataTable geladen = null)
         {
             var kopf = new DataTable();
             foreach (var (name, type) in new[] { ("lbstatkz", typeof(string)), ("lbwaehrung", typeof(string)), ("lbukurs", typeof(decimal)), ("lbueinh", typeof(decimal)) })
@@ -402,9 +402,9 @@ namespace Enterprise.Tests.pelveRel
             stamm.Columns.Add("lfnummer", typeof(int));
             stamm.Rows.Add(lieferant);
             var waehrungen = BfEk.Ek_DataTableWeWaeInit(kopf).TableWeWae;
-            DDretDataTable positionen = null;
+            DDretDataTable positionen = geladen;
 
-            BfEk.Ek_DataTableWeInit(false, ref waehrungen, stamm.Rows[0], kopie ?? new DataTable(), abw, kopf, false, ref positionen);
+            BfEk.Ek_DataTableWeInit(geladen != null, ref waehrungen, stamm.Rows[0], kopie ?? new DataTable(), abw, kopf, false, ref positionen);
 
             Assert.NotNull(positionen);
             return positionen.DataTable;
@@ -455,6 +455,19 @@ namespace Enterprise.Tests.pelveRel
             var zeile = Assert.Single(Wareneingaenge(lieferant, kopie).AsEnumerable());
 
             Assert.Equal(2m, zeile.GetDec("lpteilst"));
+        }
+
+        [Fact]
+        public void RefreshKeepsAnOrderLineWithoutReceipts()
+        {
+            Init();
+            int lieferant = Neu(), artikel = Artikel(NeuerKey("A", 20)), belid = Bestellung(lieferant, artikel, "HL", 1);
+            var geladen = Wareneingaenge(lieferant);
+
+            var zeile = Assert.Single(Wareneingaenge(lieferant, null, new DDretDataTable(geladen.Rows.Count, geladen)).AsEnumerable());
+
+            Assert.Equal(belid, zeile.GetInt("lpbelid"));
+            Assert.True(zeile.GetBool("xAktuell"));
         }
 
         [Fact]

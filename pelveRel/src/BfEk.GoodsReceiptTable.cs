@@ -658,9 +658,12 @@ namespace pelveRel
                                     else
                                     {
                                         // Lines that do not exist yet are added and committed at
-                                        // once, so they are not reported as changes.
+                                        // once, so they are not reported as changes, and count as
+                                        // current.
                                         dtBelPosWe.DataTable.ImportRow(oRow);
                                         dtBelPosWe.DataTable.AcceptChanges();
+                                        ndow = dtBelPosWe.DataTable.Rows.Count - 1;
+                                        dr = dtBelPosWe.DataTable.Rows[ndow];
                                     }
                                     #endregion
                                 }

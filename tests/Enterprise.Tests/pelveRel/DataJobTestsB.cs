@@ -471,6 +471,19 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void RefreshAddsANewOrderLine()
+        {
+            Init();
+            int lieferant = Neu(), artikel = Artikel(NeuerKey("A", 20));
+            var geladen = Wareneingaenge(lieferant);
+            var belid = Bestellung(lieferant, artikel, "HL", 1);
+
+            var zeile = Assert.Single(Wareneingaenge(lieferant, null, new DDretDataTable(geladen.Rows.Count, geladen)).AsEnumerable());
+
+            Assert.Equal(belid, zeile.GetInt("lpbelid"));
+        }
+
+        [Fact]
         public void ReceiptWithoutAnOrderIsListedWithItsArticleAndQuantity()
         {
             Init();

@@ -561,14 +561,15 @@ WHERE blbelid = " + cBelId;
                         cText = row.GetString("qTextEmail");
                         cEmail = row.GetStringAllTrimmed("qEmail");
                         cKdName = row.GetString("qKdName").Truncate(40);
-                        // Follow-up entries replace e-mails to processors. A fixed address still
-                        // receives a tuple for every row.
+                        // Follow-up entries replace e-mails to processors, who get one in mode 1,
+                        // or in mode 2 after a yes. A fixed address still receives a tuple for
+                        // every row.
                         if (ExeStart.DDve._ve921EKBeimTerminAendernVerkaufWV) {
                             if (nVkBea != 0) {
                                 Wiedervorlage.Speichern(nVkBea, "VK", nKundenNr.ToString(), cVkBelTyp + nVkBelNr.ToString(), cBetreff, cText, 0, "", "", cKdName);
                             }
                         } else {
-                            if (ExeStart.DDve._ve878EKBeimTerminAendernVerkaufInfo.In(new[] { 1, 2 })) {
+                            if (ExeStart.DDve._ve878EKBeimTerminAendernVerkaufInfo == 1 || (ExeStart.DDve._ve878EKBeimTerminAendernVerkaufInfo == 2 && lMeldungFrage)) {
                                 ret.Add((cBetreff, cText, cEmail));
                             }
                         }

@@ -528,6 +528,22 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(("A4711: Terminart K, bisher F", "verkauf@example.org"), (text, email));
         }
 
+        [Fact]
+        public void ConsolidatedNoticeDeclinedGoesToTheFixedAddressOnly()
+        {
+            // Setting 878 = 2: processors only after a yes; every notice also to the fixed address (2114).
+            Init(("_ve", "878", "2"), ("_ve", "2114", "termine@example.org"));
+            var termine = new DataTable();
+            foreach (var (name, type) in new[] { ("qVkBea", typeof(int)), ("qKundenNr", typeof(int)), ("qVkBelTyp", typeof(string)), ("qVkBelNr", typeof(int)),
+                ("qBetreff", typeof(string)), ("qTextEmail", typeof(string)), ("qKdName", typeof(string)), ("qEmail", typeof(string)) })
+                termine.Columns.Add(name, type);
+            termine.Rows.Add(1, 4711, "B", 12, "Termin", "Text", "Kunde", "verkauf@example.org");
+
+            var mails = DDFactoryBf.CreateEk_VkTerminInfo_KonsolidiertClass().TerminAenderungInformieren(termine, false);
+
+            Assert.Equal(new[] { "termine@example.org" }, mails.Select(m => m.Item3));
+        }
+
         #endregion
 
         #region evaluation

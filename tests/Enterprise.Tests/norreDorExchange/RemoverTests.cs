@@ -26,7 +26,7 @@ namespace Enterprise.Tests.norreDorExchange
         private Uri Url => new Uri(root + "/");
 
         [Fact]
-        public void EmailsAreArchivedAndHardDeleted()
+        public async System.Threading.Tasks.Task EmailsAreArchivedAndHardDeleted()
         {
             var erika = new[]
             {
@@ -38,7 +38,7 @@ namespace Enterprise.Tests.norreDorExchange
 
             var found = remover.SearchEmails(Name, Address).ToList();
             Assert.Equal(erika.Length, remover.SearchEmailIds(Name, Address).Count());
-            Assert.Equal(erika.Length, remover.SearchEmailIdsAsync(Name, Address, default).Result.Count());
+            Assert.Equal(erika.Length, (await remover.SearchEmailIdsAsync(Name, Address, default)).Count());
             var responses = remover.ProcessEmails(found, root, "mails");
 
             AssertRemoved(found.Count, responses, "mails", ".eml", erika, otto);

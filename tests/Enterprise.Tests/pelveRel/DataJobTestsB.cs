@@ -875,7 +875,7 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
-        public void OwnStockRowWithAnInventoryNumberNotYetTakenIsWritten()
+        public void OwnStockRowWithANewInventoryNumberIsWrittenAndSavedWhenTypedAgain()
         {
             Init(("_vbkenn", "97", "1"));
             Bearbeiter();
@@ -885,25 +885,10 @@ namespace Enterprise.Tests.pelveRel
             var (row, write) = EigenbestandZeile(idNr, "");
             row["arsernr"] = 0;
             row["ebinvnr"] = "INV-" + idNr;
-
-            var result = write.fRowPruefen(row);
-
-            Assert.True(result.elOk, result.ecMessage + " " + string.Join(", ", row.GetColumnsInError().Select(c => c.ColumnName + ": " + row.GetColumnError(c))));
+            // A new row with a number not yet taken is written.
+            var neu = write.fRowPruefen(row);
+            Assert.True(neu.elOk, neu.ecMessage + " " + string.Join(", ", row.GetColumnsInError().Select(c => c.ColumnName + ": " + row.GetColumnError(c))));
             Assert.Equal("INV-" + idNr, ((string)Wert("SELECT ebinvnr FROM eigbest WHERE ebsatzid = @p0", row.Field<int>("ebsatzid"))).Trim());
-        }
-
-        [Fact]
-        public void OwnStockRowWithItsInventoryNumberTypedAgainIsSaved()
-        {
-            Init(("_vbkenn", "97", "1"));
-            Bearbeiter();
-            var idNr = Convert.ToInt32(Sql("INSERT INTO ael (armankey, aranummer, arben, artyp, arohnebest, armwstsatz) VALUES (@p0, @p1, 'Leiter', 'A', 1, 1); "
-                + "SELECT CAST(SCOPE_IDENTITY() AS int) AS id", DDman.nAel, "INV-" + Neu()).Rows[0]["id"]);
-            Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager, mlbestand, mlekpreis) VALUES (@p0, @p1, 'HL', 1, 80)", idNr, DDman.nAktiverMandant);
-            var (row, write) = EigenbestandZeile(idNr, "");
-            row["arsernr"] = 0;
-            row["ebinvnr"] = "INV-" + idNr;
-            Assert.True(write.fRowPruefen(row).elOk);
             // The form lists the stored row; the user types its number in again and changes the note.
             ((DataTable)row.Table.ExtendedProperties["ViewTabelle"]).Rows.Add("INV-" + idNr);
             row.AcceptChanges();

@@ -43,6 +43,8 @@ namespace Enterprise.Tests.zaldeTra
             mail.SearchFilter.EmailToSearch = person;
 
             var found = (List<ImapSearchResponse>)await mail.SearchEmailsAsync();
+            mail.PropertyFlags = MailPropertyFlag.From | MailPropertyFlag.Subject;
+            var read = mail.SetSepcificPropertiesToId(found.Single(response => response.FolderName == "INBOX").UniqueMailIds.First());
             found.SelectMany(response => response.UniqueMailIds).ToList().ForEach(id => id.CanDelete = true);
             var deleted = mail.DeleteEmailsByIdCollection(found);
             var afterwards = (List<ImapSearchResponse>)await mail.SearchEmailsAsync();
@@ -54,6 +56,10 @@ namespace Enterprise.Tests.zaldeTra
             Assert.Equal(ImapDeleteCode.Success, deleted.Single().DeleteCode);
             Assert.Empty(afterwards);
             Assert.Equal(1, othersLeft);
+            Assert.Equal("sender@example.com", read.From.Mailboxes.Single().Address);
+            Assert.Contains(read.Subject, new[] { "an die Person", "noch einmal" });
+            Assert.Null(read.To);
+            Assert.Null(read.Cc);
         }
 
         [Fact]

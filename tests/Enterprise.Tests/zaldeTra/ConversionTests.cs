@@ -56,6 +56,14 @@ namespace Enterprise.Tests.zaldeTra
             InGermanCulture(() => Assert.Equal(expected, new StringToDecimal().Parse(input)));
         }
 
+        [Fact]
+        public void ALongBeyondTheIntRangeIsNotEmpty()
+        {
+            Assert.False(ValueService.IsValueEmpty(3000000000L));
+            Assert.Equal(3000000000L, ValueService.EVL(3000000000L, 5L));
+            Assert.True(ValueService.IsValueEmpty(0L));
+        }
+
         [Theory]
         [InlineData("930", "09:30")]
         [InlineData("23:59", "23:59")]

@@ -146,9 +146,9 @@ namespace zaldeTra.Services
         /// <returns></returns>
         public static bool IsValueEmpty(object value)
         {
-            // Decimal is checked before the integer branch. short and long go through
-            // Convert.ToInt32, so a long outside the int range throws OverflowException. double
-            // and float are never empty, even at 0.0.
+            // Decimal is checked before the integer branch. int, byte, short and long go through
+            // Convert.ToInt64, so every long is compared in full. double and float are never
+            // empty, even at 0.0.
             var valueIsEmpty = false;
             if (value is string dValue)
             {
@@ -160,7 +160,7 @@ namespace zaldeTra.Services
             }
             else if (value is int || value is byte || value is decimal || value is short || value is long)
             {
-                valueIsEmpty = Convert.ToInt32(value) == 0;
+                valueIsEmpty = Convert.ToInt64(value) == 0;
             }
             else if (value is bool)
             {

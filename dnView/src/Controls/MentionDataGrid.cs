@@ -1392,10 +1392,9 @@ namespace dnView.Controls
 
                 if (rowData is DataRowView dataRowView && !string.IsNullOrWhiteSpace(_cellEdit_RecordName))
                 {
-                    // This compares object references of boxed values, not the values themselves,
-                    // so an unchanged value that is read back as a new box still counts as changed
-                    // and goes through the save path.
-                    if (!(dataRowView[_cellEdit_RecordName] == _cellEdit_OldValue))
+                    // The values are compared with Equals, so an unchanged value that is read back
+                    // as a new box does not count as changed.
+                    if (!Equals(dataRowView[_cellEdit_RecordName], _cellEdit_OldValue))
                     {
                         bool isSaveRecordAccepted;
 

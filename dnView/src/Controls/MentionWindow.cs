@@ -918,6 +918,13 @@ namespace dnView.Controls
                         ((TryFindResource("DetailView") as CaptionDetailView)?.ItemsControl)?.Items?.DetachFromSourceCollection();
                     }
                 }
+                else
+                {
+                    // A cancelled close, also one cancelled by a Closing handler, resets the state
+                    // as after a "no", so that a later attempt closes normally.
+                    IsClosing = false;
+                    SetValue(CanCloseProperty, false);
+                }
             }
         }
 

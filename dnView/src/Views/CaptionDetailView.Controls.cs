@@ -346,13 +346,13 @@ namespace dnView.Views
 
             // This also re-adds a cached preview that OnDragLeave removed.
             if (_drawUIElementAtMousePositionAdorner != null)
-                _adornerLayer.Add(_drawUIElementAtMousePositionAdorner);
+                _adornerLayer?.Add(_drawUIElementAtMousePositionAdorner);
         }
 
         private void TryToRemoveAdorner()
         {
             if (_drawUIElementAtMousePositionAdorner != null)
-                _adornerLayer.Remove(_drawUIElementAtMousePositionAdorner);
+                _adornerLayer?.Remove(_drawUIElementAtMousePositionAdorner);
         }
 
         protected override void OnDragLeave(DragEventArgs e)

@@ -249,9 +249,9 @@ namespace dnView.ViewModels.Freeforms
             if (result.ToString() != "#ABORT#")
             {
                 var newTabelle = GetRechlkWe(result.ToString());
-                // Only a changed row count triggers a rebuild from the search result; equal counts
-                // keep the existing rows, so edits that keep the count are not taken over here.
-                if (_rechlkWE.enCount != newTabelle.Rows.Count)   // Wenn Datensätze gelöscht wurden, muss tabelle neu mit Daten aufgebaut werden
+                // A changed row count or a selection other than the one handed to the search
+                // rebuilds the receipts from the search result; an unchanged selection keeps them.
+                if (_rechlkWE.enCount != newTabelle.Rows.Count || result.ToString() != xml)   // Wenn Datensätze gelöscht wurden, muss tabelle neu mit Daten aufgebaut werden
                 {
                     _rechlkWE = FreeSelect.fSelect("", newTabelle);
                 }

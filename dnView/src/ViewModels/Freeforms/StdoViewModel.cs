@@ -711,7 +711,7 @@ namespace dnView.ViewModels.Freeforms
                         }
                     }
                     // The customer and supplier checks read the current row, not the row being
-                    // looped over. The supplier check queries "KD" with the customer number.
+                    // looped over.
                     if (returnValue && CurrentRow.Field<int>("tnummerkd") > 0)
                     {
                         var ret = FreeSelect.fSelect("KD", CurrentRow.Field<int>("tnummerkd").ToString());
@@ -731,7 +731,7 @@ namespace dnView.ViewModels.Freeforms
                     }
                     if (returnValue && CurrentRow.Field<int>("tnummerlf") > 0)
                     {
-                        var ret = FreeSelect.fSelect("KD", CurrentRow.Field<int>("tnummerkd").ToString());
+                        var ret = FreeSelect.fSelect("LF", CurrentRow.Field<int>("tnummerlf").ToString());
                         if (ret.elOk)
                         {
                             if (ret.enCount == 0)

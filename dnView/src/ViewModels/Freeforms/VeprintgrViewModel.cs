@@ -103,12 +103,12 @@ namespace dnView.ViewModels.Freeforms
         {
             if (command == "drucken_b") // Benutzer
             {
-                // Releases the current edit before printing. RelockVeprint takes the lock back
-                // once the form call returns.
-                FreeSelect.fAbbrechen();
                 string user = (ContentView as Veprintgr).SelectedUser();
                 if (!(user is null) && !string.IsNullOrWhiteSpace(user))
                 {
+                    // Releases the current edit before printing. RelockVeprint takes the lock back
+                    // once the form call returns.
+                    FreeSelect.fAbbrechen();
                     // When the user has a group, the group's configuration is printed and the flag
                     // is sent as ".t.".
                     bool chooseGroupedUser = false;

@@ -166,6 +166,7 @@ namespace dnView.ViewModels.Freeforms
                         else
                         {
                             LogException(result);
+                            RelockVeprint();
                         }
                     }
                     else
@@ -174,6 +175,7 @@ namespace dnView.ViewModels.Freeforms
                         // The entry is a duplicate, so the inputs are reset and nothing is saved.
                         Dialog.Warning = dnI18n.Properties.Resources._t0029_eintrag_bereits_vorhanden;
                         (ContentView as Veprintgr).SetDisablingStateOnGroupInputs(false, false);
+                        RelockVeprint();
                         #endregion "Gruppe ist bereits vorhanden."
                     }
                 }
@@ -214,6 +216,7 @@ namespace dnView.ViewModels.Freeforms
                             else
                             {
                                 (ContentView as Veprintgr).SetDisablingStateOnGroupInputs(true, false);
+                                RelockVeprint();
                             }
                         }
                         else
@@ -227,6 +230,7 @@ namespace dnView.ViewModels.Freeforms
                             {
                                 okUpdate = result.elOk;
                                 LogException(result);
+                                RelockVeprint();
                             }
                         }
                         if (okUpdate)
@@ -281,7 +285,7 @@ namespace dnView.ViewModels.Freeforms
             {
                 pelveRel.DDretBool result = FreeSelect.fSpeichern("UserExists", user);
                 // A false result with an empty message means the user does not exist. A false
-                // result with a message is an error; it is logged, and no save or relock follows.
+                // result with a message is an error; it is logged and relocked, and no save follows.
                 if (!result)
                 {
                     if (string.IsNullOrWhiteSpace(result.ecMessage))
@@ -300,6 +304,7 @@ namespace dnView.ViewModels.Freeforms
                     else
                     {
                         LogException(result);
+                        RelockVeprint();
                     }
                 }
                 else
@@ -307,6 +312,7 @@ namespace dnView.ViewModels.Freeforms
                     #region "Benutzer ist bereits vorhanden."
                     Dialog.Warning = dnI18n.Properties.Resources._t0029_eintrag_bereits_vorhanden;
                     (ContentView as Veprintgr).SetDisablingStateOnUserInputs(false);
+                    RelockVeprint();
                     #endregion "Benutzer ist bereits vorhanden."
                 }
             }

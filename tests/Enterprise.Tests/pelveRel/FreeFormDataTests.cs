@@ -256,17 +256,22 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(new[] { 0, org + 1 }, zurueck.Select(r => r.Field<int>("kheonummer")));
         }
 
-        // A reminder from a document: its kind letter and number find the customer (WvoreingViewModel.InitWvor).
+        // A reminder from a document: its kind letter and number find the customer, or for a purchase
+        // document the supplier (WvoreingViewModel.InitWvor).
         [Fact]
         public void ReminderFindsTheCustomerOfTheDocument()
         {
             int belnr = Neu(), kunde = Neu();
             Sql("INSERT INTO rechkk (bsbeltyp, bsbelnr, bskundennr, bspalfdnr, bsmankey) VALUES ('F', @p0, @p1, 2, @p2)", belnr, kunde, DDman.nAktiverMandant);
+            Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbliefnr, lbpalfdnr, lbmankey) VALUES (@p0, 'B', @p0, @p1, 3, @p2)", belnr, kunde, DDman.nAktiverMandant);
 
             var beleg = DDFactoryFree.Create("wvoreing").fSelect("VK", "F", belnr.ToString());
+            var bestellung = DDFactoryFree.Create("wvoreing").fSelect("EK", "B", belnr.ToString());
 
             Assert.True(beleg.elOk, beleg.ecMessage);
             Assert.Equal(kunde, beleg.fGetTopOne().Field<int>("bskundennr"));
+            Assert.True(bestellung.elOk, bestellung.ecMessage);
+            Assert.Equal((kunde, 3), (bestellung.fGetTopOne().Field<int>("lbliefnr"), bestellung.fGetTopOne().Field<int>("lbpalfdnr")));
         }
 
         // A reminder changed with a control date keeps its processor and date, and the control date

@@ -421,9 +421,8 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
             if (wvKenn == "VK")
             {
                 var crit = iNr;
-                // For VK the key is the first two characters, but Substring(1) skips only one
-                // character before the number. For EK the key is one character long.
-                var key = Strings.Left(crit, 2);
+                // The key is the one-character document type in front of the number, as for EK.
+                var key = Strings.Left(crit, 1);
                 crit = crit.Substring(1);
                 // If the remaining text does not parse, sNr stays 0 and the lookup runs with "0".
                 int.TryParse(crit, out var sNr);
@@ -449,9 +448,9 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
                 if (dt.elOk && dt.fGetTopOne() is DataRow dr)
                 {
                     Wvor.Value.Art = wvKenn;
-                    Wvor.Value.StammNr = dr.Field<int>("bskundennr").ToString();
+                    Wvor.Value.StammNr = dr.Field<int>("lbliefnr").ToString();
                     Wvor.Value.BelegNr = iNr;
-                    Wvor.Value.PaLfdNr = dr.Field<int>("bspalfdnr");
+                    Wvor.Value.PaLfdNr = dr.Field<int>("lbpalfdnr");
                     Wvor.Value.Ansprech = string.Empty;
                 }
             }
@@ -541,9 +540,9 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
                 if (_wvorRow is not null)
                 {
                     wvKenn = _wvorRow.Field<string>("wvkenn");
-                    // The document number is built from the type prefix followed by the number,
-                    // for example "VK" + "123" gives "VK123". PrepareWiedervorlage later removes
-                    // the first two characters again for wvbelnr.
+                    // The document number is built from the type letter followed by the number,
+                    // for example "F" + "123" gives "F123". PrepareWiedervorlage later removes
+                    // the type letter again for wvbelnr.
                     PrepareWiedervorlage(wvKenn,
                                          _wvorRow.Field<string>("wvnummer"),
                                          _wvorRow.Field<string>("wvansprech"),
@@ -660,11 +659,11 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
         if (!string.IsNullOrWhiteSpace(art))
         {
             // This shows the master number with the extra text attached by "-", for example "1000"
-            // and "Meier" give "1000-Meier". wvbelnr drops the two-character type prefix, so
-            // "VK123" gives "123".
+            // and "Meier" give "1000-Meier". wvbelnr drops the one-character type letter, so
+            // "F123" gives "123".
             CurrentRow.SetField("nummer", stamm + (!string.IsNullOrWhiteSpace(list.ecZusatzText) ? "-" + list.ecZusatzText : string.Empty));
             CurrentRow.SetField("wvansprech", ansprech);
-            CurrentRow.SetField("wvbelnr", belegNr.Length > 2 ? belegNr.Substring(2).Trim() : string.Empty);
+            CurrentRow.SetField("wvbelnr", belegNr.Length > 1 ? belegNr.Substring(1).Trim() : string.Empty);
         }
 
         var kennList = list.fGetList();

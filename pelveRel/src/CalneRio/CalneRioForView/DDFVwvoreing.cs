@@ -53,9 +53,9 @@ namespace pelveRel.CalneRio.CalneRioForView
                 string _tsql = $@"
  SELECT lbliefnr, lbpalfdnr
  FROM bestlk WITH(NOLOCK)
- WHERE bsbelnr = {parameter[1]} 
- and bsbeltyp = {SqlFuncString.CharExp(parameter[0])} 
- and bsmankey = {ExeStart.DDman.nAktiverMandant}
+ WHERE lbbelnr = {parameter[1]} 
+ and lbbeltyp = {SqlFuncString.CharExp(parameter[0])} 
+ and lbmankey = {ExeStart.DDman.nAktiverMandant}
 ";
 
                 rc = bSuchToDataTable(_tsql);

@@ -411,11 +411,12 @@ namespace dnView.ViewModels.Suforms
         private bool CheckAndConfirmUserSearchValue(object value, out int searchCount)
         {
             // A value counts only if it is not empty, no programmatic row update is running and
-            // the window is not closing. The flag is stored as IsLatest so that a refresh knows
-            // whether to ask again.
+            // the window is not closing. The flag is stored as IsLatest, with the value, so that a
+            // refresh knows whether to ask again.
             bool isValid = !ValueService.IsValueEmpty(value) && !this._isUpdatingRows && !this.Window.CanClose;
             searchCount = 0;
             this._savedSearchValues.IsLatest = isValid;
+            this._savedSearchValues.latestProposedValue = value;
             // A lone "*" with no tag selected would return everything, so the user is asked for a
             // data limit first. During the initial load this question is skipped.
             bool markedAndSearchIsWildCard = isValid && value is string text && text?.Trim() == "*" && this.UserTags?.Any(x => x.IsSelected) != true;

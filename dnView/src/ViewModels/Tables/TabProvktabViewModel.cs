@@ -224,10 +224,13 @@ namespace dnView.ViewModels.Tables
                     SetDisablingState(true, "pbben");
                     break;
             }
-            // pbben and pbgruppe are reset every time this runs, including on row selection and
-            // after the table loads.
-            CurrentRow.SetField("pbben", "");
-            CurrentRow.SetField("pbgruppe", 0);
+            // pbben and pbgruppe are reset for a new row and when the rule type differs from the
+            // stored one, not when a stored row is selected or the table loads.
+            if (!CurrentRow.HasVersion(DataRowVersion.Original) || CurrentRow.Field<int>("xpbart") != CurrentRow.Field<int>("xpbart", DataRowVersion.Original))
+            {
+                CurrentRow.SetField("pbben", "");
+                CurrentRow.SetField("pbgruppe", 0);
+            }
             // The group field is editable only for a clerk rule.
             SetDisablingState(Art != ProvisionArt.Bearbeiter, "pbgruppe");
             ChangeAdditionalText("", "pbnummer", "PanelKobea");

@@ -578,7 +578,7 @@ AND vkveprpar.aamankey = {(fremdMandantVe != 0 ? SqlFuncString.CharExp(fremdMand
                         verkaufsPreis.Field<int>("akpid") == berechnung.AApId
                         select verkaufsPreis;
 
-                data = new DDretDataTable(q.Count(), q.CopyToDataTable());
+                data = new DDretDataTable(q.Count(), q.Any() ? q.CopyToDataTable() : berechnung.KategorienArtikelVerkaufsPreise.Clone());
               }
               else
               {

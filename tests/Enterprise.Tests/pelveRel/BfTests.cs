@@ -129,6 +129,22 @@ namespace Enterprise.Tests.pelveRel
 
                 // 10.37 and 25 percent give 12.96; a gross price of 11.90 is 10.00 net at 19 percent, and stays unrounded.
                 Assert.Equal(expected, preis);
+
+                // Without a percentage of its own, the article of a supplier whose category is not in the preloaded
+                // table takes the 25 percent of its article type.
+                preise.Rows[0]["aapPrEkA"] = 25m;
+                var kategorien = new DataTable();
+                foreach (var spalte in new[] { "kkidnr", "akpid" })
+                    kategorien.Columns.Add(spalte, typeof(int));
+                foreach (var spalte in new[] { "akpprek", "kaek2proz" })
+                    kategorien.Columns.Add(spalte, typeof(decimal));
+                kategorien.Rows.Add(8, 1, 50m, 0m);
+                Assert.Equal(expected, Bf.Vk_Berechnen(new Bf.VerkaufBerechnung
+                {
+                    ArtikelTyp = "A", Einkauf = 10.37m, AApId = 1, VerkaufDez = 2, VerkaufBrutto = verkaufBrutto, LieferantenNummer = 5, ArtikelIdNummer = 7,
+                    KategorienArtikelVerkaufsPreise = kategorien,
+                    FremdMandant = new Bf.FremdMandantBerechnung { FremdMandantenNummer = 2, WaehrungsKuerzel = waehrung, VerkaufsPreis = preise.Rows[0] },
+                }));
             }
             finally
             {

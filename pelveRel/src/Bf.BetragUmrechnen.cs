@@ -153,8 +153,8 @@ namespace pelveRel
 
               if (!string.IsNullOrWhiteSpace(kowaehResultInal.Bezeichnung))
               {
-                // The pre-1999 rules multiply by Einheit and divide by Kurs, the reverse of the
-                // branches above.
+                // Before 1999, an amount out of the main currency is multiplied by Einheit and
+                // divided by Kurs, the reverse of the branches above.
                 tempRV = Math.Round(vonBetrag * kowaehResultInal.Einheit / kowaehResultInal.Kurs, vKDez, MidpointRounding.AwayFromZero);
               }
             }
@@ -177,7 +177,7 @@ namespace pelveRel
 
               if (!string.IsNullOrWhiteSpace(kowaehResultInal.Bezeichnung))
               {
-                tempRV = Math.Round(vonBetrag * kowaehResultInal.Einheit / kowaehResultInal.Kurs, vKDez, MidpointRounding.AwayFromZero);
+                tempRV = Math.Round(vonBetrag * kowaehResultInal.Kurs / kowaehResultInal.Einheit, vKDez, MidpointRounding.AwayFromZero);
               }
             }
             else

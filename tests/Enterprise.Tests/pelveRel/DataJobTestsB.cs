@@ -141,6 +141,22 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(expected, bfBelInfo.RowBetragToMandWaeh(row, "preis", "waeh", "datum", "kurs", "einh"));
         }
 
+        [Fact]
+        public void BeforeTheEuroAnAmountGoesIntoTheMainCurrencyTheInverseWayOfOutOfIt()
+        {
+            Init(("_vbkenn", "766", "1"));
+            var waehrung = NeuerKey("X", 4);
+            Schreiben("kowaeh", ("koukey", waehrung), ("koutext", "Testwährung " + waehrung));
+            // Before 1999 a rate is the main currency's price of the unit: 1 of the currency costs 1.70 DEM.
+            Sql("INSERT INTO kowaeh2 (koukey2, koudatum2, koukurs2, koueinh2, koudez2, koubkey2) VALUES (@p0, @p1, @p2, 1, 2, 'DEM')",
+                waehrung, new DateTime(1998, 1, 1), 1.70m);
+            AppGlob.Instance.VfpDotNetXmlInit(Beispiel().Replace("<_ve.6>EUR<", "<_ve.6>DEM<"));
+            var datum = new DateTime(1998, 6, 1);
+
+            Assert.Equal(100m, Bf.BetragUmrechnen(170m, "DEM", waehrung, datum));
+            Assert.Equal(170m, Bf.BetragUmrechnen(100m, waehrung, "DEM", datum));
+        }
+
         #endregion
 
         #region tax rates

@@ -324,6 +324,29 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void DailySalesOfAStaffMemberConvertInvoicesInAForeignCurrencyOnly()
+        {
+            Init();
+            // A day of its own; the staff member is one of the processors (kobea) whose sales count.
+            var tag = new DateTime(2000, 1, 1).AddDays(Neu(0, 20000));
+            int kunde = Kunde("Kunde"), bea = Neu(1000, 99999);
+            Sql("INSERT INTO kobea (kobnummer, kobmankey, kobname, kobkeinums) VALUES (@p0, @p1, 'Bea', 0)", bea, DDman.nBearbeiter);
+            // 150.00 USD at 150 USD for 100 EUR are 100.00 EUR; the invoice in EUR stays as it is.
+            foreach (var (waehrung, vkpreis, ekpreis) in new[] { ("USD", 150m, 60m), ("EUR", 50m, 20m) })
+                Sql("INSERT INTO rechkk (bsbeltyp, bsbelnr, bskundennr, bskdmankey, bsdatum, bsmankey, bsbeakz, bswaehrung, bsukurs, bsueinh, bsvkpreis, bsekpreis) VALUES ('F', @p0, @p1, @p2, @p3, @p4, @p5, @p6, 150, 100, @p7, @p8)",
+                    Neu(), kunde, DDman.nKunden, tag, DDman.nAktiverMandant, bea, waehrung, vkpreis, ekpreis);
+            // The terms as TagumsViewModel hands them on: the gross profit, the settings string with the period and the staff member, no project, no branch, the staff member.
+            var read = DDFactoryReadSelect.CreateReadSelect("tagums");
+            read.fGetVirtualTable(new[] { "ROH", "", $"<Von>{tag:yyyy-MM-dd}</Von><Bis>{tag:yyyy-MM-dd}</Bis><Bea>{bea}</Bea>", "xmlDoesNotContainProjectElement", "", bea.ToString() });
+
+            var result = read.fSelectRows(new Dictionary<string, object> { ["DatumVon"] = tag, ["DatumBis"] = tag, ["Filiale"] = "" });
+
+            Assert.Equal(new[] { bea.ToString() }, Zeilen(result, "xbnummer"));
+            // Sales 100.00 + 50.00, cost 60.00 + 20.00, gross profit 70.00, 46.67 % of sales.
+            Assert.Equal(new[] { 150m, 80m, 70m, 46.67m }, new[] { "xnetto", "xekpreis", "xrohertrag", "xrohproz" }.Select(feld => (decimal)result.fGetDataTable().Rows[0][feld]));
+        }
+
+        [Fact]
         public void InvoiceLinesOfACustomerForOneDocumentWithTheirReturns()
         {
             Init();

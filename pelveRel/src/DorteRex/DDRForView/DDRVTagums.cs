@@ -213,10 +213,10 @@ namespace pelveRel.DorteRex.DDRForView
         /// </summary>
         protected override void fTableKalkulieren(ref DataTable oTable)
         {
-            // Rows whose currency equals the company currency are passed to the conversion. Rows
-            // with an empty currency are skipped.
+            // Rows in a foreign currency are converted into the company currency. Rows with an
+            // empty currency or already in the company currency are skipped.
             oTable
-                .Where(row => !string.IsNullOrWhiteSpace(row.GetStringEndTrimmed("bswaehrung")) && row.GetStringEndTrimmed("bswaehrung").EqualsUpperTrimmed(ExeStart.DDve._ve006Waehrungskuerzel))
+                .Where(row => !string.IsNullOrWhiteSpace(row.GetStringEndTrimmed("bswaehrung")) && !row.GetStringEndTrimmed("bswaehrung").EqualsUpperTrimmed(ExeStart.DDve._ve006Waehrungskuerzel))
                 .ToList()
                 .ForEach(row =>
                 {

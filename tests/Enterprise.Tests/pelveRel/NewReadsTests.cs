@@ -504,16 +504,18 @@ namespace Enterprise.Tests.pelveRel
         [InlineData("R", "cb_Datum")]
         [InlineData("R", "cb_EDatum")]
         [InlineData("R", "tschecknr")]
+        [InlineData("R", "tHerst")]
         public void PurchaseDocumentSearchFindsTheOrderOrTheSupplierInvoiceBySearchField(string belegArt, string feld)
         {
             Init();
             var artikel = Artikel();
             int lieferant = Neu(), belnr = Neu(), beakz = Neu(1, 30000), urbelnr = Neu();
             var serie = NeuerKey("S", 20);
+            var herst = NeuerKey("H", 6);
             // A day of its own, before 2079 (where CharExp cuts dates off), so that the search by date finds only this run's invoice.
             var tag = new DateTime(2000, 1, 1).AddDays(Neu(0, 28000));
-            // The item is of the first kind of the form's list of kinds of lines.
-            Sql("UPDATE ael SET artyp = @p0 WHERE aridnr = @p1", global::dnI18n.DDlistCap.ListStringKeysForListCaption["_ahPosArt"][0], artikel);
+            // The item is of the first kind of the form's list of kinds of lines, with a manufacturer of its own.
+            Sql("UPDATE ael SET artyp = @p0, arkzselekt = @p2 WHERE aridnr = @p1", global::dnI18n.DDlistCap.ListStringKeysForListCaption["_ahPosArt"][0], artikel, herst);
             Sql("INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@p0, @p1, @p2)", lieferant, DDman.nLief, Adresse("Lieferant"));
             // An order with its original document (the first kind of the form's list), one line and its serial number.
             var urbeltyp = global::dnI18n.DDlistCap.ListStringKeysForListCaption["_aeUrBelegart"][0];
@@ -526,11 +528,12 @@ namespace Enterprise.Tests.pelveRel
                 danach, DDman.nAktiverMandant, lieferant, DDman.nLief, tag.AddDays(1));
             Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lpmankey) VALUES (@p0, 'B', @p0, 1, @p1, @p2)", danach, artikel, DDman.nAktiverMandant);
             Sql("INSERT INTO serien (sebelnr, sebeltyp, sekltyp, seposnr, semankey, sesernr, seidnr) VALUES (@p0, 'B', 'L', 1, @p1, @p2, @p3)", belnr, DDman.nAktiverMandant, serie, artikel);
-            // A supplier invoice with its processor, date and cheque.
-            Sql("INSERT INTO rechlk (lrmankey, lrliefnr, lrbelegtyp, lrbelegnr, lrdatum, lrbeakz, lrdrnummer) VALUES (@p0, @p1, 'R', @p2, @p3, @p4, @p2)",
+            // A supplier invoice with its processor, date and cheque, due and open (119.00 of which 50.00 paid), billing the order's line.
+            var lrbelid = Wert("INSERT INTO rechlk (lrmankey, lrliefnr, lrbelegtyp, lrbelegnr, lrdatum, lrbeakz, lrdrnummer, lrfaellig, lroffen, lrbrutto, lrgezahlt) VALUES (@p0, @p1, 'R', @p2, @p3, @p4, @p2, @p3, 'R', 119, 50); SELECT CAST(SCOPE_IDENTITY() AS int)",
                 DDman.nAktiverMandant, lieferant, belnr, tag, beakz);
+            Sql("INSERT INTO rechlkwe (lrwbelid, lrwbeltyp, lrwbelnr, lrwmankey, lrwposnr, lrwidnr, lrwstueck) VALUES (@p0, 'B', @p1, @p2, 1, @p3, 1)", lrbelid, belnr, DDman.nAktiverMandant, artikel);
             Sql("INSERT INTO rechlkdr (ltdrnummer, ltdrmankey, ltdrbeleg) VALUES (@p0, @p1, @p2)", belnr, DDman.nAktiverMandant, serie.Substring(0, 15));
-            var werte = new Dictionary<string, object> { ["tUrbelegNr"] = urbelnr, ["tSerNr"] = serie, ["tBeakz"] = beakz, ["tNummer"] = lieferant, ["tschecknr"] = serie.Substring(0, 15), ["cb_Datum"] = true, ["cb_EDatum"] = true };
+            var werte = new Dictionary<string, object> { ["tUrbelegNr"] = urbelnr, ["tSerNr"] = serie, ["tBeakz"] = beakz, ["tNummer"] = lieferant, ["tschecknr"] = serie.Substring(0, 15), ["tHerst"] = herst, ["cb_Datum"] = true, ["cb_EDatum"] = true };
 
             // As the search form bsekkopf opens: its list of kinds, then the lookup row with the kind and the field.
             DDFactoryRead.CreateExeinit().InitializeGlobals();
@@ -542,7 +545,12 @@ namespace Enterprise.Tests.pelveRel
                 ["tDatumV"] = tag, ["tDatumB"] = tag, ["tEdatumV"] = tag, ["tEdatumB"] = tag, ["tDatTerminV"] = tag, ["tDatTerminB"] = tag,
             };
 
-            Assert.Equal(new[] { belnr.ToString() }, Zeilen(read.fSelectRows(suche), "lbbelnr").Select(z => z.Trim()).Distinct());
+            var ergebnis = read.fSelectRows(suche);
+
+            Assert.Equal(new[] { belnr.ToString() }, Zeilen(ergebnis, "lbbelnr").Select(z => z.Trim()).Distinct());
+            // The supplier invoice's open amount, by its header (8) or by its lines (9).
+            if (belegArt == "R")
+                Assert.All(Zeilen(ergebnis, "xOffen"), z => Assert.Equal("69.00", z));
         }
     }
 }

@@ -477,9 +477,9 @@ namespace dnView.Controls
                     break;
             }
 
-            // Hides zeros in right-aligned columns: "#" shows 0 as empty; "#0.00##;#0.00##;##"
-            // uses its third section for zero. Example: 1.5 shows as 1.50, -2 as 2.00 (the
-            // negative section has no minus sign), and 0 as empty.
+            // Hides zeros in right-aligned columns: "#" shows 0 as empty; "#0.00##;-#0.00##;##"
+            // uses its third section for zero. Example: 1.5 shows as 1.50, -2 as -2.00, and 0
+            // as empty.
             if (column.Alignment.Equals(HorizontalAlignment.Right) && column.HideZeroValue)
             {
                 if (column.ColumnType.Equals(ControlTypeCode.IntegerNumber))
@@ -489,7 +489,7 @@ namespace dnView.Controls
                 else
                 {
                     var tmpStringFormat = "#0.00##";
-                    stringFormat = tmpStringFormat + ";" + tmpStringFormat + ";##";
+                    stringFormat = tmpStringFormat + ";-" + tmpStringFormat + ";##";
                 }
             }
             var verticalAlignment = _cellEdit_IsMemo ? VerticalAlignment.Top.ToString() : VerticalAlignment.Center.ToString();

@@ -630,7 +630,7 @@ namespace dnView.Controls
                     if (settings.ContainsKey(LeftContentHeightProperty.Name)
                         && double.TryParse(settings[LeftContentHeightProperty.Name], out double h))
                     {
-                        SetValue(LeftContentHeightProperty, new GridLength(h));
+                        SetValue(LeftContentHeightProperty, new GridLength(h, GridUnitType.Star));
                     }
                     else
                     {
@@ -889,9 +889,9 @@ namespace dnView.Controls
                     {
                         ExeStart.AppZeitmessung.Start(id, "MentionWindow.SaveSettings");
 
-                        // The widths are stored as raw numbers without their unit. On load they
-                        // always come back as pixel lengths, so a star value of 1 would be
-                        // restored as 1 pixel.
+                        // The lengths are stored as raw numbers without their unit. On load the
+                        // width comes back as pixels and the height as a star value, the units
+                        // that loading gives them.
                         Dictionary<string, object> settings = new()
                         {
                             { LeftContentWidthProperty.Name, ((GridLength)GetValue(LeftContentWidthProperty)).Value },

@@ -43,11 +43,11 @@ namespace dnView.Converters
     public class InverseNullableBooleanConverter : ConverterMarkupExtension<InverseNullableBooleanConverter>
     {
         /// <summary>
-        /// Only a bool? target is inverted, and both null and false give true. Any other target
-        /// type always gets true.
+        /// Only a bool or bool? target is inverted, and both null and false give true. Any other
+        /// target type always gets true.
         /// </summary>
         public override object Convert(object value, Type targetType, object parameter, CultureInfo culture) =>
-            (targetType == typeof(bool?)) ? ((bool?)value) != true : true;
+            (targetType == typeof(bool?) || targetType == typeof(bool)) ? ((bool?)value) != true : true;
 
         public override object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) =>
             ((bool)value) ? false : true;

@@ -852,9 +852,9 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
                         dt = dt.AddDays(1);
 
                         var ctrlName = GetControlNameAccordingToDate(DayOfWeek(dt, System.DayOfWeek.Monday));
-                        // The loop stops on the first day whose checkbox is empty, not on the
-                        // first checked one. If it never stops, dt ends seven days ahead.
-                        if (CurrentRow.ContainsColumn(ctrlName) && CurrentRow.IsFieldEmpty(ctrlName))
+                        // The loop stops on the first checked day. If it never stops, dt ends
+                        // seven days ahead.
+                        if (CurrentRow.ContainsColumn(ctrlName) && !CurrentRow.IsFieldEmpty(ctrlName))
                         {
                             break;
                         }

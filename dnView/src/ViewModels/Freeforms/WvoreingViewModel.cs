@@ -839,7 +839,7 @@ public sealed class WvoreingViewModel : BaseFreeFormViewModel
                 else if (CurrentRow.Field<int>("wvperwoche") != 0)
                 {
                     //Wenn kein Tag gewählt, dann default auf Montag setzen
-                    if (CurrentRow.IsFieldEmpty("wvmo", "wvmi", "wvdo", "wvfr", "wvsa", "wvso"))
+                    if (new[] { "wvmo", "wvdi", "wvmi", "wvdo", "wvfr", "wvsa", "wvso" }.All(x => CurrentRow.IsFieldEmpty(x)))
                     {
                         CurrentRow.SetField("wvmo", true);
                     }

@@ -92,12 +92,12 @@ namespace dnView.ViewModels.Informs
 
 		protected override void LookupCommand_Execute(object parameter)
 		{
-			// An existing result asks before being replaced; answering yes keeps the current list
-			// and stops the lookup.
+			// An existing result asks before being replaced; any answer but yes keeps the current
+			// list and stops the lookup.
 			if (Table.DataView.Count > 0) {
 				var lkz = string.Empty;
 				Dialog.Question = Res._t0607_neue_liste_erstellen + lkz;
-				if (DialogResult == true) {
+				if (DialogResult != true) {
 					return;
 				}
 			}

@@ -31,10 +31,8 @@ namespace dnView.ViewModels.Informs
 						new dnBase.Models.TableColumnModel("qSachverh"){
 							Function = row => {
 								switch (pelveRel.Extensions.GetInt(row, "qSachverh")) {
-									// Case 1 writes the text back into the row, so later reads of
-									// "qSachverh" see the text instead of the code.
 									case 1:
-										return row["qSachverh"] = "Lieferung aus EU";
+										return "Lieferung aus EU";
 									case 2:
 										// Case 2 names the country from "qLKZB" with its spaces
 										// trimmed; the row value is left as the code.
@@ -61,7 +59,7 @@ namespace dnView.ViewModels.Informs
 							Function = row => {
 								switch (pelveRel.Extensions.GetInt(row, "qSachverh")) {
 									case 1:
-										return row["qSachverh"] = "Lieferung aus EU";
+										return "Lieferung aus EU";
 									case 2:
 										return Res._tsg_272 + " " +  row["qLKZB"].ToString().TrimEnd();
 									default:

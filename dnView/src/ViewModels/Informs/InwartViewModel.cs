@@ -301,14 +301,16 @@ namespace dnView.ViewModels.Informs
                             select new
                             {
                                 // A row counts as new when its status contains "N", and as
-                                // expiring when it contains "X". A row counts as without movement
-                                // when it has neither flag and its net total is non-zero.
+                                // expiring when it contains "X". A row counts as normal when it
+                                // has neither flag and its net total is non-zero, and as without
+                                // movement when its net total is zero. A row is open when xOffen
+                                // holds an "R".
                                 xNeu = groups.Sum(r => (pelveRel.Extensions.Occurence("N", r.Field<String>("xStatus")) > 0) ? 1 : 0),
                                 xAus = groups.Sum(r => pelveRel.Extensions.Occurence("X", r.Field<String>("xStatus")) > 0 ? 1 : 0),
-                                xNormal = groups.Sum(r => r.Field<decimal>("xNettoGes") == 0 ? 1 : 0),
-                                xLeer = groups.Sum(r => (pelveRel.Extensions.Occurence("N", r.Field<String>("xStatus")) <= 0 && pelveRel.Extensions.Occurence("X", r.Field<String>("xStatus")) <= 0 && r.Field<decimal>("xNettoGes") != 0) ? 1 : 0),
-                                xNichtOffen = groups.Sum(r => (pelveRel.Extensions.Occurence("R", r.Field<String>("xOffen")) > 0 && r.Field<decimal>("xGes") > 0) ? 1 : 0),
-                                xOffen = groups.Sum(r => (pelveRel.Extensions.Occurence("R", r.Field<String>("xOffen")) == 0 && r.Field<decimal>("xGes") > 0) ? 1 : 0)
+                                xNormal = groups.Sum(r => (pelveRel.Extensions.Occurence("N", r.Field<String>("xStatus")) <= 0 && pelveRel.Extensions.Occurence("X", r.Field<String>("xStatus")) <= 0 && r.Field<decimal>("xNettoGes") != 0) ? 1 : 0),
+                                xLeer = groups.Sum(r => r.Field<decimal>("xNettoGes") == 0 ? 1 : 0),
+                                xNichtOffen = groups.Sum(r => (pelveRel.Extensions.Occurence("R", r.Field<String>("xOffen")) == 0 && r.Field<decimal>("xGes") > 0) ? 1 : 0),
+                                xOffen = groups.Sum(r => (pelveRel.Extensions.Occurence("R", r.Field<String>("xOffen")) > 0 && r.Field<decimal>("xGes") > 0) ? 1 : 0)
                             }).ToDataTable();
                 foreach (ControlModel control in LookupControls)
                 {

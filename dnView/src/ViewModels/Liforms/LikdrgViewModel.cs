@@ -88,9 +88,9 @@ namespace dnView.ViewModels.Liforms
                     + $"{((int)SelectedRowView["bpbelnr"]).FormatNumberToString(9)}'"
                     + $", {SelectedRowView["bpbelid"]}";
                 // The built command re-enters this method as a string other than "bevkanz", so it
-                // skips this branch. The original "bevkanz" parameter is still passed to the base
-                // class afterwards.
+                // skips this branch and goes to the base class.
                 ButtonCommand_Execute(bCommand);
+                return;
             }
             base.ButtonCommand_Execute(parameter);
         }

@@ -177,11 +177,11 @@ namespace dnView.Views
         /// first marked control in Controls order takes focus. Only a List&lt;ErrorModel&gt; is read, so any other value, null
         /// included, leaves every control cleared. Controls without an Id never show an error. The
         /// callback runs only when a different list instance is assigned, so editing the current
-        /// list in place shows nothing.
+        /// list in place shows nothing. Before Controls is set there is nothing to mark.
         /// </summary>
         private static void ErrorListProperty_Changed(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (d is CaptionDetailView captionDetailView)
+            if (d is CaptionDetailView captionDetailView && captionDetailView.Controls != null)
             {
                 bool focused = false;
 

@@ -313,9 +313,9 @@ VALUES ({(Global.ControlNotizen.Value[notizInsert.Control].Mandant ? ExeStart.DD
       var dezimal = (decimal)Math.Pow(10, dez);
 
       // Modes 0, 1 and 2 mean nearest with midpoints away from zero, up, and down. Any other value
-      // returns the price unchanged. In mode 0 zahl is not added back after rounding.
+      // returns the price unchanged.
       if (rich == 0)
-        preis = Math.Round(preis - zahl, dez, MidpointRounding.AwayFromZero);
+        preis = Math.Round(preis - zahl, dez, MidpointRounding.AwayFromZero) + zahl;
 
       else if (rich == 1)
         preis = Math.Ceiling((preis - zahl) * dezimal) / dezimal + zahl;

@@ -92,6 +92,7 @@ namespace Enterprise.Tests.pelveRel
         [Theory]
         [InlineData("EUR", 0, 12.99)]
         [InlineData("USD", 0, 12.96)]
+        [InlineData("CHF", 0, 12.99)]
         [InlineData("EUR", 11.90, 10.00)]
         public void PriceForAnotherClientIsRoundedByTheRuleOfItsCurrencyOrTakenNetFromItsGrossPrice(string waehrung, decimal verkaufBrutto, decimal expected)
         {
@@ -103,7 +104,7 @@ namespace Enterprise.Tests.pelveRel
             foreach (var spalte in new[] { "aapPrEkA", "aapPrEkE", "aapPrEkL", "aapPrEkG" })
                 preise.Columns.Add(spalte, typeof(decimal));
             preise.Rows.Add(1, 0, 0, 0, "", 0m, 0m, 0m, 0m);
-            // Net prices of A articles in EUR go up to the next ,99; USD has no rule.
+            // Net prices of A articles in EUR go up to the next ,99, in CHF to the nearest; USD has no rule.
             var rundungen = new DataTable();
             rundungen.Columns.Add("aupid", typeof(int));
             rundungen.Columns.Add("auwaehrung", typeof(string));
@@ -115,6 +116,7 @@ namespace Enterprise.Tests.pelveRel
                 rundungen.Columns.Add("aurich" + typ, typeof(byte));
             }
             rundungen.Rows.Add(1, "EUR", (byte)1, 0, 0.99m, (byte)1, (byte)0, 0, 0m, (byte)0, (byte)0, 0, 0m, (byte)0, (byte)0, 0, 0m, (byte)0);
+            rundungen.Rows.Add(1, "CHF", (byte)1, 0, 0.99m, (byte)0, (byte)0, 0, 0m, (byte)0, (byte)0, 0, 0m, (byte)0, (byte)0, 0, 0m, (byte)0);
             var (vkPreise, vkRundungen, steuerSaetze) = (fenvoBex.Global.VerkaufsPreise, fenvoBex.Global.VerkaufsPreisRundungen, fenvoBex.Global.SteuerSaetze);
             fenvoBex.Global.VerkaufsPreise = new Lazy<DataTable>(() => preise);
             fenvoBex.Global.VerkaufsPreisRundungen = new Lazy<DataTable>(() => rundungen);

@@ -31,7 +31,7 @@ namespace pelveRel
                 Dictionary<int, List<decimal>> Zwischensummen = new ();
                 Dictionary<int, List<decimal>> ZwischenCount = new ()
 ;
-                Dictionary<int, List<decimal>> ZwischenConcat = new ();
+                Dictionary<int, List<string>> ZwischenConcat = new ();
                 foreach (DataRow row in infoShow.DataTable.AsEnumerable())
                 {
                     // Each row gets an ordering key spaced by 100 (row 0 gets 100, row 1 gets
@@ -64,7 +64,7 @@ namespace pelveRel
                         ip_UChange.Add(0);
                         Zwischensummen.Add(iaSort.IndexOf(sort), new List<decimal>(summenNew));
                         ZwischenCount.Add(iaSort.IndexOf(sort), new List<decimal>(summenNew));
-                        ZwischenConcat.Add(iaSort.IndexOf(sort), new List<decimal>(summenNew));
+                        ZwischenConcat.Add(iaSort.IndexOf(sort), summenNew.Select(s => "").ToList());
                     }
                 }
 
@@ -145,9 +145,9 @@ namespace pelveRel
                                             }
                                             else if (summe.Funktion == (int)FunctionEnum.Trennkennzeichen)
                                             {
-                                                // ZwischenConcat only ever holds numbers, so this
-                                                // counts separator characters in a number's text and
-                                                // halves the result.
+                                                // ZwischenConcat holds each distinct value of the
+                                                // group between two \0, so half the count of \0 is
+                                                // the number of distinct values.
                                                 Zwischensummen[i][summeIndex] = (decimal)(Extensions.Occurence("\0", ZwischenConcat[i][summeIndex].ToString(), false) / 2);
                                             }
 
@@ -165,7 +165,7 @@ namespace pelveRel
                                             // summary are reset after the row is written, so the
                                             // next group starts from zero.
                                             Zwischensummen[i][summeIndex] = 0;
-                                            ZwischenConcat[i][summeIndex] = 0;
+                                            ZwischenConcat[i][summeIndex] = "";
                                             ZwischenCount[i][summeIndex] = 0;
 
                                         }
@@ -232,6 +232,13 @@ namespace pelveRel
                                             Zwischensummen[sortIndex][summeIndex] = rc.Field<decimal>(summe.Feld);
                                         }
                                     }
+                                    else if (summe.Funktion == (int)FunctionEnum.Trennkennzeichen)
+                                    {
+                                        if (!ZwischenConcat[sortIndex][summeIndex].Contains("\0" + rc[summe.Feld] + "\0"))
+                                        {
+                                            ZwischenConcat[sortIndex][summeIndex] += "\0" + rc[summe.Feld] + "\0";
+                                        }
+                                    }
                                 }
                             }
                         }
@@ -291,7 +298,7 @@ namespace pelveRel
             }
             else
             {
-                List<string> Ccatfld = new List<string>();
+                List<string> Ccatfld = GesSummen.Select(s => "").ToList();
                 foreach (DataRow rsummen in infoShow.DataTable.AsEnumerable())
                 {
                     foreach (var sum in GesSummen)
@@ -358,11 +365,11 @@ namespace pelveRel
 
                                 case (int)FunctionEnum.Trennkennzeichen:
                                     c = "\0" + fldval.ToString() + "\0";
-                                    // Only the first value ever reaches Ccatfld, which therefore
-                                    // holds at most one entry.
-                                    if (Ccatfld.Count == 0)
+                                    // Each distinct value is added once to the summary's own
+                                    // entry.
+                                    if (!Ccatfld[GesSummen.IndexOf(sum)].Contains(c))
                                     {
-                                        Ccatfld.Add(c);
+                                        Ccatfld[GesSummen.IndexOf(sum)] += c;
                                     }
 
                                     break;

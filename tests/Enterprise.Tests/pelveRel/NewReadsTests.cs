@@ -364,13 +364,16 @@ namespace Enterprise.Tests.pelveRel
                 if (typ == "M")
                     Sql("INSERT INTO rechw (bwbelid, bwmankey, bwausr, bwausrtyp) VALUES (@p0, @p1, @p2, 'F')", belid, DDman.nAktiverMandant, belnr);
             }
+            // A workshop order (L) takes back one more piece of that position.
+            var werkstatt = Beleg("bestkk", "L", kunde, new DateTime(2026, 6, 2), 68);
+            Sql("UPDATE bestkp SET bpgrund = 'R', bpstueck = 1, bpuposnr = 1 WHERE bpbelnr = @p0 AND bpbeltyp = 'L'; INSERT INTO bestw (bwbelid, bwmankey, bwausr, bwausrtyp) SELECT bsbelid, bsmankey, @p1, 'F' FROM bestkk WHERE bsbelnr = @p0 AND bsbeltyp = 'L'", werkstatt, belnr);
             var read = DDFactoryReadSelect.CreateReadSelect("likdrg");
             // The three parameters as LikdrgViewModel hands them on: the customer, the title's text, the document number.
             read.fGetVirtualTable(new[] { kunde.ToString(), "Kunde", belnr.ToString() });
 
             var result = read.fSelectRows(new Dictionary<string, object> { ["DatumAb"] = DBNull.Value });
 
-            Assert.Equal(new[] { $"F {belnr} 1 3.000 1.000" }, Zeilen(result, "bpbeltyp", "bpbelnr", "bpposnr", "bpstueck", "xWerkRg"));
+            Assert.Equal(new[] { $"F {belnr} 1 3.000 2.000" }, Zeilen(result, "bpbeltyp", "bpbelnr", "bpposnr", "bpstueck", "xWerkRg"));
             Assert.All(new[] { "bpbelid", "bsdatum", "bsgara", "ardez", "arvkdez", "bpvkpreis", "bpwaehrung", "bpmgut", "bsversend", "bszb" }, c => Assert.True(result.fGetDataTable().Columns.Contains(c), c));
         }
 

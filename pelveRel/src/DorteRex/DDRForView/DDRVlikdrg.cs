@@ -19,7 +19,7 @@ namespace pelveRel.DorteRex.DDRForView {
         /// Builds a customer's invoice items (type 68) for the active company, optionally limited
         /// to one document number and a start date.
         /// </summary>
-        protected override string fBuildSqlSelect() {
+        protected override DDretDataTable fBuildAndSelect() {
             int elKundenNr = fGetParameterValue<int>(1);
             dynamic oBelNr = fGetParameterValue<int>(3);
             string ceBelIds = string.Empty;
@@ -117,8 +117,8 @@ namespace pelveRel.DorteRex.DDRForView {
                 DDRFreeSelect.bSuchToDataTable(cePosSel, "tmpPos");
             }
 
-            // The SQL text is returned even though it has already run once above.
-            return ceSel;
+            // The table is returned with its recalculated rows, so the select runs only once.
+            return oRt;
         }
     }
 }

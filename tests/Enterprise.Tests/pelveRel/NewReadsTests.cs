@@ -553,7 +553,12 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(new[] { belnr.ToString() }, Zeilen(ergebnis, "lbbelnr").Select(z => z.Trim()).Distinct());
             // The supplier invoice's open amount, by its header (8) or by its lines (9).
             if (belegArt == "R")
+            {
                 Assert.All(Zeilen(ergebnis, "xOffen"), z => Assert.Equal("69.00", z));
+                // The same form then searching orders by the original document finds the order, not invoices.
+                suche = new Dictionary<string, object> { ["cb_Beleg"] = true, ["cb_BelegArt"] = "B", ["cb_UrbelegArt"] = 0, ["tUrbelegNr"] = urbelnr };
+                Assert.Equal(new[] { belnr.ToString() }, Zeilen(read.fSelectRows(suche), "lbbelnr").Select(z => z.Trim()).Distinct());
+            }
         }
     }
 }

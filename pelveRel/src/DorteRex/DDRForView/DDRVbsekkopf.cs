@@ -39,6 +39,7 @@ namespace pelveRel.DorteRex.DDRForView
 
          fGetLookUpValueIfValid("cb_Beleg", out bool cb_Beleg);
          fGetLookUpValueIfValid("cb_belegart", out string lbBeleg);
+         _rechnungGutschriften = false;
 
          if (cb_Beleg)
          {

@@ -816,7 +816,7 @@ SELECT DISTINCT {top}
 
             if (bret.elOk)
             {
-               fGetLookUpValueIfValid("lbbelid", out int belegid);
+               fGetLookUpValueIfValid("belegID", out int belegid);
                bret = bfSql.bLock(cTabName: "bestlk", cWhere: $"lbbelid = {belegid}");
             }
          }

@@ -114,6 +114,8 @@ namespace Enterprise.Tests.pelveRel
 
             var row = Assert.IsType<DDRkunden>(read).SelectRow(kdnummer);
             var all = read.fSelectAll().fGetDataTable();
+            // Counting the rows keeps the field definitions that the name below is found by.
+            Assert.True(((DDRkunden)read).fSelectCount().elOk);
 
             Assert.True(row.elOk, row.ecMessage);
             Assert.Equal("Jobsa Lesen " + kdnummer, row.GetRow().Field<string>("adname2").Trim());

@@ -352,8 +352,8 @@ namespace pelveRel.DorteRex.DDRTab
                 noTable = this.oSuch.bSuchToDataTable(cSqlString, cTabAlias);
 
                 // The field definitions and extended properties are reshaped only when the read
-                // succeeded and the caller did not opt out. The name and key lookups pass true, so
-                // a one-column result does not shrink eFelder down to that single column.
+                // succeeded and the caller did not opt out. The name and key lookups and the count
+                // pass true, so a one-column result does not shrink eFelder down to that single column.
                 if (noTable>=0 && !lOhneExtendetProp)
                 {
                     // Order matters here. Field definitions from the join tables are merged in
@@ -502,7 +502,7 @@ namespace pelveRel.DorteRex.DDRTab
                     this.ecSelectZusJoin + "\r\n" +
                     cWhere;
 
-            DDretDataTable noTable = fSelect(cSqlString, cTabAlias);
+            DDretDataTable noTable = fSelect(cSqlString, cTabAlias, true);
 
             return noTable;
         }

@@ -1308,7 +1308,7 @@ AND aemankey = {sqlManKey}";
             DDretBool cDBResult = new DDretBool(true);
             if (arIdNr != 0 && !string.IsNullOrWhiteSpace(lager))
             {
-                DDretBool selbstVerbunden = new DDretBool(true);
+                DDretBool selbstVerbunden = new DDretBool(false);
                 if (!aelTransaction.IsConnectionOpen())
                 {
                     cDBResult = aelTransaction.Connect();

@@ -371,10 +371,14 @@ namespace Enterprise.Tests.pelveRel
                 buchung.ResOderBest = -5;
                 var result = buchung.BestandBuchen(artikel, "HL", "MBB");
                 Assert.True(result.elOk, result.ecMessage);
+                // Valued from the master data in store NL, where it has no row yet: the row is added on the open connection, which stays open for the update.
+                result = buchung.InventPreisUpdate(artikel, "NL", 2m, 0m, 0m, 0m, 0m, "STAMMDATEN");
+                Assert.True(result.elOk, result.ecMessage);
             }
 
             var lager = Sql("SELECT mlbestand, mlresbest FROM aellager WHERE mlidnr = @p0 AND mllager = 'HL'", artikel).Rows[0];
             Assert.Equal("8:0", $"{lager["mlbestand"]:0}:{lager["mlresbest"]:0}");
+            Assert.Equal(2m, Wert("SELECT mlinventbew FROM aellager WHERE mlidnr = @p0 AND mllager = 'NL'", artikel));
         }
 
         #endregion

@@ -10,7 +10,7 @@ using static Enterprise.Tests.pelveRel.Daten;
 namespace Enterprise.Tests.pelveRel
 {
     /// <summary>
-    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest, liefrech, vefavor, vemenu, TableLanguageEditor, tabherstonlid and wvoreing on the SQL Server
+    /// The data classes of the free forms menmitarbeiter, zaltavel, manbest, liefrech, vefavor, vemenu, TableLanguageEditor, tabherstonlid, wvoreing and packagingError on the SQL Server
     /// stand-in, created through DDFactoryFree as their view models create them and called with the
     /// keys and rows the view models hand over.
     /// </summary>
@@ -308,6 +308,26 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(2, wvor.Count);
             Assert.Equal((bearbeiter, DateTime.Today.AddDays(3)), (wvor[0].Field<int>("wvbnummer"), wvor[0].Field<DateTime>("wvam")));
             Assert.Equal((DDwsglob._wsglobbnummer, DateTime.Today.AddDays(10)), (wvor[1].Field<int>("wvbnummer"), wvor[1].Field<DateTime>("wvam")));
+        }
+
+        // The errors of an invoice position replace its earlier ones, and the save gives its
+        // connection back (PackagingErrorViewModel's save: the position's xsatzid and the detail row).
+        [Fact]
+        public void PackagingErrorsReplaceThoseOfThePosition()
+        {
+            int satzId = Neu();
+            Sql("INSERT INTO rechkverpackf (bvfkpsatzid, bvffehler) VALUES (@p0, 'ALT')", satzId);
+            var form = new DataTable();
+            foreach (var name in new[] { "bvfbem", "bvffehler", "bvffehler_1" })
+                form.Columns.Add(name, typeof(string));
+            var spid = Wert("SELECT @@SPID");
+
+            var saved = DDFactoryFree.Create("packagingError").fSpeichern(satzId.ToString(), form.Rows.Add("Karton nass", "K1 - Karton", "K2 - Folie"));
+
+            Assert.True(saved.elOk, saved.ecMessage);
+            Assert.Equal(0, Wert("SELECT COUNT(*) FROM sys.sysprocesses WHERE spid > @p0 AND spid <> @@SPID", spid));
+            Assert.Equal("K1 K2", string.Join(" ", Sql("SELECT bvffehler FROM rechkverpackf WHERE bvfkpsatzid = @p0 ORDER BY bvffehler", satzId)
+                .AsEnumerable().Select(r => r.Field<string>("bvffehler").Trim())));
         }
 
         /// <summary>The lookup row of vefavor and vemenu: the area combo cb_menus at an index.</summary>

@@ -111,6 +111,8 @@ VALUES
                 bpk.bTranRollback(ctran);
             }
 
+            bpk.bDisConnect();
+
             return ret;
         }
     }

@@ -745,7 +745,7 @@ ORDER BY kolago1", ExeStart.DDman.nMandantLagerorte, eigenschaft.CharExp());
                 {
                     foreach (var drDS in _tmpTranLago)
                     {
-                        if (HasTranLagoRowValidStorageFunction(tranRow: drDS, storageLocationFunction: lagerortFunktion, ignoreAovplag: false) == false)
+                        if (HasTranLagoRowValidStorageFunction(tranRow: drDS, storageLocationFunction: lagerortFunktion, ignoreAovplag: false))
                         {
                             bool isLoopEnded = false;
                             decimal vgZubuchenMenge;

@@ -27,6 +27,8 @@ namespace Enterprise.Tests.zaldeTra
         public async Task ImapFindsAndDeletesThePersonsMailsOnly()
         {
             var person = $"person-{Guid.NewGuid():N}@example.com";
+            // Uids above int.MaxValue, as real servers give out.
+            using (var update = System.Diagnostics.Process.Start("doveadm", $"mailbox update -u {UserName} --min-next-uid 3000000000 INBOX")) update.WaitForExit();
             var mail = new Mail { CancelToken = new CancellationTokenSource().Token };
             mail.MailServer = new global::zaldeTra.MailUtilities.Imap.Models.MailServerModel
             {

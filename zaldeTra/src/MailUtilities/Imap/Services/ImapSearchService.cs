@@ -197,11 +197,11 @@ namespace zaldeTra.MailUtilities.Imap.Services
                 List<UniqueIdWrapper> wrappedUniqueIds = new List<UniqueIdWrapper>();
                 foreach(var uniqueId in uniqueIds)
                 {
-                    // Convert.ToInt32 throws OverflowException for any id or validity above
-                    // int.MaxValue.
-                    UniqueIdWrapper uniqueIdWrapper = new UniqueIdWrapper { Id = Convert.ToInt32(uniqueId.Id),
+                    // An id or validity above int.MaxValue is stored as a negative int; the
+                    // cast back to uint restores it.
+                    UniqueIdWrapper uniqueIdWrapper = new UniqueIdWrapper { Id = unchecked((int)uniqueId.Id),
                                                                             MailFolder = mailFolder,
-                                                                            validity = Convert.ToInt32(uniqueId.Validity),
+                                                                            validity = unchecked((int)uniqueId.Validity),
                                                                             IsValid = uniqueId.IsValid,
                                                                             CanDelete = false };
                     wrappedUniqueIds.Add(uniqueIdWrapper);

@@ -89,6 +89,8 @@ namespace Enterprise.Tests.zaldeTra
 
             Assert.True(client.UploadFile(file, UploadDirectory));
             Assert.Contains(Path.GetFileName(file), client.GetNames(UploadDirectory));
+            Assert.Contains(Path.GetFileName(file), client.GetNames("upload"));
+            Assert.Contains("home", client.GetNames("/"));
             Assert.Equal(File.ReadAllText(file), File.ReadAllText(Path.Combine(UploadDirectory, Path.GetFileName(file))));
         }
 

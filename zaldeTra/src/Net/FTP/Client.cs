@@ -90,14 +90,6 @@ namespace zaldeTra.Net.FTP
 
 			if (allNames?.Length > 0)
 			{
-				// Listed names are compared without leading slashes, so both sides are trimmed
-				// before the prefix length is measured.
-				remotePath = remotePath.TrimStart(new []{'/'});
-				if (remotePath.EndsWith("/") == false)
-				{
-					remotePath += "/";
-				}
-
 				var filteredNames = new List<string>();
 				
 				foreach (string name in allNames)
@@ -106,9 +98,9 @@ namespace zaldeTra.Net.FTP
 					{
 						string formatedName = name.TrimStart(new []{'/'});
 						
-						// Strips the directory prefix, e.g. "upload/logs/" plus "a.txt" gives
-						// "a.txt"; this assumes each name starts with that prefix.
-						filteredNames.Add(formatedName.Substring(remotePath.Length));
+						// Strips the directory the listing puts before each name, e.g.
+						// "/upload/logs/a.txt" gives "a.txt", also for "/" or a relative path.
+						filteredNames.Add(formatedName.Substring(formatedName.LastIndexOf('/') + 1));
 					}
 				}
 				

@@ -1,8 +1,7 @@
 namespace garraTro.Enums;
 
 /// <summary>
-/// Numbering is partly explicit: Sent is 8, no member has value 9, and Accepted restarts counting
-/// at 10.
+/// Members number from 0 in order; Accepted is given as 10, which is also its place in that order.
 /// </summary>
 public enum HelpDeskSchemeStatusTwo
 {
@@ -14,7 +13,7 @@ public enum HelpDeskSchemeStatusTwo
     Estimated,
     NotCreated,
     NotApproved,
-    Approved = 7,
+    Approved,
     Sent,
     Accepted = 10,
     Declined,

@@ -172,6 +172,14 @@ namespace Enterprise.Tests.zaldeTra
             Assert.True(generated() - before < 10);
         }
 
+        [Fact]
+        public void EachApprovalStatusIsItsOwnValue()
+        {
+            var statuses = new IntToHelpDeskScheme().GetHelpDeskSchemeStatusTwo(garraTro.Enums.HelpDeskScheme.Goodwill, garraTro.Enums.HelpDeskSchemeStatusOne.Approval);
+
+            Assert.Equal(4, statuses.Distinct().Count());
+        }
+
         private static void InGermanCulture(Action action)
         {
             var culture = Thread.CurrentThread.CurrentCulture;

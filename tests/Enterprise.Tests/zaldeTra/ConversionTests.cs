@@ -180,6 +180,23 @@ namespace Enterprise.Tests.zaldeTra
             Assert.Equal(4, statuses.Distinct().Count());
         }
 
+        [Fact]
+        public void CrmMailIsHandedToTheCrmProgram()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "crm-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var program = Path.Combine(folder, "crmmail");
+            File.WriteAllText(program, $"#!/bin/sh\nmv \"$1\" {folder}/parameters.xml\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + program).WaitForExit();
+            var mail = new global::zaldeTra.Mail.MailService(program, 0, 1, 0, 1, "Server=a", "Server=b", "WS01", new[] { "Verkauf" }, false, false);
+
+            mail.EmailSenden();
+
+            for (int i = 0; i < 50 && !File.Exists(Path.Combine(folder, "parameters.xml")); i++) Thread.Sleep(100);
+            Assert.Contains("<CRMAction>sendmails</CRMAction>", File.ReadAllText(Path.Combine(folder, "parameters.xml")));
+            Directory.Delete(folder, true);
+        }
+
         private static void InGermanCulture(Action action)
         {
             var culture = Thread.CurrentThread.CurrentCulture;

@@ -510,7 +510,7 @@ namespace zaldeTra.Mail
 		/// <summary>die bestehende Funktionalität von MentionCRM Email wird verwendet</summary>
 		/// <param name="adNummer">Adressnummer für MentionCRM Email</param>
 		/// <param name="paNummer">Ansprechpartner für MentionCRM Email</param>
-		/// <param name="senden">die E-Mail soll sofort gesendet werden</param>
+		/// <param name="senden">die E-Mail mit Empfängern, Betreff, Text und Anhängen wird für GesamtSenden gemerkt; ohne senden wird MentionCRM gleich für die Adresse gestartet</param>
 		/// <param name="gesamtSenden">die E-Mails werden gesammelt in eine XML-Datei und am Ende wird eine Stapelverarbeitung (GesamtSenden) </param>
 		public bool MentionCrmService(int adNummer, int paNummer, bool senden, bool gesamtSenden = false, int kdNummer = 0)
 		{
@@ -766,7 +766,7 @@ namespace zaldeTra.Mail
 						sText = doc.OuterXml;
 					}
 
-					if (!gesamtSenden)
+					if (senden)
 					{
 						// nur Daten merken
 						_crmEmailsSammelnKopf = sH;

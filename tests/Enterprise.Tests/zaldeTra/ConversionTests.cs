@@ -189,11 +189,16 @@ namespace Enterprise.Tests.zaldeTra
             File.WriteAllText(program, $"#!/bin/sh\nmv \"$1\" {folder}/parameters.xml\n");
             System.Diagnostics.Process.Start("chmod", "+x " + program).WaitForExit();
             var mail = new global::zaldeTra.Mail.MailService(program, 0, 1, 0, 1, "Server=a", "Server=b", "WS01", new[] { "Verkauf" }, false, false);
+            pelveRel.Settings.Init();
+            var adresse = pelveRel.Daten.Adresse("Crm");
+            pelveRel.Daten.Sql("INSERT INTO adresspa (panummer, palfdnr, paemail) VALUES (@p0, 1, 'crm@example.com')", adresse);
 
-            mail.EmailSenden();
+            mail.MentionCrmService(adresse, 1, false);
 
             for (int i = 0; i < 50 && !File.Exists(Path.Combine(folder, "parameters.xml")); i++) Thread.Sleep(100);
-            Assert.Contains("<CRMAction>sendmails</CRMAction>", File.ReadAllText(Path.Combine(folder, "parameters.xml")));
+            var parameters = File.ReadAllText(Path.Combine(folder, "parameters.xml"));
+            Assert.Contains("<CRMAction>sendmails</CRMAction>", parameters);
+            Assert.Contains("<FROM>crm@example.com</FROM>", parameters);
             Directory.Delete(folder, true);
         }
 

@@ -729,7 +729,7 @@ namespace zaldeTra.Mail
 								// The numbers are formatted into the SQL text; as ints they cannot
 								// carry quotes.
 								string query = string.Format("SELECT paemail FROM adresspa WITH(NOLOCK) WHERE panummer = {0} and palfdnr = {1}", adNummer, paNummer);
-								var paramethertype = method.Invoke(type, new object[] { query, "" });
+								var paramethertype = method.Invoke(type, new object[] { query, "", null });
 								method = paramethertype.GetType().GetMethod("fGetDataTable");
 								dt = (System.Data.DataTable)method.Invoke(paramethertype, null);
 

@@ -35,9 +35,12 @@ namespace Enterprise.Tests.pelveRel
         [InlineData(3, 4, 0, "11:4")]                 // only larger locations: the smallest, A, is broken open
         [InlineData(4, 7, 4, "11:5 21:2")]            // a packing unit of 4 from A, then A's last piece and 2 of B's oldest movement
         [InlineData(5, 17, 0, "11:5 21:2 31:10")]     // a pallet, a carton, then loose stock
-        public void StrategyBooksTheQuantityFromTheStockList(int strategy, decimal menge, decimal avpStueck, string expected)
+        [InlineData(5, 3, 0, "21:1 41:2", 2)]         // loose stock in B and D: D's 2, then 1 of B, no carton broken open
+        public void StrategyBooksTheQuantityFromTheStockList(int strategy, decimal menge, decimal avpStueck, string expected, decimal looseD = 0)
         {
             var table = StockList();
+            if (looseD != 0)
+                table.Rows.Add(4, "D", 41, new DateTime(2024, 5, 1), looseD, true, 0m, 0m, DBNull.Value, 0, looseD, (byte)1, (byte)1, (byte)0, 0m, 0m);
             var abbuchen = new BuchenBestaendeJeLagerOrt();
             abbuchen.BookInventory.AvpStueck = avpStueck;
             abbuchen.BookInventory.Bookings.RestMenge = menge;

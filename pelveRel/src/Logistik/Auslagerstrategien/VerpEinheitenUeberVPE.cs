@@ -134,9 +134,8 @@ namespace pelveRel.Logistik.Auslagerstrategien
                         .ThenBy(tmpResult => tmpResult.aolago1_)
                         .Select(tmpResult => new { aokey = tmpResult.aokey_, xSumMenge = tmpResult.xSumMenge_ });
 
-                // A single candidate location is required; otherwise Transact goes on to break
-                // cartons and pallets.
-                if (tmpKey.Count() == 1)
+                // Without a candidate location Transact goes on to break cartons and pallets.
+                if (tmpKey.Count() > 0)
                 {
                     var temKey = tmpKey.FirstOrDefault();
                     var sqlUpdateFields = GetAmountByKey(temKey.aokey, row => row.Field<byte>("koloprop") != Convert.ToByte(2) && row.Field<byte>("koloprop") != Convert.ToByte(3));

@@ -720,7 +720,8 @@ ORDER BY kolago1", ExeStart.DDman.nMandantLagerorte, eigenschaft.CharExp());
                                                                                    ignoreAovplag: false))
                                             {
                                                 // Wenn die Karton- bzw. Verpackungskartonmindestmenge in Lagerort verfügbar ist, dann buche
-                                                if ((drDS.Field<decimal>("ammenge") - drDS.Field<decimal>("xBuchMenge")) >= vpeMenge )
+                                                if ((drDS.Field<decimal>("ammenge") - drDS.Field<decimal>("xBuchMenge")) >= vpeMenge
+                                                    && vpeMenge <= this.BookInventory.Bookings.RestMenge)
                                                 {
                                                     drDS.SetField("xBuchMenge", drDS.Field<decimal>("xBuchMenge") + vpeMenge);
                                                     drDS.AcceptChanges();

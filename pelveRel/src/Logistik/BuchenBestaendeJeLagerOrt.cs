@@ -547,7 +547,7 @@ ORDER BY kolago1", ExeStart.DDman.nMandantLagerorte, eigenschaft.CharExp());
                                 decimal vgZubuchenMenge;
 
                                 // Wenn noch benötigte Menge nicht größer der verfügbaren am Lagerort, dann buche auf einmal
-                                if (drDS.Field<decimal>("ammenge") >= this.BookInventory.Bookings.RestMenge)
+                                if ((drDS.Field<decimal>("ammenge") - drDS.Field<decimal>("xBuchMenge")) >= this.BookInventory.Bookings.RestMenge)
                                 {
                                     vgZubuchenMenge = this.BookInventory.Bookings.RestMenge;
                                     this.BookInventory.Bookings.RestMenge = 0;
@@ -555,7 +555,7 @@ ORDER BY kolago1", ExeStart.DDman.nMandantLagerorte, eigenschaft.CharExp());
                                 }
                                 else // Buche anteilig die Menge vom gewählten Location
                                 {
-                                    vgZubuchenMenge = drDS.Field<decimal>("ammenge");
+                                    vgZubuchenMenge = drDS.Field<decimal>("ammenge") - drDS.Field<decimal>("xBuchMenge");
                                     this.BookInventory.Bookings.RestMenge -= vgZubuchenMenge;
                                 }
 

@@ -32,7 +32,7 @@ namespace pelveRel
 					cZusatzBeltypZeichen = cBeleg[1].ToString();
 					cBeleg = "H";
 				}
-				else if (cBelTyp == "F" && cBeleg.Length > 1 && cBeleg[1] != 'D')			// Bei DS-Rechnungen wird das D nicht an den BelTyp gehängt
+				else if (cBelTyp == "F" && cBeleg.Length > 1 && cBeleg[1] != 'D' && !char.IsDigit(cBeleg[1]))	// Bei DS-Rechnungen wird das D nicht an den BelTyp gehängt; eine Ziffer beginnt die Belegnummer
 				{
 					cZusatzBeltypZeichen = cBeleg[1].ToString();
 					cBeleg = "F";
@@ -110,13 +110,14 @@ namespace pelveRel
 					// source document while nBelId may still be the caller's value.
 					var oBelegKopie = BfEk.Ek_HolenBelegKopie(nBelId, cBelTyp, false, cBearbArt == "T");
 					var cMessage = !string.IsNullOrEmpty(oBelegKopie.Message) ? oBelegKopie.Message + "|" : "";
-					var dt_BelKopf = BfEk.Ek_DataTableBelKopfInit(oBelegKopie.TmpBelKopf, oTranSP.TmpStamm, dt_Abw);
 
 					// Only the header row of the copy receives the stripped second character, and
-					// only when a header row exists. New documents ("N") have no row here, so the
-					// extra character is lost for them.
+					// only when a header row exists; the header table is built from that row below.
+					// New documents ("N") have no row here, so the extra character is lost for them.
 					if (!string.IsNullOrWhiteSpace(cZusatzBeltypZeichen) && oBelegKopie.TmpBelKopf != null)
 						oBelegKopie.TmpBelKopf["lbstatkz"] = cZusatzBeltypZeichen;
+
+					var dt_BelKopf = BfEk.Ek_DataTableBelKopfInit(oBelegKopie.TmpBelKopf, oTranSP.TmpStamm, dt_Abw);
 
 					// This has to run after Ek_DataTableBelKopfInit, because the deviation row
 					// takes its values from the initialised header.

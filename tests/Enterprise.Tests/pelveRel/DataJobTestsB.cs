@@ -519,6 +519,33 @@ namespace Enterprise.Tests.pelveRel
 
         #endregion
 
+        #region reading purchase documents
+
+        [Theory]
+        [InlineData("HG", "G")]   // a credit note in H: G is its status character
+        [InlineData("F", "")]     // an invoice: the digit after F starts its number
+        public void ReadPurchaseDocumentHeaderTakesTheStatusCharacterOfItsType(string typ, string statkz)
+        {
+            // The workstation's extra purchase columns (255), all off.
+            Init(("_ws", "255", "0000000000"));
+            int lieferant = Neu(), belid = Neu(), belnr = Neu(1000, 9999);
+            Sql("INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@p0, @p1, @p2)", lieferant, DDman.nLief, Adresse("Lieferant"));
+            Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbmankey, lbliefnr, lbwaehrung) VALUES (@p0, @p1, @p2, @p3, @p4, 'EUR')",
+                belid, typ.Substring(0, 1), belnr, DDman.nAktiverMandant, lieferant);
+
+            using (var tran = new BfSqlAelTran())
+            {
+                // As the job that deletes an order line reads the document: the supplier first.
+                tran.TmpStamm = BfEk.Ek_HolenStamm(lieferant).TmpStamm;
+                var beleg = BfEk.Ek_BelegLesen(tran, belid, typ + belnr, "A", 0, false);
+
+                Assert.NotNull(beleg);
+                Assert.Equal(statkz, beleg.TableBelKopf.Rows[0].GetString("lbstatkz").Trim());
+            }
+        }
+
+        #endregion
+
         #region delivery date notice
 
         [Fact]

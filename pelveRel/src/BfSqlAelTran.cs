@@ -961,7 +961,7 @@ AND aemankey = {ExeStart.DDve._ve1046EKAusEk2FremdMandant.CharExp()}";
                                     // All pending SQL is sent as one batch: the lager update
                                     // first, then the rein-EK copy to the other lagers, the EK2
                                     // takeover, the kalk-EK and repair-EK updates, and last the
-                                    // single protocol insert held in SqlProt. Null pieces join as
+                                    // protocol inserts held in SqlProt. Null pieces join as
                                     // empty text, so a step that produced nothing drops out of the
                                     // batch.
                                     string sqlGesamt = sqlUpdate + " " + sqlReinEkAndereLager + " " + sqlEkAusEk2 + " " + SqlKalkEk + " " + SqlPrepEk + " " + SqlProt;
@@ -1178,7 +1178,6 @@ GROUP BY mlidnr";
 UPDATE aelek SET aeekpreis = {ek2.CharExp()}, updtime = default
 WHERE aeidnr = {arIdNr.CharExp()}
 AND aemankey = {ManKey.CharExp()}";
-                    SqlProt = string.Empty;
                     BestandsProtokoll(arIdNr, "EMP", vorWert: _tmpAelTranRow.Field<decimal>("aeekpreis"), wert: ek2, beBem: "EK2");
                 }
             }
@@ -1516,10 +1515,9 @@ INSERT INTO prbest (BEMANKEY,BEIDNR,BEKEY,BEBELTYP,BEBELNR,BEWSDATUM,BEWSZEIT,BE
                     " + ekPreisEingang.CharExp() + ", " + minBest.CharExp(false) + ", " + lager.CharExp(false) + ", " + currentform.PadRight(10).CharExp(false) + @",
                     " + protnr.CharExp() + ", " + protoper.PadRight(5).CharExp(false) + ", " + kennzeichen_kokomanb.CharExp(false) + ", " + beBem.CharExp(false) + ", " + stammnr.CharExp() + @"
                    )";
-            // SqlProt is overwritten, not appended, so after several calls in one booking only the
-            // last protocol insert is executed. Callers that need a specific entry reset SqlProt
-            // and call this directly before building their SQL.
-            this.SqlProt = sql;
+            // SqlProt is appended to, so every call in one booking adds its protocol insert.
+            // Callers reset SqlProt before a booking.
+            this.SqlProt += sql;
         }
         #endregion
         #region Ereignis bei Bestand <ODER> Bestellt? (KoEreig)

@@ -379,6 +379,9 @@ namespace Enterprise.Tests.pelveRel
             var lager = Sql("SELECT mlbestand, mlresbest FROM aellager WHERE mlidnr = @p0 AND mllager = 'HL'", artikel).Rows[0];
             Assert.Equal("8:0", $"{lager["mlbestand"]:0}:{lager["mlresbest"]:0}");
             Assert.Equal(2m, Wert("SELECT mlinventbew FROM aellager WHERE mlidnr = @p0 AND mllager = 'NL'", artikel));
+            // Each changed stock field is logged (B free, V reserved), and the valuation.
+            Assert.Equal("I9E:0 MBB:-2 MVB:-3", string.Join(" ", Sql("SELECT bekey, bemenge FROM prbest WHERE beidnr = @p0 ORDER BY bekey", artikel).AsEnumerable()
+                .Select(r => $"{r.Field<string>("bekey").Trim()}:{r["bemenge"]:0}")));
         }
 
         #endregion

@@ -104,7 +104,9 @@ namespace Enterprise.Tests.pelveRel
             var lagerZeile = (DataRow)nachher.fGetDataTable().ExtendedProperties["oRowLg"];
             Assert.Equal(7m, lagerZeile.Field<decimal>("mlbestand"));
             Assert.Equal(3m, lagerZeile.Field<decimal>("mlbestand1"));
-            Assert.Equal(2, (int)Wert("SELECT COUNT(*) FROM prbest WHERE beidnr = @p0 AND bebem = 'Umlagerung'", idNr));
+            // Logged: each store's stock change, and the mixed price L2 gets with its first stock.
+            Assert.Equal("HL:MBB:-3:0 L2:MBB:3:0 L2:MEK:3:4.5", string.Join(" ", Sql("SELECT belager, bekey, bemenge, bewert FROM prbest WHERE beidnr = @p0 AND bebem = 'Umlagerung' ORDER BY belager, bekey", idNr).AsEnumerable()
+                .Select(r => $"{r.Field<string>("belager").Trim()}:{r.Field<string>("bekey").Trim()}:{r["bemenge"]:0.##}:{r["bewert"]:0.##}")));
             Assert.Equal(4.50m, (decimal)Wert("SELECT mlekpreis FROM aellager WHERE mlidnr = @p0 AND mllager = 'L2'", idNr));
         }
 

@@ -140,7 +140,7 @@ namespace pelveRel
 					oRow["xStueckAlt"] = decZAlt.Count == 0 ? oRow.GetDec("lpstueck") : decZAlt[dDretDataTable.DataTable.Rows.IndexOf(oRow)];
 					// A running record number, starting at 1 in table order.
 					oRow["xRecno"] = int_Rec;
-					oRow["lptermin1"] = oRow.GetDateTime("lptermin");
+					oRow["lptermin1"] = oRow["lptermin"];
 					oRow["alliefzeit"] = 0;
 					oRow["xPosAusWe"] = false;
 					int_Rec++;

@@ -524,27 +524,55 @@ namespace Enterprise.Tests.pelveRel
 
         #region reading purchase documents
 
+        /// <summary>
+        /// A purchase document of the type (its first character) of a new supplier, with header shipping and its lines
+        /// (quantity, price and article weight, no date), read as the job that deletes an order line reads it: the
+        /// supplier first, then the document (mode A).
+        /// </summary>
+        /// <remarks>The workstation's extra purchase columns (setting 255 of _ws) must be set, e.g. all off.</remarks>
+        private static BfEk.BelegLesen Einkaufsbeleg(string typ, decimal versand, params (decimal stueck, decimal preis, decimal gewicht)[] zeilen)
+        {
+            // The program's globals, as after its start (the demand of the lines reads them).
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            int lieferant = Neu(), belid = Neu(), belnr = Neu(1000, 9999);
+            Sql("INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@p0, @p1, @p2)", lieferant, DDman.nLief, Adresse("Lieferant"));
+            Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbmankey, lbliefnr, lbwaehrung, lbversand) VALUES (@p0, @p1, @p2, @p3, @p4, 'EUR', @p5)",
+                belid, typ.Substring(0, 1), belnr, DDman.nAktiverMandant, lieferant, versand);
+            var posnr = 0;
+            foreach (var (stueck, preis, gewicht) in zeilen)
+            {
+                var artikel = Convert.ToInt32(Wert("INSERT INTO ael (aranummer, arben, argewicht) VALUES (@p0, 'Schraube', @p1); SELECT CAST(SCOPE_IDENTITY() AS int)", NeuerKey("A", 20), gewicht));
+                Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lplager, lpmankey, lpliefnr, lpstueck, lpekpreis, lpwaehrung) VALUES (@p0, @p1, @p2, @p3, @p4, 'HL', @p5, @p6, @p7, @p8, 'EUR')",
+                    belid, typ.Substring(0, 1), belnr, ++posnr, artikel, DDman.nAktiverMandant, lieferant, stueck, preis);
+            }
+
+            using (var tran = new BfSqlAelTran())
+            {
+                tran.TmpStamm = BfEk.Ek_HolenStamm(lieferant).TmpStamm;
+                var beleg = BfEk.Ek_BelegLesen(tran, belid, typ + belnr, "A", 0, false);
+                Assert.NotNull(beleg.TableBelKopf);
+                return beleg;
+            }
+        }
+
         [Theory]
         [InlineData("HG", "G")]   // a credit note in H: G is its status character
         [InlineData("F", "")]     // an invoice: the digit after F starts its number
         public void ReadPurchaseDocumentHeaderTakesTheStatusCharacterOfItsType(string typ, string statkz)
         {
-            // The workstation's extra purchase columns (255), all off.
             Init(("_ws", "255", "0000000000"));
-            int lieferant = Neu(), belid = Neu(), belnr = Neu(1000, 9999);
-            Sql("INSERT INTO lief (lfnummer, lfmankey, lfadnummer) VALUES (@p0, @p1, @p2)", lieferant, DDman.nLief, Adresse("Lieferant"));
-            Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbmankey, lbliefnr, lbwaehrung) VALUES (@p0, @p1, @p2, @p3, @p4, 'EUR')",
-                belid, typ.Substring(0, 1), belnr, DDman.nAktiverMandant, lieferant);
+            var beleg = Einkaufsbeleg(typ, 0m);
 
-            using (var tran = new BfSqlAelTran())
-            {
-                // As the job that deletes an order line reads the document: the supplier first.
-                tran.TmpStamm = BfEk.Ek_HolenStamm(lieferant).TmpStamm;
-                var beleg = BfEk.Ek_BelegLesen(tran, belid, typ + belnr, "A", 0, false);
+            Assert.Equal(statkz, beleg.TableBelKopf.Rows[0].GetString("lbstatkz").Trim());
+        }
 
-                Assert.NotNull(beleg);
-                Assert.Equal(statkz, beleg.TableBelKopf.Rows[0].GetString("lbstatkz").Trim());
-            }
+        [Fact]
+        public void ReadPurchaseDocumentKeepsALineWithoutADate()
+        {
+            Init(("_ws", "255", "0000000000"));
+            var beleg = Einkaufsbeleg("B", 0m, (1m, 10m, 0m));
+
+            Assert.True(Assert.Single(beleg.TableBelPos.AsEnumerable()).IsNull("lptermin1"));
         }
 
         #endregion

@@ -486,7 +486,8 @@ namespace pelveRel
 								}
 								else if (ExeStart.DDve._ve523EKVersandNachGewichtTeilen && decGewicht != 0.0m)
 								{
-									decIvers = xRowBelPos.GetDec("lpstueck") * xRowBelPos.GetDec("argewicht") / decEinheit;
+									// The share is the line weight over the total weight.
+									decIvers = xRowBelPos.GetDec("lpstueck") * xRowBelPos.GetDec("argewicht") / decGewicht;
 								}
 								else if (ExeStart.DDve._ve1941EKVersandNachVolumenTeilen && decVolumQuantity != 0.0m)
 								{
@@ -509,10 +510,17 @@ namespace pelveRel
 									int_tempZaehlung = dtBelPos.Rows.Count; // max Anzahl
 								}
 
-								if (xRowBelPos.GetDec("lpstueck") != 0.0m && (xRowBelPos.GetInt("arkeinvers") == 0 || !(xRowBelPos.GetDec("lpekpreis") < 0.0m)) && !xRowBelPos.GetBool("arkeinekvers"))
+								if (xRowBelPos.GetDec("lpstueck") != 0.0m && (xRowBelPos.GetInt("arkeinvers") == 0 || !(xRowBelPos.GetDec("lpekpreis") < 0.0m)) && !xRowBelPos.GetBool("arkeinekvers")
+								    && !(xRowBelPos.GetString("lpgrund") == "G"))
 								{
 									// Article decimals default to 2 when none are set.
 									int_nummerDezimal = xRowBelPos.GetInt("arekdez") != 0 ? xRowBelPos.GetInt("arekdez") : 2;
+									// The line takes its share of the header's shipping, packing and insurance
+									// per piece. For example, 10 shipping at a share of 0.75 over 2 pieces
+									// gives 3.75.
+									xRowBelPos["lpversand"] = Math.Round(dtBelKopf.Rows[0].GetDec("lbversand") * decIvers / xRowBelPos.GetDec("lpstueck"), int_nummerDezimal, MidpointRounding.AwayFromZero);
+									xRowBelPos["lpverpack"] = Math.Round(dtBelKopf.Rows[0].GetDec("lbverpack") * decIvers / xRowBelPos.GetDec("lpstueck"), int_nummerDezimal, MidpointRounding.AwayFromZero);
+									xRowBelPos["lpversich"] = Math.Round(dtBelKopf.Rows[0].GetDec("lbversich") * decIvers / xRowBelPos.GetDec("lpstueck"), int_nummerDezimal, MidpointRounding.AwayFromZero);
 									// The per-line cost sum is rounded half away from zero to two
 									// places, so 2.345 becomes 2.35.
 									decimal decEk = Math.Round(xRowBelPos.GetDec("lpversand") + xRowBelPos.GetDec("lpverpack") + xRowBelPos.GetDec("lpversich") + xRowBelPos.GetDec("lpversint") +

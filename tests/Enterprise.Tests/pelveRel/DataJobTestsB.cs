@@ -526,11 +526,11 @@ namespace Enterprise.Tests.pelveRel
 
         /// <summary>
         /// A purchase document of the type (its first character) of a new supplier, with header shipping and its lines
-        /// (quantity, price and article weight, no date), read as the job that deletes an order line reads it: the
+        /// (quantity, price, article weight and reason code, no date), read as the job that deletes an order line reads it: the
         /// supplier first, then the document (mode A).
         /// </summary>
         /// <remarks>The workstation's extra purchase columns (setting 255 of _ws) must be set, e.g. all off.</remarks>
-        private static BfEk.BelegLesen Einkaufsbeleg(string typ, decimal versand, params (decimal stueck, decimal preis, decimal gewicht)[] zeilen)
+        private static BfEk.BelegLesen Einkaufsbeleg(string typ, decimal versand, params (decimal stueck, decimal preis, decimal gewicht, string grund)[] zeilen)
         {
             // The program's globals, as after its start (the demand of the lines reads them).
             DDFactoryRead.CreateExeinit().InitializeGlobals();
@@ -539,11 +539,11 @@ namespace Enterprise.Tests.pelveRel
             Sql("INSERT INTO bestlk (lbbelid, lbbeltyp, lbbelnr, lbmankey, lbliefnr, lbwaehrung, lbversand) VALUES (@p0, @p1, @p2, @p3, @p4, 'EUR', @p5)",
                 belid, typ.Substring(0, 1), belnr, DDman.nAktiverMandant, lieferant, versand);
             var posnr = 0;
-            foreach (var (stueck, preis, gewicht) in zeilen)
+            foreach (var (stueck, preis, gewicht, grund) in zeilen)
             {
                 var artikel = Convert.ToInt32(Wert("INSERT INTO ael (aranummer, arben, argewicht) VALUES (@p0, 'Schraube', @p1); SELECT CAST(SCOPE_IDENTITY() AS int)", NeuerKey("A", 20), gewicht));
-                Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lplager, lpmankey, lpliefnr, lpstueck, lpekpreis, lpwaehrung) VALUES (@p0, @p1, @p2, @p3, @p4, 'HL', @p5, @p6, @p7, @p8, 'EUR')",
-                    belid, typ.Substring(0, 1), belnr, ++posnr, artikel, DDman.nAktiverMandant, lieferant, stueck, preis);
+                Sql("INSERT INTO bestlp (lpbelid, lpbeltyp, lpbelnr, lpposnr, lpidnr, lplager, lpmankey, lpliefnr, lpstueck, lpekpreis, lpwaehrung, lpgrund) VALUES (@p0, @p1, @p2, @p3, @p4, 'HL', @p5, @p6, @p7, @p8, 'EUR', @p9)",
+                    belid, typ.Substring(0, 1), belnr, ++posnr, artikel, DDman.nAktiverMandant, lieferant, stueck, preis, grund);
             }
 
             using (var tran = new BfSqlAelTran())
@@ -570,9 +570,20 @@ namespace Enterprise.Tests.pelveRel
         public void ReadPurchaseDocumentKeepsALineWithoutADate()
         {
             Init(("_ws", "255", "0000000000"));
-            var beleg = Einkaufsbeleg("B", 0m, (1m, 10m, 0m));
+            var beleg = Einkaufsbeleg("B", 0m, (1m, 10m, 0m, " "));
 
             Assert.True(Assert.Single(beleg.TableBelPos.AsEnumerable()).IsNull("lptermin1"));
+        }
+
+        [Theory]
+        [InlineData("0", "0.00 3.75 2.50")]   // by value: 2 at 15 and 1 at 10 take 30 and 10 of 40, their group head nothing
+        [InlineData("1", "0.00 2.50 5.00")]   // by weight (setting 523): 2 of 1 kg and 1 of 2 kg take half each
+        public void ReadPurchaseDocumentSharesTheHeaderShippingOutToItsLines(string nachGewicht, string versandJeStueck)
+        {
+            Init(("_ws", "255", "0000000000"), ("_ve", "523", nachGewicht));
+            var beleg = Einkaufsbeleg("B", 10m, (1m, 40m, 4m, "G"), (2m, 15m, 1m, "+"), (1m, 10m, 2m, " "));
+
+            Assert.Equal(versandJeStueck, string.Join(" ", beleg.TableBelPos.AsEnumerable().OrderBy(r => r.GetInt("lpposnr")).Select(r => $"{r.GetDec("lpversand"):0.00}")));
         }
 
         #endregion

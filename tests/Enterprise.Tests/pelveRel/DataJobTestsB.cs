@@ -450,6 +450,19 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void ReceiptUnderAnotherPositionOfTheOrderCountsForItsLine()
+        {
+            Init();
+            int lieferant = Neu(), artikel = Artikel(NeuerKey("A", 20)), belid = Bestellung(lieferant, artikel, "HL", 1);
+            Wareneingang(lieferant, artikel, belid, "HL", 9);
+
+            var zeile = Assert.Single(Wareneingaenge(lieferant).AsEnumerable(), r => r.GetInt("lpbelid") == belid);
+
+            Assert.Equal(1m, zeile.GetDec("xMgIst"));
+            Assert.Equal(DateTime.Today, zeile.GetDateTime("xWeDatum"));
+        }
+
+        [Fact]
         public void BacklogOfTheWarehouseSystemIsCountedPerOrderLine()
         {
             // Interface 5: receipts in container R are the line's backlog.

@@ -741,14 +741,12 @@ namespace dnView.Controls
             if (PART_Maximize != null)
             {
                 // The cursor position arrives packed in lParam in screen pixels: the low 16 bits
-                // are x and the high bits are y. A point at x 1200, y 40 arrives as (40 << 16) |
+                // are x and the next 16 bits are y. A point at x 1200, y 40 arrives as (40 << 16) |
                 // 1200.
-                int x = lParam.ToInt32() & 0xFFFF;
-                // The shift keeps the sign of the high word, so a y above a screen placed above
-                // the primary one stays negative. x is masked without a sign, so positions left of
-                // the primary screen come out as large positive values and do not match the
-                // button.
-                int y = lParam.ToInt32() >> 16;
+                int x = (short)(lParam.ToInt64() & 0xFFFF);
+                // Both words are signed, so positions left of or above the primary screen stay
+                // negative.
+                int y = (short)((lParam.ToInt64() >> 16) & 0xFFFF);
 
                 // PointToScreen returns device pixels, but Width and Height are in
                 // device-independent units. The size is scaled to match. At 150 % a button 46 wide

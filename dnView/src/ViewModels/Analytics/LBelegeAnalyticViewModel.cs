@@ -48,11 +48,11 @@ namespace dnView.ViewModels.Analytics
         {
             var analyticFilterModels = new List<AnalyticFilterModel>();
 
-            // Takes customer data from the first row of the first table; an empty first table
-            // makes First throw, and no tables makes firstRow null.
-            var firstRow = datatables.FirstOrDefault()?.AsEnumerable().First();
-            _kundenInfo.AdressName2 = firstRow.Field<string>("ADNAME2");
-            _kundenInfo.KundenNummer = firstRow.Field<int>("BSKUNDENNR");
+            // Takes customer data from the first row of the first table that has rows; with no
+            // rows at all the name stays empty and the number 0.
+            var firstRow = datatables.SelectMany(x => x.AsEnumerable()).FirstOrDefault();
+            _kundenInfo.AdressName2 = firstRow?.Field<string>("ADNAME2");
+            _kundenInfo.KundenNummer = firstRow?.Field<int>("BSKUNDENNR") ?? 0;
             // Falls back to the customer number when the second address name is empty.
             FilterTitle = !string.IsNullOrEmpty(_kundenInfo.AdressName2) ? _kundenInfo.AdressName2 : _kundenInfo.KundenNummer.ToString();
 

@@ -151,10 +151,14 @@ namespace dnView.ViewModels.Freeforms
                     bool preis = true;
 
                     IEnumerable<DataRow> rows = TableDataService.GetSelectedRows(Table);
-                    // If nothing is selected, only the current row is used. This fails if there is
-                    // no current row either.
+                    // If nothing is selected, only the current row is used. Without a current row
+                    // either, nothing is asked or saved.
                     if (rows.Count() == 0)
+                    {
+                        if (SelectedRowView == null)
+                            break;
                         rows = new List<DataRow> { SelectedRowView.Row };
+                    }
 
                     Dialog.Question = _t0008_daten_speichern;
                     // Nothing is saved unless the user confirms the question dialog.

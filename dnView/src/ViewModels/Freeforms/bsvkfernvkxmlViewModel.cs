@@ -122,10 +122,8 @@ namespace dnView.ViewModels.Freeforms
                     // whether bpgrundgr is "+".
                     if (!ExeStart.DDws._wskompfarbenormal)
                     {
-                        // string.Contains on "+-U" is also true for an empty reason, so an empty
-                        // bpgrund counts as a match here.
-                        Table.SetStyle(ContentStyleCode.NewRow, (row) => "+-U".Contains(row.Field<string>("bpgrund")) && row.Field<string>("bpgrundgr") != "+", element: TableElementCode.TableRow);
-                        Table.SetStyle(ContentStyleCode.GroupRow, (row) => "+-U".Contains(row.Field<string>("bpgrund")) && row.Field<string>("bpgrundgr") == "+", element: TableElementCode.TableRow);
+                        Table.SetStyle(ContentStyleCode.NewRow, (row) => row.Field<string>("bpgrund").In("+", "-", "U") && row.Field<string>("bpgrundgr") != "+", element: TableElementCode.TableRow);
+                        Table.SetStyle(ContentStyleCode.GroupRow, (row) => row.Field<string>("bpgrund").In("+", "-", "U") && row.Field<string>("bpgrundgr") == "+", element: TableElementCode.TableRow);
                     }
                 }
 

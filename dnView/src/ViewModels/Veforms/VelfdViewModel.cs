@@ -499,9 +499,9 @@ namespace dnView.ViewModels.Veforms
                     // A key with no row in the table shows 0 rather than staying empty. The number
                     // is read from the "nrnum" column of the matching row.
                     vepreset.Value = row != null ? row.GetInt("nrnum") : 0;
-                    // This is assigned for every IntBox, so after loading it replaces the
-                    // IsDisabled values set in Init.
-                    vepreset.IsDisabled = isNotFiliale;
+                    // A branch disables the master data ranges; otherwise the IsDisabled values
+                    // set in Init are kept.
+                    vepreset.IsDisabled |= isNotFiliale;
                 }
             }
         }

@@ -990,6 +990,7 @@ namespace dnView.ViewModels.Freeforms
 				}
 				return;
 			}
+			var filter = string.Empty;
 			switch (LookupRow.Field<int>("tarEink"))
 			{
 				case var _ when LookupRow.Field<int>("tarEink") > 0:
@@ -999,10 +1000,10 @@ namespace dnView.ViewModels.Freeforms
 					string filterColumn = LookupControls[0].Controls[0].Caption == Resources._tsg_1816
 						? "areink"
 						: "lbbeakz";
-					// Each block below assigns RowFilter in full, so when several fields are
-					// filled the last non-empty one in this order decides the filter.
+					// Each block below adds its condition, so when several fields are filled the
+					// rows must match all of them.
 					var cmd = $" {filterColumn} = '{LookupRow.Field<int>("tarEink")}'";
-					Table.DataView.RowFilter = cmd;
+					filter += (filter.Length > 0 ? " AND" : "") + cmd;
 					break;
 				}
 			}
@@ -1011,7 +1012,7 @@ namespace dnView.ViewModels.Freeforms
 				case var _ when LookupRow.Field<int>("tAel") > 0:
 				{
 					var cmd = $" lpidnr = '{LookupRow.Field<int>("tAel")}'";
-					Table.DataView.RowFilter = cmd;
+					filter += (filter.Length > 0 ? " AND" : "") + cmd;
 					break;
 				}
 			}
@@ -1021,7 +1022,7 @@ namespace dnView.ViewModels.Freeforms
 				{
 					// Single quotes are doubled so the text stays one RowFilter literal.
 					var cmd = $@" lptermart = '{LookupRow.Field<string>("tlptermart").Replace("'", "''")}'";
-					Table.DataView.RowFilter = cmd;
+					filter += (filter.Length > 0 ? " AND" : "") + cmd;
 					break;
 				}
 			}
@@ -1030,7 +1031,7 @@ namespace dnView.ViewModels.Freeforms
 				case var _ when !string.IsNullOrWhiteSpace(LookupRow.Field<string>("tkat1")):
 				{
 					var cmd = $@" kkkat = '{LookupRow.Field<string>("tkat1").Replace("'", "''")}'";
-					Table.DataView.RowFilter = cmd;
+					filter += (filter.Length > 0 ? " AND" : "") + cmd;
 					break;
 				}
 			}
@@ -1039,7 +1040,7 @@ namespace dnView.ViewModels.Freeforms
 				case var _ when !string.IsNullOrWhiteSpace(LookupRow.Field<string>("tkat2")):
 				{
 					var cmd = $@" kkkat2 = '{LookupRow.Field<string>("tkat2").Replace("'", "''")}'";
-					Table.DataView.RowFilter = cmd;
+					filter += (filter.Length > 0 ? " AND" : "") + cmd;
 					break;
 				}
 			}
@@ -1048,7 +1049,7 @@ namespace dnView.ViewModels.Freeforms
 				case var _ when !string.IsNullOrWhiteSpace(LookupRow.Field<string>("tkat3")):
 				{
 					var cmd = $@" kkkat3 = '{LookupRow.Field<string>("tkat3").Replace("'", "''")}'";
-					Table.DataView.RowFilter = cmd;
+					filter += (filter.Length > 0 ? " AND" : "") + cmd;
 					break;
 				}
 			}
@@ -1057,10 +1058,11 @@ namespace dnView.ViewModels.Freeforms
 				case var _ when LookupRow.Field<int>("tBelNr") > 0:
 				{
 					var cmd = $@" lpbelnr = '{LookupRow.Field<int>("tBelNr")}'";
-					Table.DataView.RowFilter = cmd;
+					filter += (filter.Length > 0 ? " AND" : "") + cmd;
 					break;
 				}
 			}
+			Table.DataView.RowFilter = filter;
 		}
 	}
 }

@@ -880,15 +880,16 @@ namespace dnView.Controls
                 sender is CheckBox checkBox)
             {
                 int selectionCount;
-                // Tag is true only for the header checkbox: it sets every underlying table row,
-                // including rows hidden by the view's filter, to 1 or 0 and recounts. A row
-                // checkbox only adjusts the count by one.
+                // Tag is true only for the header checkbox: checked, it sets the rows the view
+                // shows to 1 and the rows hidden by its filter to 0; unchecked, every table row
+                // to 0; then it recounts. A row checkbox only adjusts the count by one.
                 if (checkBox.Tag is bool && (bool)checkBox.Tag)
                 {
                     selectionCount = 0;
+                    var visibleRows = new HashSet<DataRow>(dataView.Cast<DataRowView>().Select(x => x.Row));
                     foreach (DataRow dataRow in dataView.Table.Rows)
                     {
-                        if (checkBox.IsChecked.HasValue && checkBox.IsChecked.GetValueOrDefault())
+                        if (checkBox.IsChecked.HasValue && checkBox.IsChecked.GetValueOrDefault() && visibleRows.Contains(dataRow))
                         {
                             dataRow[selectionBindingPath] = 1;
                             selectionCount++;

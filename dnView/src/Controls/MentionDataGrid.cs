@@ -917,7 +917,10 @@ namespace dnView.Controls
         private DataTemplate GetSelectionCheckBoxTemplate(bool isHeaderCheckBox = false, string selectionBindingPath = null)
         {
             var frameworkElementFactory = new FrameworkElementFactory(typeof(MentionCheckBox));
-            frameworkElementFactory.AddHandler(CheckBox.ClickEvent, new RoutedEventHandler(SelectionCheckBox_Click));
+            // An editable checkbox column (own selectionBindingPath) is no selection and must not
+            // change the selection count.
+            if (selectionBindingPath == null)
+                frameworkElementFactory.AddHandler(CheckBox.ClickEvent, new RoutedEventHandler(SelectionCheckBox_Click));
             frameworkElementFactory.SetValue(StyleProperty, GetValue(SelectionCheckBoxStyleProperty) as Style);
             frameworkElementFactory.SetValue(TagProperty, isHeaderCheckBox);
 

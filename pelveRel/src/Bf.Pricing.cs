@@ -4,6 +4,7 @@ using ExeStart;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using VFPlib;
 using dnI18n.Properties;
@@ -641,13 +642,13 @@ AND kklfdnr = 0";
           {
             // The formula text is upper-cased and then its letters are replaced as plain text in
             // this order: "EK" first, so its letters are gone before the single-letter passes;
-            // numbers are inserted with the current culture's ToString, so a decimal comma would
-            // reach Compute unchanged.
+            // numbers are inserted in the invariant culture, so Compute reads a decimal point
+            // whatever the system's culture.
             string formult = formel.ToUpper()
-              .Replace("EK", berechnung.Einkauf.ToString())
-              .Replace("P", berechnung.FixVkPreisProzent.ToString())
-              .Replace("X", berechnung.FormelX.ToString())
-              .Replace("Y", berechnung.FormelY.ToString());
+              .Replace("EK", berechnung.Einkauf.ToString(CultureInfo.InvariantCulture))
+              .Replace("P", berechnung.FixVkPreisProzent.ToString(CultureInfo.InvariantCulture))
+              .Replace("X", berechnung.FormelX.ToString(CultureInfo.InvariantCulture))
+              .Replace("Y", berechnung.FormelY.ToString(CultureInfo.InvariantCulture));
 
             // fehler abfangen wen Data too long for constraint
             try

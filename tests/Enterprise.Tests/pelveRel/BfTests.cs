@@ -94,7 +94,9 @@ namespace Enterprise.Tests.pelveRel
         [InlineData("USD", 0, 12.96)]
         [InlineData("CHF", 0, 12.99)]
         [InlineData("EUR", 11.90, 10.00)]
-        public void PriceForAnotherClientIsRoundedByTheRuleOfItsCurrencyOrTakenNetFromItsGrossPrice(string waehrung, decimal verkaufBrutto, decimal expected)
+        // A formula of the price group gives the same 10.37 + 25 percent.
+        [InlineData("EUR", 0, 12.99, "EK+EK*P/100")]
+        public void PriceForAnotherClientIsRoundedByTheRuleOfItsCurrencyOrTakenNetFromItsGrossPrice(string waehrung, decimal verkaufBrutto, decimal expected, string formel = "")
         {
             Settings.Init();
             var preise = new DataTable();
@@ -103,7 +105,7 @@ namespace Enterprise.Tests.pelveRel
             preise.Columns.Add("aapformel", typeof(string));
             foreach (var spalte in new[] { "aapPrEkA", "aapPrEkE", "aapPrEkL", "aapPrEkG" })
                 preise.Columns.Add(spalte, typeof(decimal));
-            preise.Rows.Add(1, 0, 0, 0, "", 0m, 0m, 0m, 0m);
+            preise.Rows.Add(1, 0, 0, 0, formel, 0m, 0m, 0m, 0m);
             // Net prices of A articles in EUR go up to the next ,99, in CHF to the nearest; USD has no rule.
             var rundungen = new DataTable();
             rundungen.Columns.Add("aupid", typeof(int));
@@ -118,6 +120,9 @@ namespace Enterprise.Tests.pelveRel
             rundungen.Rows.Add(1, "EUR", (byte)1, 0, 0.99m, (byte)1, (byte)0, 0, 0m, (byte)0, (byte)0, 0, 0m, (byte)0, (byte)0, 0, 0m, (byte)0);
             rundungen.Rows.Add(1, "CHF", (byte)1, 0, 0.99m, (byte)0, (byte)0, 0, 0m, (byte)0, (byte)0, 0, 0m, (byte)0, (byte)0, 0, 0m, (byte)0);
             var (vkPreise, vkRundungen, steuerSaetze) = (fenvoBex.Global.VerkaufsPreise, fenvoBex.Global.VerkaufsPreisRundungen, fenvoBex.Global.SteuerSaetze);
+            // Under a culture with a decimal comma, as on a German system.
+            var kultur = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             fenvoBex.Global.VerkaufsPreise = new Lazy<DataTable>(() => preise);
             fenvoBex.Global.VerkaufsPreisRundungen = new Lazy<DataTable>(() => rundungen);
             fenvoBex.Global.SteuerSaetze = new Lazy<List<decimal>>(() => new List<decimal> { 0.19m, 0.19m });
@@ -151,6 +156,7 @@ namespace Enterprise.Tests.pelveRel
             finally
             {
                 (fenvoBex.Global.VerkaufsPreise, fenvoBex.Global.VerkaufsPreisRundungen, fenvoBex.Global.SteuerSaetze) = (vkPreise, vkRundungen, steuerSaetze);
+                CultureInfo.CurrentCulture = kultur;
             }
         }
 

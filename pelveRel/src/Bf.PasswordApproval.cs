@@ -35,7 +35,7 @@ namespace pelveRel
                         cGRet = $@"
  isnull((select sum(bpstueck)
  from bestkp with(nolock)
- inner join bestkk with(nolock)on bsbelid=bpbelid and bsstbear=0 and bssperr not in({fenvoBex.Global.BelSperrenKeinBedarf.Value})
+ inner join bestkk with(nolock)on bsbelid=bpbelid and bsstbear=0 {(!string.IsNullOrWhiteSpace(fenvoBex.Global.BelSperrenKeinBedarf.Value) ? $"and bssperr not in({fenvoBex.Global.BelSperrenKeinBedarf.Value})" : "")}
  where bpbeltyp in('B','L')
  and bpgrund in(' ','+')
  and bpreserv='V'
@@ -53,7 +53,7 @@ namespace pelveRel
                         cGRet = $@"
  isnull((select sum(bpstueck)
  from bestkp with(nolock)
- inner join bestkk with(nolock)on bsbelid=bpbelid and bsstbear=0 and bssperr not in({fenvoBex.Global.BelSperrenKeinBedarf.Value})
+ inner join bestkk with(nolock)on bsbelid=bpbelid and bsstbear=0 {(!string.IsNullOrWhiteSpace(fenvoBex.Global.BelSperrenKeinBedarf.Value) ? $"and bssperr not in({fenvoBex.Global.BelSperrenKeinBedarf.Value})" : "")}
  where bpbeltyp in('B','L')
  and bpgrund in(' ','+')
  and bpreserv='V'
@@ -88,7 +88,7 @@ namespace pelveRel
                     cGRet = $@"
  isnull((select sum(bpstueck)
  from bestkp with(nolock)
- {(lAusStammdatenAEL ? $" inner join bestkk with(nolock)on bsbelid=bpbelid and bsstbear=0 and bssperr not in({fenvoBex.Global.BelSperrenKeinBedarf.Value})" : "")}
+ {(lAusStammdatenAEL ? $" inner join bestkk with(nolock)on bsbelid=bpbelid and bsstbear=0{(!string.IsNullOrWhiteSpace(fenvoBex.Global.BelSperrenKeinBedarf.Value) ? $" and bssperr not in({fenvoBex.Global.BelSperrenKeinBedarf.Value})" : "")}" : "")}
  where bpbeltyp in('B','L')
  and bpgrund in(' ','+')
  and bpreserv='V'
@@ -101,7 +101,7 @@ namespace pelveRel
                     cGRet = $@"
  isnull((select sum(bpstueck)
  from bestkp with(nolock)
- {(lAusStammdatenAEL ? $" inner join bestkk with(nolock)on bsbelid=bpbelid and bsstbear=0 and bssperr not in({fenvoBex.Global.BelSperrenKeinBedarf.Value})" : "")}
+ {(lAusStammdatenAEL ? $" inner join bestkk with(nolock)on bsbelid=bpbelid and bsstbear=0{(!string.IsNullOrWhiteSpace(fenvoBex.Global.BelSperrenKeinBedarf.Value) ? $" and bssperr not in({fenvoBex.Global.BelSperrenKeinBedarf.Value})" : "")}" : "")}
  where bpbeltyp in('B','L')
  and bpgrund in(' ','+')
  and bpreserv='V'

@@ -386,6 +386,34 @@ namespace Enterprise.Tests.pelveRel
 
         #endregion
 
+        #region demand
+
+        [Theory]
+        [InlineData("2")]
+        [InlineData("3")]
+        public void PreOrderedQuantityOfTheArticleMasterDataCountsWithoutLockCodes(string einstellung)
+        {
+            // Setting 45 at 2 or 3: the master data count the reserved positions of the open B and L documents.
+            Init(("_ve", "45", einstellung));
+            var artikel = Artikel(NeuerKey("A", 20));
+            Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager) VALUES (@p0, @p1, 'HL')", artikel, DDman.nAktiverMandant);
+            var belid = Convert.ToInt32(Wert("INSERT INTO bestkk (bsbeltyp, bsmankey) VALUES ('B', @p0); SELECT CAST(SCOPE_IDENTITY() AS int)", DDman.nAktiverMandant));
+            Sql("INSERT INTO bestkp (bpbelid, bpbeltyp, bpidnr, bplager, bpmankey, bpreserv, bpstueck) VALUES (@p0, 'B', @p1, 'HL', @p2, 'V', 4)", belid, artikel, DDman.nAktiverMandant);
+            var sperren = fenvoBex.Global.BelSperrenKeinBedarf;
+            fenvoBex.Global.BelSperrenKeinBedarf = new Lazy<string>(() => "");
+            try
+            {
+                foreach (var nControl in new[] { 1, 3 })
+                    Assert.Equal(4m, Wert($"SELECT {Bf.BedarfsBerechnung_get_Vorbestellte(nControl, true)} FROM aellager WHERE mlidnr = @p0{(nControl == 3 ? " GROUP BY mlidnr" : "")}", artikel));
+            }
+            finally
+            {
+                fenvoBex.Global.BelSperrenKeinBedarf = sperren;
+            }
+        }
+
+        #endregion
+
         #region goods receipts
 
         /// <summary>A receipt of 1 of the article from the supplier for the order (0: without an order) and its position in status E, its id.</summary>

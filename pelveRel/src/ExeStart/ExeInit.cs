@@ -739,7 +739,7 @@ ORDER BY xsatzid";
                             kurs = WaehSelect(mandWaeh, waeh);
                             newKurs.Land = row.Field<string>("FMWAEHLAND");
                             newKurs.Kurs2 = kurs.Kurs;
-                            newKurs.Einh2 = kurs.Einh2;
+                            newKurs.Einh2 = kurs.Einh;
                             newKurs.Dez2 = kurs.Dez;
                             newKurs.WaehrungEWU2 = ewu;
                             //3. Währung des Landes des Mandanten, Alte Variante
@@ -748,7 +748,7 @@ ORDER BY xsatzid";
                             kurs = WaehSelect(mandWaeh, waeh);
                             newKurs.AlteWaehrung = row.Field<string>("FMALTWAEH");
                             newKurs.Kurs3 = kurs.Kurs;
-                            newKurs.Einh3 = kurs.Einh2;
+                            newKurs.Einh3 = kurs.Einh;
                             newKurs.Dez3 = kurs.Dez;
                             newKurs.WaehrungEWU3 = ewu;
                             //4. Währung aus Systemparameter (auch eine Art des Landes)

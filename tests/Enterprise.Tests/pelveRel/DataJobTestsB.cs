@@ -157,6 +157,30 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal(170m, Bf.BetragUmrechnen(100m, waehrung, "DEM", datum));
         }
 
+        [Fact]
+        public void RateSetsOfAClientCarryTheUnitOfTheirRate()
+        {
+            Init(("_vbkenn", "766", "1"));
+            var waehrung = NeuerKey("X", 4);
+            Schreiben("kowaeh", ("koukey", waehrung), ("koutext", "Testwährung " + waehrung));
+            // The rate is given for 100 units.
+            Sql("INSERT INTO kowaeh2 (koukey2, koudatum2, koukurs2, koueinh2, koudez2, koubkey2) VALUES (@p0, @p1, 110, 100, 2, 'EUR')", waehrung, new DateTime(2024, 1, 1));
+            // A client whose own, country and old currency is that currency.
+            var mandant = Neu();
+            Sql("INSERT INTO fimand (fmmankey, fmwaehrung, fmwaehland, fmaltwaeh) VALUES (@p0, @p1, @p1, @p1)", mandant, waehrung);
+            try
+            {
+                ExeInit.ReadMandWaeh();
+                var kurs = fenvoBex.Global.EuroKurs.Value.Values.Single(k => k.Mandant == mandant);
+
+                Assert.Equal((100m, 100m, 100m), (kurs.Einh, kurs.Einh2, kurs.Einh3));
+            }
+            finally
+            {
+                Sql("DELETE FROM fimand WHERE fmmankey = @p0", mandant);
+            }
+        }
+
         #endregion
 
         #region tax rates

@@ -204,6 +204,7 @@ namespace Enterprise.Tests.pelveRel
             DDFactoryRead.CreateExeinit().InitializeGlobals();
 
             Assert.Equal(new[] { 0.19m, 0m, 0.07m }, fenvoBex.Global.SteuerSaetze.Value);
+            Assert.Equal(new[] { true, false, true }, fenvoBex.Global.SteuerSaetzeJa.Value);
             Assert.Equal(1, fenvoBex.Global.StandardMwst.Value);
         }
 

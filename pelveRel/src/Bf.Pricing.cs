@@ -53,7 +53,7 @@ namespace pelveRel
 
           /// 1 = 30.d 20/Folgemonat
           /// 1)letzter tag b.monat
-          zeitreal = new DateTime(DateTime.Now.Year, datum.Month, 1).AddMonths(1);
+          zeitreal = new DateTime(datum.Year, datum.Month, 1).AddMonths(1);
           ts = zeitreal.AddDays(-1).Subtract(datum);
           tageReal = (int)Math.Abs(ts.TotalDays);
 
@@ -62,7 +62,7 @@ namespace pelveRel
         {
           // Unlike mode 2, this measures up to the first day of the next month instead of the last
           // day of the current one.
-          zeitreal = new DateTime(DateTime.Now.Year, datum.Month, 1).AddMonths(1);
+          zeitreal = new DateTime(datum.Year, datum.Month, 1).AddMonths(1);
           ts = zeitreal.Subtract(datum);
           tageReal = (int)Math.Abs(ts.TotalDays);
 
@@ -71,7 +71,7 @@ namespace pelveRel
         {
           /// 7 = 30.d 20/15.Monatsmitte (endemonat navision faktur Mahntag!!!)
 
-          zeitreal = new DateTime(DateTime.Now.Year, datum.Month, 1).AddMonths(1);
+          zeitreal = new DateTime(datum.Year, datum.Month, 1).AddMonths(1);
           // Target is the 15th of the following month.
           ts = zeitreal.AddDays(14).Subtract(datum);
           tageReal = (int)Math.Abs(ts.TotalDays);
@@ -82,14 +82,14 @@ namespace pelveRel
 
           /// 3 = 30.d 20/Folgem2
           /// 2)letzter tag b.monat
-          zeitreal = new DateTime(DateTime.Now.Year, datum.Month, 1).AddMonths(2);
+          zeitreal = new DateTime(datum.Year, datum.Month, 1).AddMonths(2);
           ts = zeitreal.AddDays(-1).Subtract(datum);
           tageReal = (int)Math.Abs(ts.TotalDays);
 
         }
         else if (kzCtrl1 == 5)
         {
-          zeitreal = new DateTime(DateTime.Now.Year, datum.Month, 1).AddMonths(2);
+          zeitreal = new DateTime(datum.Year, datum.Month, 1).AddMonths(2);
           ts = zeitreal.Subtract(datum);
           tageReal = (int)Math.Abs(ts.TotalDays);
 
@@ -99,7 +99,7 @@ namespace pelveRel
 
           /// 5 = 30.d 20/Folgem3
           /// 4)letzter tag b.monat
-          zeitreal = new DateTime(DateTime.Now.Year, datum.Month, 1).AddMonths(3);
+          zeitreal = new DateTime(datum.Year, datum.Month, 1).AddMonths(3);
           ts = zeitreal.AddDays(-1).Subtract(datum);
           tageReal = (int)Math.Abs(ts.TotalDays);
 
@@ -107,7 +107,7 @@ namespace pelveRel
         else if (kzCtrl1 == 8)
         {
 
-          zeitreal = new DateTime(DateTime.Now.Year, datum.Month, 1).AddMonths(3);
+          zeitreal = new DateTime(datum.Year, datum.Month, 1).AddMonths(3);
           ts = zeitreal.Subtract(datum);
           tageReal = (int)Math.Abs(ts.TotalDays);
 
@@ -115,7 +115,7 @@ namespace pelveRel
         else if (kzCtrl1 == 9)
         {
 
-          zeitreal = new DateTime(DateTime.Now.Year, datum.Month, 1).AddMonths(4);
+          zeitreal = new DateTime(datum.Year, datum.Month, 1).AddMonths(4);
           ts = zeitreal.Subtract(datum);
           tageReal = (int)Math.Abs(ts.TotalDays);
 
@@ -123,7 +123,7 @@ namespace pelveRel
         else if (kzCtrl1 == 10)
         {
 
-          zeitreal = new DateTime(DateTime.Now.Year, datum.Month, 1).AddMonths(5);
+          zeitreal = new DateTime(datum.Year, datum.Month, 1).AddMonths(5);
           ts = zeitreal.Subtract(datum);
           tageReal = (int)Math.Abs(ts.TotalDays);
         }

@@ -161,6 +161,13 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void RealDaysOfAnInvoiceFromLastYearCountToTheEndOfItsMonth()
+        {
+            // Mode 2: to the last day of the invoice's month, 16 days from 15 December, plus the 10 extra days.
+            Assert.Equal(26, Bf.Get_Tage_Real(new DateTime(DateTime.Today.Year - 1, 12, 15), 10, 2));
+        }
+
+        [Fact]
         public void DevaluationOfAPositionKeepsTheRestOfItsExtraXml()
         {
             Settings.Init();

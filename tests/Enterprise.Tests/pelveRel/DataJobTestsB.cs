@@ -1056,6 +1056,28 @@ namespace Enterprise.Tests.pelveRel
             Assert.Equal("Lager 2", ((string)Wert("SELECT ebnotizen FROM eigbest WHERE ebsatzid = @p0", row.Field<int>("ebsatzid"))).Trim());
         }
 
+        [Fact]
+        public void OwnStockRowIsNotWrittenWhenItsDocumentNumberCannotBeDrawn()
+        {
+            // A branch of its own with numbers of its own, whose own-stock numbers (EIB) are used up.
+            var filiale = NeuerKey("F", 10);
+            AppGlob.Instance.VfpDotNetXmlInit(Beispiel().Replace("<_FIL.CFILIALE><", $"<_FIL.CFILIALE>{filiale}<").Replace("<_FIL.LFILEIGLFDNR>.F.<", "<_FIL.LFILEIGLFDNR>.T.<")
+                .Replace("</_vbkenn>", "<_vbkenn.97>1</_vbkenn.97></_vbkenn>"));
+            Bearbeiter();
+            Sql("INSERT INTO velfdnum (nrmankey, nrkey, nrfil, nrnum) VALUES (@p0, 'EIB', @p1, 999999997)", DDman.nAktiverMandant, filiale);
+            var idNr = Convert.ToInt32(Sql("INSERT INTO ael (armankey, aranummer, arben, artyp, arohnebest, armwstsatz) VALUES (@p0, @p1, 'Leiter', 'A', 1, 1); "
+                + "SELECT CAST(SCOPE_IDENTITY() AS int) AS id", DDman.nAel, "EIB-" + Neu()).Rows[0]["id"]);
+            Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager, mlbestand, mlekpreis) VALUES (@p0, @p1, 'HL', 1, 80)", idNr, DDman.nAktiverMandant);
+            var (row, write) = EigenbestandZeile(idNr, "");
+            row["arsernr"] = 0;
+
+            var result = write.fRowPruefen(row);
+
+            Assert.False(result.elOk);
+            Assert.EndsWith($"({Resources._t0035_1_die_hoechste_laufende_nr_ist_erreicht})", row.GetColumnError("ebbelnr"));
+            Assert.Null(Wert("SELECT ebsatzid FROM eigbest WHERE ebidnr = @p0", idNr));
+        }
+
         #endregion
 
         #region purchase cost overview

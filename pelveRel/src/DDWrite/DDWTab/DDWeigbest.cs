@@ -255,7 +255,8 @@ SELECT armwstsatz, ISNULL(aspben, arben) as arben, ardez, arekdez, arintrast,
                     {
                         string cMessage = oiAntwBelegnr.ecMessage;
                         oePruefListe.fAddFeldFehlerText(this.ecDbTabName, "ebbelnr", cMessage);
-                        lok = false;
+                        // Without a document number nothing of the row is written or booked.
+                        return oePruefListe;
                     }
 
                     //--------------------------------------------------------
@@ -264,7 +265,6 @@ SELECT armwstsatz, ISNULL(aspben, arben) as arben, ardez, arekdez, arintrast,
                     BfSqlWrite oTran = new BfSqlWrite("oTran");
                     oTran.bConnect();
 
-                    // The INSERT runs even if drawing the document number failed above.
                     DDretInt oiEigbestId = fInsertEigbestUndGetIdentity(oTran, oRow);
 
                     // The new identity must be stored in the row before the serial insert, which

@@ -179,7 +179,7 @@ namespace pelveRel
 
 
                     exp = DsInfo.Fields[filter.Index].Name;
-                    exp = new StringBuilder(exp).Replace(filter.Text, filter.Name, 1, 1).ToString();
+                    exp = VFPToolkit.Strings.StrTran(exp, filter.Text, filter.Name, 1, 1);
                     exp = exp.FindAndReplaceChars("{}", "");
                     DsInfo.Fields[filter.Index].Name = exp;
                 }

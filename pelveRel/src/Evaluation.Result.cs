@@ -670,7 +670,7 @@ List<(string, string)> vorkCalcs = null;
                                expression = expression.FindAndReplaceChars("{}", "");
                                Fields[filterWert.Index].Expression = expression;
                                var name = Fields[filterWert.Index].Name;
-                               name = new StringBuilder(name).Replace(filterWert.Text, filterWert.Name, 1, 1).ToString();
+                               name = VFPToolkit.Strings.StrTran(name, filterWert.Text, filterWert.Name, 1, 1);
                                name = name.FindAndReplaceChars("{}", "");
                                Fields[filterWert.Index].Name = name;
                            }

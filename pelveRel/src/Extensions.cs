@@ -685,10 +685,8 @@ namespace pelveRel
         {
             for (int i = 0; i < searchChars.Length; i++)
             {
-                // Search characters beyond the length of replaceWith are replaced by the null
-                // character, not removed.
-                char replace = replaceWith.Length <= i ? '\0' : replaceWith[i];
-                str = str.Replace(searchChars[i], replace);
+                // Search characters beyond the length of replaceWith are removed.
+                str = replaceWith.Length <= i ? str.Replace(searchChars[i].ToString(), "") : str.Replace(searchChars[i], replaceWith[i]);
             }
             return str;
         }

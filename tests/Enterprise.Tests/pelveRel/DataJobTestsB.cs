@@ -804,6 +804,44 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void EvaluationFieldWithAnInternalFilterTakesTheValueGivenInTheFilterWindow()
+        {
+            Init();
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            var kasse = Neu(100000, 2000000000);
+            foreach (var (wechselgeld, bearbeiter) in new[] { (50m, "Muster"), (75m, "Anders") })
+                Schreiben("kassprot", ("kpknnummer", kasse), ("kpdatum", new DateTime(2024, 5, 3)), ("kpwechgeld", wechselgeld), ("kpbearb", bearbeiter));
+            // A calculated field whose expression holds an internal filter on the processor, in braces.
+            var tabelle = Neu(10000000, 2000000000);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_long) VALUES (@p0, 'kassprot', ' ', 'C', 'Kassenprotokoll')", tabelle);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_dec, field_long) VALUES (@p0, 'kassprot', 'kpknnummer', 'N', 10, 0, 'Kasse')", tabelle + 1);
+            Sql("INSERT INTO itab (field_id, field_dbf, field_name, field_type, field_len, field_dec, field_long, field_expr) VALUES (@p0, 'kassprot', 'CALC', 'N', 15, 2, 'Wechselgeld von', @p1)",
+                tabelle + 2, "CASE WHEN kpbearb = '{FILT_C1}' THEN kpwechgeld ELSE 0 END");
+            var auswertung = Neu(100000, 2000000000);
+            Sql("INSERT INTO iaheader (ihnr, ihfileid, ihname, ihbea, ihpublic, ihbeschr) VALUES (@p0, @p1, 'Wechselgeld eines Bearbeiters', 1, 1, '')", auswertung, tabelle);
+            foreach (var (feld, spalte, name) in new[] { (tabelle + 1, 1, "Kasse"), (tabelle + 2, 2, "Wechselgeld") })
+                Sql("INSERT INTO iadetail (ianr, iatyp, iakon1, iaid, iacol, iawidth, iaiddbf, iacalctyp) VALUES (@p0, 1, @p1, @p2, @p3, 10, @p4, 'N')",
+                    auswertung, name, feld, spalte, tabelle);
+            DsInfo.Itab = null;
+            var evaluation = DDFactoryBf.CreateEvaluationClass();
+
+            // BfService.GetEvalutation's steps; the filter window is confirmed with "Muster" for the internal filter,
+            // which it hands on as InfofiltViewModel does.
+            Assert.True(evaluation.Init(auswertung, false, 0).elOk);
+            Assert.True(evaluation.OpenInfoFilt());
+            var (_, felder, filter) = evaluation.GetFilterParameters();
+            fenvoBex.Global.InternFilterWerte.Value.Add(0, new EvaluationDataModel.InternFilterWerteModel
+                { Index = Assert.Single(fenvoBex.Global.InternFilter.Value.Values).Index, Text = "FILT_C1", Name = "Muster" });
+            evaluation.CheckInternFilterWerte(filter, felder);
+            var sql = evaluation.BuildSql();
+            Assert.True(sql.elOk, sql.ecMessage);
+
+            var rows = evaluation.GetInfoShow().fGetDataTable().AsEnumerable();
+            var fields = evaluation.GetFields();
+            Assert.Equal(new[] { 0m, 50m }, rows.Where(r => Convert.ToInt32(r[fields[0].Feldname]) == kasse).Select(r => Convert.ToDecimal(r[fields[1].Feldname])).OrderBy(w => w));
+        }
+
+        [Fact]
         public void EvaluationTotalsTheGroupsOfItsSortFieldAndAllRows()
         {
             Init();

@@ -347,6 +347,29 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void DailySalesByTheCustomersRepsGiveEachRepHisOwnCustomersSales()
+        {
+            Init();
+            var tag = new DateTime(2000, 1, 1).AddDays(Neu(0, 20000));
+            int erster = Neu(100000, 500000000), zweiter = erster + 1;
+            // Two customers of two reps, whose invoices carry the same document rep.
+            foreach (var (vertreter, vkpreis) in new[] { (erster, 100m), (zweiter, 40m) })
+            {
+                var kunde = Kunde("Kunde");
+                Sql("UPDATE kunden SET kdverknr = @p0 WHERE kdnummer = @p1 AND kdmankey = @p2", vertreter, kunde, DDman.nKunden);
+                Sql("INSERT INTO rechkk (bsbeltyp, bsbelnr, bskundennr, bskdmankey, bsdatum, bsmankey, bsverknr, bsvkpreis, bsekpreis) VALUES ('F', @p0, @p1, @p2, @p3, @p4, 7, @p5, 10)",
+                    Neu(), kunde, DDman.nKunden, tag, DDman.nAktiverMandant, vkpreis);
+            }
+            // The terms as TagumsViewModel hands them on for a project whose settings string asks for the customers' reps (type 5) of a list.
+            var read = DDFactoryReadSelect.CreateReadSelect("tagums");
+            read.fGetVirtualTable(new[] { "ROH", "", $"<Von>{tag:yyyy-MM-dd}</Von><Bis>{tag:yyyy-MM-dd}</Bis><BeaTYP>5</BeaTYP><BeaListe>{erster};{zweiter}</BeaListe>", "xmlContainsProjectElement", "", "" });
+
+            var result = read.fSelectRows(new Dictionary<string, object> { ["DatumVon"] = tag, ["DatumBis"] = tag, ["Filiale"] = "" });
+
+            Assert.Equal(new[] { $"  {erster} 100.00", $"  {zweiter} 40.00", "2 0 140.00" }, Zeilen(result, "xSort", "xbnummer", "xnetto").OrderBy(z => z));
+        }
+
+        [Fact]
         public void InvoiceLinesOfACustomerForOneDocumentWithTheirReturns()
         {
             Init();

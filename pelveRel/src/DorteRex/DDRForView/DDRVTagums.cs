@@ -84,7 +84,7 @@ namespace pelveRel.DorteRex.DDRForView
                         nrSpalte = "kdverknr";
                         xBnummer = "min(kdverknr) as xBnummer, MIN(kobname) as xBname";
                         joinPart = joinPart + " LEFT JOIN kunden WITH(NOLOCK) ON kdnummer = bskundennr AND kdmankey = bskdmankey LEFT JOIN kobea WITH(NOLOCK) ON kobnummer = kdverknr AND kobmankey = " + ExeStart.DDman.cBearbeiter;
-                        groupPart = " GROUP by bsverknr";
+                        groupPart = " GROUP by kdverknr";
                     }
                     else if (editorType == ExeStart.DDve._ve118TagesumsatzBearbeiterKundenStamm.ToString())
                     {

@@ -370,6 +370,30 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void DailySalesByTheRepsOfTheAddressPartsGiveEachRepHisOwnSales()
+        {
+            // Setting 118 = 2: the rep of the customer's address part the document names.
+            Init(("_ve", "118", "2"));
+            var tag = new DateTime(2000, 1, 1).AddDays(Neu(0, 20000));
+            int erster = Neu(100000, 500000000), zweiter = erster + 1;
+            // Two customers of one clerk, whose address parts have two reps.
+            foreach (var (vertreter, vkpreis) in new[] { (erster, 100m), (zweiter, 40m) })
+            {
+                Sql("INSERT INTO kobea (kobnummer, kobmankey, kobname, kobkeinums) VALUES (@p0, @p1, 'Vertreter', 0)", vertreter, DDman.nBearbeiter);
+                var kunde = Kunde("Kunde");
+                Sql("INSERT INTO adresspa (panummer, palfdnr, pabea) SELECT kdadnummer, 1, @p0 FROM kunden WHERE kdnummer = @p1 AND kdmankey = @p2", vertreter, kunde, DDman.nKunden);
+                Sql("INSERT INTO rechkk (bsbeltyp, bsbelnr, bskundennr, bskdmankey, bsdatum, bsmankey, bspalfdnr, bsvkpreis, bsekpreis) VALUES ('F', @p0, @p1, @p2, @p3, @p4, 1, @p5, 10)",
+                    Neu(), kunde, DDman.nKunden, tag, DDman.nAktiverMandant, vkpreis);
+            }
+            var read = DDFactoryReadSelect.CreateReadSelect("tagums");
+            read.fGetVirtualTable(new[] { "ROH", "", $"<Von>{tag:yyyy-MM-dd}</Von><Bis>{tag:yyyy-MM-dd}</Bis>", "xmlDoesNotContainProjectElement", "", "" });
+
+            var result = read.fSelectRows(new Dictionary<string, object> { ["DatumVon"] = tag, ["DatumBis"] = tag, ["Filiale"] = "" });
+
+            Assert.Equal(new[] { $"  {erster} 100.00", $"  {zweiter} 40.00", "2 0 140.00" }, Zeilen(result, "xSort", "xbnummer", "xnetto").OrderBy(z => z));
+        }
+
+        [Fact]
         public void InvoiceLinesOfACustomerForOneDocumentWithTheirReturns()
         {
             Init();

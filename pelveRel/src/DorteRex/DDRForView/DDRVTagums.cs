@@ -160,7 +160,7 @@ namespace pelveRel.DorteRex.DDRForView
                         // name, so they form one group.
                         xBnummer = "min(ISNULL(kobnummer, 0)) as xBnummer, MIN(ISNULL(kobname, '')) as xBname";
                         joinPart = " LEFT JOIN kunden WITH(NOLOCK) ON kdnummer = bskundennr AND kdmankey = " + ExeStart.DDman.cKunden + " LEFT JOIN adresspa WITH(NOLOCK) ON panummer = kdadnummer and palfdnr = bspalfdnr LEFT JOIN kobea WITH(NOLOCK) ON kobnummer = pabea AND kobmankey = " + ExeStart.DDman.cBearbeiter;
-                        groupPart = " GROUP by kdbnummer";
+                        groupPart = " GROUP by pabea";
                         break;
                 }
             }

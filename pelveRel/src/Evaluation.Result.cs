@@ -78,9 +78,13 @@ List<(string, string)> vorkCalcs = null;
                     {
                         runOk = new DDretBool(false, dnI18n.Properties.Resources._t1054_auswertung_nicht_gefunden + " (Nr. " + auswNr + ")", Caption);
                     }
-                    // When ausXmlTable is true this block is skipped and IaHeaderRow stays null.
-                    // The next block then reads it as long as runOk is true.
                     IaHeaderRow = taHeaderRes.fGetTopOne();
+                }
+                // When ausXmlTable is true the block above is skipped and nothing here holds the
+                // definition, so the report counts as not found as for a missing header row.
+                if (runOk && IaHeaderRow == null)
+                {
+                    runOk = new DDretBool(false, dnI18n.Properties.Resources._t1054_auswertung_nicht_gefunden + " (Nr. " + auswNr + ")", Caption);
                 }
                 var isTranspVsup = false;
                 if (runOk)

@@ -1052,7 +1052,7 @@ namespace dnView.ViewModels.Suforms
 
         private void EvaluationCommand_Execute(object parameter)
         {
-            var (dataTable, evaluationFieldModels) = BfService.GetEvalutation((int)parameter, this.Window.Title, this.Evaluation, this.MultipleMarkerChoice);
+            var (dataTable, evaluationFieldModels) = BfService.GetEvalutation((int)parameter, this.Window.Title, this.Evaluation, multipleMarkerChoice: this.MultipleMarkerChoice);
 
             if (dataTable == null || dataTable.Rows.Count == 0)
             {

@@ -55,7 +55,7 @@ namespace pelveRel
                     }//Ende Prüfen auf ausXmlTable
                 }
 
-                DsInfo.UserSql = !string.IsNullOrWhiteSpace(DsInfo.Header.Beschreibung)
+                DsInfo.UserSql = !string.IsNullOrWhiteSpace(DsInfo.Header?.Beschreibung)
                                             && DsInfo.Header.Beschreibung.ToUpper().TrimStart().StartsWith("SELECT")
                                               ? DsInfo.Header.Beschreibung.TrimStart().TrimEnd()
                                               : string.Empty;

@@ -739,6 +739,20 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void EvaluationThatIsNotThereIsReportedAsNotFound()
+        {
+            Init();
+            DDFactoryRead.CreateExeinit().InitializeGlobals();
+            // The first evaluation of a session, with a number no evaluation has.
+            DsInfo.Header = null;
+
+            var init = DDFactoryBf.CreateEvaluationClass().Init(Neu(100000, 2000000000), false, 0);
+
+            Assert.False(init.elOk);
+            Assert.StartsWith(Resources._t1054_auswertung_nicht_gefunden, init.ecMessage);
+        }
+
+        [Fact]
         public void EvaluationEndingInAUserFilterSelectsByItsValue()
         {
             // The statement ends with a user filter: number, caption "Abgeschlossen", value 1.

@@ -1160,7 +1160,7 @@ List<(string, string)> vorkCalcs = null;
                     {
                         // The conditions begin with AND, so the first AND is removed before WHERE
                         // is put in front.
-                        selectSql = "WHERE " + new StringBuilder(selectSql).Replace("AND", "", 1, 1).ToString();
+                        selectSql = "WHERE " + VFPToolkit.Strings.StrTran(selectSql, "AND", "", 1, 1);
                     }
                 }
 
@@ -1476,7 +1476,7 @@ List<(string, string)> vorkCalcs = null;
 
                         if (!string.IsNullOrWhiteSpace(orString))
                         {
-                            orString = "(" + new StringBuilder(orString).Replace("OR", "", 1, 1).ToString() + ")";
+                            orString = "(" + VFPToolkit.Strings.StrTran(orString, "OR", "", 1, 1) + ")";
                         }
                         fil.Add(orString);
                     }

@@ -1109,6 +1109,26 @@ namespace Enterprise.Tests.pelveRel
         }
 
         [Fact]
+        public void OwnStockRowForMoreThanTheStockIsRefusedAlsoForAPartQuantity()
+        {
+            Init(("_vbkenn", "97", "1"));
+            Bearbeiter();
+            var idNr = Convert.ToInt32(Sql("INSERT INTO ael (armankey, aranummer, arben, artyp, arohnebest, armwstsatz) VALUES (@p0, @p1, 'Kabel', 'A', 0, 1); "
+                + "SELECT CAST(SCOPE_IDENTITY() AS int) AS id", DDman.nAel, "KAB-" + Neu()).Rows[0]["id"]);
+            Sql("INSERT INTO aellager (mlidnr, mlmankey, mllager, mlbestand, mlekpreis) VALUES (@p0, @p1, 'HL', 2, 80)", idNr, DDman.nAktiverMandant);
+            // 2.5 metres of the 2 in stock.
+            var (row, write) = EigenbestandZeile(idNr, "");
+            row["arsernr"] = 0;
+            row["ebmenge"] = 2.5m;
+
+            var result = write.fRowPruefen(row);
+
+            Assert.False(result.elOk);
+            Assert.EndsWith($"({Resources._t0080_1_kein_ausreichender_bestand})", row.GetColumnError("ebmenge"));
+            Assert.Null(Wert("SELECT ebsatzid FROM eigbest WHERE ebidnr = @p0", idNr));
+        }
+
+        [Fact]
         public void OwnStockRowIsNotWrittenWhenItsDocumentNumberCannotBeDrawn()
         {
             // A branch of its own with numbers of its own, whose own-stock numbers (EIB) are used up.

@@ -153,7 +153,7 @@ SELECT ISNULL(aspben, arben) as arben
                     lok = false;
                 }
                 //Nachfrage ob ein ausreichender bestand vorhanden ist 
-                else if (!((oRow["artyp"].ToString() == "L") || oRow.RowState != DataRowState.Added || tAelbestard != 0) || (nBestand < Convert.ToInt32(oRow["ebmenge"]) && !lOhneBestand))
+                else if (!((oRow["artyp"].ToString() == "L") || oRow.RowState != DataRowState.Added || tAelbestard != 0) || (nBestand < oRow.GetDec("ebmenge") && !lOhneBestand))
                 {
                     oePruefListe.fAddFeldFehlerText(this.ecDbTabName, "ebmenge", dnI18n.Properties.Resources._t0080_1_kein_ausreichender_bestand);
                     lok = false;

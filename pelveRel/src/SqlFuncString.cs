@@ -39,7 +39,7 @@ namespace pelveRel
                 cString = CharExp(Convert.ToDateTime(oWert));
             } else if (oWert is DBNull) {
                 cString = " NULL ";
-            } else if (oWert is long || oWert is double) {
+            } else if (oWert is long || oWert is double || oWert is ushort || oWert is uint) {
                 cString = Convert.ToString(oWert, System.Globalization.CultureInfo.InvariantCulture);
             } else {
                 throw new NotImplementedException(oWert?.GetType().Name);

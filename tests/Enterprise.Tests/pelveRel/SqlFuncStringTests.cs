@@ -33,6 +33,7 @@ namespace Enterprise.Tests.pelveRel
         {
             new object[] { "O'Neil\0  ", "'O''Neil'" },
             new object[] { 42, "42" },
+            new object[] { (ushort)300, "300" },
             new object[] { 1234.5m, "1234.5" },
             new object[] { true, "1" },
             new object[] { new DateTime(2024, 5, 17, 13, 4, 5), "'20240517'" },
